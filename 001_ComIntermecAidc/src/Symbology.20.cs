@@ -1,0 +1,6 @@
+using Android.Runtime;
+
+namespace Com.Intermec.Aidc {
+	public partial class Symbology {
+	}
+}

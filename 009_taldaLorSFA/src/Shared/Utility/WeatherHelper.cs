@@ -1,0 +1,48 @@
+using Newtonsoft.Json;
+using taldaLor.SFA.Shared.Platform;
+namespace taldaLor.SFA.Shared.Utility
+{
+    public class WeatherHelper
+    {
+        /// <summary>
+        /// {0} is latitude and {1} is longitude. cnt=7 asks for seven days.
+        /// </summary>
+        public const string WeatherApi = "http://api.openweathermap.org/data/2.5/forecast/daily?lat={0}&lon={1}&cnt=7&mode=json";
+
+        public static string GetWeatherImageByIcon(string icon)
+        {
+            string img = string.Empty;
+            // A null or empty icon gives an empty string, not a path.
+            if (string.IsNullOrEmpty(icon))
+            {
+                return img;
+            }
+            // Android takes a resource name ("10d" gives "sb10d"), while other platforms take an
+            // image path.
+            if (!SFAPlatform.Instance.PlatformResource.IsAndroid())
+            {
+                img = string.Format("/Images/weather/{0}.png", icon);
+            }
+            else
+            {
+                img = string.Format("sb{0}", icon);
+            }
+            return img;
+        }
+    }
+    /// <summary>
+    /// 位置信息
+    /// </summary>
+    public class Coord
+    {
+        /// <summary>
+        /// 经度
+        /// </summary>
+        public double lon { get; set; }
+        /// <summary>
+        /// 纬度
+        /// </summary>
+        public double lat { get; set; }
+
+    }
+}

@@ -1,0 +1,9 @@
+namespace PricingApi
+{
+    /// <summary>
+    /// Key type for customers.
+    /// </summary>
+    public class CustomerKeyType : KeyType
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace PricingApi
+{
+    /// <summary>
+    /// Key value for customers.
+    /// </summary>
+    public class CustomerKeyValue : KeyValue
+    {
+    }
+}

@@ -1,0 +1,11 @@
+using PricingApi;
+
+namespace PricingApi
+{
+    /// <summary>
+    /// Adds nothing to item step behaviour.
+    /// </summary>
+    public class StepUsageMultiple : StepUsageItem
+    {
+    }
+}

@@ -20,10 +20,10 @@ namespace PricingApiData
         public string DateFormatString { get; set; }
 
         /// <summary>
-        /// Uses "YYYY-MM-DD" as the date format when none is given.
+        /// Uses "yyyy-MM-dd" as the date format when none is given.
         /// </summary>
         public DbProvider(string connectionString)
-            : this(connectionString, "YYYY-MM-DD")
+            : this(connectionString, "yyyy-MM-dd")
         {
         }
 

@@ -122,7 +122,7 @@ namespace PricingApiData
             DataTable pricingDocVariableDataTable = Tables.Add("PricingDocVariable");
             pricingDocVariableDataTable.Columns.Add("VariableId", typeof(String));
             pricingDocVariableDataTable.Columns.Add("Amount", typeof(Decimal));
-            pricingDocOutputDataTable.PrimaryKey = new DataColumn[] { pricingDocOutputDataTable.Columns["VariableId"] };
+            pricingDocVariableDataTable.PrimaryKey = new DataColumn[] { pricingDocVariableDataTable.Columns["VariableId"] };
 
             DataTable pricingDocResultDataTable = Tables.Add("PricingDocResult");
             pricingDocResultDataTable.Columns.Add("StepNo", typeof(Int32));

@@ -30,12 +30,12 @@ namespace PricingApi
                     return subTotalSteps;
 
                 subTotalSteps = new List<int>();
-                // LIST expects text like "X=10,20" and keeps only numbers below this step's own
-                // number. Text with no '=' throws IndexOutOfRangeException, and a part that is not
-                // a number throws.
+                // LIST holds text like "10,20" (the user exit has already taken off "LIST=") and
+                // keeps only numbers below this step's own number. A part that is not a number
+                // throws.
                 if (UserExitProcessStep.ContainsKey("LIST"))
                 {
-                    string stepList = UserExitProcessStep.SubtotalList.Split(new[] {'='})[1];
+                    string stepList = UserExitProcessStep.SubtotalList;
                     foreach (string stepString in stepList.Split(','))
                     {
                         int stepNo = -1;

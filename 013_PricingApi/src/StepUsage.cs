@@ -323,12 +323,12 @@ namespace PricingApi
                                 continue;
                         }
 
-                        // Both date bounds are exclusive: a record ending or starting on the
-                        // pricing date does not apply.
-                        if (singlePricingRecord.DateTo <= pricingItem.PricingDoc.PricingDate)
+                        // Both date bounds are inclusive, as the records are loaded: a record
+                        // ending or starting on the pricing date applies.
+                        if (singlePricingRecord.DateTo < pricingItem.PricingDoc.PricingDate.Date)
                             continue;
 
-                        if (singlePricingRecord.DateFrom >= pricingItem.PricingDoc.PricingDate)
+                        if (singlePricingRecord.DateFrom > pricingItem.PricingDoc.PricingDate)
                             continue;
 
                         // Records with another record unit are skipped without a message.

@@ -1,0 +1,37 @@
+using System.Data;
+using System.Linq;
+using PricingApi;
+using PricingApiData;
+using Xunit;
+
+namespace PricingEngine.Tests
+{
+    public class PriceDocumentTests
+    {
+        [Fact]
+        public void PriceDocument_TenTimesThreeWithFivePercentDiscount_NetsTwentyEightFifty()
+        {
+            using (var db = new PricingDb())
+            {
+                PricingDoc doc = db.Price(("P001", 3), ("P002", 2));
+
+                PricingItem first = doc.PricingItems[10];
+                Assert.Equal(30m, first.Outputs[PricingDb.Gross].Amount);
+                Assert.Equal(28.50m, first.Outputs[PricingDb.Net].Amount);
+                Assert.Equal(new[] { 10, 20 }, first.Results.Select(r => r.StepNo));
+                Assert.Equal(8m, doc.PricingItems[20].Outputs[PricingDb.Net].Amount);
+
+                Assert.Equal(38m, doc.Outputs[PricingDb.Gross].Amount);
+                Assert.Equal(36.50m, doc.Outputs[PricingDb.Net].Amount);
+                Assert.Equal(-1.5m, doc.Results[20].CalcAmount);
+                Assert.Equal(-1.5m, doc.Variables["DISC"]);
+
+                PricingDocDataSet dataSet = PricingDocDataSet.GetInstance(doc);
+                DataRow net = dataSet.PricingDocOutputDataTable.Rows.Find(PricingDb.Net);
+                Assert.Equal(36.50m, (decimal)net["Amount"]);
+                Assert.Equal(-1.5m, (decimal)dataSet.PricingDocVariableDataTable.Rows.Find("DISC")["Amount"]);
+                Assert.Equal(2, dataSet.PricingItemDataTable.Rows.Count);
+            }
+        }
+    }
+}

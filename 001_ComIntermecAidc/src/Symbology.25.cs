@@ -693,6 +693,20 @@ namespace Com.Intermec.Aidc
 #pragma warning restore 0169
 
 		static IntPtr id_setLinearOnlyXmitModeEnable_Z;
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.intermec.aidc']/class[@name='Symbology.Tlc39']/method[@name='setLinearOnlyXmitModeEnable' and count(parameter)=1 and parameter[1][@type='boolean']]"
+		[global::Android.Runtime.Register ("setLinearOnlyXmitModeEnable", "(Z)V", "GetSetLinearOnlyXmitModeEnable_ZHandler")]
+		public unsafe virtual void SetLinearOnlyXmitModeEnable (bool p0)
+		{
+			if (id_setLinearOnlyXmitModeEnable_Z == IntPtr.Zero)
+				id_setLinearOnlyXmitModeEnable_Z = JNIEnv.GetMethodID (class_ref, "setLinearOnlyXmitModeEnable", "(Z)V");
+			JValue* __args = stackalloc JValue [1];
+			__args [0] = new JValue (p0);
+			if (GetType () == ThresholdType)
+				JNIEnv.CallVoidMethod (Handle, id_setLinearOnlyXmitModeEnable_Z, __args);
+			else
+				JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setLinearOnlyXmitModeEnable", "(Z)V"), __args);
+		}
+
 		internal static IntPtr java_class_handle;
 		/// <summary>
 		/// A global reference is cached after the first FindClass. Every ID lookup in this class

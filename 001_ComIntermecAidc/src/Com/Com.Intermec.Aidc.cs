@@ -483,46 +483,28 @@ namespace Com
 					#pragma warning restore 0169
 
 					/// <summary>
-					/// Each Java method has a cached method ID and a cached callback delegate,
-					/// declared in pairs. Both are lazily filled and never reset.
+					/// Each Java method has a cached method ID and a cached callback delegate
+					/// (the is*Enabled delegates sit beside their handlers in Symbology.9.cs).
+					/// Both are lazily filled and never reset.
 					/// </summary>
-					static Delegate cb_isAddOn5DigitsEnabled;
 					static IntPtr id_isAddOn5DigitsEnabled;
-					static Delegate cb_isEan13CheckDigitEnabled;
 					static IntPtr id_isEan13CheckDigitEnabled;
-					static Delegate cb_isEan13Enabled;
 					static IntPtr id_isEan13Enabled;
-					static Delegate cb_isEan8CheckDigitEnabled;
 					static IntPtr id_isEan8CheckDigitEnabled;
-					static Delegate cb_isEan8Enabled;
 					static IntPtr id_isEan8Enabled;
-					static Delegate cb_isEan8XmitAsEan13Enabled;
 					static IntPtr id_isEan8XmitAsEan13Enabled;
-					static Delegate cb_isGtinCompliantEnabled;
 					static IntPtr id_isGtinCompliantEnabled;
-					static Delegate cb_isIsbnConversionForEan13Enabled;
 					static IntPtr id_isIsbnConversionForEan13Enabled;
-					static Delegate cb_isIsmnConversionForEan13Enabled;
 					static IntPtr id_isIsmnConversionForEan13Enabled;
-					static Delegate cb_isIssnConversionForEan13Enabled;
 					static IntPtr id_isIssnConversionForEan13Enabled;
-					static Delegate cb_isUPCACheckDigitEnabled;
 					static IntPtr id_isUPCACheckDigitEnabled;
-					static Delegate cb_isUPCAEnabled;
 					static IntPtr id_isUPCAEnabled;
-					static Delegate cb_isUPCANumberSystemTransmissionEnabled;
 					static IntPtr id_isUPCANumberSystemTransmissionEnabled;
-					static Delegate cb_isUPCAXmitAsEan13Enabled;
 					static IntPtr id_isUPCAXmitAsEan13Enabled;
-					static Delegate cb_isUPCE1Enabled;
 					static IntPtr id_isUPCE1Enabled;
-					static Delegate cb_isUPCECheckDigitEnabled;
 					static IntPtr id_isUPCECheckDigitEnabled;
-					static Delegate cb_isUPCEEnabled;
 					static IntPtr id_isUPCEEnabled;
-					static Delegate cb_isUPCENumberSystemTransmissionEnabled;
 					static IntPtr id_isUPCENumberSystemTransmissionEnabled;
-					static Delegate cb_isUPCEXmitAsUPCAEnabled;
 					static IntPtr id_isUPCEXmitAsUPCAEnabled;
 					static Delegate cb_getUPCACodeMark;
 					static Delegate cb_setUPCACodeMark_Ljava_lang_String_;

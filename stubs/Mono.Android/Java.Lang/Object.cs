@@ -17,5 +17,16 @@ namespace Java.Lang
         public void Dispose() { Dispose(true); GC.SuppressFinalize(this); }
 
         protected virtual void Dispose(bool disposing) { }
+
+        protected virtual IntPtr ThresholdClass { get { return IntPtr.Zero; } }
+
+        protected virtual Type ThresholdType { get { return typeof(Object); } }
+
+        // No JVM: no Java object stands behind a handle, so a lookup finds nothing.
+        public static T GetObject<T>(IntPtr handle, JniHandleOwnership transfer) where T : class, IJavaObject { return null; }
+
+        public static T GetObject<T>(IntPtr jnienv, IntPtr handle, JniHandleOwnership transfer) where T : class, IJavaObject { return null; }
+
+        public static implicit operator Object(bool value) { return new Boolean(value); }
     }
 }

@@ -1,0 +1,36 @@
+using System;
+using Android.Runtime;
+
+namespace Com.Honeywell.Aidc {
+	// Metadata.xml XPath class reference: path="/api/package[@name='com.honeywell.aidc']/class[@name='BarcodeReadEvent']"
+	[global::Android.Runtime.Register ("com/honeywell/aidc/BarcodeReadEvent", DoNotGenerateAcw=true)]
+	public sealed class BarcodeReadEvent : global::Java.Util.EventObject {
+
+		static IntPtr java_class_handle;
+		internal static new IntPtr class_ref {
+			get { return JNIEnv.FindClass ("com/honeywell/aidc/BarcodeReadEvent", ref java_class_handle); }
+		}
+
+		protected override IntPtr ThresholdClass {
+			get { return class_ref; }
+		}
+
+		protected override global::System.Type ThresholdType {
+			get { return typeof (BarcodeReadEvent); }
+		}
+
+		internal BarcodeReadEvent (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
+
+		static IntPtr id_getBarcodeData;
+		public string BarcodeData {
+			// Metadata.xml XPath method reference: path="/api/package[@name='com.honeywell.aidc']/class[@name='BarcodeReadEvent']/method[@name='getBarcodeData' and count(parameter)=0]"
+			[Register ("getBarcodeData", "()Ljava/lang/String;", "GetGetBarcodeDataHandler")]
+			get {
+				if (id_getBarcodeData == IntPtr.Zero)
+					id_getBarcodeData = JNIEnv.GetMethodID (class_ref, "getBarcodeData", "()Ljava/lang/String;");
+				return JNIEnv.GetString (JNIEnv.CallObjectMethod  (Handle, id_getBarcodeData), JniHandleOwnership.TransferLocalRef);
+			}
+		}
+
+	}
+}

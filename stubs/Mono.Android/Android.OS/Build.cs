@@ -1,0 +1,8 @@
+// Stand-in for Mono.Android: android.os.Build. No device here: Model is empty until a run or test sets it.
+namespace Android.OS
+{
+    public static class Build
+    {
+        public static string Model { get; set; }
+    }
+}

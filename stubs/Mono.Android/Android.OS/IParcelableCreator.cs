@@ -1,0 +1,9 @@
+// Stand-in for Mono.Android: android.os.Parcelable.Creator.
+using Android.Runtime;
+
+namespace Android.OS
+{
+    public interface IParcelableCreator : IJavaObject
+    {
+    }
+}

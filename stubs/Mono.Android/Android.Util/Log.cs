@@ -1,0 +1,13 @@
+// Stand-in for Mono.Android: android.util.Log, writing "D/tag: message" lines to stderr in place of logcat.
+namespace Android.Util
+{
+    public sealed class Log
+    {
+        public static int Debug(string tag, string msg)
+        {
+            var line = "D/" + tag + ": " + msg;
+            System.Console.Error.WriteLine(line);
+            return line.Length;
+        }
+    }
+}

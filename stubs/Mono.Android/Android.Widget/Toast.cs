@@ -1,0 +1,17 @@
+// Stand-in for Mono.Android: android.widget.Toast; no screen here, so showing it writes its text to standard output.
+using System;
+using Android.Content;
+
+namespace Android.Widget
+{
+    public class Toast : Java.Lang.Object
+    {
+        readonly string text;
+
+        Toast(string text) { this.text = text; }
+
+        public static Toast MakeText(Context context, string text, ToastLength duration) { return new Toast(text); }
+
+        public virtual void Show() { Console.WriteLine("Toast: " + text); }
+    }
+}

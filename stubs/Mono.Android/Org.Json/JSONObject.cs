@@ -1,0 +1,68 @@
+// Stand-in for Mono.Android: org.json.JSONObject.
+namespace Org.Json
+{
+    public class JSONObject : Java.Lang.Object
+    {
+        private readonly System.Collections.Generic.List<System.Collections.Generic.KeyValuePair<string, object>> members = new System.Collections.Generic.List<System.Collections.Generic.KeyValuePair<string, object>>();
+
+        public JSONObject() { }
+
+        /// <summary>Sets a string, number, bool, JSONObject or JSONArray value in insertion order; null removes the name.</summary>
+        public JSONObject Put(string name, object value)
+        {
+            int index = members.FindIndex(m => m.Key == name);
+            if (value == null)
+            {
+                if (index >= 0) members.RemoveAt(index);
+            }
+            else if (index >= 0) members[index] = new System.Collections.Generic.KeyValuePair<string, object>(name, value);
+            else members.Add(new System.Collections.Generic.KeyValuePair<string, object>(name, value));
+            return this;
+        }
+
+        public override string ToString()
+        {
+            var sb = new System.Text.StringBuilder("{");
+            foreach (var m in members)
+            {
+                if (sb.Length > 1) sb.Append(',');
+                sb.Append(Quote(m.Key)).Append(':').Append(ValueToString(m.Value));
+            }
+            return sb.Append('}').ToString();
+        }
+
+        internal static string ValueToString(object value)
+        {
+            if (value == null) return "null";
+            if (value is bool) return (bool)value ? "true" : "false";
+            if (value is string || value is char) return Quote(value.ToString());
+            if (value is System.IFormattable) return ((System.IFormattable)value).ToString(null, System.Globalization.CultureInfo.InvariantCulture);
+            return value is JSONObject || value is JSONArray ? value.ToString() : Quote(value.ToString());
+        }
+
+        public static string Quote(string data)
+        {
+            var sb = new System.Text.StringBuilder("\"");
+            char last = '\0';
+            foreach (char c in data)
+            {
+                switch (c)
+                {
+                    case '"': case '\\': sb.Append('\\').Append(c); break;
+                    case '/': if (last == '<') sb.Append('\\'); sb.Append(c); break;
+                    case '\b': sb.Append("\\b"); break;
+                    case '\t': sb.Append("\\t"); break;
+                    case '\n': sb.Append("\\n"); break;
+                    case '\f': sb.Append("\\f"); break;
+                    case '\r': sb.Append("\\r"); break;
+                    default:
+                        if (c < ' ') sb.Append("\\u").Append(((int)c).ToString("x4"));
+                        else sb.Append(c);
+                        break;
+                }
+                last = c;
+            }
+            return sb.Append('"').ToString();
+        }
+    }
+}

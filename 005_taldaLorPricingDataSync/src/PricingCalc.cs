@@ -3,7 +3,7 @@ using taldaLor.Pricing.DataSync.Sync;
 using taldaLor.Pricing.DataSync.Platform;
 using taldaLor.Pricing.DataSync.SQLite;
 using taldaLor.Pricing.DataSync.Utility;
-using taldaLor.Pricing.DataSync.Sync.Common;
+using static taldaLor.Pricing.DataSync.Sync.Common;
 namespace taldaLor.Pricing.DataSync
 {
 	/// <summary>

@@ -39,7 +39,8 @@ namespace taldaLor.Pricing.DataSync.Platform
                     {
                         // On failure, _current stays null. The lookup runs again on the next
                         // access, and this getter returns null.
-                        Utility.Log.Fatal(string.Format("assembly for the current platform was not found. Ensure that the current project references both {0} and the following platform-specific assembly: {1}.", iplatAsmName.Name, PlatformAssemblyName));
+                        // Not through Utility.Log, which reaches this getter again
+                        System.Diagnostics.Trace.WriteLine(string.Format("assembly for the current platform was not found. Ensure that the current project references both {0} and the following platform-specific assembly: {1}.", iplatAsmName.Name, PlatformAssemblyName));
                     }
                 }
                 return _current;

@@ -558,8 +558,8 @@ namespace taldaLor.Pricing.DataSync.SQLite
             }
             catch (Exception ex)
             {
-                // Unlike Execute(string[]), this catch path does not roll back, so the transaction
-                // state is left as it was when the exception occurred.
+                // As in Execute(string[]), the open transaction is rolled back.
+                Rollback();//rollback
                 Utility.Log.Exception(ex, "N/A");
                 result = Result.Error;
                 if (isThrow) throw;
@@ -600,7 +600,7 @@ namespace taldaLor.Pricing.DataSync.SQLite
             }
             catch (Exception ex)
             {
-                // As with the other batch, exceptions here are logged but not rolled back.
+                Rollback();//rollback
                 Utility.Log.Exception(ex, "N/A");
                 result = Result.Error;
                 if (isThrow) throw;

@@ -66,12 +66,16 @@ namespace taldaLor.Pricing.DataSync.Sync
                     // A value's position in this split array is the column index stored in
                     // dictFields. The count of values must therefore match the field list exactly.
                     string[] valueStrs = str.Substring(end, startSub - end).Split(new char[] { '|' });
+                    // These replacements reverse the escaping of characters that would break the
+                    // row format, for keys, inserts and updates alike. For example "a::;b" becomes "a|b".
+                    for (int i = 0; i < valueStrs.Length; i++)
+                    {
+                        valueStrs[i] = valueStrs[i].Replace("::;", @"|").Replace("::amp;", @"&").Replace("::gt;", @">").Replace("::lt;", @"<");
+                    }
                     var keyValue = "";
                     string[] keyValueComposite = new string[compositeKeyName.Length];
                     if (compositeKeyName.Length == 1)
                     {
-                        // Key values are read before unescaping, so they are compared in their
-                        // escaped form.
                         keyValue = valueStrs[dictFields.Where(x => x.Key == primaryKeyName).First().Value];
                     }
                     else
@@ -104,22 +108,15 @@ namespace taldaLor.Pricing.DataSync.Sync
                         var insertParameters = new List<KeyValuePair<string, object>>();
                         for (int i = 0; i < valueStrs.Length; i++)
                         {
-                            // These replacements reverse the escaping of characters that would
-                            // break the row format. For example "a::;b" becomes "a|b". Only
-                            // inserts are unescaped.
-                            var value = new StringBuilder(valueStrs[i]);
-                            value = value.Replace("::;", @"|");
-                            value = value.Replace("::amp;", @"&");
-                            value = value.Replace("::gt;", @">");
-                            value = value.Replace("::lt;", @"<");
-                            insertParameters.Add(new KeyValuePair<string, object>("@COL_" + i, value.ToString()));
+                            insertParameters.Add(new KeyValuePair<string, object>("@COL_" + i, valueStrs[i]));
                         }
                         var dse = new DownloadSyncDataExcuteEntity();
                         dse.SQLForExecute = sbInsert.ToString();
                         dse.SQLParameters = insertParameters;
                         retList.Add(dse);
                     }
-                    else
+                    // A row whose columns are all keys has nothing to update.
+                    else if (!dictFields.All(x => compositeKeyName.Contains(x.Key)))
                     {
                         var updateList = new List<KeyValuePair<string, object>>();
                         //update的時候，得到所有需要排除的列的列值 如果是單key則排除一個列值，如果是多key則排除多個列值
@@ -237,7 +234,8 @@ namespace taldaLor.Pricing.DataSync.Sync
                 }
                 sbUpdate.AppendFormat("{0}=@COL_{1},", kvp.Key, kvp.Value);
             }
-            // If every field is a key, this removal eats into "SET " itself.
+            // If every field is a key, this removal eats into "SET " itself, and TableAnalysis
+            // does not use the statement.
             sbUpdate.Remove(sbUpdate.Length - 1, 1);
             //--主鍵判斷
             if (keys.Length == 1)

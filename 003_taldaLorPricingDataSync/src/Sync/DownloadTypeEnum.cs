@@ -32,5 +32,7 @@ namespace taldaLor.Pricing.DataSync.Sync
 
         WorkFlow,
 
+        DataAndProduct,
+
     }
 }

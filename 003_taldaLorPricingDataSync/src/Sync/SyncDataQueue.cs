@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 
 using taldaLor.Pricing.DataSync.Utility;
-using taldaLor.Pricing.DataSync.Repository;
 
 using System.Diagnostics;
 using taldaLor.Pricing.DataSync.SQLite;

@@ -11,6 +11,11 @@ namespace taldaLor.Pricing.DataSync.Sync
     public enum SyncMode
     {
         /// <summary>
+        /// Rebuilds the database and saves the connection settings, then downloads; the default
+        /// </summary>
+        Manual,
+
+        /// <summary>
         /// 仅上传
         /// </summary>
         OnlyUpload,
@@ -28,8 +33,17 @@ namespace taldaLor.Pricing.DataSync.Sync
         /// <summary>
         /// 第一次下载
         /// </summary>
-        FirstDownload
+        FirstDownload,
 
+        /// <summary>
+        /// No transfer
+        /// </summary>
+        None,
+
+        /// <summary>
+        /// Online sync with the settings the caller gives (the pricing service's 1002): the same as Manual
+        /// </summary>
+        Normal = Manual
 
     }
 }

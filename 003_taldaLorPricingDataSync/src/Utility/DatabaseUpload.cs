@@ -193,7 +193,8 @@ namespace taldaLor.Pricing.DataSync.Utility
 
         private string GetServiceUrl()
         {
-            return "http://203.0.113.10:9600/sfasync/";
+            // The setting SYNC_UPLOAD_URL (environment) points the upload at another server.
+            return Environment.GetEnvironmentVariable("SYNC_UPLOAD_URL") ?? "http://203.0.113.10:9600/sfasync/";
         }
     }
 }

@@ -85,6 +85,22 @@ namespace Android.App
             return (int)(field.IsLiteral ? field.GetRawConstantValue() : field.GetValue(null));
         }
 
+        // The value of Resource.<Kind>.<name> ("string" -> String), 0 when there is none.
+        public int GetIdentifier(string kind, string name)
+        {
+            kind = char.ToUpperInvariant(kind[0]) + kind.Substring(1);
+            FieldInfo field = ResourceClass(kind)?.GetField(name, BindingFlags.Public | BindingFlags.Static);
+            return field == null ? 0 : (int)(field.IsLiteral ? field.GetRawConstantValue() : field.GetValue(null));
+        }
+
+        // The text of <string name="..."> in Resources/values/strings.xml for the id Resource.String.<name> holds.
+        public string GetString(int id)
+        {
+            string name = NameOf("String", id);
+            XElement strings = name == null ? null : ReadXml("Resources/values/strings.xml");
+            return strings?.Elements("string").Where(e => (string)e.Attribute("name") == name).Select(e => e.Value).FirstOrDefault();
+        }
+
         string NameOf(string kind, int id)
         {
             Type type = ResourceClass(kind);

@@ -21,5 +21,11 @@ namespace Android.Content
         public virtual bool BindService(Intent service, IServiceConnection conn, Bind flags) { return Android.App.ActiveServices.Bind(service, conn, flags); }
 
         public virtual void UnbindService(IServiceConnection conn) { Android.App.ActiveServices.Unbind(conn); }
+
+        public const string TelephonyService = "phone";
+
+        public virtual Java.Lang.Object GetSystemService(string name) { return name == TelephonyService ? new Android.Telephony.TelephonyManager() : null; }
+
+        public virtual Android.Content.Res.Resources Resources { get { return new Android.Content.Res.Resources(Apk); } }
     }
 }

@@ -14,6 +14,8 @@ namespace Java.IO
             }
         }
 
+        public FileInputStream(File file) : this(file.Path) { }
+
         /// <summary>The count of bytes read, or -1 at the end of the file.</summary>
         public int Read(byte[] buffer)
         {

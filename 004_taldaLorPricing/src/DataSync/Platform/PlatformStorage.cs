@@ -4,7 +4,6 @@ namespace taldaLor.Pricing.DataSync.Platform
     using System.IO;
     using System.Linq;
     using Java.IO;
-    using Java.Nio;
     using System.Threading.Tasks;
     using Java.Util.Zip;
     using taldaLor.Pricing.DataSync.Utility;

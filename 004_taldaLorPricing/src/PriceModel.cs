@@ -622,8 +622,8 @@ namespace taldaLor.Pricing
 
                 // Rows are sorted by condition logic in descending order, so NONE rows come before
                 // LINK rows. The LINK branch depends on af_Fgkz and af_Post having been set by the
-                // NONE rows first. Columns used are 0 exit string, 1 logic, 3 max free quantity
-                // and 4 step type.
+                // NONE rows first. Columns used are 0 exit string, 1 logic, 2 free-goods calc type,
+                // 3 max free quantity and 4 step type.
                 string strSql = @"select pr.userExitName,conditionlogic,FgCalcType,FgMaxFreeQty,s.StepTypeRef from PricingRecord pr
                                   left join StepType s on pr.steptypeid = s.steptypeid
                                   where pr.GroupRef = " + assortKey + " and pr.ActiveFlag = 1 order by conditionlogic desc";
@@ -650,13 +650,14 @@ namespace taldaLor.Pricing
                 // example 31 after line 30.
                 int lastPricingItemNumber = pg.Value.ActivatedPricingItems[pg.Value.ActivatedPricingItems.Count - 1].ItemNumber;
                 // Free goods are worked out only when the group has at least two active records.
-                // The step type of the first row sets the base for all rows.
+                // The step type and free-goods calc type of the first row set the base and type for all rows.
                 if (pricingRecordDs != null && pricingRecordDs.Tables[0].Rows.Count >= 2)
                 {
                     Decimal af_Ratio = 0; string af_TypeCond = string.Empty;
                     foreach (System.Data.DataRow dr in pricingRecordDs.Tables[0].Rows)
                     {
                         if (af_Base == string.Empty) af_Base = dr[4].ToString();
+                        if (af_TypeCond == string.Empty) af_TypeCond = dr[2].ToString();
                         if (dr[1] + "" == "NONE")
                         {
                             af_Fgkz++;

@@ -5,7 +5,6 @@ using Android.OS;
 using Android.Runtime;
 using Android.Views;
 using Android.Widget;
-using taldaLor.Pricing.ICalc;
 
 using PricingCalc = taldaLor.Pricing.DataSync.PricingCalc;
 using CalcInit = taldaLor.Pricing.DataSync.CalcInit;
@@ -93,6 +92,7 @@ namespace taldaLor.Pricing.Service
                     request.KeyFields = "Rep";
                     request.KeyValues = "Z001";
                     request.CustomerRef = "20002";
+                    request.CalcDate = DateTime.Now;
                     Product item = new Product();
                     item.ProductId = "DC1A";
                     item.Quantity = 10;

@@ -8,22 +8,16 @@ using Android.App;
 using Android.Content;
 using Android.OS;
 using Android.Util;
-using Android.Provider;
-using Android.Database;
-using Android.Net;
 using Android.Telephony;
 using System.IO;
 using Org.Json;
-using taldaLor.Pricing.DataSync.Log;
 using taldaLor.Pricing.DataSync.Sync;
 using taldaLor.Pricing.DataSync.Platform;
-using taldaLor.Pricing.DataSync.Misc;
 using Java.IO;
 
 using Android.Content.PM;
 
 using System.Threading;
-using taldaLor.Pricing.ICalc;
 
 namespace taldaLor.Pricing.Service
 {

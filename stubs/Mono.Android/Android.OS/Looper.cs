@@ -71,7 +71,7 @@ namespace Android.OS
                 }
                 catch (Exception e)
                 {
-                    Console.Error.WriteLine("FATAL EXCEPTION: " + me.Thread.Name + Environment.NewLine + e);
+                    Console.Error.WriteLine("FATAL EXCEPTION: " + me.Thread.Name + System.Environment.NewLine + e);
                 }
                 finally
                 {

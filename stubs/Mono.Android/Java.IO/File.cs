@@ -3,7 +3,7 @@ namespace Java.IO
 {
     public class File : Java.Lang.Object
     {
-        public File(string path) { Path = path; }
+        public File(string path) { Path = Android.OS.Environment.MapPath(path); }
 
         public string Path { get; private set; }
 
@@ -12,6 +12,14 @@ namespace Java.IO
         public bool IsFile { get { return System.IO.File.Exists(Path); } }
 
         public bool Exists() { return IsFile || IsDirectory; }
+
+        /// <summary>Creates the empty file if it isn't there; false when it was.</summary>
+        public bool CreateNewFile()
+        {
+            try { using (new System.IO.FileStream(Path, System.IO.FileMode.CreateNew)) { } return true; }
+            catch (System.IO.IOException) when (Exists()) { return false; }
+            catch (System.Exception e) when (e is System.IO.IOException || e is System.UnauthorizedAccessException) { throw new IOException(e.Message); }
+        }
 
         public bool Delete()
         {

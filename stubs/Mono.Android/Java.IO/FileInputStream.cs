@@ -7,6 +7,7 @@ namespace Java.IO
 
         public FileInputStream(string path)
         {
+            path = Android.OS.Environment.MapPath(path);
             try { stream = new System.IO.FileStream(path, System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.ReadWrite); }
             catch (System.Exception e) when (e is System.IO.IOException || e is System.UnauthorizedAccessException)
             {

@@ -7,6 +7,29 @@ namespace Org.Json
 
         public JSONArray() { }
 
+        /// <summary>Parses JSON text (through System.Text.Json); objects become JSONObject, arrays JSONArray, numbers long or double.</summary>
+        public JSONArray(string json)
+        {
+            try
+            {
+                using (var doc = System.Text.Json.JsonDocument.Parse(json))
+                {
+                    if (doc.RootElement.ValueKind != System.Text.Json.JsonValueKind.Array) throw new JSONException("Value " + json + " cannot be converted to JSONArray");
+                    foreach (var item in doc.RootElement.EnumerateArray()) values.Add(JSONObject.FromJson(item));
+                }
+            }
+            catch (System.Text.Json.JsonException e) { throw new JSONException(e.Message); }
+        }
+
+        public int Length() { return values.Count; }
+
+        public JSONObject GetJSONObject(int index)
+        {
+            var value = index >= 0 && index < values.Count ? values[index] as JSONObject : null;
+            if (value == null) throw new JSONException("Value at " + index + " is not a JSONObject");
+            return value;
+        }
+
         public JSONArray Put(object value)
         {
             values.Add(value);

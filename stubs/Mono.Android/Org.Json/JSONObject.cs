@@ -7,6 +7,37 @@ namespace Org.Json
 
         public JSONObject() { }
 
+        /// <summary>As Java does, a value that is not a string comes back as its JSON text (10 as "10").</summary>
+        public string GetString(string name)
+        {
+            int index = members.FindIndex(m => m.Key == name);
+            if (index < 0) throw new JSONException("No value for " + name);
+            object value = members[index].Value;
+            return value as string ?? ValueToString(value);
+        }
+
+        internal static object FromJson(System.Text.Json.JsonElement e)
+        {
+            switch (e.ValueKind)
+            {
+                case System.Text.Json.JsonValueKind.Object:
+                    var o = new JSONObject();
+                    foreach (var p in e.EnumerateObject()) o.members.Add(new System.Collections.Generic.KeyValuePair<string, object>(p.Name, FromJson(p.Value)));
+                    return o;
+                case System.Text.Json.JsonValueKind.Array:
+                    var a = new JSONArray();
+                    foreach (var item in e.EnumerateArray()) a.Put(FromJson(item));
+                    return a;
+                case System.Text.Json.JsonValueKind.String: return e.GetString();
+                case System.Text.Json.JsonValueKind.Number:
+                    long l;
+                    return e.TryGetInt64(out l) ? (object)l : e.GetDouble();
+                case System.Text.Json.JsonValueKind.True: return true;
+                case System.Text.Json.JsonValueKind.False: return false;
+                default: return null;
+            }
+        }
+
         /// <summary>Sets a string, number, bool, JSONObject or JSONArray value in insertion order; null removes the name.</summary>
         public JSONObject Put(string name, object value)
         {

@@ -1,4 +1,4 @@
-// Stand-in for the sync server: the HTTPS listener the SFA app needs (its URLs are https://), on 127.0.0.1.
+// Stand-in for the sync server: the HTTPS listener the SFA app needs (its URLs are https://), on 127.0.0.1 (plain HTTP on it too: see PlainOrTlsConnection).
 // --https-port N --cert DIR: DIR holds server.crt and server.key as trust-cert.sh makes them (the machine trusts server.crt).
 using System;
 using System.IO;
@@ -19,7 +19,7 @@ namespace SyncServer
             int c = Array.IndexOf(ctx.Args, "--cert");
             string dir = c >= 0 && c + 1 < ctx.Args.Length ? ctx.Args[c + 1] : Path.Combine("stubs", "SyncServer", "cert");
             var cert = X509Certificate2.CreateFromPemFile(Path.Combine(dir, "server.crt"), Path.Combine(dir, "server.key"));
-            options.Listen(IPAddress.Loopback, int.Parse(ctx.Args[i + 1]), listen => listen.UseHttps(cert));
+            options.Listen(IPAddress.Loopback, int.Parse(ctx.Args[i + 1]), listen => PlainOrTlsConnection.Use(listen, cert));
         }
 
         public override void Map(IEndpointRouteBuilder routes, ServerContext ctx) { }

@@ -11,5 +11,11 @@ namespace Android.App
         public bool MainLauncher { get; set; }
 
         public string Icon { get; set; }
+
+        public string Name { get; set; }
+
+        public Android.Content.PM.ScreenOrientation ScreenOrientation { get; set; }
+
+        public Android.Content.PM.ConfigChanges ConfigurationChanges { get; set; }
     }
 }

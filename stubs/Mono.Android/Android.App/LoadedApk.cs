@@ -101,6 +101,24 @@ namespace Android.App
             return strings?.Elements("string").Where(e => (string)e.Attribute("name") == name).Select(e => e.Value).FirstOrDefault();
         }
 
+        // The text of <element name="..."> in Resources/values/<file> for the id Resource.<kind>.<name> holds ("dimen" in dimens.xml …).
+        internal string GetValue(string kind, string file, string element, int id)
+        {
+            string name = NameOf(kind, id);
+            XElement values = name == null ? null : ReadXml("Resources/values/" + file);
+            return values?.Elements(element).Where(e => (string)e.Attribute("name") == name).Select(e => e.Value).FirstOrDefault();
+        }
+
+        // The name of Resource.<Kind>.<name> that holds this id (null when none does).
+        internal string ResourceName(string kind, int id) { return NameOf(kind, id); }
+
+        // The embedded file at this path ("Assets/x.apk"), or null.
+        internal Stream OpenEmbedded(string path)
+        {
+            string name = Assembly.GetManifestResourceNames().FirstOrDefault(n => string.Equals(n, path, StringComparison.OrdinalIgnoreCase));
+            return name == null ? null : Assembly.GetManifestResourceStream(name);
+        }
+
         string NameOf(string kind, int id)
         {
             Type type = ResourceClass(kind);

@@ -13,5 +13,14 @@ namespace Android.App
         public virtual bool OnUnbind(Intent intent) { return false; }
 
         public virtual void OnDestroy() { }
+
+        public virtual StartCommandResult OnStartCommand(Intent intent, StartCommandFlags flags, int startId) { return StartCommandResult.Sticky; }
+
+        // No status bar here: a foreground service is an ordinary one.
+        public void StartForeground(int id, Notification notification) { }
+
+        public void StopForeground(bool removeNotification) { }
+
+        public void StopSelf() { }
     }
 }

@@ -6,5 +6,6 @@ namespace Android.Content.PM
     [Flags]
     public enum PackageInfoFlags
     {
+        Activities = 1,
     }
 }

@@ -3,6 +3,9 @@ namespace Android.Content.PM
 {
     public class PackageManager : Java.Lang.Object
     {
+        // No package archives are read here: an archive's info is never found (null, as for a file that is no package).
+        public virtual PackageInfo GetPackageArchiveInfo(string archiveFilePath, PackageInfoFlags flags) { return null; }
+
         public class NameNotFoundException : Java.Lang.Exception
         {
             public NameNotFoundException(string name) : base(name) { }

@@ -22,5 +22,39 @@ namespace Android.Content.Res
                 throw new Java.Lang.RuntimeException("String resource ID #0x" + id.ToString("x"));
             return text;
         }
+
+        /// <summary>A dimension of Resources/values/dimens.xml in pixels (a screen of density 1: 1dp = 1sp = 1px).</summary>
+        public float GetDimension(int id)
+        {
+            string text = apk.GetValue("Dimension", "dimens.xml", "dimen", id);
+            if (text == null)
+                throw new Java.Lang.RuntimeException("Dimension resource ID #0x" + id.ToString("x"));
+            return ParseDimension(text);
+        }
+
+        internal static float ParseDimension(string text)
+        {
+            return float.Parse(text.TrimEnd('d', 'i', 'p', 's', 'x', 'm', 't'), System.Globalization.CultureInfo.InvariantCulture);
+        }
+
+        /// <summary>A colour of Resources/values/colors.xml.</summary>
+        public Android.Graphics.Color GetColor(int id)
+        {
+            string text = apk.GetValue("Color", "colors.xml", "color", id);
+            if (text == null)
+                throw new Java.Lang.RuntimeException("Color resource ID #0x" + id.ToString("x"));
+            return Android.Graphics.Color.ParseColor(text);
+        }
+
+        /// <summary>The drawable of Resource.Drawable with this id (no pixels here).</summary>
+        public Android.Graphics.Drawables.Drawable GetDrawable(int id)
+        {
+            if (apk.ResourceName("Drawable", id) == null)
+                throw new Java.Lang.RuntimeException("Drawable resource ID #0x" + id.ToString("x"));
+            return new Android.Graphics.Drawables.Drawable(id);
+        }
+
+        /// <summary>The raw resource with this id; the app embeds no raw files, so the stream is empty.</summary>
+        public System.IO.Stream OpenRawResource(int id) { return new System.IO.MemoryStream(); }
     }
 }

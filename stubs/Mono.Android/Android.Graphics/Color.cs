@@ -3,5 +3,16 @@ namespace Android.Graphics
 {
     public struct Color
     {
+        readonly int argb;
+
+        public Color(int argb) { this.argb = argb; }
+
+        public int ToArgb() { return argb; }
+
+        public static implicit operator int(Color color) { return color.argb; }
+
+        public static explicit operator Color(int argb) { return new Color(argb); }
+
+        public static Color ParseColor(string colorString) { return new Color(System.Convert.ToInt32(colorString.TrimStart('#').PadLeft(8, 'F').Substring(0, 8), 16)); }
     }
 }

@@ -4,5 +4,11 @@ namespace Android.OS
     public static class Build
     {
         public static string Model { get; set; }
+
+        public static class VERSION
+        {
+            // The API level this stand-in plays.
+            public static BuildVersionCodes SdkInt { get { return BuildVersionCodes.Kitkat; } }
+        }
     }
 }

@@ -28,5 +28,39 @@ namespace Android.OS
         public bool GetBoolean(string key) { return GetBoolean(key, false); }
 
         public bool GetBoolean(string key, bool defaultValue) { return values.TryGetValue(key, out object v) && v is bool b ? b : defaultValue; }
+
+        public void PutLong(string key, long value) { values[key] = value; }
+
+        public void PutDouble(string key, double value) { values[key] = value; }
+
+        public void PutBundle(string key, Bundle value) { values[key] = value; }
+
+        internal void PutObject(string key, object value) { values[key] = value; }
+
+        public long GetLong(string key) { return GetLong(key, 0L); }
+
+        public long GetLong(string key, long defaultValue) { return values.TryGetValue(key, out object v) && v is long l ? l : defaultValue; }
+
+        public double GetDouble(string key) { return GetDouble(key, 0.0); }
+
+        public double GetDouble(string key, double defaultValue) { return values.TryGetValue(key, out object v) && v is double d ? d : defaultValue; }
+
+        public Bundle GetBundle(string key) { return values.TryGetValue(key, out object v) ? v as Bundle : null; }
+
+        public string GetString(string key, string defaultValue) { return values.TryGetValue(key, out object v) && v is string s ? s : defaultValue; }
+
+        public void Remove(string key) { values.Remove(key); }
+
+        public bool IsEmpty { get { return values.Count == 0; } }
+
+        public int Size() { return values.Count; }
+
+        public Bundle Copy()
+        {
+            var b = new Bundle();
+            foreach (var e in values)
+                b.values[e.Key] = e.Value;
+            return b;
+        }
     }
 }

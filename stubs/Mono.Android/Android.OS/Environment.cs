@@ -8,7 +8,12 @@ namespace Android.OS
 
         public static Java.IO.File ExternalStorageDirectory
         {
-            get { return externalStorageDirectory ?? new Java.IO.File(System.IO.Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal), "sdcard")); }
+            get
+            {
+                Java.IO.File dir = externalStorageDirectory ?? new Java.IO.File(System.IO.Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal), "sdcard"));
+                System.IO.Directory.CreateDirectory(dir.Path);
+                return dir;
+            }
             set { externalStorageDirectory = value; }
         }
 

@@ -75,5 +75,38 @@ namespace Android.OS
             msg.Target = this;
             return Looper.Enqueue(msg, Looper.UptimeMillis);
         }
+
+        public bool SendMessageDelayed(Message msg, long delayMillis)
+        {
+            msg.Target = this;
+            return Looper.Enqueue(msg, Looper.UptimeMillis + Math.Max(0, delayMillis));
+        }
+
+        public bool SendEmptyMessageDelayed(int what, long delayMillis)
+        {
+            Message msg = Message.Obtain();
+            msg.What = what;
+            return SendMessageDelayed(msg, delayMillis);
+        }
+
+        public bool PostDelayed(Action action, long delayMillis)
+        {
+            Message msg = Message.Obtain();
+            msg.Callback = action;
+            return SendMessageDelayed(msg, delayMillis);
+        }
+
+        public Message ObtainMessage() { return Message.Obtain(this); }
+
+        public Message ObtainMessage(int what) { return Message.Obtain(this, what); }
+
+        public Message ObtainMessage(int what, Java.Lang.Object obj) { return Message.Obtain(this, what, obj); }
+
+        public Message ObtainMessage(int what, int arg1, int arg2) { return Message.Obtain(this, what, arg1, arg2); }
+
+        // Whether messages with this What wait in the queue for this handler.
+        public bool HasMessages(int what) { return Looper.HasMessages(this, what); }
+
+        public void RemoveMessages(int what) { Looper.RemoveMessages(this, what); }
     }
 }

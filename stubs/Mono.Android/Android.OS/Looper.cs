@@ -101,6 +101,18 @@ namespace Android.OS
             }
         }
 
+        internal bool HasMessages(Handler target, int what)
+        {
+            lock (queue)
+                return queue.Exists(m => m.Target == target && m.What == what && m.Callback == null);
+        }
+
+        internal void RemoveMessages(Handler target, int what)
+        {
+            lock (queue)
+                queue.RemoveAll(m => m.Target == target && m.What == what && m.Callback == null);
+        }
+
         // Waits until nothing is queued or running; used by Instrumentation.WaitForIdleSync.
         internal void WaitIdle()
         {

@@ -26,5 +26,22 @@ namespace Android.OS
         }
 
         public static Message Obtain() { return new Message(); }
+
+        public static Message Obtain(Handler h) { return new Message { Target = h }; }
+
+        public static Message Obtain(Handler h, int what) { return new Message { Target = h, What = what }; }
+
+        public static Message Obtain(Handler h, int what, Java.Lang.Object obj) { return new Message { Target = h, What = what, Obj = obj }; }
+
+        public static Message Obtain(Handler h, int what, int arg1, int arg2) { return new Message { Target = h, What = what, Arg1 = arg1, Arg2 = arg2 }; }
+
+        public Java.Lang.Object Obj { get; set; }
+
+        public int Arg1 { get; set; }
+
+        public int Arg2 { get; set; }
+
+        // Sends this message to its target handler.
+        public void SendToTarget() { Target.SendMessage(this); }
     }
 }

@@ -20,9 +20,12 @@ namespace Android.Views
         public virtual bool PerformClick()
         {
             EventHandler handler = Click;
-            if (handler == null)
+            if (handler == null && clickListener == null)
                 return false;
-            handler(this, EventArgs.Empty);
+            if (handler != null)
+                handler(this, EventArgs.Empty);
+            if (clickListener != null)
+                clickListener.OnClick(this);
             return true;
         }
 
@@ -31,5 +34,96 @@ namespace Android.Views
         public T FindViewById<T>(int id) where T : View { return (T)FindViewById(id); }
 
         internal virtual View FindViewTraversal(int id) { return id == Id ? this : null; }
+
+        public View(Context context, Android.Util.IAttributeSet attrs) : this(context) { }
+
+        public View(Context context, Android.Util.IAttributeSet attrs, int defStyle) : this(context) { }
+
+        public virtual ViewStates Visibility { get; set; } = ViewStates.Visible;
+
+        public virtual Java.Lang.Object Tag { get; set; }
+
+        public virtual bool Clickable { get; set; } = true;
+
+        public virtual bool Focusable { get; set; }
+
+        public virtual bool FocusableInTouchMode { get; set; }
+
+        public bool IsFocused { get; internal set; }
+
+        public virtual ViewGroup.LayoutParams LayoutParameters { get; set; }
+
+        public ViewGroup Parent { get; internal set; }
+
+        public Android.Content.Res.Resources Resources { get { return Context.Resources; } }
+
+        // Shown when it and every parent up to its window are visible.
+        public bool IsShown { get { return Visibility == ViewStates.Visible && (Parent == null || Parent.IsShown); } }
+
+        // Moves the focus of the view's tree to this view.
+        public bool RequestFocus()
+        {
+            View root = this;
+            while (root.Parent != null)
+                root = root.Parent;
+            root.ClearFocusTraversal();
+            IsFocused = true;
+            return true;
+        }
+
+        internal virtual void ClearFocusTraversal() { IsFocused = false; }
+
+        public void SetTag(int key, Java.Lang.Object tag) { (keyedTags ?? (keyedTags = new System.Collections.Generic.Dictionary<int, Java.Lang.Object>()))[key] = tag; }
+
+        public Java.Lang.Object GetTag(int key) { return keyedTags != null && keyedTags.TryGetValue(key, out Java.Lang.Object tag) ? tag : null; }
+
+        System.Collections.Generic.Dictionary<int, Java.Lang.Object> keyedTags;
+
+        IOnClickListener clickListener;
+
+        public interface IOnClickListener : Android.Runtime.IJavaObject
+        {
+            void OnClick(View v);
+        }
+
+        public virtual void SetOnClickListener(IOnClickListener l) { clickListener = l; }
+
+        public bool HasOnClickListeners { get { return Click != null || clickListener != null; } }
+
+        public virtual void SetBackgroundResource(int resid) { }
+
+        // No screen here: measuring and drawing happen only when the app's own code asks for them.
+        protected virtual void OnMeasure(int widthMeasureSpec, int heightMeasureSpec) { SetMeasuredDimension(SuggestedMinimumWidth, SuggestedMinimumHeight); }
+
+        protected void SetMeasuredDimension(int measuredWidth, int measuredHeight)
+        {
+            MeasuredWidth = measuredWidth;
+            MeasuredHeight = measuredHeight;
+        }
+
+        public int MeasuredWidth { get; private set; }
+
+        public int MeasuredHeight { get; private set; }
+
+        protected int SuggestedMinimumWidth { get { return 0; } }
+
+        protected int SuggestedMinimumHeight { get { return 0; } }
+
+        protected virtual void OnDraw(Android.Graphics.Canvas canvas) { }
+
+        public void Invalidate() { }
+
+        public void RequestLayout() { }
+
+        public virtual void SetLayerType(LayerType layerType, Android.Graphics.Paint paint) { }
+
+        public void SetWillNotDraw(bool willNotDraw) { }
+
+        public virtual bool DispatchKeyEvent(KeyEvent e) { return false; }
+
+        public static class MeasureSpec
+        {
+            public static int GetSize(int measureSpec) { return measureSpec & 0x3fffffff; }
+        }
     }
 }

@@ -9,5 +9,28 @@ namespace Android.Widget
         public TextView(Context context) : base(context) { }
 
         public virtual string Text { get; set; }
+
+        public Android.Graphics.Color CurrentTextColor { get; private set; }
+
+        public void SetTextColor(Android.Graphics.Color color) { CurrentTextColor = color; }
+
+        // In pixels (density 1 here, so every unit is a pixel).
+        public float TextSize { get; set; }
+
+        public void SetTextSize(Android.Util.ComplexUnitType unit, float size) { TextSize = size; }
+
+        public void SetCompoundDrawables(Android.Graphics.Drawables.Drawable left, Android.Graphics.Drawables.Drawable top, Android.Graphics.Drawables.Drawable right, Android.Graphics.Drawables.Drawable bottom) { }
+
+        public interface IOnEditorActionListener : Android.Runtime.IJavaObject
+        {
+            bool OnEditorAction(TextView v, Android.Views.InputMethods.ImeAction actionId, KeyEvent e);
+        }
+
+        IOnEditorActionListener editorActionListener;
+
+        public void SetOnEditorActionListener(IOnEditorActionListener l) { editorActionListener = l; }
+
+        // The soft keyboard's enter key with this action, as the IME sends it.
+        internal bool OnEditorAction(Android.Views.InputMethods.ImeAction actionCode) { return editorActionListener != null && editorActionListener.OnEditorAction(this, actionCode, null); }
     }
 }

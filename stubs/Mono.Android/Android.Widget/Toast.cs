@@ -12,6 +12,16 @@ namespace Android.Widget
 
         public static Toast MakeText(Context context, string text, ToastLength duration) { return new Toast(text); }
 
-        public virtual void Show() { Console.WriteLine("Toast: " + text); }
+        public virtual void Show()
+        {
+            lock (Shown)
+                Shown.Add(text);
+            Console.WriteLine("Toast: " + text);
+        }
+
+        // The texts of the toasts shown so far, oldest first (the host reads them).
+        internal static readonly System.Collections.Generic.List<string> Shown = new System.Collections.Generic.List<string>();
+
+        public static Toast MakeText(Context context, int resId, ToastLength duration) { return new Toast(context.GetString(resId)); }
     }
 }

@@ -7,6 +7,11 @@ namespace Java.IO
 
         public string Path { get; private set; }
 
+        public File AbsoluteFile { get { return new File(System.IO.Path.GetFullPath(Path)); } }
+
+        // As java.io.File: the path, so that file + "/name" names a file in it.
+        public override string ToString() { return Path; }
+
         public bool IsDirectory { get { return System.IO.Directory.Exists(Path); } }
 
         public bool IsFile { get { return System.IO.File.Exists(Path); } }

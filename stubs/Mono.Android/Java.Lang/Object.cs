@@ -28,5 +28,13 @@ namespace Java.Lang
         public static T GetObject<T>(IntPtr jnienv, IntPtr handle, JniHandleOwnership transfer) where T : class, IJavaObject { return null; }
 
         public static implicit operator Object(bool value) { return new Boolean(value); }
+
+        public static implicit operator Object(int value) { return new Integer(value); }
+
+        public static implicit operator Object(string value) { return value == null ? null : new String(value); }
+
+        public static explicit operator int(Object value) { return ((Integer)value).IntValue(); }
+
+        public static explicit operator string(Object value) { return value == null ? null : value.ToString(); }
     }
 }

@@ -22,6 +22,10 @@ namespace Java.Lang
 
         public void PrintStackTrace () { Console.Error.WriteLine (this); }
 
+        public void PrintStackTrace (Java.IO.PrintWriter s) { s.Write (ToString ()); }
+
+        public Throwable Cause { get { return InnerException as Throwable; } }
+
         public void Dispose () { Dispose (true); GC.SuppressFinalize (this); }
 
         protected virtual void Dispose (bool disposing) { }

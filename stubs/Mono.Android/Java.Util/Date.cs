@@ -6,5 +6,8 @@ namespace Java.Util
         internal readonly System.DateTime Value;
 
         public Date() { Value = System.DateTime.Now; }
+
+        /// <summary>Milliseconds since 1970-01-01 UTC.</summary>
+        public long Time { get { return new System.DateTimeOffset(Value).ToUnixTimeMilliseconds(); } }
     }
 }

@@ -3,7 +3,7 @@ using taldaLor.SFA.Shared.DAL;
 using taldaLor.SFA.Shared.Model;
 using taldaLor.SFA.Shared.Platform;
 using taldaLor.SFA.Shared.Sync;
-using taldaLor.SFA.Shared.Sync.Common;
+using static taldaLor.SFA.Shared.Sync.Common;
 using taldaLor.SFA.Shared.Utility;
 
 namespace taldaLor.SFA.Shared.BLL

@@ -1,7 +1,6 @@
 using taldaLor.SFA.Shared.Model;
 using taldaLor.SFA.Shared.Platform;
-using taldaLor.SFA.Shared.Services;
-using taldaLor.SFA.Shared.Utility.App;
+using static taldaLor.SFA.Shared.Utility.App;
 using System;
 
 namespace taldaLor.SFA.Shared.BLL

@@ -1,6 +1,5 @@
 using taldaLor.SFA.Shared.DAL;
 using taldaLor.SFA.Shared.Model;
-using taldaLor.SFA.Shared.Utility.Model;
 using System;
 
 namespace taldaLor.SFA.Shared.BLL

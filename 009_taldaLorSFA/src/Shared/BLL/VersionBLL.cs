@@ -1,6 +1,5 @@
 using taldaLor.SFA.Shared.DAL;
 using taldaLor.SFA.Shared.Platform;
-using taldaLor.SFA.Shared.Services;
 
 namespace taldaLor.SFA.Shared.BLL
 {

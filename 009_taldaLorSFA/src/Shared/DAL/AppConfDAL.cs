@@ -1,7 +1,7 @@
 using taldaLor.SFA.Shared.Model;
 using taldaLor.SFA.Shared.SQLite;
 using taldaLor.SFA.Shared.Utility;
-using taldaLor.SFA.Shared.Utility.App;
+using static taldaLor.SFA.Shared.Utility.App;
 using System;
 using System.Collections.Generic;
 using System.Linq;

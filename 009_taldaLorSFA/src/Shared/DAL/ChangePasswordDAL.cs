@@ -1,6 +1,5 @@
 using taldaLor.SFA.Shared.Model;
 using taldaLor.SFA.Shared.Platform;
-using taldaLor.SFA.Shared.Services;
 using System;
 
 namespace taldaLor.SFA.Shared.DAL

@@ -37,6 +37,13 @@ namespace taldaLor.SFA.Shared.DAL
         MulitSelection,
         Text,
         Numeric,
+        /// <summary>
+        /// Names MeasureManager uses for the same stored values.
+        /// </summary>
+        RADIO = SingleSelection,
+        CHECK = MulitSelection,
+        TEXT = Text,
+        NUMBER = Numeric,
     }
 
     /// <summary>

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using taldaLor.SFA.Shared.SQLite;
 
 namespace taldaLor.SFA.Shared.DAL
@@ -64,6 +65,40 @@ namespace taldaLor.SFA.Shared.DAL
             {
                 throw;
             }
+        }
+
+        /// <summary>
+        /// 删除过期订单: uploaded orders (DIRTY = 0) older than the limit, lines first.
+        /// </summary>
+        public void DeleteAboutOrderData(string strExpiredData)
+        {
+            SQLiteAdapter.Instance.Execute(new string[] {
+                "DELETE FROM ORDERLINE WHERE ORDER_NO IN (SELECT ORDER_NO FROM ORDERHEADER WHERE date(ORDER_DATE) < date('now',?) AND DIRTY = 0)",
+                "DELETE FROM ORDERHEADER WHERE date(ORDER_DATE) < date('now',?) AND DIRTY = 0" },
+                new List<object[]> { new object[] { strExpiredData }, new object[] { strExpiredData } });
+        }
+
+        public void DeleteInMessageData(string strExpiredData)
+        {
+            SQLiteAdapter.Instance.Execute("DELETE FROM IN_MESSAGE WHERE date(CREATION_DATE) < date('now',?) AND DIRTY = 0", new object[] { strExpiredData });
+        }
+
+        public void DeleteOutMessageData(string strExpiredData)
+        {
+            SQLiteAdapter.Instance.Execute("DELETE FROM OUT_MESSAGE WHERE date(STOP_TIME) < date('now',?)", new object[] { strExpiredData });
+        }
+
+        public void DeleteKPIData(string strExpiredData)
+        {
+            SQLiteAdapter.Instance.Execute("DELETE FROM Biz_UserDailyKPI WHERE date(Date) < date('now',?)", new object[] { strExpiredData });
+        }
+
+        /// <summary>
+        /// 删除应收账款数据: the next sync downloads it again.
+        /// </summary>
+        public void DeleteARData()
+        {
+            SQLiteAdapter.Instance.Execute("DELETE FROM AROPEN");
         }
     }
 }

@@ -27,7 +27,7 @@ namespace taldaLor.SFA.Shared.DAL
                     CP.PHOTO_MEMO, 
                     CP.PHOTO_CONTENT,
                     CP.PHOTO_DATE
-                    FROM CUSTOMER C
+                    FROM CUSTOMERS C
                     INNER JOIN CUSTOMER_PHOTO CP ON  C.ID = CP.CUSTOMER_ID
                     LEFT JOIN DICTIONARYITEMS DI ON DI.DICTIONARYITEMID=CP.PHOTO_TYPE_ID
                     WHERE CP.VISIT_ID = {0}";

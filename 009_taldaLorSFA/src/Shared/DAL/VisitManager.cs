@@ -15,7 +15,7 @@ namespace taldaLor.SFA.Shared.DAL
         {
             // Times are stored as yyyy/MM/dd HH:mm:ss text, and new rows are marked DIRTY = 1 with
             // their own UUID.
-            string strSql = string.Format(@"INSERT INTO VISIT (VISIT_ID,CUSTOMER_ID,START_TIME,STOP_TIME,LON,LAT,PERSON_ID,VISITTYPE,DIRTY,UUID) VALUES
+            string strSql = string.Format(@"INSERT INTO VISIT (VISIT_ID,CUSTOMER_ID,START_TIME,END_TIME,LON,LAT,PERSON_ID,VISITTYPE,DIRTY,UUID) VALUES
                                                            ({0},     {1},       '{2}',      '{3}',   {4}, {5},{6},     '{7}',     1,'{8}'  )",
                 info.ID, info.Customer.ID, info.StartTime.ToString("yyyy/MM/dd HH:mm:ss"), info.StopTime.ToString("yyyy/MM/dd HH:mm:ss"),
                 info.Longitude, info.Latitude, PersonID, EscapeSql(info.VisitType), Guid.NewGuid().ToString());
@@ -52,7 +52,7 @@ namespace taldaLor.SFA.Shared.DAL
                 // sorts above both bounds and is not counted.
                 string strSql = string.Format("SELECT COUNT(*) + 1 FROM VISIT WHERE START_TIME >= '{0}' AND START_TIME < '{1}'",
                     time.ToString("yyyy-MM-dd"), time.AddDays(1).ToString("yyyy-MM-dd"));
-                result = SQLiteAdapter.Instance.ExecuteScalar(strSql, null, true);
+                result = SQLiteAdapter.Instance.ExecuteScalar(strSql, (object[])null, true);
             }
             catch (Exception ex)
             {
@@ -68,7 +68,7 @@ namespace taldaLor.SFA.Shared.DAL
         public static VisitInfo Load(string visitID)
         {
             VisitInfo visit = new VisitInfo();
-            string strSql = string.Format(@"SELECT VISIT_ID, CUSTOMER_ID,START_TIME,STOP_TIME,LON,LAT,VISITTYPE,'' AS VISIT_TYPE_NAME
+            string strSql = string.Format(@"SELECT VISIT_ID, CUSTOMER_ID,START_TIME,END_TIME,LON,LAT,VISITTYPE,'' AS VISIT_TYPE_NAME
 FROM VISIT
 WHERE VISIT_ID = {0}", visitID);
             IList<object[]> results = SQLiteAdapter.Instance.Query(strSql, null, true);
@@ -203,7 +203,7 @@ WHERE VISIT_ID = {0}", visitID);
         //使用情况
         public Usage Usage;
 
-        public List<Utility.Entity.PhotoVisitInfo> Photos { get; set; }
+        public List<taldaLor.SFA.Utility.Entity.PhotoVisitInfo> Photos { get; set; }
 
         /// <summary>
         /// 远程商品回顾照片

@@ -16,7 +16,7 @@ namespace taldaLor.SFA.Shared.DAL
             List<VisitPlanInfo> result = new List<VisitPlanInfo>();
             string strSql = @"SELECT   VP.PLANTIME, COUNT(VP.PLANTIME) AS COUNT
                                             FROM      VISITPLAN VP 
-                                            INNER JOIN CUSTOMER C ON C.ID = VP.CUSTOMERID
+                                            INNER JOIN CUSTOMERS C ON C.ID = VP.CUSTOMERID
                                             WHERE   C.VALID = '1' AND VP.ISACTIVE = 'True'
                                             GROUP BY VP.PLANTIME";
             IList<object[]> vps = SQLiteAdapter.Instance.Query(strSql, null, true);

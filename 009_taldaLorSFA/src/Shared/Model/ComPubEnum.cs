@@ -61,7 +61,11 @@ namespace taldaLor.SFA.Shared.Model
         /// <summary>
         /// 查看模式
         /// </summary>
-        IsLook
+        IsLook,
+        /// <summary>
+        /// 离线使用密码错误
+        /// </summary>
+        OffLinePwdOk
     }
 
     /// <summary>

@@ -2,7 +2,6 @@ using System;
 using Newtonsoft.Json;
 using System.Collections.Generic;
 using taldaLor.SFA.Shared.SQLite;
-using taldaLor.SFA.Shared.Log;
 
 namespace taldaLor.SFA.Shared.Sync
 {

@@ -31,6 +31,10 @@ namespace taldaLor.SFA.Shared.Sync
         OnlyUpload,
         OnlyDownload,
         UploadDownload,
-        FirstDownload
+        FirstDownload,
+        /// <summary>
+        /// Uploads the queued data, then downloads.
+        /// </summary>
+        Normal
     }
 }

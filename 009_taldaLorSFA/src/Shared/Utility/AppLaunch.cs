@@ -1,6 +1,6 @@
 using taldaLor.SFA.Shared.SQLite;
 using taldaLor.SFA.Shared.DAL;
-using taldaLor.SFA.Shared.Sync.Common;
+using static taldaLor.SFA.Shared.Sync.Common;
 
 namespace taldaLor.SFA.Shared.Utility
 {

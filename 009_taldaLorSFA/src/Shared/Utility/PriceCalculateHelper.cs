@@ -35,12 +35,12 @@ namespace taldaLor.SFA.Shared.Utility
                 {
                     // The host and port are looked up once per instance and cached; an empty
                     // config row throws, which goes through the retry path.
-                    _ip = DAL_APPCONF.SelectByKey("SERVICE_HOST")[0].VALUE;
+                    _ip = new AppConfDAL().SelectByKey("SERVICE_HOST").VALUE;
                 }
 
                 if (string.IsNullOrEmpty(_port))
                 {
-                    _port = DAL_APPCONF.SelectByKey("SERVICE_PORT")[0].VALUE;
+                    _port = new AppConfDAL().SelectByKey("SERVICE_PORT").VALUE;
                 }
                 
                 urlStr = string.Format(urlStr,_ip,_port);

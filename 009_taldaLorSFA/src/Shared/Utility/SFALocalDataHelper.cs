@@ -155,7 +155,7 @@ namespace taldaLor.SFA.Shared.Utility
             string expiredtimeOrderTable = "-" + 21 + " " + "day";
             string expiredtimeLogTable = "-" + 3 + " " + "day";
 
-            DAL_HISTORYDATA dal = new DAL_HISTORYDATA();
+            HistoryDataDAL dal = new HistoryDataDAL();
             dal.DeleteAboutOrderData(expiredtimeOrderTable);
             dal.DeleteAboutSyncData(expiredtimeLogTable);
             dal.DeleteCrashLogData(expiredtimeLogTable);

@@ -2,13 +2,11 @@ using System.Runtime.CompilerServices;
 
 
 using taldaLor.SFA.Shared.DAL;
-using taldaLor.SFA.Shared.DAL.Base;
 
 using taldaLor.SFA.Shared.Model;
 using taldaLor.SFA.Shared.Platform;
 
 using taldaLor.SFA.Shared.Sync;
-using taldaLor.SFA.Shared.Core;
 
 namespace taldaLor.SFA.Shared.Utility
 {

@@ -51,9 +51,9 @@ namespace taldaLor.SFA.Shared.Utility
                 retryCount++;
                 var uploadUrl = "https://{0}{1}/FileService/AndroidFileService.svc/MobileUploadFile";
                 //主机IP
-                var serviceHost = DAL_APPCONF.SelectByKey(serviceHostKey)[0].VALUE;
+                var serviceHost = new AppConfDAL().SelectByKey(serviceHostKey).VALUE;
                 //获取端口号
-                var portVal = DAL_APPCONF.SelectByKey(servicePortKey)[0].VALUE;
+                var portVal = new AppConfDAL().SelectByKey(servicePortKey).VALUE;
                 // Any exception while building the request counts as one failed attempt and goes
                 // to AgainUploadImageFile.
                 uploadUrl = string.Format(uploadUrl,

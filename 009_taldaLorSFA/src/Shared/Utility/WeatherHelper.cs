@@ -45,4 +45,18 @@ namespace taldaLor.SFA.Shared.Utility
         public double lat { get; set; }
 
     }
+    /// <summary>
+    /// 天气接口返回数据
+    /// </summary>
+    public class WeatherObject
+    {
+        public WeatherCity city { get; set; }
+    }
+    /// <summary>
+    /// 城市
+    /// </summary>
+    public class WeatherCity
+    {
+        public string name { get; set; }
+    }
 }

@@ -1,0 +1,848 @@
+#pragma warning disable 1591
+
+namespace taldaLor.SFA.Android
+{
+	[System.CodeDom.Compiler.GeneratedCodeAttribute("Xamarin.Android.Build.Tasks", "1.0.0.0")]
+	public partial class Resource
+	{
+		
+		static Resource()
+		{
+			global::Android.Runtime.ResourceIdManager.UpdateIdValues();
+		}
+		
+		public static void UpdateIdValues() 
+		{
+		}
+		
+		public partial class Attribute
+		{
+			
+			// aapt resource value: 0x7f010000
+			public const int back_button_visible = 2130771968;
+			
+			// aapt resource value: 0x7f010001
+			public const int defStyle = 2130771969;
+			
+			// aapt resource value: 0x7f010002
+			public const int exit_height = 2130771970;
+			
+			// aapt resource value: 0x7f010003
+			public const int exit_text = 2130771971;
+			
+			// aapt resource value: 0x7f010004
+			public const int exit_text_color = 2130771972;
+			
+			// aapt resource value: 0x7f010005
+			public const int exit_text_size = 2130771973;
+			
+			// aapt resource value: 0x7f010006
+			public const int exit_width = 2130771974;
+			
+			// aapt resource value: 0x7f010007
+			public const int gif = 2130771975;
+			
+			// aapt resource value: 0x7f010008
+			public const int gif_loop = 2130771976;
+			
+			// aapt resource value: 0x7f010009
+			public const int inCheckColor = 2130771977;
+			
+			// aapt resource value: 0x7f01000a
+			public const int indicatorMargin = 2130771978;
+			
+			// aapt resource value: 0x7f01000b
+			public const int indicatorRadius = 2130771979;
+			
+			// aapt resource value: 0x7f01000c
+			public const int item_text = 2130771980;
+			
+			// aapt resource value: 0x7f01000d
+			public const int item_text_color = 2130771981;
+			
+			// aapt resource value: 0x7f01000e
+			public const int item_text_size = 2130771982;
+			
+			// aapt resource value: 0x7f01000f
+			public const int MenuIconHeight = 2130771983;
+			
+			// aapt resource value: 0x7f010010
+			public const int MenuIconSrc = 2130771984;
+			
+			// aapt resource value: 0x7f010011
+			public const int MenuIconTitle = 2130771985;
+			
+			// aapt resource value: 0x7f010012
+			public const int MenuIconTitleColor = 2130771986;
+			
+			// aapt resource value: 0x7f010013
+			public const int MenuIconTitleSize = 2130771987;
+			
+			// aapt resource value: 0x7f010014
+			public const int MenuIconWidth = 2130771988;
+			
+			// aapt resource value: 0x7f010015
+			public const int next_button_visible = 2130771989;
+			
+			// aapt resource value: 0x7f010016
+			public const int next_image = 2130771990;
+			
+			// aapt resource value: 0x7f010017
+			public const int offCheckColor = 2130771991;
+			
+			static Attribute()
+			{
+				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
+			}
+			
+			private Attribute()
+			{
+			}
+		}
+		
+		public partial class Drawable
+		{
+			
+			// aapt resource value: 0x7f020000
+			public const int app_icon_128 = 2130837504;
+			
+			// aapt resource value: 0x7f020001
+			public const int factoryupgrade = 2130837505;
+			
+			// aapt resource value: 0x7f020002
+			public const int ic_build_black_24dp = 2130837506;
+			
+			// aapt resource value: 0x7f020003
+			public const int ic_library_books_black_24dp = 2130837507;
+			
+			// aapt resource value: 0x7f020004
+			public const int icon_reset = 2130837508;
+			
+			// aapt resource value: 0x7f020005
+			public const int icon_save = 2130837509;
+			
+			// aapt resource value: 0x7f020006
+			public const int icon_upload = 2130837510;
+			
+			// aapt resource value: 0x7f020007
+			public const int logo = 2130837511;
+			
+			// aapt resource value: 0x7f020008
+			public const int Password_Icon = 2130837512;
+			
+			// aapt resource value: 0x7f020009
+			public const int Setting = 2130837513;
+			
+			// aapt resource value: 0x7f02000a
+			public const int Transparent = 2130837514;
+			
+			// aapt resource value: 0x7f02000b
+			public const int User_Name_Icon = 2130837515;
+			
+			static Drawable()
+			{
+				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
+			}
+			
+			private Drawable()
+			{
+			}
+		}
+		
+		public partial class Layout
+		{
+			
+			// aapt resource value: 0x7f030000
+			public const int ChangePasswordView = 2130903040;
+			
+			// aapt resource value: 0x7f030001
+			public const int common_dialog_content_text = 2130903041;
+			
+			// aapt resource value: 0x7f030002
+			public const int common_dialog_multi_choice_item = 2130903042;
+			
+			// aapt resource value: 0x7f030003
+			public const int common_dialog_single_choice_item = 2130903043;
+			
+			// aapt resource value: 0x7f030004
+			public const int common_dialog_ui = 2130903044;
+			
+			// aapt resource value: 0x7f030005
+			public const int common_loading = 2130903045;
+			
+			// aapt resource value: 0x7f030006
+			public const int common_menu = 2130903046;
+			
+			// aapt resource value: 0x7f030007
+			public const int common_menu_item = 2130903047;
+			
+			// aapt resource value: 0x7f030008
+			public const int download = 2130903048;
+			
+			// aapt resource value: 0x7f030009
+			public const int exit_view = 2130903049;
+			
+			// aapt resource value: 0x7f03000a
+			public const int Login = 2130903050;
+			
+			// aapt resource value: 0x7f03000b
+			public const int Login_GIF = 2130903051;
+			
+			// aapt resource value: 0x7f03000c
+			public const int Main = 2130903052;
+			
+			// aapt resource value: 0x7f03000d
+			public const int MenuIconView = 2130903053;
+			
+			// aapt resource value: 0x7f03000e
+			public const int navigationbarlayout = 2130903054;
+			
+			// aapt resource value: 0x7f03000f
+			public const int settings_layout = 2130903055;
+			
+			static Layout()
+			{
+				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
+			}
+			
+			private Layout()
+			{
+			}
+		}
+		
+		public partial class String
+		{
+			
+			// aapt resource value: 0x7f040000
+			public const int apk_not_exsits = 2130968576;
+			
+			// aapt resource value: 0x7f040001
+			public const int app_name = 2130968577;
+			
+			// aapt resource value: 0x7f040002
+			public const int ApplicationName = 2130968578;
+			
+			// aapt resource value: 0x7f040003
+			public const int cancel = 2130968579;
+			
+			// aapt resource value: 0x7f040004
+			public const int ChangePasswordProgress = 2130968580;
+			
+			// aapt resource value: 0x7f040005
+			public const int ChangePasswordResultError = 2130968581;
+			
+			// aapt resource value: 0x7f040006
+			public const int ChangePasswordResultSuccess = 2130968582;
+			
+			// aapt resource value: 0x7f040007
+			public const int comfirmation_dialog_title = 2130968583;
+			
+			// aapt resource value: 0x7f040008
+			public const int DateTimeChange = 2130968584;
+			
+			// aapt resource value: 0x7f040009
+			public const int dialog_cancel = 2130968585;
+			
+			// aapt resource value: 0x7f04000a
+			public const int dialog_confirm = 2130968586;
+			
+			// aapt resource value: 0x7f04000b
+			public const int dialog_error = 2130968587;
+			
+			// aapt resource value: 0x7f04000c
+			public const int dialog_info = 2130968588;
+			
+			// aapt resource value: 0x7f04000d
+			public const int dialog_information = 2130968589;
+			
+			// aapt resource value: 0x7f04000e
+			public const int dialog_ok = 2130968590;
+			
+			// aapt resource value: 0x7f04000f
+			public const int dialog_onlinesign_limit = 2130968591;
+			
+			// aapt resource value: 0x7f040010
+			public const int dialog_onlinesign_limit_title = 2130968592;
+			
+			// aapt resource value: 0x7f040011
+			public const int ebService = 2130968593;
+			
+			// aapt resource value: 0x7f040012
+			public const int error_init_password = 2130968594;
+			
+			// aapt resource value: 0x7f040013
+			public const int error_null_password = 2130968595;
+			
+			// aapt resource value: 0x7f040014
+			public const int error_null_usercode = 2130968596;
+			
+			// aapt resource value: 0x7f040015
+			public const int error_online = 2130968597;
+			
+			// aapt resource value: 0x7f040016
+			public const int error_userlock = 2130968598;
+			
+			// aapt resource value: 0x7f040017
+			public const int error_usermsg = 2130968599;
+			
+			// aapt resource value: 0x7f040018
+			public const int login_error = 2130968600;
+			
+			// aapt resource value: 0x7f040019
+			public const int login_first = 2130968601;
+			
+			// aapt resource value: 0x7f04001a
+			public const int msg_beingresetsystem = 2130968602;
+			
+			// aapt resource value: 0x7f04001b
+			public const int msg_clear = 2130968603;
+			
+			// aapt resource value: 0x7f04001c
+			public const int msg_clear_fail = 2130968604;
+			
+			// aapt resource value: 0x7f04001d
+			public const int msg_clear_sucessful = 2130968605;
+			
+			// aapt resource value: 0x7f04001e
+			public const int msg_error = 2130968606;
+			
+			// aapt resource value: 0x7f04001f
+			public const int msg_nonet = 2130968607;
+			
+			// aapt resource value: 0x7f040020
+			public const int msg_sucessful = 2130968608;
+			
+			// aapt resource value: 0x7f040021
+			public const int msg_verify_null_ipaddress = 2130968609;
+			
+			// aapt resource value: 0x7f040022
+			public const int msg_verify_null_port = 2130968610;
+			
+			// aapt resource value: 0x7f040023
+			public const int new_version_app = 2130968611;
+			
+			// aapt resource value: 0x7f040024
+			public const int ok = 2130968612;
+			
+			// aapt resource value: 0x7f040025
+			public const int param_info_check = 2130968613;
+			
+			// aapt resource value: 0x7f040026
+			public const int param_init = 2130968614;
+			
+			// aapt resource value: 0x7f040027
+			public const int passwd_must_input = 2130968615;
+			
+			// aapt resource value: 0x7f040028
+			public const int PG018017 = 2130968616;
+			
+			// aapt resource value: 0x7f040029
+			public const int PG018018 = 2130968617;
+			
+			// aapt resource value: 0x7f04002a
+			public const int PG018019 = 2130968618;
+			
+			// aapt resource value: 0x7f04002b
+			public const int price_service = 2130968619;
+			
+			// aapt resource value: 0x7f04002c
+			public const int Processing = 2130968620;
+			
+			// aapt resource value: 0x7f04002d
+			public const int punch_update_title = 2130968621;
+			
+			// aapt resource value: 0x7f04002e
+			public const int record = 2130968622;
+			
+			// aapt resource value: 0x7f04002f
+			public const int service_bind_fail = 2130968623;
+			
+			// aapt resource value: 0x7f040030
+			public const int service_bind_failed = 2130968624;
+			
+			// aapt resource value: 0x7f040031
+			public const int settings_copy_db = 2130968625;
+			
+			// aapt resource value: 0x7f040032
+			public const int settings_copy_pricing_db = 2130968626;
+			
+			// aapt resource value: 0x7f040033
+			public const int settings_copy_pricing_db_failed = 2130968627;
+			
+			// aapt resource value: 0x7f040034
+			public const int settings_copy_pricing_db_success = 2130968628;
+			
+			// aapt resource value: 0x7f040035
+			public const int settings_copying_db = 2130968629;
+			
+			// aapt resource value: 0x7f040036
+			public const int settings_copying_price_db_error = 2130968630;
+			
+			// aapt resource value: 0x7f040037
+			public const int settings_Database_upload = 2130968631;
+			
+			// aapt resource value: 0x7f040038
+			public const int settings_Database_upload_failed = 2130968632;
+			
+			// aapt resource value: 0x7f040039
+			public const int settings_Database_upload_succeed = 2130968633;
+			
+			// aapt resource value: 0x7f04003a
+			public const int settings_Database_uploading = 2130968634;
+			
+			// aapt resource value: 0x7f04003b
+			public const int settings_link_fail = 2130968635;
+			
+			// aapt resource value: 0x7f04003c
+			public const int settings_link_success = 2130968636;
+			
+			// aapt resource value: 0x7f04003d
+			public const int settings_link_test = 2130968637;
+			
+			// aapt resource value: 0x7f04003e
+			public const int settings_link_testing = 2130968638;
+			
+			// aapt resource value: 0x7f04003f
+			public const int settings_Pricing_Database_upload = 2130968639;
+			
+			// aapt resource value: 0x7f040040
+			public const int settings_reset = 2130968640;
+			
+			// aapt resource value: 0x7f040041
+			public const int settings_save = 2130968641;
+			
+			// aapt resource value: 0x7f040042
+			public const int settings_uploadLog = 2130968642;
+			
+			// aapt resource value: 0x7f040043
+			public const int stop_service = 2130968643;
+			
+			// aapt resource value: 0x7f040044
+			public const int sync_data = 2130968644;
+			
+			// aapt resource value: 0x7f040045
+			public const int sync_failed = 2130968645;
+			
+			// aapt resource value: 0x7f040046
+			public const int sync_success = 2130968646;
+			
+			// aapt resource value: 0x7f040047
+			public const int system_time_difference = 2130968647;
+			
+			// aapt resource value: 0x7f040048
+			public const int uploadlog_no_exist = 2130968648;
+			
+			// aapt resource value: 0x7f040049
+			public const int VerifyErrorConfirmNewPwd = 2130968649;
+			
+			// aapt resource value: 0x7f04004a
+			public const int VerifyErrorNewPwd = 2130968650;
+			
+			// aapt resource value: 0x7f04004b
+			public const int VerifyNullConfirmNewPwd = 2130968651;
+			
+			// aapt resource value: 0x7f04004c
+			public const int VerifyNullOldPwd = 2130968652;
+			
+			// aapt resource value: 0x7f04004d
+			public const int VeriryNullNewPwd = 2130968653;
+			
+			static String()
+			{
+				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
+			}
+			
+			private String()
+			{
+			}
+		}
+		
+		public partial class Dimension
+		{
+			
+			// aapt resource value: 0x7f050000
+			public const int common_dialog_bottom_margin = 2131034112;
+			
+			// aapt resource value: 0x7f050001
+			public const int common_dialog_right_button_width = 2131034113;
+			
+			// aapt resource value: 0x7f050002
+			public const int common_menu_default_width = 2131034114;
+			
+			// aapt resource value: 0x7f050003
+			public const int indicatorMargin_normal = 2131034115;
+			
+			// aapt resource value: 0x7f050004
+			public const int indicatorRadius = 2131034116;
+			
+			// aapt resource value: 0x7f050005
+			public const int indicatorRadius_select = 2131034117;
+			
+			// aapt resource value: 0x7f050006
+			public const int left_margin = 2131034118;
+			
+			// aapt resource value: 0x7f050007
+			public const int MenuIconHeight = 2131034119;
+			
+			// aapt resource value: 0x7f050008
+			public const int MenuIconTitleSize = 2131034120;
+			
+			// aapt resource value: 0x7f050009
+			public const int MenuIconWidth = 2131034121;
+			
+			// aapt resource value: 0x7f05000a
+			public const int right_drawable_width = 2131034122;
+			
+			// aapt resource value: 0x7f05000b
+			public const int rl_imgbtn_height = 2131034123;
+			
+			// aapt resource value: 0x7f05000c
+			public const int rl_imgbtn_width = 2131034124;
+			
+			// aapt resource value: 0x7f05000d
+			public const int Text_Size_Small = 2131034125;
+			
+			// aapt resource value: 0x7f05000e
+			public const int Title_font_size = 2131034126;
+			
+			static Dimension()
+			{
+				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
+			}
+			
+			private Dimension()
+			{
+			}
+		}
+		
+		public partial class Id
+		{
+			
+			// aapt resource value: 0x7f060000
+			public const int btnSetting_Cancel = 2131099648;
+			
+			// aapt resource value: 0x7f060001
+			public const int btnSetting_OK = 2131099649;
+			
+			// aapt resource value: 0x7f060002
+			public const int common_item_check_check = 2131099650;
+			
+			// aapt resource value: 0x7f060003
+			public const int common_item_check_title = 2131099651;
+			
+			// aapt resource value: 0x7f060004
+			public const int common_menu_item_icon = 2131099652;
+			
+			// aapt resource value: 0x7f060005
+			public const int common_menu_item_title = 2131099653;
+			
+			// aapt resource value: 0x7f060006
+			public const int common_menu_list = 2131099654;
+			
+			// aapt resource value: 0x7f060007
+			public const int common_navigation_bar = 2131099655;
+			
+			// aapt resource value: 0x7f060008
+			public const int dialog_bottom_layout = 2131099656;
+			
+			// aapt resource value: 0x7f060009
+			public const int dialog_button_layout = 2131099657;
+			
+			// aapt resource value: 0x7f06000a
+			public const int dialog_button_line = 2131099658;
+			
+			// aapt resource value: 0x7f06000b
+			public const int dialog_content = 2131099659;
+			
+			// aapt resource value: 0x7f06000c
+			public const int dialog_content_title = 2131099660;
+			
+			// aapt resource value: 0x7f06000d
+			public const int dialog_left_button = 2131099661;
+			
+			// aapt resource value: 0x7f06000e
+			public const int dialog_right_button = 2131099662;
+			
+			// aapt resource value: 0x7f06000f
+			public const int dialog_title_back_image = 2131099663;
+			
+			// aapt resource value: 0x7f060010
+			public const int dialog_title_icon = 2131099664;
+			
+			// aapt resource value: 0x7f060011
+			public const int dialog_title_layout = 2131099665;
+			
+			// aapt resource value: 0x7f060012
+			public const int dialog_title_line = 2131099666;
+			
+			// aapt resource value: 0x7f060013
+			public const int downloadProgress = 2131099667;
+			
+			// aapt resource value: 0x7f060014
+			public const int et_mention = 2131099668;
+			
+			// aapt resource value: 0x7f060015
+			public const int et_pwd = 2131099669;
+			
+			// aapt resource value: 0x7f060016
+			public const int exit_img_button = 2131099670;
+			
+			// aapt resource value: 0x7f060017
+			public const int exit_img_text = 2131099671;
+			
+			// aapt resource value: 0x7f060018
+			public const int img = 2131099672;
+			
+			// aapt resource value: 0x7f060019
+			public const int item_text = 2131099673;
+			
+			// aapt resource value: 0x7f06001a
+			public const int left_imgbtn = 2131099674;
+			
+			// aapt resource value: 0x7f06001b
+			public const int login_btnOk = 2131099675;
+			
+			// aapt resource value: 0x7f06001c
+			public const int login_textview_changepassword = 2131099676;
+			
+			// aapt resource value: 0x7f06001d
+			public const int login_textview_setting = 2131099677;
+			
+			// aapt resource value: 0x7f06001e
+			public const int login_txtPassword = 2131099678;
+			
+			// aapt resource value: 0x7f06001f
+			public const int login_txtUserCode = 2131099679;
+			
+			// aapt resource value: 0x7f060020
+			public const int main_indicator = 2131099680;
+			
+			// aapt resource value: 0x7f060021
+			public const int main_pager = 2131099681;
+			
+			// aapt resource value: 0x7f060022
+			public const int navigationBar = 2131099682;
+			
+			// aapt resource value: 0x7f060023
+			public const int popupwindow_proress_dialog_message = 2131099683;
+			
+			// aapt resource value: 0x7f060024
+			public const int progressText = 2131099684;
+			
+			// aapt resource value: 0x7f060025
+			public const int right_imgbtn = 2131099685;
+			
+			// aapt resource value: 0x7f060026
+			public const int settings_LayoutSetting = 2131099686;
+			
+			// aapt resource value: 0x7f060027
+			public const int settings_LayoutYammer = 2131099687;
+			
+			// aapt resource value: 0x7f060028
+			public const int settings_Setting = 2131099688;
+			
+			// aapt resource value: 0x7f060029
+			public const int tipsText = 2131099689;
+			
+			// aapt resource value: 0x7f06002a
+			public const int title = 2131099690;
+			
+			// aapt resource value: 0x7f06002b
+			public const int txtConfirmNewPassword = 2131099691;
+			
+			// aapt resource value: 0x7f06002c
+			public const int txtNewPassword = 2131099692;
+			
+			// aapt resource value: 0x7f06002d
+			public const int txtOldPassword = 2131099693;
+			
+			// aapt resource value: 0x7f06002e
+			public const int txtSetting_GpsMaxTime = 2131099694;
+			
+			// aapt resource value: 0x7f06002f
+			public const int txtSetting_GpsModel = 2131099695;
+			
+			// aapt resource value: 0x7f060030
+			public const int txtSetting_IpAddress = 2131099696;
+			
+			// aapt resource value: 0x7f060031
+			public const int txtSetting_Port = 2131099697;
+			
+			// aapt resource value: 0x7f060032
+			public const int VersionCode = 2131099698;
+			
+			static Id()
+			{
+				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
+			}
+			
+			private Id()
+			{
+			}
+		}
+		
+		public partial class Style
+		{
+			
+			// aapt resource value: 0x7f070000
+			public const int AppTheme = 2131165184;
+			
+			// aapt resource value: 0x7f070001
+			public const int dialog2 = 2131165185;
+			
+			static Style()
+			{
+				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
+			}
+			
+			private Style()
+			{
+			}
+		}
+		
+		public partial class Color
+		{
+			
+			// aapt resource value: 0x7f080000
+			public const int Black = 2131230720;
+			
+			// aapt resource value: 0x7f080001
+			public const int colorAccent = 2131230721;
+			
+			// aapt resource value: 0x7f080002
+			public const int red = 2131230722;
+			
+			// aapt resource value: 0x7f080003
+			public const int textcolor = 2131230723;
+			
+			// aapt resource value: 0x7f080004
+			public const int whitesmoke = 2131230724;
+			
+			static Color()
+			{
+				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
+			}
+			
+			private Color()
+			{
+			}
+		}
+		
+		public partial class Styleable
+		{
+			
+			public static int[] exit_view = new int[] {
+					2130771974,
+					2130771970,
+					2130771973,
+					2130771971,
+					2130771972};
+			
+			// aapt resource value: 0
+			public const int exit_view_exit_width = 0;
+			
+			// aapt resource value: 1
+			public const int exit_view_exit_height = 1;
+			
+			// aapt resource value: 2
+			public const int exit_view_exit_text_size = 2;
+			
+			// aapt resource value: 3
+			public const int exit_view_exit_text = 3;
+			
+			// aapt resource value: 4
+			public const int exit_view_exit_text_color = 4;
+			
+			public static int[] GIFView = new int[] {
+					2130771975,
+					2130771976};
+			
+			// aapt resource value: 0
+			public const int GIFView_gif = 0;
+			
+			// aapt resource value: 1
+			public const int GIFView_gif_loop = 1;
+			
+			public static int[] menu_indicator = new int[] {
+					2130771978,
+					2130771979,
+					2130771991,
+					2130771977};
+			
+			// aapt resource value: 0
+			public const int menu_indicator_indicatorMargin = 0;
+			
+			// aapt resource value: 1
+			public const int menu_indicator_indicatorRadius = 1;
+			
+			// aapt resource value: 2
+			public const int menu_indicator_offCheckColor = 2;
+			
+			// aapt resource value: 3
+			public const int menu_indicator_inCheckColor = 3;
+			
+			public static int[] MenuIconView = new int[] {
+					2130771985,
+					2130771987,
+					2130771986,
+					2130771984,
+					2130771988,
+					2130771983};
+			
+			// aapt resource value: 0
+			public const int MenuIconView_MenuIconTitle = 0;
+			
+			// aapt resource value: 1
+			public const int MenuIconView_MenuIconTitleSize = 1;
+			
+			// aapt resource value: 2
+			public const int MenuIconView_MenuIconTitleColor = 2;
+			
+			// aapt resource value: 3
+			public const int MenuIconView_MenuIconSrc = 3;
+			
+			// aapt resource value: 4
+			public const int MenuIconView_MenuIconWidth = 4;
+			
+			// aapt resource value: 5
+			public const int MenuIconView_MenuIconHeight = 5;
+			
+			public static int[] style_attr_sfanavigationbar = new int[] {
+					2130771980,
+					2130771968,
+					2130771989,
+					2130771981,
+					2130771982,
+					2130771990};
+			
+			// aapt resource value: 0
+			public const int style_attr_sfanavigationbar_item_text = 0;
+			
+			// aapt resource value: 1
+			public const int style_attr_sfanavigationbar_back_button_visible = 1;
+			
+			// aapt resource value: 2
+			public const int style_attr_sfanavigationbar_next_button_visible = 2;
+			
+			// aapt resource value: 3
+			public const int style_attr_sfanavigationbar_item_text_color = 3;
+			
+			// aapt resource value: 4
+			public const int style_attr_sfanavigationbar_item_text_size = 4;
+			
+			// aapt resource value: 5
+			public const int style_attr_sfanavigationbar_next_image = 5;
+			
+			static Styleable()
+			{
+				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
+			}
+			
+			private Styleable()
+			{
+			}
+		}
+		
+	}
+}
+#pragma warning restore 1591

@@ -1,0 +1,17 @@
+// Stand-in for Mono.Android: android.graphics.drawables.Drawable, an image resource with its bounds (no pixels here).
+namespace Android.Graphics.Drawables
+{
+    public class Drawable : Java.Lang.Object
+    {
+        public Drawable() { }
+
+        internal Drawable(int resourceId) { ResourceId = resourceId; }
+
+        // The Resource.Drawable id it was loaded from, 0 for none.
+        internal int ResourceId { get; private set; }
+
+        public Rect Bounds { get; private set; } = new Rect();
+
+        public void SetBounds(int left, int top, int right, int bottom) { Bounds = new Rect { Left = left, Top = top, Right = right, Bottom = bottom }; }
+    }
+}

@@ -1,0 +1,14 @@
+// Stand-in for Mono.Android: android.graphics.Canvas. No screen here: drawing leaves no pixels.
+namespace Android.Graphics
+{
+    public class Canvas : Java.Lang.Object
+    {
+        public int Save(SaveFlags saveFlags) { return 1; }
+
+        public void Restore() { }
+
+        public void Scale(float sx, float sy) { }
+
+        public void DrawCircle(float cx, float cy, float radius, Paint paint) { }
+    }
+}

@@ -1,0 +1,11 @@
+// Stand-in for Mono.Android: android.graphics.Rect.
+namespace Android.Graphics
+{
+    public class Rect : Java.Lang.Object
+    {
+        public int Left;
+        public int Top;
+        public int Right;
+        public int Bottom;
+    }
+}

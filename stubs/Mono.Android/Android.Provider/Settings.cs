@@ -1,0 +1,13 @@
+// Stand-in for Mono.Android: android.provider.Settings.System, the device's system settings (airplane mode off here).
+namespace Android.Provider
+{
+    public sealed class Settings : Java.Lang.Object
+    {
+        public class System : Java.Lang.Object
+        {
+            public const string AirplaneModeOn = "airplane_mode_on";
+
+            public static int GetInt(Android.Content.ContentResolver cr, string name, int def) { return def; }
+        }
+    }
+}

@@ -1,0 +1,14 @@
+// Stand-in for Mono.Android: the action of a soft keyboard's enter key.
+namespace Android.Views.InputMethods
+{
+    public enum ImeAction
+    {
+        Unspecified = 0,
+        None = 1,
+        Go = 2,
+        Search = 3,
+        Send = 4,
+        Next = 5,
+        Done = 6,
+    }
+}

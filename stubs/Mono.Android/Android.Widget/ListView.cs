@@ -1,0 +1,18 @@
+// Stand-in for Mono.Android: android.widget.ListView, a column of rows from a list adapter.
+using Android.Content;
+
+namespace Android.Widget
+{
+    public class ListView : AdapterView
+    {
+        public ListView(Context context) : base(context) { }
+
+        public ListView(Context context, Android.Util.IAttributeSet attrs) : base(context) { }
+
+        public virtual IListAdapter Adapter
+        {
+            get { return (IListAdapter)RawAdapter; }
+            set { RawAdapter = value; }
+        }
+    }
+}

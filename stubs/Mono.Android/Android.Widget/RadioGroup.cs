@@ -1,0 +1,39 @@
+// Stand-in for Mono.Android: android.widget.RadioGroup, which keeps one of its radio buttons checked.
+using System;
+using Android.Content;
+using Android.Views;
+
+namespace Android.Widget
+{
+    public class RadioGroup : LinearLayout
+    {
+        public RadioGroup(Context context) : base(context) { }
+
+        public RadioGroup(Context context, Android.Util.IAttributeSet attrs) : base(context) { }
+
+        public int CheckedRadioButtonId { get; private set; } = -1;
+
+        public event EventHandler<CheckedChangeEventArgs> CheckedChange;
+
+        public void Check(int id)
+        {
+            if (id == CheckedRadioButtonId)
+                return;
+            CheckedRadioButtonId = id;
+            foreach (View child in Children)
+            {
+                var radio = child as RadioButton;
+                if (radio != null && radio.Id != id && radio.Checked)
+                    radio.Checked = false;
+            }
+            CheckedChange?.Invoke(this, new CheckedChangeEventArgs(id));
+        }
+
+        public class CheckedChangeEventArgs : EventArgs
+        {
+            public CheckedChangeEventArgs(int checkedId) { CheckedId = checkedId; }
+
+            public int CheckedId { get; private set; }
+        }
+    }
+}

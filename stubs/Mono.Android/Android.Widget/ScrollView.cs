@@ -1,0 +1,12 @@
+// Stand-in for Mono.Android: android.widget.ScrollView; no screen here, so everything in it counts as shown.
+using Android.Content;
+
+namespace Android.Widget
+{
+    public class ScrollView : FrameLayout
+    {
+        public ScrollView(Context context) : base(context) { }
+
+        public ScrollView(Context context, Android.Util.IAttributeSet attrs) : base(context) { }
+    }
+}

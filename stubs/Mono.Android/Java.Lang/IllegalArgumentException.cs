@@ -1,0 +1,10 @@
+// Stand-in for Mono.Android: java.lang.IllegalArgumentException.
+namespace Java.Lang
+{
+    public class IllegalArgumentException : RuntimeException
+    {
+        public IllegalArgumentException() { }
+
+        public IllegalArgumentException(string message) : base(message) { }
+    }
+}

@@ -5,7 +5,6 @@ using Android.Views;
 using Android.Widget;
 using Android.OS;
 using Android.Provider;
-using Android.Gestures;
 using Android.Graphics;
 using Android.Util;
 

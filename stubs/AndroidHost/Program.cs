@@ -1,15 +1,21 @@
-// Stand-in host for Android: loads an app's assembly and does the device's part, reading one command a line from stdin:
+// Stand-in host for Android: loads an app's assembly (and the other apps given after it, e.g. the pricing service the SFA
+// app binds to) and does the device's part, reading one command a line from stdin. When the first app has a launcher
+// activity (MainLauncher = true) it starts it. After each command that touches the screen, the screen prints once the app
+// has settled (see Device): the activity, the dialogs and popups over it, each shown view as "<id> <Type> "<text>"".
+//   screen                    print the screen again
+//   type <id> <text>          type text into the view with that Resource.Id name (replaces its text; the rest of the line, may be empty)
+//   click <id|text>           tap the view with that id (or showing that text) on the top window
+//   row [<list id>] <n>       tap row n (from 0) of the list (of the only list shown, when no id is given)
+//   back                      press the back key
+//   start <class>             start an activity by its class name (full or short)
+//   launch                    start the launcher activity
+//   model <name>              set the device model (Android.OS.Build.Model), e.g. CT50 or "CN51 NCF"
 //   bind <action> [package]   bind the service whose [IntentFilter] names the action (as 007 binds the pricing service)
 //   send <json>               send the bound service a Message whose Data holds the JSON's fields (number: int, true/false: bool, else string)
-//   start <class>             start an activity by its class name (OnCreate, OnStart, OnResume on the main thread)
-//   click <id>                click the started activity's view with that Resource.Id name
 //   wait <ms>                 wait, while replies print
-// Each reply the service sends back prints as "reply {json}".
+// Each reply the service sends back prints as "reply {json}"; toasts print as "Toast: text".
 using System;
 using System.Linq;
-using System.Reflection;
-using System.Runtime.InteropServices;
-using System.Runtime.Loader;
 using System.Text.Json;
 using System.Threading;
 using Android.App;
@@ -50,29 +56,17 @@ namespace AndroidHost
         {
             if (args.Length < 1)
             {
-                Console.Error.WriteLine("usage: AndroidHost <app.dll>   (commands on stdin: bind, send, start, click, wait)");
+                Console.Error.WriteLine("usage: AndroidHost <app.dll> [other-app.dll ...]   (commands on stdin: screen, type, click, row, back, start, launch, model, bind, send, wait)");
                 return 2;
             }
-            // The app's own assemblies and native libraries come from beside it (its .deps.json); Mono.Android is the host's.
-            string appPath = System.IO.Path.GetFullPath(args[0]);
-            var resolver = new AssemblyDependencyResolver(appPath);
-            AssemblyLoadContext.Default.Resolving += (context, name) =>
-            {
-                string path = resolver.ResolveAssemblyToPath(name);
-                return path == null ? null : context.LoadFromAssemblyPath(path);
-            };
-            AssemblyLoadContext.Default.ResolvingUnmanagedDll += (assembly, name) =>
-            {
-                string path = resolver.ResolveUnmanagedDllToPath(name);
-                return path == null ? IntPtr.Zero : NativeLibrary.Load(path);
-            };
-            Assembly app = AssemblyLoadContext.Default.LoadFromAssemblyPath(appPath);
-            var instrumentation = new Instrumentation();
+            var device = new Device(args);
+            Instrumentation instrumentation = device.Instrumentation;
             var replies = new HandlerThread("replies");
             replies.Start();
             var client = new Messenger(new Handler(replies.Looper, new ReplyPrinter()));
             Connection connection = null;
-            Activity activity = null;
+            if (device.Launcher != null)
+                Run(() => device.Launch(), device);
             string line;
             while ((line = Console.ReadLine()) != null)
             {
@@ -80,11 +74,11 @@ namespace AndroidHost
                 int space = line.IndexOf(' ');
                 string command = space < 0 ? line : line.Substring(0, space);
                 string rest = space < 0 ? "" : line.Substring(space + 1).Trim();
-                try
+                switch (command)
                 {
-                    switch (command)
-                    {
-                        case "bind":
+                    case "bind":
+                        Run(() =>
+                        {
                             string[] parts = rest.Split(' ', StringSplitOptions.RemoveEmptyEntries);
                             var intent = new Intent(parts[0]);
                             if (parts.Length > 1)
@@ -94,8 +88,11 @@ namespace AndroidHost
                                 Console.WriteLine("bind failed: no service answers " + parts[0]);
                             else
                                 connection.Connected.Wait();
-                            break;
-                        case "send":
+                        }, null);
+                        break;
+                    case "send":
+                        Run(() =>
+                        {
                             Message msg = Message.Obtain();
                             using (JsonDocument json = JsonDocument.Parse(rest))
                             {
@@ -111,34 +108,64 @@ namespace AndroidHost
                             }
                             msg.ReplyTo = client;
                             connection.Service.Send(msg);
-                            break;
-                        case "start":
-                            activity = instrumentation.StartActivitySync(new Intent().SetClassName(app.GetName().Name, rest));
-                            Console.WriteLine("started " + activity.GetType().FullName);
-                            break;
-                        case "click":
-                            Type ids = app.GetTypes().First(t => t.Name == "Id" && t.DeclaringType != null && t.DeclaringType.Name == "Resource");
-                            int id = (int)ids.GetField(rest).GetRawConstantValue();
-                            var view = activity.FindViewById(id);
-                            new Handler(Looper.MainLooper).Post(() => view.PerformClick());
-                            instrumentation.WaitForIdleSync();
-                            break;
-                        case "wait":
-                            Thread.Sleep(int.Parse(rest));
-                            break;
-                        case "":
-                            break;
-                        default:
-                            Console.WriteLine("unknown command: " + command);
-                            break;
-                    }
-                }
-                catch (Exception e)
-                {
-                    Console.WriteLine("error: " + e.Message);
+                        }, null);
+                        break;
+                    case "start":
+                        Run(() => Console.WriteLine("started " + device.Start(rest).GetType().FullName), device);
+                        break;
+                    case "launch":
+                        Run(() => device.Launch(), device);
+                        break;
+                    case "screen":
+                        Run(() => { }, device);
+                        break;
+                    case "type":
+                        {
+                            int at = rest.IndexOf(' ');
+                            Run(() => device.Type(at < 0 ? rest : rest.Substring(0, at), at < 0 ? "" : rest.Substring(at + 1)), device);
+                        }
+                        break;
+                    case "click":
+                        Run(() => device.Click(rest), device);
+                        break;
+                    case "row":
+                        {
+                            string[] parts = rest.Split(' ', StringSplitOptions.RemoveEmptyEntries);
+                            Run(() => device.ClickRow(parts.Length > 1 ? parts[0] : null, int.Parse(parts[parts.Length - 1])), device);
+                        }
+                        break;
+                    case "back":
+                        Run(() => device.Back(), device);
+                        break;
+                    case "model":
+                        Run(() => device.Model = rest.Trim('"'), null);
+                        break;
+                    case "wait":
+                        Run(() => Thread.Sleep(int.Parse(rest)), null);
+                        break;
+                    case "":
+                        break;
+                    default:
+                        Console.WriteLine("unknown command: " + command);
+                        break;
                 }
             }
             return 0;
+        }
+
+        // Runs a command; with a device, prints the screen after it.
+        static void Run(Action command, Device device)
+        {
+            try
+            {
+                command();
+            }
+            catch (Exception e)
+            {
+                Console.WriteLine("error: " + e.Message);
+            }
+            if (device != null)
+                Console.Write(device.Screen());
         }
     }
 }

@@ -103,7 +103,7 @@ namespace taldaLor.SFA.Android.Src.Common
                         if (_progressDialog.IsShowing){ _progressDialog.Dismiss();}
                             switch (changePasswordResult.Status)
                             {
-                                case ChangePasswordResultStatus.Success:
+                                case ChangePasswordResultStatus.Ok:
                                     ShowDialog(DialogOk);
                                     break;
 

@@ -9,7 +9,6 @@ using Android.Views.InputMethods;
 using Android.Widget;
 using Java.IO;
 using Java.Lang;
-using Java.Net;
 using System;
 using System.IO;
 using taldaLor.SFA.Android.Inject;
@@ -18,7 +17,6 @@ using taldaLor.SFA.Android.Utility;
 using taldaLor.SFA.Shared;
 using taldaLor.SFA.Shared.BLL;
 using taldaLor.SFA.Shared.DAL;
-using taldaLor.SFA.Shared.DI;
 using taldaLor.SFA.Shared.Model;
 using taldaLor.SFA.Shared.Sync;
 using taldaLor.SFA.Shared.Utility;
@@ -26,7 +24,7 @@ using taldaLor.SFA.Shared.Utility;
 namespace taldaLor.SFA.Android.Src.Common
 {
     [Inject(Layout=Resource.Layout.Login)]
-    [Activity(Name = "taldaLor.SFA.Android.Src.Common.LoginActivity")]
+    [Activity(Name = "taldaLor.SFA.Android.Src.Common.LoginActivity", MainLauncher = true)]
     public class LoginActivity : SFABaseActivity, TextView.IOnEditorActionListener, Handler.ICallback, IServiceConnection, DownloadHelper.DownloadListener
     {
         public const string PRICEAPP = "taldaLor.Pricing.Service.apk";
@@ -676,11 +674,11 @@ namespace taldaLor.SFA.Android.Src.Common
             {
                 LoginResultStatus loginResultStatus = result.Status;
                 var syncMode = result.SyncMode;
-                if (syncMode == SyncMode.OnLine)
+                if (syncMode == SyncMode.FirstDownload || syncMode == SyncMode.OnlyDownload)
                 {
                     SavePreferenceData("SyncMode", "1");
                 }
-                else if (syncMode == SyncMode.OffLine)
+                else if (loginResultStatus == LoginResultStatus.OffLineOk)
                 {
                     SavePreferenceData("SyncMode", "0");
                     SavePreferenceData("PriceDataSynced", "false");
@@ -751,11 +749,11 @@ namespace taldaLor.SFA.Android.Src.Common
                         new Handler(this.MainLooper).Post(() => { ShowDialog(DialogErrorUserMsg); });
                         break;
 
-                    case LoginResultStatus.ErrorNullUserCode:
+                    case LoginResultStatus.VerifyErrorNullUserCode:
                         new Handler(this.MainLooper).Post(() => { ShowDialog(DialogVerifyErrorNullUserCode); });
                         break;
 
-                    case LoginResultStatus.ErrorNullPassword:
+                    case LoginResultStatus.VerifyErrorNullPassword:
                         new Handler(this.MainLooper).Post(() => { ShowDialog(DialogVerifyErrorNullPassword); });
                         break;
 
@@ -767,15 +765,15 @@ namespace taldaLor.SFA.Android.Src.Common
                         new Handler(this.MainLooper).Post(() => { ShowDialog(DialogLocalServeTimeDifference); });
                         break;
 
-                    case LoginResultStatus.UpdateCabFile:
+                    case LoginResultStatus.HasNewVersionApp:
                         new Handler(this.MainLooper).Post(() => { ShowDialog(DialogHasNewVersionApp); });
                         break;
 
-                    case LoginResultStatus.IsInitPassword:
+                    case LoginResultStatus.UpdateInitPassword:
                         new Handler(this.MainLooper).Post(() => { ShowDialog(DialogUpdateInitPassword); });
                         break;
 
-                    case LoginResultStatus.UserIsLock:
+                    case LoginResultStatus.IsLook:
                         new Handler(this.MainLooper).Post(() => { ShowDialog(DialogUserLock); });
                         break;
                 }
@@ -1114,8 +1112,8 @@ namespace taldaLor.SFA.Android.Src.Common
             bundle.PutInt("Action", 1002);
             bundle.PutString("User", App.User.UserCode);
             bundle.PutString("Password", App.User.Password);
-            string mgmtHost = DAL_APPCONF.SelectByKey("SERVICE_HOST")[0].VALUE;
-            string mgmtPort = DAL_APPCONF.SelectByKey("SERVICE_PORT")[0].VALUE;
+            string mgmtHost = new SettingsDAL().SelectByKey("SERVICE_HOST")[0].VALUE;
+            string mgmtPort = new SettingsDAL().SelectByKey("SERVICE_PORT")[0].VALUE;
             bundle.PutString("Host", mgmtHost);
             bundle.PutString("Port", mgmtPort);
             bundle.PutBoolean("Reset", preferences.GetBoolean("ResetPriceData", false));

@@ -6,17 +6,12 @@ using Android.Views;
 using Android.Content;
 using Android.Content.PM;
 using Android.App;
-using Android.Views.Animations;
 using Android.Widget;
 using Android.OS;
-using Android.Locations;
 using Android.Util;
 using Android.Provider;
-using Android.Database;
 
 using Android.Support.V4.View;
-using Android.Support.V4.App;
-using Android.Support.V4.Content;
 
 namespace taldaLor.SFA.Android.Src.Common
 {

@@ -15,7 +15,6 @@ using taldaLor.SFA.Shared.Platform;
 using taldaLor.SFA.Shared.Utility;
 using Java.IO;
 using Android.Graphics;
-using Android.Renderscripts;
 
 namespace taldaLor.SFA.Android.Src.Common
 {
@@ -463,7 +462,7 @@ namespace taldaLor.SFA.Android.Src.Common
             // through DialogOk, while Success closes with Result.Canceled.
             switch (saveResult.Status)
             {
-                case SettngsResultStatus.OK:
+                case SettngsResultStatus.Ok:
                     // The Activity dialog ids are cached by the platform after their first
                     // creation, so each id's dialog is built only once in OnCreateDialog.
                     ShowDialog(DialogOk);
@@ -474,11 +473,11 @@ namespace taldaLor.SFA.Android.Src.Common
                 case SettngsResultStatus.VerifyNullIPAddress:
                     ShowDialog(DialogVerifyNullIPAddress);
                     break;
-                case SettngsResultStatus.VerifyNullPort:
+                case SettngsResultStatus.VeriryNullPort:
                     ShowDialog(DialogVeriryNullPort);
                     break;
                     
-                case SettngsResultStatus.Success:
+                case SettngsResultStatus.NoChange:
                     var builder = new SFADialog(this);
                     builder.SetTitle(Resource.String.comfirmation_dialog_title);
                     builder.SetMessage(Resource.String.msg_sucessful);
@@ -900,20 +899,20 @@ namespace taldaLor.SFA.Android.Src.Common
                     string msg =  string.Empty;
                     switch (result.state)
                     {
-                        case TestServiceResultState.NORMAL:
+                        case TestServiceResultState.Succeeded:
                             msg = string.Format(Resources.GetString(Resource.String.settings_link_success),
                                 beginConnectedTime.ToString("HH:mm:ss"), 
                                 finishedConnectedTime.ToString("HH:mm:ss"), 
                                 differ.Seconds.ToString());
                             break;
                         // Slow and unavailable both use the failure text, with the same arguments.
-                        case TestServiceResultState.SLOW:
+                        case TestServiceResultState.TimeOut:
                             msg = string.Format(Resources.GetString(Resource.String.settings_link_fail),
                                 beginConnectedTime.ToString("HH:mm:ss"),
                                 finishedConnectedTime.ToString("HH:mm:ss"),
                                 differ.Seconds.ToString());
                             break;
-                        case TestServiceResultState.UNAVAILABLE:
+                        case TestServiceResultState.Failed:
                         default:
                             msg = string.Format(Resources.GetString(Resource.String.settings_link_fail), beginConnectedTime.ToString("HH:mm:ss"), finishedConnectedTime.ToString("HH:mm:ss"), differ.Seconds.ToString());
                             break;

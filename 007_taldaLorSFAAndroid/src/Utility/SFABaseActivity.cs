@@ -215,7 +215,7 @@ namespace taldaLor.SFA.Android.Utility
                 }
                 else
                 {
-                    var lastLoginDateTime = DAL_APPCONF.SelectByKey("LastUpdateDate").FirstOrDefault();
+                    var lastLoginDateTime = new SettingsDAL().SelectByKey("LastUpdateDate").FirstOrDefault();
                     if (lastLoginDateTime != null)
                     {
                         if (!string.IsNullOrEmpty(lastLoginDateTime.VALUE))

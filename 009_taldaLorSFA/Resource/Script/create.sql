@@ -50,6 +50,14 @@ CREATE TABLE Biz_UserMonthKPI (
     USERID TEXT,
     YEAR TEXT
 );
+CREATE TABLE Cfg_MobileModuleVIEW (
+    ID TEXT,
+    ModuleName TEXT,
+    SFAParameter TEXT,
+    FormatParameter TEXT,
+    Valid TEXT,
+    DIRTY INTEGER DEFAULT 0
+);
 CREATE TABLE Cfg_SfaCodeDesc (
     CODECATEGORY TEXT,
     CODEVALUE TEXT,

@@ -129,7 +129,14 @@ namespace AndroidHost
                 View view = Find(idOrText);
                 if (!view.Enabled)
                     throw new InvalidOperationException(idOrText + " is disabled");
-                view.PerformClick();
+                // A tap on a list row's content that answers no tap itself is a tap on the row.
+                View row = view;
+                while (!row.HasOnClickListeners && row.Parent != null && !(row.Parent is AdapterView))
+                    row = row.Parent;
+                if (!view.HasOnClickListeners && row.Parent is AdapterView)
+                    ((AdapterView)row.Parent).PerformRowClick(row.Parent.IndexOfChild(row));
+                else
+                    view.PerformClick();
             });
             Settle();
         }
@@ -381,6 +388,11 @@ namespace AndroidHost
 
         static void OnMain(Action action)
         {
+            if (Looper.MyLooper() == Looper.MainLooper)
+            {
+                action();
+                return;
+            }
             Exception error = null;
             var done = new ManualResetEventSlim();
             new Handler(Looper.MainLooper).Post(() =>

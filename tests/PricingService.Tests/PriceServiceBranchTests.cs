@@ -61,6 +61,23 @@ namespace PricingService.Tests
             Assert.Equal(1, service.Sync().Last().GetInt("Result"));
         }
 
+        // A device that never synced has a Pricing.db without tables (as the app's reset leaves it): the reset still succeeds.
+        [Fact]
+        public void Sync_WithReset_OnADatabaseWithoutTables_MakesThemAndSucceeds()
+        {
+            var adapter = taldaLor.Pricing.DataSync.SQLite.SQLiteAdapter.Instance;
+            foreach (var table in adapter.Query("SELECT NAME FROM SQLITE_MASTER WHERE TYPE = 'table'"))
+                adapter.Execute("DROP TABLE " + table[0]);
+            Bundle request = ServiceClient.Request(1002);
+            request.PutInt("SyncMode", 1);
+            request.PutBoolean("Reset", true);
+            service.Client.Send(request);
+
+            Assert.Equal(1, service.Until(1002).Last().GetInt("Result"));
+            Assert.Equal("0", taldaLor.Pricing.DataSync.SQLite.SQLiteAdapter.Instance.ExecuteScalar("SELECT COUNT(*) FROM PricingRecord"));
+            Assert.Equal(1, service.Sync().Last().GetInt("Result"));
+        }
+
         [Fact]
         public void Sync_Refused_RepliesFailure_AndEngineIsNotReadyUntilNextSync()
         {

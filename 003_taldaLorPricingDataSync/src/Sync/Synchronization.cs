@@ -45,6 +45,9 @@ namespace taldaLor.Pricing.DataSync.Sync
         public void InitServiceManager()
         {
             if (_process == null) _process = new PricingSyncProcess();
+            // A reset on a device that never synced leaves an empty Pricing.db: its tables are made before the config is read
+            if (SQLiteAdapter.Instance.Query("SELECT NAME FROM SQLITE_MASTER WHERE TYPE = 'table' AND NAME = ?", new object[] { "ML_SYNC_CONFIG" }).Count == 0)
+                SQLiteHelper.Instance.CheckDb();
         }
 
         public void StartSync()

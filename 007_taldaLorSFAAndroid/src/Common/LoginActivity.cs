@@ -1112,7 +1112,7 @@ namespace taldaLor.SFA.Android.Src.Common
             bundle.PutInt("Action", 1002);
             bundle.PutString("User", App.User.UserCode);
             bundle.PutString("Password", App.User.Password);
-            string mgmtHost = new SettingsDAL().SelectByKey("SERVICE_HOST")[0].VALUE;
+            string mgmtHost = new AppConfDAL().SelectByKey("SERVICE_HOST").VALUE;
             string mgmtPort = new SettingsDAL().SelectByKey("SERVICE_PORT")[0].VALUE;
             bundle.PutString("Host", mgmtHost);
             bundle.PutString("Port", mgmtPort);

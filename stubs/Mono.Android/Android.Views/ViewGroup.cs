@@ -59,6 +59,8 @@ namespace Android.Views
 
         public View GetChildAt(int index) { return index >= 0 && index < children.Count ? children[index] : null; }
 
+        public int IndexOfChild(View child) { return children.IndexOf(child); }
+
         internal IReadOnlyList<View> Children { get { return children; } }
 
         protected virtual LayoutParams GenerateDefaultLayoutParams() { return new LayoutParams(LayoutParams.WrapContent, LayoutParams.WrapContent); }

@@ -51,18 +51,20 @@ namespace taldaLor.SFA.Shared.Sync
 
         /// <summary>
         /// Runs the configured mode: OnlyUpload uploads the queue, OnlyDownload and FirstDownload
-        /// download (FirstDownload from timestamp 0), UploadDownload and Normal do both.
+        /// download (FirstDownload from timestamp 0), UploadDownload and Normal do both. It runs in the background, as its
+        /// callers on the UI thread expect (LoginActivity saves the login's settings before the end is reported), and tells
+        /// its end by SyncEndEvent.
         /// </summary>
         public void StartSync()
         {
-            Run(() =>
+            System.Threading.Tasks.Task.Run(() => Run(() =>
             {
                 var mode = Config.SYNC_MODE;
                 if (mode == SyncMode.OnlyUpload || mode == SyncMode.UploadDownload || mode == SyncMode.Normal)
                     Upload(QueuedKeys(SyncDataTypeEnum.All, string.Empty));
                 if (mode != SyncMode.OnlyUpload)
                     Download(mode == SyncMode.FirstDownload);
-            });
+            }));
         }
 
         /// <summary>

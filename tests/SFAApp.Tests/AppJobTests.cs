@@ -1,0 +1,125 @@
+using System.IO;
+using System.Linq;
+using AndroidHost;
+using taldaLor.SFA.Android;
+using taldaLor.SFA.Android.Src.Common;
+using taldaLor.SFA.Shared.DAL;
+using taldaLor.SFA.Shared.SQLite;
+using SfaApp = taldaLor.SFA.Shared.Utility.App;
+using Xunit;
+
+namespace SFAApp.Tests
+{
+    /// <summary>The jobs of issue 7, run on the device as a user runs them: from the launcher, by typing and tapping.</summary>
+    [Collection("app")]
+    public class AppJobTests
+    {
+        readonly AppFixture app;
+        readonly Device device;
+
+        public AppJobTests(AppFixture app)
+        {
+            this.app = app;
+            device = app.Device;
+            device.Stop();
+            device.Launch();
+            Assert.IsType<LoginActivity>(device.CurrentActivity);
+        }
+
+        internal static void LogIn(Device device, string user, string password)
+        {
+            device.Type("login_txtUserCode", user);
+            device.Type("login_txtPassword", password);
+            device.Click("login_btnOk");
+        }
+
+        internal static void WaitForHome(Device device)
+        {
+            Assert.True(device.WaitFor(() => device.CurrentActivity is MainActivity, 90000), device.Screen());
+        }
+
+        // Job 1: a user the device never synced (no other test logs in as SR001) logs in online: the first sync fills SFA.db, the pricing service syncs, home opens.
+        [Fact]
+        public void Login_Online_FirstSync_OpensHome()
+        {
+            LogIn(device, "SR001", "Pass#word1");
+            WaitForHome(device);
+            Assert.True(SfaApp.IsOnlineLogin);
+            Assert.Equal("SR001", SfaApp.User.UserCode);
+            Assert.Equal("Mama & Sons | Wholesale <Main>", SQLiteAdapter.Instance.ExecuteScalar("SELECT NAME FROM CUSTOMERS WHERE ID = '1002'"));
+            Assert.Equal("True", Android.App.Application.Context.GetSharedPreferences(Android.App.Application.Context.PackageName, Android.Content.FileCreationMode.Private).GetString("PriceDataSynced", ""));
+        }
+
+        // Job 1: refusals, each with its message on the login screen.
+        [Fact]
+        public void Login_WrongPasswordAndEmptyUserCode_AreRefusedWithTheirMessages()
+        {
+            LogIn(device, "PWD01", "wrong");
+            Assert.True(device.WaitFor(() => device.DialogText() != null, 30000));
+            Assert.Contains(app.Text(Resource.String.error_usermsg), device.DialogText());
+            device.Click("dialog_right_button");
+
+            LogIn(device, "", "whatever");
+            Assert.Contains(app.Text(Resource.String.error_null_usercode), device.DialogText());
+            device.Click("dialog_right_button");
+            Assert.IsType<LoginActivity>(device.CurrentActivity);
+        }
+
+        // Job 1: the second login of the day is offline, against the stored password, and opens home without the server.
+        [Fact]
+        public void Login_SecondLoginOfTheDay_IsOffline()
+        {
+            LogIn(device, "SR002", "Pass#word2");
+            WaitForHome(device);
+            device.Click("exit_img_button");
+            Assert.IsType<LoginActivity>(device.CurrentActivity);
+
+            LogIn(device, "SR002", "Pass#word2");
+            WaitForHome(device);
+            Assert.False(SfaApp.IsOnlineLogin);
+        }
+
+        // Job 2: the initial password is refused with a request to change it, which opens the change-password screen for that user.
+        [Fact]
+        public void ChangePassword_ForcedOnTheInitialPassword()
+        {
+            LogIn(device, "INIT01", "11111");
+            Assert.True(device.WaitFor(() => device.DialogText() != null, 30000));
+            Assert.Contains(app.Text(Resource.String.error_init_password), device.DialogText());
+            device.Click("dialog_right_button");
+            Assert.IsType<ChangePasswordActivity>(device.CurrentActivity);
+
+            ChangePassword(device, "11111", "NewPass#1");
+            Assert.Contains(app.Text(Resource.String.ChangePasswordResultSuccess), device.DialogText());
+            device.Click("dialog_right_button");
+            Assert.IsType<LoginActivity>(device.CurrentActivity);
+            Assert.Equal("NewPass#1", app.ServerScalar("SELECT PASSWORD FROM SYNC_USERS WHERE USER_CODE = 'INIT01'"));
+        }
+
+        internal static void ChangePassword(Device device, string old, string now)
+        {
+            device.Type("txtOldPassword", old);
+            device.Type("txtNewPassword", now);
+            device.Type("txtConfirmNewPassword", now);
+            device.Click("right_imgbtn");
+            Assert.True(device.WaitFor(() => device.DialogText() != null && !(device.View("dialog_right_button") == null), 30000), device.Screen());
+        }
+
+        // Job 2: the last user changes the password from the login screen's link.
+        [Fact]
+        public void ChangePassword_FromLogin()
+        {
+            LogIn(device, "CHG01", "Chg#pass1");
+            WaitForHome(device);
+            device.Click("exit_img_button");
+
+            device.Click("login_textview_changepassword");
+            Assert.IsType<ChangePasswordActivity>(device.CurrentActivity);
+            ChangePassword(device, "Chg#pass1", "Chg#pass2");
+            Assert.Contains(app.Text(Resource.String.ChangePasswordResultSuccess), device.DialogText());
+            device.Click("dialog_right_button");
+            Assert.IsType<LoginActivity>(device.CurrentActivity);
+            Assert.Equal("Chg#pass2", app.ServerScalar("SELECT PASSWORD FROM SYNC_USERS WHERE USER_CODE = 'CHG01'"));
+        }
+    }
+}

@@ -29,11 +29,11 @@ namespace taldaLor.SFA.Android
         /// </summary>
         private const int SEND = 1001;
         private Context context;
-        [Inject]
+        [Inject.Inject]
         private EditText search_edittext;
-        [Inject]
+        [Inject.Inject]
         private View search;
-        [Inject(OnClick = "click")]
+        [Inject.Inject(OnClick = "click")]
         private View clear;
 
         public EditText SearchText { get { return search_edittext; } }

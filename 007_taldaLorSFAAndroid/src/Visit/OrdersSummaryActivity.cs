@@ -20,7 +20,7 @@ using taldaLor.SFA.Shared.DAL;
 using taldaLor.SFA.Shared.Model;
 using taldaLor.SFA.Shared.Utility;
 using Org.Json;
-using BluetoothConnectHandler = taldaLor.SFA.Android.Bluetooch.BluetoochUtils.BluetoochConnectHandler;
+using BluetoothConnectHandler = taldaLor.SFA.Android.BluetoothConnectHandler;
 using taldaLor.SFA.Android.Utility;
 using System.Threading.Tasks;
 using DSoft.Messaging;

@@ -494,23 +494,23 @@ namespace taldaLor.SFA.Android.Src.Visit
 		/// </summary>
 		private async void expWorkFlow_Tap() {
 			if (App.VisitInfo.IsHold) {
-				Android.Widget.Toast.MakeText (this, this.Resources.GetString (Resource.String.data_onhold_tips), ToastLength.Short).Show();
+				global::Android.Widget.Toast.MakeText (this, this.Resources.GetString (Resource.String.data_onhold_tips), ToastLength.Short).Show();
 				return;
 			}
 
                 // 是否为重复
                 if (App.MemoryTaskHead != null && App.MemoryTaskHead.Exists(d => d.WorkFlowID.ToString() == App.CurrRequestType))
                 {
-                    Android.Widget.Toast.MakeText(this, this.Resources.GetString(Resource.String.wearefollow_request_repeat), ToastLength.Short).Show();
+                    global::Android.Widget.Toast.MakeText(this, this.Resources.GetString(Resource.String.wearefollow_request_repeat), ToastLength.Short).Show();
                 }
                 // 当前工作流是否可用
                 else if (new DAL_WORKFLOW().IsBadWorkFlow(App.CurrRequestType))
                 {
-                    Android.Widget.Toast.MakeText(this, this.Resources.GetString(Resource.String.wearefollow_bad_workflow), ToastLength.Short).Show();
+                    global::Android.Widget.Toast.MakeText(this, this.Resources.GetString(Resource.String.wearefollow_bad_workflow), ToastLength.Short).Show();
                 }
                 else if (App.CurrRequestType == "")//没有该类别项流程
                 {
-                    Android.Widget.Toast.MakeText(this, this.Resources.GetString(Resource.String.wearefollow_empty_workflow), ToastLength.Short).Show();
+                    global::Android.Widget.Toast.MakeText(this, this.Resources.GetString(Resource.String.wearefollow_empty_workflow), ToastLength.Short).Show();
                 }
                 else
                 {

@@ -91,12 +91,22 @@ namespace SFAApp.Tests
             Assert.Contains(app.Text(Resource.String.VerifyErrorConfirmNewPwd), device.DialogText());
         }
 
-        // Job 4: the home screen's exit goes back to login, which clears the password; back on login closes the app.
+        // Job 4: the home screen shows the valid modules whose screens are in the app, each opens its screen; its exit goes
+        // back to login, which clears the password; back on login closes the app.
         [Fact]
-        public void Home_Exit_BackToLogin_ThenBackClosesTheApp()
+        public void Home_EntriesOpenTheirScreens_Exit_BackToLogin_ThenBackClosesTheApp()
         {
             AppJobTests.LogIn(device, "SR002", "Pass#word2");
             AppJobTests.WaitForHome(device);
+            Assert.NotNull(device.View("Daily sales"));
+            Assert.NotNull(device.View("No order reason"));
+            string home = device.Screen();
+            Assert.DoesNotContain("Weather", home);
+            Assert.DoesNotContain("Old report", home);
+            device.Click("img");   // the first icon, Daily sales (a tap on a caption opens nothing)
+            Assert.IsType<DailySalesActivity>(device.CurrentActivity);
+            device.Back();
+            Assert.IsType<MainActivity>(device.CurrentActivity);
             device.Click("exit_img_button");
             Assert.IsType<LoginActivity>(device.CurrentActivity);
             Assert.Equal("", ((Android.Widget.EditText)device.View("login_txtPassword")).Text);

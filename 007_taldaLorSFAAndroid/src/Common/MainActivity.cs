@@ -30,7 +30,11 @@ namespace taldaLor.SFA.Android.Src.Common
         /// The screen each module opens, by its SFAParameter (upper case); an entry is added as its screen comes into
         /// the build.
         /// </summary>
-        private static readonly Dictionary<string, Type> ModuleScreens = new Dictionary<string, Type>();
+        private static readonly Dictionary<string, Type> ModuleScreens = new Dictionary<string, Type>
+        {
+            { "DAILYSALES", typeof(DailySalesActivity) },
+            { "NOORDERREASON", typeof(NoOrderReasonActivity) },
+        };
 
         private List<MobileModuleView> _modules;
         private ViewPager _pager;

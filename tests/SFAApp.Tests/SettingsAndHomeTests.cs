@@ -107,6 +107,9 @@ namespace SFAApp.Tests
             Assert.IsType<DailySalesActivity>(device.CurrentActivity);
             device.Back();
             Assert.IsType<MainActivity>(device.CurrentActivity);
+            device.Click("img#2");
+            Assert.IsType<NoOrderReasonActivity>(device.CurrentActivity);
+            device.Back();
             device.Click("exit_img_button");
             Assert.IsType<LoginActivity>(device.CurrentActivity);
             Assert.Equal("", ((Android.Widget.EditText)device.View("login_txtPassword")).Text);

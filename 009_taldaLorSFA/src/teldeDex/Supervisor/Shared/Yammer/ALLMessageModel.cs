@@ -91,6 +91,28 @@ namespace teldeDex.Supervisor.Shared.Yammer
             }
         }
         private string _moretext;
+
+        // The flat fields of a conversation list entry (YammerHelper.BuildLastMessages, MessagesLoadedHandler).
+        public int Id { get; set; }
+        public string AvatarUrl { get; set; }
+        public string FullName { get; set; }
+        public string TimeAgoString { get; set; }
+        public string ProfileUrl { get; set; }
+        public int? SenderId { get; set; }
+        public int? UserId { get; set; }
+        public string Name { get; set; }
+        public bool IsSub { get; set; }
+        public int messageId { get; set; }
+        public int? senderId { get; set; }
+        public string senderName { get; set; }
+        public string senderPhoto { get; set; }
+        public int? directToId { get; set; }
+        public string directName { get; set; }
+        public string directPhoto { get; set; }
+        public int? groupId { get; set; }
+        public string groupName { get; set; }
+        public string body { get; set; }
+        public YammerPrivacy privacy { get; set; }
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
 
         /// <summary>

@@ -1,9 +1,7 @@
 using Newtonsoft.Json;
 using teldeDex.Supervisor.Shared.Yammer.Connection;
-using teldeDex.Supervisor.Shared.Yammer.Groups;
 using teldeDex.Supervisor.Shared.Yammer.Helpers;
 using teldeDex.Supervisor.Shared.Yammer.Messages;
-using teldeDex.Supervisor.Shared.Yammer.Notifications;
 using teldeDex.Supervisor.Shared.Yammer.Users;
 using System.Net;
 using System.Collections.Generic;

@@ -18,6 +18,9 @@ namespace teldeDex.Supervisor.Shared.Yammer
 		[JsonProperty("references")]
 		public Reference[] References { get; set; }
 
+		[JsonProperty("attachments")]
+		public Attachment[] Attachments { get; set; }
+
 		[JsonProperty("meta")]
 		public Meta Meta { get; set; }
 	}

@@ -4,8 +4,9 @@ using System.Collections.ObjectModel;
 using System.Linq;
 using Newtonsoft.Json;
 using teldeDex.Supervisor.Shared.Yammer.Messages;
+using teldeDex.Supervisor.Shared.Yammer.Users;
 using taldaLor.SFA.Shared.Utility;
-using DAL = taldaLor.SFA.Shared.DAL;
+using BLL = taldaLor.SFA.Shared.BLL;
 
 namespace teldeDex.Supervisor.Shared.Yammer
 {
@@ -64,7 +65,7 @@ namespace teldeDex.Supervisor.Shared.Yammer
 
                 // The stored value has the form "userId|token", which LoginAfter writes. Index 1
                 // after the split is the token.
-                var list = DAL.DAL_APPCONF.SelectByKey("Yammer_Account_Info");
+                var list = new BLL.SettingsBLL().SelectByKey("Yammer_Account_Info");
                 if (list == null || list.Count <= 0)
                 {
                     NoAccessAction.Invoke(loginURL);
@@ -139,7 +140,7 @@ namespace teldeDex.Supervisor.Shared.Yammer
 
                             // Written in the same "userId|token" form that LoginBefore splits on
                             // '|'.
-                            DAL.DAL_APPCONF.UpdateByKey("Yammer_Account_Info", App.User.UserID + "|" + _instance._accesstoken);
+                            new BLL.SettingsBLL().UpdateByKey("Yammer_Account_Info", App.User.UserID + "|" + _instance._accesstoken);
 
                             _instance.GetCurrentUser(_user =>
                             {

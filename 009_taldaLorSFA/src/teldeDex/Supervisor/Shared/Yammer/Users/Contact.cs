@@ -29,6 +29,15 @@ namespace teldeDex.Supervisor.Shared.Yammer.Users
 		public string Address { get; set; }
 	}
 
+	public class PhoneNumber
+	{
+		[JsonProperty("type")]
+		public string Type { get; set; }
+
+		[JsonProperty("number")]
+		public string Number { get; set; }
+	}
+
 	public class HomeTab
 	{
 		[JsonProperty("name")]

@@ -1,10 +1,14 @@
 // Stand-in for the sync server: lets the HTTPS port answer plain HTTP too. The SFA app hands its own service host and port
 // (HTTPS, for login and the SFA sync) to the pricing service, whose sync engine calls http:// on them; a connection whose
-// first byte opens a TLS handshake (0x16) is served over TLS with the server's certificate, any other as plain HTTP.
+// first byte opens a TLS handshake (0x16) is served over TLS with the server's certificate, any other as plain HTTP. It is also
+// the proxy for the outside hosts replaced here (the Yammer client's): see CONNECT below.
+using System;
+using System.Buffers;
 using System.IO;
 using System.IO.Pipelines;
 using System.Net.Security;
 using System.Security.Cryptography.X509Certificates;
+using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
 using Microsoft.AspNetCore.Connections;
@@ -21,6 +25,21 @@ namespace SyncServer
             {
                 PipeReader input = connection.Transport.Input;
                 ReadResult first = await input.ReadAsync();
+                // A client whose proxy (https_proxy) is this port opens a tunnel with CONNECT host:port: the tunnel ends
+                // here, whatever the host, and goes on as below (the certificate names the hosts replaced).
+                if (Encoding.ASCII.GetString(first.Buffer.FirstSpan.Slice(0, Math.Min(8, first.Buffer.FirstSpan.Length))) == "CONNECT ")
+                {
+                    int end;
+                    while ((end = Encoding.ASCII.GetString(first.Buffer.ToArray()).IndexOf("\r\n\r\n")) < 0 && !first.IsCompleted)
+                    {
+                        input.AdvanceTo(first.Buffer.Start, first.Buffer.End);
+                        first = await input.ReadAsync();
+                    }
+                    if (end < 0) return;
+                    input.AdvanceTo(first.Buffer.GetPosition(end + 4));
+                    await connection.Transport.Output.WriteAsync(Encoding.ASCII.GetBytes("HTTP/1.1 200 Connection established\r\n\r\n"));
+                    first = await input.ReadAsync();
+                }
                 bool tls = !first.Buffer.IsEmpty && first.Buffer.FirstSpan[0] == 0x16;
                 input.AdvanceTo(first.Buffer.Start);
                 if (!tls)

@@ -51,7 +51,7 @@ namespace SFAShared.Tests
             DataFiles = new[] { Path.Combine(data, "sfa-server.sql"), Path.Combine(data, "users.sql") };
             HttpsPort = SyncServerHost.FreePort();
             Server = new SyncServerHost();
-            Server.Start(SyncServerHost.FreePort(), DataFiles, Uploads, new[] { "--https-port", HttpsPort.ToString(), "--cert", Cert });
+            Server.Start(SyncServerHost.FreePort(), DataFiles, Uploads, new[] { "--https-port", HttpsPort.ToString(), "--cert", Cert, "--yammer", Path.Combine(data, "yammer.json") });
             new SettingsBLL().SaveSettings(new SettngsRequestInfo { IPAddress = "127.0.0.1", Port = HttpsPort.ToString() });
         }
 

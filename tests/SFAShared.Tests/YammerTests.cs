@@ -89,6 +89,7 @@ namespace SFAShared.Tests
             SfaFixture.Wait<string>(done => YammerHelper.ViewLastMessage(done, "1", "3"));
             Assert.Empty(SfaFixture.Wait<IEnumerable<ALLMessageModel>>(done => YammerHelper.GetInboxUnreadMessages(done, "", "", "", "")));
             Assert.Equal(1, SfaFixture.Wait<IEnumerable<ALLMessageModel>>(done => YammerHelper.GetInboxReadMessages(done, "", "", "", "")).Single().message.Id);
+            Assert.Equal(1, SfaFixture.Wait<List<Network>>(done => YammerHelper.GetNetworksNoPaginated(true, done)).Single().UnseenMessageCount);
 
             Assert.Equal(new[] { "Sales Team", "Managers", "Field Team" }, SfaFixture.Wait<List<Groups>>(done => YammerHelper.GetAllGroups(done)).Select(g => g.FullName));
             Assert.Equal("Sales Team", SfaFixture.Wait<List<Groups>>(done => YammerHelper.GetPublicGroups(done)).Single().FullName);

@@ -21,11 +21,16 @@ namespace taldaLor.Pricing.DataSync
             _init = init;
             // SyncStart fires before any database check or sync begins.
             if (SyncStart != null) SyncStart();
-            // Only manual mode checks the database and stores connection settings before syncing;
-            // other modes rely on a config already saved.
+            // Manual rebuilds the database and None keeps it (made anew when a reset emptied it); both store the
+            // connection settings before syncing; other modes rely on a config already saved.
             if (init.SYNC_MODE == SyncMode.Manual)
             {
                 SQLiteHelper.Instance.CheckDb();
+                SaveConfigToDb(init);
+            }
+            else if (init.SYNC_MODE == SyncMode.None)
+            {
+                SFASync.InitServiceManager();
                 SaveConfigToDb(init);
             }
             SyncData(init.SYNC_MODE);

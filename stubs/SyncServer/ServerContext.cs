@@ -67,6 +67,8 @@ namespace SyncServer
             return dataSets.TryGetValue("", out db) ? db : null;
         }
 
+        public IEnumerable<SqliteConnection> DataSets { get { return dataSets.Values; } }
+
         public bool CheckUser(string syncPath, string user, string password)
         {
             var db = Data(syncPath);

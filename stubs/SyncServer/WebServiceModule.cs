@@ -69,6 +69,12 @@ namespace SyncServer
                 var db = ctx.Data((string)http.Request.RouteValues["path"]);
                 string result;
                 lock (db) result = ChangePassword(db, Text(request, "UserCode"), Text(request, "OldPwd"), Text(request, "NewPwd"));
+                // the other sync paths' data sets (the pricing sync's) that hold the user take the new password too
+                if (result == "1")
+                    foreach (var other in ctx.DataSets.Where(d => d != db))
+                        lock (other)
+                            try { SetPassword(other, Text(request, "UserCode"), Text(request, "NewPwd")); }
+                            catch (SqliteException) { }   // a data set without users
                 await ServerContext.WriteText(http, JsonSerializer.Serialize(new { ChangePasswordResult = result }), false);
             });
             routes.MapGet("/{path}/TestService", http => ServerContext.WriteText(http, "OK", false));
@@ -112,15 +118,24 @@ namespace SyncServer
                     object stored = cmd.ExecuteScalar();
                     if (stored == null) return "-1";
                     if (ServerContext.Value(stored) != (oldPassword ?? "")) return "-2";
-                    cmd.CommandText = "UPDATE SYNC_USERS SET PASSWORD = $password WHERE USER_CODE = $user";
-                    cmd.Parameters.AddWithValue("$password", newPassword ?? "");
-                    cmd.ExecuteNonQuery();
-                    return "1";
                 }
+                SetPassword(db, user, newPassword);
+                return "1";
             }
             catch (SqliteException)
             {
                 return "-3";
+            }
+        }
+
+        private static void SetPassword(SqliteConnection db, string user, string password)
+        {
+            using (var cmd = db.CreateCommand())
+            {
+                cmd.CommandText = "UPDATE SYNC_USERS SET PASSWORD = $password WHERE USER_CODE = $user";
+                cmd.Parameters.AddWithValue("$user", user ?? "");
+                cmd.Parameters.AddWithValue("$password", password ?? "");
+                cmd.ExecuteNonQuery();
             }
         }
 

@@ -112,7 +112,7 @@ namespace PricingLibrary.Tests
         }
 
         [Fact]
-        public void Sync_RefusedUserEndsFalse_AndModeNoneEndsTrueWithoutRequest()
+        public void Sync_RefusedUserEndsFalse_ModeNoneKeepsTheDataWhenItFails_AndSyncsAgainAfterAReset()
         {
             var ends = new List<bool>();
             var pricing = new PricingCalc();
@@ -120,10 +120,17 @@ namespace PricingLibrary.Tests
             Assert.Equal(new[] { false }, ends);
             Assert.Equal(0, TestHome.Count("Customer"));
 
-            // None: the stored settings point at a closed port, and nothing is asked
-            Exec("UPDATE ML_SYNC_CONFIG SET SYNC_PORT = ?", "1");
-            pricing.SetSyncData(new CalcInit { SYNC_MODE = SyncMode.None });
-            Assert.Equal(new[] { false, true }, ends);
+            // None (the service's 1002 on an offline login): the given settings point at a closed port, the data stays
+            Exec("INSERT INTO Customer (CustomerId, CustomerRef) VALUES (?, ?)", 9, "C009");
+            pricing.SetSyncData(new CalcInit { Ip = "127.0.0.1", Port = "1", User = "demo_user", Password = "secret", SYNC_MODE = SyncMode.None });
+            Assert.Equal(new[] { false, false }, ends);
+            Assert.Equal(1, TestHome.Count("Customer"));
+
+            // after a reset (every table emptied) None makes the database anew and downloads with the given settings
+            pricing.SystemReset();
+            pricing.SetSyncData(new CalcInit { Ip = "127.0.0.1", Port = server.Port.ToString(), User = "demo_user", Password = "secret", SYNC_MODE = SyncMode.None });
+            Assert.Equal(new[] { false, false, true }, ends);
+            Assert.Equal(3, TestHome.Count("PricingRecord"));
         }
 
         [Fact]

@@ -45,37 +45,30 @@ namespace PricingService.Tests
             Assert.False(string.IsNullOrEmpty(reply.GetString("Msg")));
         }
 
+        // A reset (the first login after the settings screen saved an address) empties the data and syncs it again from the server.
         [Fact]
-        public void Sync_WithReset_EmptiesTablesAndDownloadsNothing()
+        public void Sync_WithReset_EmptiesTablesAndSyncsThemAgain()
         {
-            Bundle request = ServiceClient.Request(1002);
-            request.PutInt("SyncMode", 1);
-            request.PutBoolean("Reset", true);
-            service.Client.Send(request);
+            var adapter = taldaLor.Pricing.DataSync.SQLite.SQLiteAdapter.Instance;
+            adapter.Execute("INSERT INTO Customer (CustomerId, CustomerRef) VALUES (?, ?)", new object[] { 99, "C099" });
 
-            var replies = service.Until(1002);
-            Assert.Equal(new[] { "Reset Data" }, replies.Where(r => r.GetInt("Code") == 1010).Select(r => r.GetString("Progress")));
+            var replies = service.Sync(reset: true);
+            Assert.Equal("Reset Data", replies.First(r => r.GetInt("Code") == 1010).GetString("Progress"));
             Assert.Equal(1, replies.Last().GetInt("Result"));
-            Assert.Equal("0", taldaLor.Pricing.DataSync.SQLite.SQLiteAdapter.Instance.ExecuteScalar("SELECT COUNT(*) FROM PricingRecord"));
-
-            Assert.Equal(1, service.Sync().Last().GetInt("Result"));
+            Assert.Equal("0", adapter.ExecuteScalar("SELECT COUNT(*) FROM Customer WHERE CustomerId = 99"));
+            Assert.Equal("7", adapter.ExecuteScalar("SELECT COUNT(*) FROM PricingRecord"));
         }
 
-        // A device that never synced has a Pricing.db without tables (as the app's reset leaves it): the reset still succeeds.
+        // A device that never synced has a Pricing.db without tables (as the app's reset leaves it): the reset makes them and syncs.
         [Fact]
-        public void Sync_WithReset_OnADatabaseWithoutTables_MakesThemAndSucceeds()
+        public void Sync_WithReset_OnADatabaseWithoutTables_MakesThemAndSyncs()
         {
             var adapter = taldaLor.Pricing.DataSync.SQLite.SQLiteAdapter.Instance;
             foreach (var table in adapter.Query("SELECT NAME FROM SQLITE_MASTER WHERE TYPE = 'table'"))
                 adapter.Execute("DROP TABLE " + table[0]);
-            Bundle request = ServiceClient.Request(1002);
-            request.PutInt("SyncMode", 1);
-            request.PutBoolean("Reset", true);
-            service.Client.Send(request);
 
-            Assert.Equal(1, service.Until(1002).Last().GetInt("Result"));
-            Assert.Equal("0", taldaLor.Pricing.DataSync.SQLite.SQLiteAdapter.Instance.ExecuteScalar("SELECT COUNT(*) FROM PricingRecord"));
-            Assert.Equal(1, service.Sync().Last().GetInt("Result"));
+            Assert.Equal(1, service.Sync(reset: true).Last().GetInt("Result"));
+            Assert.Equal("7", adapter.ExecuteScalar("SELECT COUNT(*) FROM PricingRecord"));
         }
 
         [Fact]

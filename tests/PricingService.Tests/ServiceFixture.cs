@@ -48,11 +48,12 @@ namespace PricingService.Tests
 
         public string Db { get { return Path.Combine(Home, "Pricing.db"); } }
 
-        /// <summary>Sends 1002 (SyncMode 1: online, saves the settings and syncs) and returns the replies up to the final 1002.</summary>
-        public List<Bundle> Sync(string password = "PASSWORD_PLACEHOLDER")
+        /// <summary>Sends 1002 (SyncMode 1: online, saves the settings and syncs; with reset, after emptying the data) and returns the replies up to the final 1002.</summary>
+        public List<Bundle> Sync(string password = "PASSWORD_PLACEHOLDER", bool reset = false)
         {
             Bundle request = ServiceClient.Request(1002);
             request.PutInt("SyncMode", 1);
+            request.PutBoolean("Reset", reset);
             request.PutString("Host", "127.0.0.1");
             request.PutString("Port", Port.ToString());
             request.PutString("User", "demo_user");

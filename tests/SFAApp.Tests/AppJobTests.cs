@@ -1,5 +1,7 @@
+using System.Collections.Concurrent;
 using System.IO;
 using System.Linq;
+using Android.OS;
 using AndroidHost;
 using taldaLor.SFA.Android;
 using taldaLor.SFA.Android.Src.Common;
@@ -47,7 +49,7 @@ namespace SFAApp.Tests
             Assert.True(SfaApp.IsOnlineLogin);
             Assert.Equal("SR001", SfaApp.User.UserCode);
             Assert.Equal("Mama & Sons | Wholesale <Main>", SQLiteAdapter.Instance.ExecuteScalar("SELECT NAME FROM CUSTOMERS WHERE ID = '1002'"));
-            Assert.Equal("True", Android.App.Application.Context.GetSharedPreferences(Android.App.Application.Context.PackageName, Android.Content.FileCreationMode.Private).GetString("PriceDataSynced", ""));
+            Assert.Equal("True", PriceSynced());
         }
 
         // Job 1: refusals, each with its message on the login screen.
@@ -120,6 +122,56 @@ namespace SFAApp.Tests
             device.Click("dialog_right_button");
             Assert.IsType<LoginActivity>(device.CurrentActivity);
             Assert.Equal("Chg#pass2", app.ServerScalar("SELECT PASSWORD FROM SYNC_USERS WHERE USER_CODE = 'CHG01'"));
+        }
+
+        sealed class Replies : Handler
+        {
+            public readonly BlockingCollection<Bundle> All = new BlockingCollection<Bundle>();
+            public Replies() : base(Looper.MainLooper) { }
+            public override void HandleMessage(Message msg) { All.Add(msg.Data); }
+        }
+
+        static string PriceSynced() { return Android.App.Application.Context.GetSharedPreferences(Android.App.Application.Context.PackageName, Android.Content.FileCreationMode.Private).GetString("PriceDataSynced", ""); }
+
+        // Issue 17: the first login after the settings screen saved the address resets the pricing data and syncs it again from
+        // the server (a synced customer prices); after a change of password the online login's pricing sync takes the new one.
+        [Fact]
+        public void Login_AfterSettingsSaved_SyncsPricing_AndAfterPasswordChange()
+        {
+            new taldaLor.SFA.Shared.BLL.SettingsBLL().SaveSettings(new taldaLor.SFA.Shared.Model.SettngsRequestInfo { IPAddress = "localhost", Port = app.HttpsPort.ToString() });
+            device.Click("login_textview_setting");
+            device.Type("txtSetting_IpAddress", "127.0.0.1");
+            device.Click("right_imgbtn");
+            device.Click(app.Text(Resource.String.settings_save));
+            device.Click("dialog_right_button");
+            LogIn(device, "PRC01", "Prc#pass1");
+            WaitForHome(device);
+            device.Click("exit_img_button");
+
+            // the customer loaded (1004), then priced (1005), as the order screens ask the pricing service
+            var replies = new Replies();
+            Bundle reply = null;
+            foreach (int action in new[] { 1004, 1005 })
+            {
+                var request = new Bundle();
+                request.PutInt("Action", action);
+                request.PutString("KeyFields", "CUST");
+                request.PutString("KeyValues", "C001");
+                request.PutString("CustomerRef", "C001");
+                request.PutBoolean("PrepareCustomer", true);
+                request.PutString("Products", "[{\"ProductId\":\"P001\",\"Quantity\":3,\"UnitOfMeasure\":\"CS\"}]");
+                ((LoginActivity)device.CurrentActivity).remoteMessenter.Send(new Message { Data = request, ReplyTo = new Messenger(replies) });
+                Assert.True(replies.All.TryTake(out reply, 30000));
+            }
+            Assert.StartsWith("{\"Summary\":{\"GrossValue\":\"30.00\",\"NetValue\":\"28.50\"", reply.GetString("Data"));
+
+            device.Click("login_textview_changepassword");
+            ChangePassword(device, "Prc#pass1", "Prc#pass2");
+            device.Click("dialog_right_button");
+            LogIn(device, "PRC01", "Prc#pass2");
+            WaitForHome(device);
+            Assert.True(SfaApp.IsOnlineLogin);
+            Assert.Equal("True", PriceSynced());
         }
     }
 }

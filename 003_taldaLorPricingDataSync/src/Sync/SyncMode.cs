@@ -36,7 +36,8 @@ namespace taldaLor.Pricing.DataSync.Sync
         FirstDownload,
 
         /// <summary>
-        /// No transfer
+        /// Saves the connection settings the caller gives and downloads on the data kept (the pricing service's 1002 after a
+        /// reset, which empties the database, or on an offline login, where it may fail)
         /// </summary>
         None,
 

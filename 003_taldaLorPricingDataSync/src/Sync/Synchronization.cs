@@ -45,8 +45,8 @@ namespace taldaLor.Pricing.DataSync.Sync
         public void InitServiceManager()
         {
             if (_process == null) _process = new PricingSyncProcess();
-            // A reset on a device that never synced leaves an empty Pricing.db: its tables are made before the config is read
-            if (SQLiteAdapter.Instance.Query("SELECT NAME FROM SQLITE_MASTER WHERE TYPE = 'table' AND NAME = ?", new object[] { "ML_SYNC_CONFIG" }).Count == 0)
+            // A reset empties Pricing.db (on a device that never synced it has no tables): it is made anew before the config is read
+            if (SQLiteAdapter.Instance.Query("SELECT TABLENAME FROM ML_PDADOWNLOADLOGIC WHERE TABLENAME = ?", new object[] { TableList }, false).Count == 0)
                 SQLiteHelper.Instance.CheckDb();
         }
 
@@ -56,7 +56,7 @@ namespace taldaLor.Pricing.DataSync.Sync
             try
             {
                 // Nothing is uploaded for pricing, so BeforeSync and AfterUploadSuccess are not reached
-                if (Config.SYNC_MODE != SyncMode.None && Config.SYNC_MODE != SyncMode.OnlyUpload)
+                if (Config.SYNC_MODE != SyncMode.OnlyUpload)
                 {
                     Download();
                     _process.AfterSyncSuccess();

@@ -139,6 +139,12 @@ namespace taldaLor.SFA.Android
 			// aapt resource value: 0x7f02000b
 			public const int User_Name_Icon = 2130837515;
 			
+			// aapt resource value: 0x7f020400
+			public const int pairematch_bj = 2130838528;
+			
+			// aapt resource value: 0x7f020401
+			public const int searort_back_blue = 2130838529;
+			
 			static Drawable()
 			{
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
@@ -199,6 +205,18 @@ namespace taldaLor.SFA.Android
 			
 			// aapt resource value: 0x7f03000f
 			public const int settings_layout = 2130903055;
+			
+			// aapt resource value: 0x7f030400
+			public const int bluetooth_list = 2130904064;
+			
+			// aapt resource value: 0x7f030401
+			public const int list_item1 = 2130904065;
+			
+			// aapt resource value: 0x7f030402
+			public const int RouteSummary = 2130904066;
+			
+			// aapt resource value: 0x7f030403
+			public const int RouteSummaryItem = 2130904067;
 			
 			static Layout()
 			{
@@ -670,6 +688,69 @@ namespace taldaLor.SFA.Android
 			
 			// aapt resource value: 0x7f060032
 			public const int VersionCode = 2131099698;
+			
+			// aapt resource value: 0x7f060400
+			public const int btnAdd = 2131100672;
+			
+			// aapt resource value: 0x7f060401
+			public const int btnSub = 2131100673;
+			
+			// aapt resource value: 0x7f060402
+			public const int btnSwitch = 2131100674;
+			
+			// aapt resource value: 0x7f060403
+			public const int check = 2131100675;
+			
+			// aapt resource value: 0x7f060404
+			public const int list = 2131100676;
+			
+			// aapt resource value: 0x7f060405
+			public const int mac = 2131100677;
+			
+			// aapt resource value: 0x7f060406
+			public const int name = 2131100678;
+			
+			// aapt resource value: 0x7f060407
+			public const int numberOfCopies = 2131100679;
+			
+			// aapt resource value: 0x7f060408
+			public const int progress = 2131100680;
+			
+			// aapt resource value: 0x7f060409
+			public const int scrollListView = 2131100681;
+			
+			// aapt resource value: 0x7f06040a
+			public const int sfaNavigationBar = 2131100682;
+			
+			// aapt resource value: 0x7f06040b
+			public const int txtAmount = 2131100683;
+			
+			// aapt resource value: 0x7f06040c
+			public const int txtCases = 2131100684;
+			
+			// aapt resource value: 0x7f06040d
+			public const int txtCustomerCode = 2131100685;
+			
+			// aapt resource value: 0x7f06040e
+			public const int txtCustomerName = 2131100686;
+			
+			// aapt resource value: 0x7f06040f
+			public const int txtDeliveryDate = 2131100687;
+			
+			// aapt resource value: 0x7f060410
+			public const int txtOrderDate = 2131100688;
+			
+			// aapt resource value: 0x7f060411
+			public const int txtPrintDate = 2131100689;
+			
+			// aapt resource value: 0x7f060412
+			public const int txtRouteCode = 2131100690;
+			
+			// aapt resource value: 0x7f060413
+			public const int txtSalesRep = 2131100691;
+			
+			// aapt resource value: 0x7f060414
+			public const int type = 2131100692;
 			
 			static Id()
 			{

@@ -15,8 +15,6 @@ using taldaLor.SFA.Shared.Utility;
 using taldaLor.SFA.Android.Src.Printer;
 using taldaLor.SFA.Android.Printer;
 using System.Linq;
-using Square.Picasso;
-using Java.Util.Jar;
 using Android.Bluetooth;
 using taldaLor.SFA.Android.Bluetooch;
 

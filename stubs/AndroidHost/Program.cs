@@ -13,6 +13,8 @@
 //   bind <action> [package]   bind the service whose [IntentFilter] names the action (as 007 binds the pricing service)
 //   send <json>               send the bound service a Message whose Data holds the JSON's fields (number: int, true/false: bool, else string)
 //   wait <ms>                 wait, while replies print
+//   printer "<name>" <address> pair a Bluetooth printer (the app sees it among the bonded devices; the model is in the name, e.g. "PB31 0042")
+//   printed                   print what the last print job sent to its printer (decoded as text; other control bytes as <1B>)
 // Each reply the service sends back prints as "reply {json}"; toasts print as "Toast: text".
 using System;
 using System.Linq;
@@ -56,7 +58,7 @@ namespace AndroidHost
         {
             if (args.Length < 1)
             {
-                Console.Error.WriteLine("usage: AndroidHost <app.dll> [other-app.dll ...]   (commands on stdin: screen, type, click, row, back, start, launch, model, bind, send, wait)");
+                Console.Error.WriteLine("usage: AndroidHost <app.dll> [other-app.dll ...]   (commands on stdin: screen, type, click, row, back, start, launch, model, bind, send, wait, printer, printed)");
                 return 2;
             }
             var device = new Device(args);
@@ -140,6 +142,15 @@ namespace AndroidHost
                     case "model":
                         Run(() => device.Model = rest.Trim('"'), null);
                         break;
+                    case "printer":
+                        {
+                            int quote = rest.LastIndexOf('"');
+                            Run(() => Console.WriteLine("paired " + Android.Bluetooth.BluetoothAdapter.DefaultAdapter.AddBondedDevice(rest.Substring(1, quote - 1), rest.Substring(quote + 1).Trim()).Name), null);
+                        }
+                        break;
+                    case "printed":
+                        Run(() => Console.WriteLine(Printed()), null);
+                        break;
                     case "wait":
                         Run(() => Thread.Sleep(int.Parse(rest)), null);
                         break;
@@ -151,6 +162,19 @@ namespace AndroidHost
                 }
             }
             return 0;
+        }
+
+        // The last print job as text: the printers send ASCII commands and text; other control bytes show as <1B>.
+        static string Printed()
+        {
+            string file = Android.Bluetooth.BluetoothSocket.LastJobFile;
+            if (file == null)
+                return "nothing printed";
+            byte[] job = System.IO.File.ReadAllBytes(file);
+            var text = new System.Text.StringBuilder("printed to " + System.IO.Path.GetFileNameWithoutExtension(file) + " (" + job.Length + " bytes):\n");
+            foreach (char c in System.Text.Encoding.UTF8.GetString(job))
+                text.Append(c < ' ' && c != '\n' && c != '\r' && c != '\t' ? "<" + ((int)c).ToString("X2") + ">" : c.ToString());
+            return text.ToString();
         }
 
         // Runs a command; with a device, prints the screen after it.

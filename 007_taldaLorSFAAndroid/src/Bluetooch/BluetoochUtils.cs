@@ -9,7 +9,6 @@ using Android.Content;
 using Android.Util;
 using Android.OS;
 using Android.Views;
-using taldaLor.SFA.Android.Sales;
 using taldaLor.SFA.Android.Bluetooch;
 
 namespace taldaLor.SFA.Android.Bluetooch

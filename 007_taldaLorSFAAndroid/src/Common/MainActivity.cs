@@ -34,6 +34,7 @@ namespace taldaLor.SFA.Android.Src.Common
         {
             { "DAILYSALES", typeof(DailySalesActivity) },
             { "NOORDERREASON", typeof(NoOrderReasonActivity) },
+            { "ROUTESUMMARY", typeof(RouteSummary) },
         };
 
         private List<MobileModuleView> _modules;

@@ -1,5 +1,4 @@
 using System;
-using Java.Nio;
 using Java.Util;
 
 

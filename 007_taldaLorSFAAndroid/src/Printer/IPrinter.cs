@@ -2,7 +2,6 @@ using taldaLor.SFA.Shared.Model;
 using Xamarin;
 using taldaLor.SFA.Shared.DAL;
 using taldaLor.SFA.Shared.Utility;
-using taldaLor.SFA.Shared.Common;
 using Android.Util;
 using taldaLor.SFA.Android.Src.Printer;
 

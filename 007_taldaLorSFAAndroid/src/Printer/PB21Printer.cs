@@ -1,4 +1,3 @@
-using taldaLor.SFA.Android.Util;
 using taldaLor.SFA.Shared;
 using taldaLor.SFA.Shared.DAL;
 using taldaLor.SFA.Shared.Model;

@@ -8,13 +8,11 @@ using taldaLor.SFA.Shared.Utility;
 using Xamarin;
 using Android.Bluetooth;
 using Android.Text;
-using Android.Text.Style;
 using Android.Content.Res;
 using Android.Util;
 using Android.OS;
 using Android.Content;
 using Android.Widget;
-using taldaLor.SFA.Shared.Common;
 namespace taldaLor.SFA.Android.Printer
 {
     public class PB31Printer : IPrinter

@@ -3,6 +3,8 @@ namespace Android.Provider
 {
     public sealed class Settings : Java.Lang.Object
     {
+        public const string ActionBluetoothSettings = "android.settings.BLUETOOTH_SETTINGS";
+
         public class System : Java.Lang.Object
         {
             public const string AirplaneModeOn = "airplane_mode_on";

@@ -9,5 +9,11 @@ namespace Android.Util
             System.Console.Error.WriteLine(line);
             return line.Length;
         }
+
+        public static int Info(string tag, string msg) { return Debug(tag, msg); }
+
+        public static int Error(string tag, string msg) { return Debug(tag, msg); }
+
+        public static int Error(string tag, string msg, Java.Lang.Throwable tr) { return Debug(tag, msg + "\n" + tr); }
     }
 }

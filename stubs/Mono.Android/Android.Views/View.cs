@@ -93,6 +93,8 @@ namespace Android.Views
         public virtual void SetBackgroundResource(int resid) { }
 
         // No screen here: measuring and drawing happen only when the app's own code asks for them.
+        public void Measure(int widthMeasureSpec, int heightMeasureSpec) { OnMeasure(widthMeasureSpec, heightMeasureSpec); }
+
         protected virtual void OnMeasure(int widthMeasureSpec, int heightMeasureSpec) { SetMeasuredDimension(SuggestedMinimumWidth, SuggestedMinimumHeight); }
 
         protected void SetMeasuredDimension(int measuredWidth, int measuredHeight)
@@ -124,6 +126,8 @@ namespace Android.Views
         public static class MeasureSpec
         {
             public static int GetSize(int measureSpec) { return measureSpec & 0x3fffffff; }
+
+            public static int MakeMeasureSpec(int size, MeasureSpecMode mode) { return (size & 0x3fffffff) | (int)mode; }
         }
     }
 }

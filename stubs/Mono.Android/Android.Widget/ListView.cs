@@ -9,6 +9,10 @@ namespace Android.Widget
 
         public ListView(Context context, Android.Util.IAttributeSet attrs) : base(context) { }
 
+        public ListView(Context context, Android.Util.IAttributeSet attrs, int defStyle) : base(context) { }
+
+        public int DividerHeight { get; set; }
+
         public virtual IListAdapter Adapter
         {
             get { return (IListAdapter)RawAdapter; }

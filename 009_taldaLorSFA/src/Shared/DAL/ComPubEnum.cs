@@ -21,7 +21,11 @@ namespace taldaLor.SFA.Shared.DAL
         /// Confirmed, not NotConfirmed.
         /// </summary>
         Confirmed,
-        NotConfirmed
+        NotConfirmed,
+        /// <summary>
+        /// The name the route summary uses: the quantities as ordered, as Confirmed.
+        /// </summary>
+        Order = Confirmed
     }
 
     /// <summary>

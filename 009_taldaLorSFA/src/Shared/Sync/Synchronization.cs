@@ -15,10 +15,22 @@ using taldaLor.SFA.Shared.Utility;
 namespace taldaLor.SFA.Shared.Sync
 {
     /// <summary>
+    /// The end of a run that uploaded: how many queued entries it had to send, sent, and did not send.
+    /// </summary>
+    public class SyncResultEventArgs : EventArgs
+    {
+        public int Total { get; set; }
+
+        public int Succeed { get; set; }
+
+        public int Failed { get; set; }
+    }
+
+    /// <summary>
     /// The SFA sync engine, on https://SYNC_HOST:SYNC_PORT/SYNC_PATH/. Uploads send the rows of each
     /// queued entry of SYNC_DATA_QUEUE (upload.aspx); downloads fetch the table list and each listed
     /// table (download.aspx) and apply the rows through DownloadAnalysis. Each run ends with
-    /// SyncEndEvent (sender: bool success); NotifyEvent reports "NAME:i/n" before each item.
+    /// SyncEndEvent (sender: bool success; args: the upload's SyncResultEventArgs when it uploaded); NotifyEvent reports "NAME:i/n" before each item.
     /// </summary>
     public class Synchronization
     {
@@ -89,9 +101,15 @@ namespace taldaLor.SFA.Shared.Sync
             });
         }
 
+        /// <summary>
+        /// The counts of the run's upload; null when it uploaded nothing.
+        /// </summary>
+        private SyncResultEventArgs _uploadResult;
+
         private void Run(Action work)
         {
             bool success = false;
+            _uploadResult = null;
             try
             {
                 InitServiceManager();
@@ -105,7 +123,8 @@ namespace taldaLor.SFA.Shared.Sync
             }
             if (Config != null) SyncLogHelper.DoSyncLog(success, null, Config, null);
             var handler = SyncEndEvent;
-            if (handler != null) handler(success, EventArgs.Empty);
+            if (_uploadResult != null) _uploadResult.Failed = _uploadResult.Total - _uploadResult.Succeed;
+            if (handler != null) handler(success, (EventArgs)_uploadResult ?? EventArgs.Empty);
         }
 
         /// <summary>
@@ -127,6 +146,7 @@ namespace taldaLor.SFA.Shared.Sync
         private void Upload(List<KeyValuePair<string, SyncDataTypeEnum>> items)
         {
             if (items.Count == 0) return;
+            _uploadResult = new SyncResultEventArgs() { Total = items.Count };
             _process.BeforeSync();
             for (int i = 0; i < items.Count; i++)
             {
@@ -146,6 +166,7 @@ namespace taldaLor.SFA.Shared.Sync
                 string tempKey = null;
                 var cleanup = data.CleanupData(ref tempKey);
                 data.SetSyncStatus(SyncDataStatus.Submitted, cleanup, tempKey);
+                _uploadResult.Succeed++;
             }
             _process.AfterUploadSuccess();
         }

@@ -49,7 +49,20 @@ namespace taldaLor.SFA.Shared.Utility
         /// <summary>
         /// 都没有
         /// </summary>
-        NonScan
+        NonScan,
+        /// <summary>
+        /// 扫描设置 (barcode settings' values): off, the hand-held scan, at the store's entry, both; at the visit's end
+        /// manual then scan (with or without the entry scan), scan then scan; on the route list the scanner or the camera.
+        /// </summary>
+        Manual,
+        HandHeld,
+        InStore,
+        Both,
+        ManualThenScan,
+        ManualThenScanBoth,
+        ScanThenScan,
+        scanbarcode,
+        camerascan
     }
 
     /// <summary>

@@ -66,7 +66,7 @@ FROM PROMOTION_EXCLUDE WHERE PROMOTION_ID = ?", new object[] { promotion.ID }).T
         }
 
         /// <summary>
-        /// True when the promotion product (or exclusion) names the product under the promotion's APPLY.
+        /// True when the promotion product names the product under the promotion's APPLY.
         /// </summary>
         private static bool Matches(string apply, PROMOTIONPRODUCT item, PRODUCTVIEW product)
         {
@@ -81,6 +81,17 @@ FROM PROMOTION_EXCLUDE WHERE PROMOTION_ID = ?", new object[] { promotion.ID }).T
         }
 
         /// <summary>
+        /// True when the exclusion names the product by any of its fields.
+        /// </summary>
+        private static bool Excludes(PROMOTIONPRODUCT item, PRODUCTVIEW product)
+        {
+            return (!string.IsNullOrEmpty(item.PRODUCT_CODE) && item.PRODUCT_CODE == product.CODE)
+                || (!string.IsNullOrEmpty(item.BRAND_CODE) && item.BRAND_CODE == product.BRAND_CODE)
+                || (!string.IsNullOrEmpty(item.PRODUCT_GROUP_CODE) && item.PRODUCT_GROUP_CODE == product.ProductGroupId)
+                || (!string.IsNullOrEmpty(item.FLAVOR_CODE) && item.FLAVOR_CODE == product.Taste_ID);
+        }
+
+        /// <summary>
         /// Fills each product's promotion view: the promotions of the list that apply to it and do not exclude it,
         /// and the one its order line chose, with the line's reason.
         /// </summary>
@@ -92,7 +103,7 @@ FROM PROMOTION_EXCLUDE WHERE PROMOTION_ID = ?", new object[] { promotion.ID }).T
                 view.ProductID = product.PRODUCT_ID;
                 view.ContainPromotions = new ObservableCollection<PromotionInProductView>((promotions ?? new ObservableCollection<PROMOTIONVIEW>())
                     .Where(p => p.PROMOTION_PRODUCTS != null && p.PROMOTION_PRODUCTS.Any(i => Matches(p.APPLY, i, product))
-                        && (p.PROMOTION_EXCLUDES == null || !p.PROMOTION_EXCLUDES.Any(i => Matches(p.APPLY, i, product))))
+                        && (p.PROMOTION_EXCLUDES == null || !p.PROMOTION_EXCLUDES.Any(i => Excludes(i, product))))
                     .Select(p => new PromotionInProductView() { PromotionID = p.ID, PromotionName = p.NAME, PROMOTION_FORM = p.PROMOTION_FORM, REPLYSTATE = p.REPLYSTATE, Reason = p.Reason }));
                 var line = lines == null ? null : lines.FirstOrDefault(l => l.Product_ID == product.PRODUCT_ID && !string.IsNullOrEmpty(l.Promotion_id));
                 if (line != null)

@@ -14,9 +14,11 @@ namespace taldaLor.SFA.Shared.DAL
     public class DAL_CUSTOMER
     {
         /// <summary>
-        /// The customer columns of CUSTOMERSVIEW and CUSTOMERINFOVIEW.
+        /// The customer columns of CUSTOMERSVIEW and CUSTOMERINFOVIEW (the first parameter: today, yyyy-MM-dd).
         /// </summary>
-        private const string CustomerSql = @"SELECT C.ID AS ID, C.ID AS CUSTOMER_ID, C.CODE, C.NAME, C.NAME || ' (' || C.CODE || ')' AS FORMATNAMECODE,
+        private const string CustomerSql = "SELECT C.ID AS ID, " + CustomerColumns;
+
+        private const string CustomerColumns = @"C.ID AS CUSTOMER_ID, C.CODE, C.NAME, C.NAME || ' (' || C.CODE || ')' AS FORMATNAMECODE,
 C.IDENTITY1, C.IDENTITY2, C.TRADECHANNEL, C.SUBTRADECHANNEL, C.DELIVERYTYPE, C.CUSTOMER_TYPE, C.COOLER_CUSTOMER, C.MEASURE_PROFILE_ID,
 C.CUSTOMER_PRODUCT_LIST_ID, C.BARCODE, C.BILL_TO, C.TERMS_OF_PAYMENT_KEY, C.ISCASHCUSTOMER AS IsCashCustomer, C.ORDR_BLK_G, C.FSCM_BLOCK,
 C.SHIP_CONDITIONS, C.VISITDATE, C.VALID, I.ADDRESS_LINE, I.CITY, I.POSTAL_CODE, I.VATNUMBER, I.CONTACTID, I.CONTACTFIRSTNAME, I.CONTACTLASTNAME,
@@ -36,7 +38,7 @@ FROM CUSTOMERS C LEFT JOIN CONTACT_INFO I ON I.CUSTOMER_ID = C.ID ";
         /// </summary>
         public ObservableCollection<CUSTOMERINFOVIEW> SearchOffRoute(string strCondition)
         {
-            string sql = "SELECT T2.*, CASE WHEN T2.VISITTYPE IS NULL THEN '0' ELSE '1' END AS VISITED FROM (" + CustomerSql.Replace("SELECT C.ID AS ID,", "SELECT R.ROUTE_NUMBER, R.SEQUENCE,")
+            string sql = "SELECT T2.*, CASE WHEN T2.VISITTYPE IS NULL THEN '0' ELSE '1' END AS VISITED FROM (SELECT R.ROUTE_NUMBER, R.SEQUENCE, " + CustomerColumns
                 + " INNER JOIN ROUTE_CUSTOMERS R ON R.CUSTOMER_ID = C.ID WHERE C.VALID = '1' AND R.VALID = '1') T2 WHERE 1 = 1 " + strCondition
                 + " ORDER BY CAST(T2.SEQUENCE AS INTEGER), T2.NAME";
             return SQLiteAdapter.Instance.Query<CUSTOMERINFOVIEW>(sql, new object[] { Today });
@@ -135,12 +137,6 @@ FROM CUSTOMERS C LEFT JOIN CONTACT_INFO I ON I.CUSTOMER_ID = C.ID ";
                 new object[] { category, code }).FirstOrDefault();
         }
 
-        private ObservableCollection<PRODUCTCONFIGVIEW> CodeList(string category)
-        {
-            return SQLiteAdapter.Instance.Query<PRODUCTCONFIGVIEW>("SELECT CODEVALUE AS CodeValue, CODEDESC AS CodeDesc FROM SFACODEDESC WHERE CODECATEGORY = ? AND DELETEFLAG = 'False' ORDER BY rowid",
-                new object[] { category });
-        }
-
         /// <summary>
         /// The sub trade channel's text; an empty one when the code is unknown.
         /// </summary>
@@ -156,12 +152,12 @@ FROM CUSTOMERS C LEFT JOIN CONTACT_INFO I ON I.CUSTOMER_ID = C.ID ";
 
         public ObservableCollection<PRODUCTCONFIGVIEW> SearchTradeChannelList()
         {
-            return CodeList(ConfigParameter.TradeChannel);
+            return new DAL_CFGMOBILE().GetConfigParameterByCategory(ConfigParameter.TradeChannel);
         }
 
         public ObservableCollection<PRODUCTCONFIGVIEW> SearchSubTradeChannelList()
         {
-            return CodeList(ConfigParameter.SubTradeChannel);
+            return new DAL_CFGMOBILE().GetConfigParameterByCategory(ConfigParameter.SubTradeChannel);
         }
 
         /// <summary>

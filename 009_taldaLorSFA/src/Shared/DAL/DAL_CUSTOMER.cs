@@ -14,17 +14,20 @@ namespace taldaLor.SFA.Shared.DAL
     public class DAL_CUSTOMER
     {
         /// <summary>
-        /// The customer columns of CUSTOMERSVIEW and CUSTOMERINFOVIEW (the first parameter: today, yyyy-MM-dd).
+        /// The customer columns of CUSTOMERSVIEW and CUSTOMERINFOVIEW: T2 the customer, T3 its contact, T4 its last visit of
+        /// the day given as the first parameter (yyyy-MM-dd); VISITTYPE NULL and VISITED "0" when it has none.
         /// </summary>
-        private const string CustomerSql = "SELECT C.ID AS ID, " + CustomerColumns;
+        private const string CustomerColumns = @"SELECT T2.ID AS ID, T2.ID AS CUSTOMER_ID, T2.CODE, T2.NAME, T2.NAME || ' (' || T2.CODE || ')' AS FORMATNAMECODE,
+T2.IDENTITY1, T2.IDENTITY2, T2.TRADECHANNEL, T2.SUBTRADECHANNEL, T2.DELIVERYTYPE, T2.CUSTOMER_TYPE, T2.COOLER_CUSTOMER, T2.MEASURE_PROFILE_ID,
+T2.CUSTOMER_PRODUCT_LIST_ID, T2.BARCODE, T2.BILL_TO, T2.TERMS_OF_PAYMENT_KEY, T2.ISCASHCUSTOMER AS IsCashCustomer, T2.ORDR_BLK_G, T2.FSCM_BLOCK,
+T2.SHIP_CONDITIONS, T2.VISITDATE, T2.VALID, T3.ADDRESS_LINE, T3.CITY, T3.POSTAL_CODE, T3.VATNUMBER, T3.CONTACTID, T3.CONTACTFIRSTNAME,
+T3.CONTACTLASTNAME, T3.CONTACTTEL, T3.CONTACTMOBILE, T4.VISITTYPE, CASE WHEN T4.VISITTYPE IS NULL THEN '0' ELSE '1' END AS VISITED ";
 
-        private const string CustomerColumns = @"C.ID AS CUSTOMER_ID, C.CODE, C.NAME, C.NAME || ' (' || C.CODE || ')' AS FORMATNAMECODE,
-C.IDENTITY1, C.IDENTITY2, C.TRADECHANNEL, C.SUBTRADECHANNEL, C.DELIVERYTYPE, C.CUSTOMER_TYPE, C.COOLER_CUSTOMER, C.MEASURE_PROFILE_ID,
-C.CUSTOMER_PRODUCT_LIST_ID, C.BARCODE, C.BILL_TO, C.TERMS_OF_PAYMENT_KEY, C.ISCASHCUSTOMER AS IsCashCustomer, C.ORDR_BLK_G, C.FSCM_BLOCK,
-C.SHIP_CONDITIONS, C.VISITDATE, C.VALID, I.ADDRESS_LINE, I.CITY, I.POSTAL_CODE, I.VATNUMBER, I.CONTACTID, I.CONTACTFIRSTNAME, I.CONTACTLASTNAME,
-I.CONTACTTEL, I.CONTACTMOBILE,
-(SELECT V.VISITTYPE FROM VISIT V WHERE V.CUSTOMER_ID = C.ID AND substr(V.START_TIME, 1, 10) = ? ORDER BY V.START_TIME DESC LIMIT 1) AS VISITTYPE
-FROM CUSTOMERS C LEFT JOIN CONTACT_INFO I ON I.CUSTOMER_ID = C.ID ";
+        private const string CustomerJoins = @" LEFT JOIN CONTACT_INFO T3 ON T3.CUSTOMER_ID = T2.ID
+LEFT JOIN (SELECT CUSTOMER_ID AS VISIT_CUSTOMER_ID, VISITTYPE, MAX(START_TIME) AS LAST_START FROM VISIT WHERE substr(START_TIME, 1, 10) = ? GROUP BY CUSTOMER_ID) T4
+ON T4.VISIT_CUSTOMER_ID = T2.ID ";
+
+        private const string CustomerSql = CustomerColumns + "FROM CUSTOMERS T2" + CustomerJoins;
 
         private static string Today
         {
@@ -32,15 +35,14 @@ FROM CUSTOMERS C LEFT JOIN CONTACT_INFO I ON I.CUSTOMER_ID = C.ID ";
         }
 
         /// <summary>
-        /// The route list of the day the caller's condition names (" AND ROUTE_NUMBER='0' AND (NAME LIKE ...)"), on the
-        /// columns ROUTE_NUMBER, SEQUENCE, NAME, T2.CODE, ADDRESS_LINE and VISITTYPE (today's last visit, NULL when
-        /// none); VISITED is "0" for a customer not visited today.
+        /// The customers of the route the caller's condition names (" AND ROUTE_NUMBER='0' AND (NAME LIKE ...)"), on
+        /// ROUTE_CUSTOMERS T1 (ROUTE_NUMBER, SEQUENCE, T1.CUSTOMER_ID), the customer T2 (NAME, T2.CODE), its contact
+        /// (ADDRESS_LINE) and its visit of today (VISITTYPE), in the route's order.
         /// </summary>
         public ObservableCollection<CUSTOMERINFOVIEW> SearchOffRoute(string strCondition)
         {
-            string sql = "SELECT T2.*, CASE WHEN T2.VISITTYPE IS NULL THEN '0' ELSE '1' END AS VISITED FROM (SELECT R.ROUTE_NUMBER, R.SEQUENCE, " + CustomerColumns
-                + " INNER JOIN ROUTE_CUSTOMERS R ON R.CUSTOMER_ID = C.ID WHERE C.VALID = '1' AND R.VALID = '1') T2 WHERE 1 = 1 " + strCondition
-                + " ORDER BY CAST(T2.SEQUENCE AS INTEGER), T2.NAME";
+            string sql = CustomerColumns + ", T1.ROUTE_NUMBER, T1.SEQUENCE FROM ROUTE_CUSTOMERS T1 INNER JOIN CUSTOMERS T2 ON T2.ID = T1.CUSTOMER_ID" + CustomerJoins
+                + "WHERE T1.VALID = '1' AND T2.VALID = '1' " + strCondition + " ORDER BY CAST(T1.SEQUENCE AS INTEGER), T2.NAME";
             return SQLiteAdapter.Instance.Query<CUSTOMERINFOVIEW>(sql, new object[] { Today });
         }
 
@@ -58,7 +60,7 @@ FROM CUSTOMERS C LEFT JOIN CONTACT_INFO I ON I.CUSTOMER_ID = C.ID ";
         /// </summary>
         public CUSTOMERINFOVIEW SearchCustomerInfoByBarcode(string barcode)
         {
-            return SQLiteAdapter.Instance.Query<CUSTOMERINFOVIEW>(CustomerSql + "WHERE C.BARCODE = ? AND C.VALID = '1'", new object[] { Today, barcode }).FirstOrDefault();
+            return SQLiteAdapter.Instance.Query<CUSTOMERINFOVIEW>(CustomerSql + "WHERE T2.BARCODE = ? AND T2.VALID = '1'", new object[] { Today, barcode }).FirstOrDefault();
         }
 
         /// <summary>
@@ -66,12 +68,12 @@ FROM CUSTOMERS C LEFT JOIN CONTACT_INFO I ON I.CUSTOMER_ID = C.ID ";
         /// </summary>
         public CUSTOMERINFOVIEW GetCustomer(string customerId)
         {
-            return SQLiteAdapter.Instance.Query<CUSTOMERINFOVIEW>(CustomerSql + "WHERE C.ID = ?", new object[] { Today, customerId }).FirstOrDefault();
+            return SQLiteAdapter.Instance.Query<CUSTOMERINFOVIEW>(CustomerSql + "WHERE T2.ID = ?", new object[] { Today, customerId }).FirstOrDefault();
         }
 
         public ObservableCollection<CUSTOMERSVIEW> SearchCustomerInfo(string customerId)
         {
-            return SQLiteAdapter.Instance.Query<CUSTOMERSVIEW>(CustomerSql + "WHERE C.ID = ?", new object[] { Today, customerId });
+            return SQLiteAdapter.Instance.Query<CUSTOMERSVIEW>(CustomerSql + "WHERE T2.ID = ?", new object[] { Today, customerId });
         }
 
         /// <summary>

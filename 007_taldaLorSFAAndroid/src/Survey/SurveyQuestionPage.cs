@@ -726,7 +726,7 @@ namespace taldaLor.SFA.Android.Src.Survey
                     {
                         _modelTMTS = new Trans_MeasureTransactionSummaryDAL().GetLastProfileModel(_repID, _profileID, _customerID);
                     }
-                    this._lists = new Biz_MeasureGroupDAL().GetListByProfileID(_profileID, ref _groupTargetScore);
+                    this._lists = new Biz_MeasureGroupDAL().GetListByProfileID(_profileID, out _groupTargetScore);
 
                     Biz_MeasureAssign Modelassign = new Biz_MeasureAssignDAL().GetModelByCustomerID(_customerID, _profileID);
 

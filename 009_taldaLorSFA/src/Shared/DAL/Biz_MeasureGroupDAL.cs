@@ -45,44 +45,4 @@ namespace taldaLor.SFA.Shared.DAL
             return total;
         }
     }
-
-    /// <summary>
-    /// 数据库访问层 - Biz_MeasureItem (the questions of a group)
-    /// </summary>
-    public class Biz_MeasureItemDAL
-    {
-        /// <summary>
-        /// The valid items of the group in their ITEMSEQUENCE order; an item is required when the item or its link says so.
-        /// </summary>
-        public ObservableCollection<Biz_MeasureItem> GetListByGroupID(int groupId)
-        {
-            return SQLiteAdapter.Instance.Query<Biz_MeasureItem>(@"SELECT I.ID AS ID, I.ITEMTITLE AS ItemTitle, I.ITEMCONTENT AS ItemContent, I.ITEMTYPE AS ItemType,
-                I.ITEMDEFAULTVALUE AS ItemDefaultValue, I.ITEMMAXVALUE AS ItemMaxValue, I.ITEMMINVALUE AS ItemMinValue, I.DEFAULTSCORE AS DefaultScore,
-                I.VALID AS Valid, I.DOMAINCODE AS DomainCode, CASE WHEN GD.REQUIRED = '1' OR I.ISREQUIRED = '1' THEN 1 ELSE 0 END AS IsRequired
-                FROM Biz_MeasureGroupDetail GD INNER JOIN Biz_MeasureItem I ON I.ID = GD.ITEMID
-                WHERE GD.MEASUREGROUPID = ? AND GD.VALID = '1' AND I.VALID = '1' ORDER BY CAST(GD.ITEMSEQUENCE AS INTEGER)", new object[] { groupId });
-        }
-    }
-
-    /// <summary>
-    /// 数据库访问层 - Biz_MeasureItemOption (the answers of a radio or check item)
-    /// </summary>
-    public class Biz_MeasureItemOptionDAL
-    {
-        /// <summary>
-        /// The valid options, of the filter's item when it names one, in their SEQUENCE order.
-        /// </summary>
-        public ObservableCollection<Biz_MeasureItemOption> GetList(Biz_MeasureItemOption filter)
-        {
-            string sql = @"SELECT ID AS ID, ITEMID AS ItemId, OPTIONVALUE AS OptionValue, SEQUENCE AS Sequence, SCORE AS Score, VALID AS Valid, DOMAINCODE AS DomainCode
-                FROM Biz_MeasureItemOption WHERE VALID = '1'";
-            var args = new List<object>();
-            if (filter != null && filter.ItemId.HasValue)
-            {
-                sql += " AND ITEMID = ?";
-                args.Add(filter.ItemId.Value);
-            }
-            return SQLiteAdapter.Instance.Query<Biz_MeasureItemOption>(sql + " ORDER BY CAST(ITEMID AS INTEGER), CAST(SEQUENCE AS INTEGER)", args.ToArray());
-        }
-    }
 }

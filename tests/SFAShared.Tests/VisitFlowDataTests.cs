@@ -98,7 +98,8 @@ namespace SFAShared.Tests
         public void ARequestWaitingForTheUsersGroupIsHisToDoUntilHisStepIsProcessed()
         {
             var dal = new DAL_WORKFLOW();
-            Assert.Equal(new[] { "New cooler", "Price change", "Broken design" }, dal.SelectRequestType().Select(t => t.FORMATNAMECODE));
+            Assert.Equal(new[] { "New cooler", "Price change", "Broken design" }, dal.SelectRequestType("1").Select(t => t.FORMATNAMECODE));
+            Assert.Equal(4, dal.SelectRequestType().Count);
             Assert.True(dal.IsBadWorkFlow("3"));
             Assert.False(dal.IsBadWorkFlow("1"));
             Assert.False(dal.IsBadWorkFlow(""));

@@ -1,5 +1,6 @@
 -- Visit flow 2 and 4: a market survey profile for customer 1001 (groups with items of each kind: radio 0, check 1, text 2,
--- number 3), the photo types, and the workflow: request types, their designs and forms (a field of each kind), and a request
+-- number 3), the photo types, and the workflow: request types (TYPE 1: about the visited customer), their designs and forms
+-- (a field of each kind), and a request
 -- of SR002 waiting for the approval step of user group 2 (SR001). Tables another data file may also create are made only if
 -- missing, so this file loads after the others.
 CREATE TABLE Biz_MeasureProfile (ID TEXT, CODE TEXT, NAME TEXT, TYPE TEXT, DESCRIPTION TEXT, STARTDATE TEXT, ENDDATE TEXT, VALID TEXT, DOMAINCODE TEXT);
@@ -26,8 +27,9 @@ CREATE TABLE IF NOT EXISTS SFACODEDESC (CODECATEGORY TEXT, CODEVALUE TEXT, CODED
 INSERT INTO SFACODEDESC VALUES ('Photo_Type', '1', 'Shelf', '*', 'False', ''), ('Photo_Type', '2', 'Cooler', '*', 'False', ''),
  ('Cooler_Size', 'S', 'Single door', '*', 'False', ''), ('Cooler_Size', 'D', 'Double door', '*', 'False', ''),
  ('WF_Decision', '1', 'Approve', '*', 'False', ''), ('WF_Decision', '2', 'Reject', '*', 'False', '');
-CREATE TABLE WF_MASTER (ID TEXT, NAME TEXT, STATUS TEXT);
-INSERT INTO WF_MASTER VALUES ('1', 'New cooler', '1'), ('2', 'Price change', '1'), ('3', 'Broken design', '1'), ('4', 'Retired type', '0');
+CREATE TABLE WF_MASTER (ID TEXT, NAME TEXT, STATUS TEXT, TYPE TEXT);
+INSERT INTO WF_MASTER VALUES ('1', 'New cooler', '1', '1'), ('2', 'Price change', '1', '1'), ('3', 'Broken design', '1', '1'), ('4', 'Retired type', '0', '1'),
+ ('5', 'Day off', '1', '2');
 CREATE TABLE WF_DESIGN (WORKFLOWID TEXT, STEPID TEXT, STEPNAME TEXT, REJECTSTEPID TEXT, PREVSTEPID TEXT, NEXTSTEPID TEXT, ACTIONUSERGROUP TEXT,
     ISLASTSTEP TEXT, SCRIPT TEXT, STATUS TEXT, FORMID TEXT);
 INSERT INTO WF_DESIGN VALUES
@@ -36,7 +38,9 @@ INSERT INTO WF_DESIGN VALUES
  ('1', '3', 'Manager approval', '1', '2', '0', '2;5', '1', '', '1', '6f1c2a10-0000-4000-8000-000000000002'),
  ('2', '1', 'Request', '0', '0', '2', '', '0', '', '1', '6f1c2a10-0000-4000-8000-000000000003'),
  ('2', '2', 'Approval', '1', '1', '0', '2', '1', '', '1', '6f1c2a10-0000-4000-8000-000000000002'),
- ('3', '1', 'Request', '0', '0', '5', '', '0', '', '1', '6f1c2a10-0000-4000-8000-000000000003');
+ ('3', '1', 'Request', '0', '0', '5', '', '0', '', '1', '6f1c2a10-0000-4000-8000-000000000003'),
+ ('5', '1', 'Request', '0', '0', '2', '', '0', '', '1', '6f1c2a10-0000-4000-8000-000000000004'),
+ ('5', '2', 'Approval', '1', '1', '0', '2', '1', '', '1', '6f1c2a10-0000-4000-8000-000000000002');
 CREATE TABLE WF_FORMDETAIL (FORMHEADID TEXT, DETAILNO TEXT, FIELDNAME TEXT, FIELDTYPE TEXT, SCRIPT TEXT, EDITBALEFLAG TEXT, MANDETORYFLAG TEXT, SEQUENCE TEXT, STATUS TEXT);
 INSERT INTO WF_FORMDETAIL VALUES
  ('6f1c2a10-0000-4000-8000-000000000001', '1', 'Reason', '1', '', '1', '1', '1', '1'),
@@ -51,7 +55,8 @@ INSERT INTO WF_FORMDETAIL VALUES
  ('6f1c2a10-0000-4000-8000-000000000002', '1', 'Decision', '4', 'SELECT CODEVALUE, CODEDESC FROM SFACODEDESC WHERE CODECATEGORY = ''WF_Decision'' ORDER BY CODEVALUE', '1', '1', '1', '1'),
  ('6f1c2a10-0000-4000-8000-000000000002', '2', 'Comment', '7', '', '1', '0', '2', '1'),
  ('6f1c2a10-0000-4000-8000-000000000003', '1', 'Product', '5', 'SELECT ID, SHORT_DESCRIPTION FROM PRODUCT ORDER BY ID', '1', '1', '1', '1'),
- ('6f1c2a10-0000-4000-8000-000000000003', '2', 'New price', '1', '', '1', '1', '2', '1');
+ ('6f1c2a10-0000-4000-8000-000000000003', '2', 'New price', '1', '', '1', '1', '2', '1'),
+ ('6f1c2a10-0000-4000-8000-000000000004', '1', 'Day', '8', '', '1', '1', '1', '1');
 CREATE TABLE WF_TASKHEAD (ID TEXT, WORKFLOWID TEXT, CURRENTSTEPID TEXT, CURRENTSENDERUSERID TEXT, CURRENTSENDERUSERNAME TEXT, CURRENTRECEIVEUSERID TEXT,
     CURRENTRECEIVEUSERNAME TEXT, CURRENTRECEIVETIME TEXT, FIRSTSENDERUSERID TEXT, STARTTIME TEXT, ENDTIME TEXT, STATUS TEXT, COMMENT TEXT, CREATEDATE TEXT,
     CREATEUSER TEXT, UPDATEDATE TEXT, UPDATEUSER TEXT, UUID TEXT, PARAMETERTYPE TEXT, PARAMETERVALUE TEXT, VISIT_ID TEXT);

@@ -8,7 +8,7 @@ using taldaLor.SFA.Shared.Utility;
 namespace taldaLor.SFA.Shared.DAL
 {
     /// <summary>
-    /// 数据库访问层 - workflow: request types (WF_MASTER), their designs (WF_DESIGN: the steps, each with its form and the
+    /// 数据库访问层 - workflow: request types (WF_MASTER, TYPE the WorkFlowType), their designs (WF_DESIGN: the steps, each with its form and the
     /// user group acting on it; WF_FORMDETAIL: the form's fields) and the requests (WF_TASKHEAD, WF_TASKFORM, WF_TASKDETAIL:
     /// one detail per step, STATUS 0 waiting, 1 approved, 2 rejected).
     /// </summary>
@@ -42,11 +42,13 @@ namespace taldaLor.SFA.Shared.DAL
         #region request types and designs
 
         /// <summary>
-        /// 申请类型: the request types of the status (valid ones by default).
+        /// 申请类型: the valid request types, of the WorkFlowType given (1: requests about the visited customer) or all.
         /// </summary>
-        public ObservableCollection<MyRequestType> SelectRequestType(string status = "1")
+        public ObservableCollection<MyRequestType> SelectRequestType(string type = null)
         {
-            return SQLiteAdapter.Instance.Query<MyRequestType>("SELECT ID, NAME AS FORMATNAMECODE, '0' AS Selected FROM WF_MASTER WHERE STATUS = ? ORDER BY CAST(ID AS INTEGER)", new object[] { status });
+            string sql = "SELECT ID, NAME AS FORMATNAMECODE, '0' AS Selected FROM WF_MASTER WHERE STATUS = '1'";
+            return type == null ? SQLiteAdapter.Instance.Query<MyRequestType>(sql + " ORDER BY CAST(ID AS INTEGER)")
+                : SQLiteAdapter.Instance.Query<MyRequestType>(sql + " AND TYPE = ? ORDER BY CAST(ID AS INTEGER)", new object[] { type });
         }
 
         /// <summary>

@@ -160,7 +160,7 @@ namespace SFAShared.Tests
             File.WriteAllBytes(Path.Combine(folder, name), image);
 
             var dal = new DAL_VisitPhoto();
-            var photo = dal.AddVisitPhotoView(1, name, 2);
+            var photo = dal.AddVisitPhotoView(1, name, (int)PhotoCategory.CoolerTracking);
             Assert.Equal("Cooler", photo.PhotoTypes[photo.PhotoTypeIndex].CodeDesc);
             photo.ImageUrl = Path.Combine(folder, name);
             photo.Survey = "Cooler Tracking";

@@ -1,8 +1,7 @@
 -- Visit flow 2 and 4: a market survey profile for customer 1001 (groups with items of each kind: radio 0, check 1, text 2,
--- number 3), the photo types, and the workflow: request types (TYPE 1: about the visited customer), their designs and forms
--- (a field of each kind), and a request
--- of SR002 waiting for the approval step of user group 2 (SR001). Tables another data file may also create are made only if
--- missing, so this file loads after the others.
+-- number 3), the photo types (codes of PhotoCategory), and the workflow: request types (TYPE 1: about the visited
+-- customer), their designs and forms (a field of each kind), and a request of SR002 waiting for the approval step of user
+-- group 2 (SR001). SFACODEDESC, which another data file may also create, is made only if missing.
 CREATE TABLE Biz_MeasureProfile (ID TEXT, CODE TEXT, NAME TEXT, TYPE TEXT, DESCRIPTION TEXT, STARTDATE TEXT, ENDDATE TEXT, VALID TEXT, DOMAINCODE TEXT);
 INSERT INTO Biz_MeasureProfile VALUES ('1', 'MS01', 'Store audit', '0', 'Store audit', '2026-01-01', '2099-12-31', '1', '1'),
  ('2', 'MS02', 'Old audit', '0', 'Old audit', '2020-01-01', '2020-12-31', '0', '1');

@@ -27,7 +27,7 @@ namespace taldaLor.SFA.Shared.DAL
 
         /// <summary>
         /// 新拍的照片: the photo just taken (file name in TMP_VISIT_IMAGE) of the visit, numbered, with the photo types to
-        /// choose from; the type whose code is the category comes first chosen.
+        /// choose from; the type whose code is the category (PhotoCategory) comes first chosen.
         /// </summary>
         public VisitPhotoView AddVisitPhotoView(int number, string photoName, int photoCategory)
         {

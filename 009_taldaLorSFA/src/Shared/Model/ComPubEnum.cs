@@ -291,6 +291,16 @@ namespace taldaLor.SFA.Shared.Model
 
 
 
+    /// <summary>
+    /// 照片类别: the module a visit photo is taken in; a new photo's type is the Photo_Type code of its category.
+    /// </summary>
+    public enum PhotoCategory
+    {
+        Visit,
+        MarketSurvey,
+        CoolerTracking
+    }
+
     #region Biz_Measure
 
     /// <summary>

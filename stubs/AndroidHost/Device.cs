@@ -161,13 +161,33 @@ namespace AndroidHost
             Settle();
         }
 
-        /// <summary>The back key: cancels the top dialog (if cancelable) or popup, else goes to the top activity.</summary>
+        /// <summary>A barcode scan of this text: the open camera scan takes it, else the laser scanner reads it (see DeviceInput).</summary>
+        public void Scan(string text)
+        {
+            if (DeviceInput.Scan(text) == null)
+                throw new InvalidOperationException("no camera scan is open and no scanner is claimed");
+            Settle();
+        }
+
+        /// <summary>The open camera takes this image file as its picture.</summary>
+        public void Photo(string file)
+        {
+            if (!System.IO.File.Exists(file))
+                throw new InvalidOperationException("no file " + file);
+            if (!DeviceInput.Photo(file))
+                throw new InvalidOperationException("the camera is not open");
+            Settle();
+        }
+
+        /// <summary>The back key: closes the camera when it is open, cancels the top dialog (if cancelable) or popup, else goes to the top activity.</summary>
         public void Back()
         {
             OnMain(() =>
             {
                 object top = TopWindow();
-                if (top is Dialog)
+                if (DeviceInput.CameraOpen)
+                    DeviceInput.CancelCamera();
+                else if (top is Dialog)
                     ((Dialog)top).OnBackPressed();
                 else if (top is PopupWindow)
                     ((PopupWindow)top).Dismiss();
@@ -271,6 +291,8 @@ namespace AndroidHost
             if (activity == null)
                 return "no activity (the app is not running)\n";
             sb.Append("activity ").Append(activity.GetType().FullName).Append('\n');
+            if (DeviceInput.CameraOpen || DeviceInput.CameraScanOpen)
+                sb.Append(DeviceInput.CameraOpen ? "camera open over it (photo FILE, back)\n" : "camera scan open over it (scan TEXT)\n");
             Print(sb, activity.ContentView, 1);
             foreach (var window in Windows())
             {

@@ -13,6 +13,10 @@
 //   bind <action> [package]   bind the service whose [IntentFilter] names the action (as 007 binds the pricing service)
 //   send <json>               send the bound service a Message whose Data holds the JSON's fields (number: int, true/false: bool, else string)
 //   wait <ms>                 wait, while replies print
+//   scan <text>               a barcode scan: answers the camera scan a screen has open (ZXing.Mobile), else the laser scanner's
+//                             read event goes to the listener the app registered with it (CT50's Honeywell scanner, claimed)
+//   photo <file>              the open camera (a MediaStore.ActionImageCapture intent started for a result) takes this image file:
+//                             copied to the intent's output file, the caller gets OnActivityResult(Ok); back cancels the camera
 // Each reply the service sends back prints as "reply {json}"; toasts print as "Toast: text".
 using System;
 using System.Linq;
@@ -56,7 +60,7 @@ namespace AndroidHost
         {
             if (args.Length < 1)
             {
-                Console.Error.WriteLine("usage: AndroidHost <app.dll> [other-app.dll ...]   (commands on stdin: screen, type, click, row, back, start, launch, model, bind, send, wait)");
+                Console.Error.WriteLine("usage: AndroidHost <app.dll> [other-app.dll ...]   (commands on stdin: screen, type, click, row, back, start, launch, model, bind, send, wait, scan, photo)");
                 return 2;
             }
             var device = new Device(args);
@@ -139,6 +143,12 @@ namespace AndroidHost
                         break;
                     case "model":
                         Run(() => device.Model = rest.Trim('"'), null);
+                        break;
+                    case "scan":
+                        Run(() => device.Scan(rest), device);
+                        break;
+                    case "photo":
+                        Run(() => device.Photo(rest), device);
                         break;
                     case "wait":
                         Run(() => Thread.Sleep(int.Parse(rest)), null);

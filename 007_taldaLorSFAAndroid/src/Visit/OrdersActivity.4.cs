@@ -12,7 +12,6 @@ using System.Collections.ObjectModel;
 using taldaLor.SFA.Android.Utility;
 using Android.Support.V4.View;
 using Android.Support.V4.App;
-using Android.Database.Sqlite;
 using taldaLor.SFA.Shared;
 using taldaLor.SFA.Shared.Export.Model;
 

@@ -10,7 +10,6 @@ using Android.Views;
 using Android.Widget;
 using Android.OS;
 using Android.Database;
-using Android.Database.Sqlite;
 using taldaLor.SFA.Shared.DAL;
 using taldaLor.SFA.Shared.Model;
 using taldaLor.SFA.Shared.Utility;

@@ -18,6 +18,10 @@ namespace Android.App
 
         public LayoutInflater LayoutInflater { get { return new LayoutInflater(this); } }
 
+        FragmentManager fragmentManager;
+
+        public FragmentManager FragmentManager { get { return fragmentManager ?? (fragmentManager = new FragmentManager(this)); } }
+
         protected virtual void OnCreate(Bundle savedInstanceState) { }
 
         protected virtual void OnStart() { }

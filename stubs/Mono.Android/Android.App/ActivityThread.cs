@@ -2,7 +2,8 @@
 // finish and hand back their results on the main thread, in Android's order: the caller pauses, the new activity is
 // created, started and resumed, then the caller stops; a finishing activity pauses, its caller gets OnActivityResult and
 // is restarted and resumed, then the finished one stops and is destroyed. An intent that names no class of a loaded app
-// (a settings screen, a browser, an installer) is another app's: it is written to standard output and nothing starts here.
+// (a settings screen, a browser, an installer) is another app's: it is written to standard output and nothing starts here;
+// the camera, started for a result, is the device's (DeviceInput).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -37,6 +38,11 @@ namespace Android.App
         public static void StartActivity(Intent intent, Activity caller, int requestCode)
         {
             Type type = Resolve(intent);
+            if (type == null && intent.Action == Android.Provider.MediaStore.ActionImageCapture && caller != null && requestCode >= 0)
+            {
+                Post(() => DeviceInput.OpenCamera(intent, caller, requestCode));
+                return;
+            }
             if (type == null)
             {
                 if (intent.Component != null)

@@ -108,6 +108,10 @@ namespace Android.Content
 
         public Intent PutExtra(string name, Android.OS.Bundle value) { Put().PutBundle(name, value); return this; }
 
+        public Intent PutExtra(string name, Android.OS.IParcelable value) { Put().PutObject(name, value); return this; }
+
+        public Java.Lang.Object GetParcelableExtra(string name) { return extras == null ? null : extras.Get(name) as Java.Lang.Object; }
+
         public Intent PutExtras(Android.OS.Bundle values)
         {
             foreach (string key in values.KeySet())

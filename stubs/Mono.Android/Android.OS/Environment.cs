@@ -6,6 +6,11 @@ namespace Android.OS
     {
         static Java.IO.File externalStorageDirectory;
 
+        public const string MediaMounted = "mounted";
+
+        // The folder is always there.
+        public static string ExternalStorageState { get { return MediaMounted; } }
+
         public static Java.IO.File ExternalStorageDirectory
         {
             get

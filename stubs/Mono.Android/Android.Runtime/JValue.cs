@@ -1,4 +1,5 @@
-// Stand-in for Mono.Android: one JNI call argument (an unmanaged struct, so generated code can stackalloc it). Holds the value only; nothing reads it without a JVM.
+// Stand-in for Mono.Android: one JNI call argument (an unmanaged struct, so generated code can stackalloc it). An object is held by
+// the handle Java knows it by (JavaVM); the device's own classes read the values.
 using System;
 using System.Runtime.InteropServices;
 
@@ -20,6 +21,11 @@ namespace Android.Runtime
         public JValue (float value) : this () { f = value; }
         public JValue (double value) : this () { d = value; }
         public JValue (IntPtr value) : this () { l = value; }
-        public JValue (IJavaObject value) : this () { l = value == null ? IntPtr.Zero : value.Handle; }
+        public JValue (IJavaObject value) : this () { l = JavaVM.HandleOf (value); }
+
+        internal bool Z { get { return z; } }
+        internal int I { get { return i; } }
+        internal long J { get { return j; } }
+        internal IntPtr L { get { return l; } }
     }
 }

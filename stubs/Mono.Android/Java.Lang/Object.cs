@@ -22,10 +22,10 @@ namespace Java.Lang
 
         protected virtual Type ThresholdType { get { return typeof(Object); } }
 
-        // No JVM: no Java object stands behind a handle, so a lookup finds nothing.
-        public static T GetObject<T>(IntPtr handle, JniHandleOwnership transfer) where T : class, IJavaObject { return null; }
+        // No JVM: only the objects the device itself plays (JavaVM) and the managed objects handed to them stand behind a handle.
+        public static T GetObject<T>(IntPtr handle, JniHandleOwnership transfer) where T : class, IJavaObject { return JavaVM.GetObject<T>(handle); }
 
-        public static T GetObject<T>(IntPtr jnienv, IntPtr handle, JniHandleOwnership transfer) where T : class, IJavaObject { return null; }
+        public static T GetObject<T>(IntPtr jnienv, IntPtr handle, JniHandleOwnership transfer) where T : class, IJavaObject { return JavaVM.GetObject<T>(handle); }
 
         public static implicit operator Object(bool value) { return new Boolean(value); }
 

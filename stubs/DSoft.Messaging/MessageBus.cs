@@ -1,7 +1,8 @@
-// Stand-in for DSoft.Messaging: the in-process message bus. A posted event runs, on the poster's thread, the action of every
-// handler registered for its event id at the time of posting.
+// Stand-in for DSoft.Messaging: the in-process message bus. A posted event runs the action of every handler registered for its
+// event id at the time of posting, each on a task of its own: Post returns before the handlers run.
 using System.Collections.Generic;
 using System.Linq;
+using System.Threading.Tasks;
 
 namespace DSoft.Messaging
 {
@@ -39,7 +40,7 @@ namespace DSoft.Messaging
                 matching = handlers.Where(h => h.EventId == evnt.EventId).ToList();
             foreach (MessageBusEventHandler handler in matching)
                 if (handler.EventAction != null)
-                    handler.EventAction(evnt.Sender, evnt);
+                    Task.Run(() => handler.EventAction(evnt.Sender, evnt));
         }
     }
 }

@@ -124,8 +124,26 @@ namespace taldaLor.SFA.Android
 			// aapt resource value: 0x7f020006
 			public const int icon_upload = 2130837510;
 			
+			// aapt resource value: 0x7f020500
+			public const int indicator_left = 2130838784;
+			
+			// aapt resource value: 0x7f020501
+			public const int indicator_right = 2130838785;
+			
 			// aapt resource value: 0x7f020007
 			public const int logo = 2130837511;
+			
+			// aapt resource value: 0x7f020503
+			public const int messages_app_bar_new = 2130838787;
+			
+			// aapt resource value: 0x7f020502
+			public const int messages_inbox_sync = 2130838786;
+			
+			// aapt resource value: 0x7f020505
+			public const int messages_sent = 2130838789;
+			
+			// aapt resource value: 0x7f020506
+			public const int messages_upload = 2130838790;
 			
 			// aapt resource value: 0x7f020008
 			public const int Password_Icon = 2130837512;
@@ -138,6 +156,9 @@ namespace taldaLor.SFA.Android
 			
 			// aapt resource value: 0x7f02000b
 			public const int User_Name_Icon = 2130837515;
+			
+			// aapt resource value: 0x7f020504
+			public const int warning = 2130838788;
 			
 			static Drawable()
 			{
@@ -194,11 +215,38 @@ namespace taldaLor.SFA.Android
 			// aapt resource value: 0x7f03000d
 			public const int MenuIconView = 2130903053;
 			
+			// aapt resource value: 0x7f030503
+			public const int MessageInboxTableItem = 2130904323;
+			
+			// aapt resource value: 0x7f030504
+			public const int MessageOutboxTableItem = 2130904324;
+			
+			// aapt resource value: 0x7f030500
+			public const int Messages = 2130904320;
+			
+			// aapt resource value: 0x7f030506
+			public const int MessagesNewMessagePage = 2130904326;
+			
 			// aapt resource value: 0x7f03000e
 			public const int navigationbarlayout = 2130903054;
 			
+			// aapt resource value: 0x7f030502
+			public const int NotExists = 2130904322;
+			
 			// aapt resource value: 0x7f03000f
 			public const int settings_layout = 2130903055;
+			
+			// aapt resource value: 0x7f030505
+			public const int SpinnerItem = 2130904325;
+			
+			// aapt resource value: 0x7f030501
+			public const int TabStyle = 2130904321;
+			
+			// aapt resource value: 0x7f030507
+			public const int ViewInboxMessagePage = 2130904327;
+			
+			// aapt resource value: 0x7f030508
+			public const int ViewOutboxMessagePage = 2130904328;
 			
 			static Layout()
 			{
@@ -212,6 +260,9 @@ namespace taldaLor.SFA.Android
 		
 		public partial class String
 		{
+			
+			// aapt resource value: 0x7f04050d
+			public const int _YES = 2130969869;
 			
 			// aapt resource value: 0x7f040000
 			public const int apk_not_exsits = 2130968576;
@@ -236,6 +287,9 @@ namespace taldaLor.SFA.Android
 			
 			// aapt resource value: 0x7f040007
 			public const int comfirmation_dialog_title = 2130968583;
+			
+			// aapt resource value: 0x7f04050c
+			public const int common_syncing = 2130969868;
 			
 			// aapt resource value: 0x7f040008
 			public const int DateTimeChange = 2130968584;
@@ -264,11 +318,17 @@ namespace taldaLor.SFA.Android
 			// aapt resource value: 0x7f040010
 			public const int dialog_onlinesign_limit_title = 2130968592;
 			
+			// aapt resource value: 0x7f040502
+			public const int downloading_data = 2130969858;
+			
 			// aapt resource value: 0x7f040011
 			public const int ebService = 2130968593;
 			
 			// aapt resource value: 0x7f040012
 			public const int error_init_password = 2130968594;
+			
+			// aapt resource value: 0x7f040503
+			public const int error_message_platform_exception1 = 2130969859;
 			
 			// aapt resource value: 0x7f040013
 			public const int error_null_password = 2130968595;
@@ -290,6 +350,39 @@ namespace taldaLor.SFA.Android
 			
 			// aapt resource value: 0x7f040019
 			public const int login_first = 2130968601;
+			
+			// aapt resource value: 0x7f04050e
+			public const int message_content_required = 2130969870;
+			
+			// aapt resource value: 0x7f040500
+			public const int message_inbox = 2130969856;
+			
+			// aapt resource value: 0x7f040501
+			public const int message_outbox = 2130969857;
+			
+			// aapt resource value: 0x7f040507
+			public const int message_send_fail = 2130969863;
+			
+			// aapt resource value: 0x7f040509
+			public const int message_send_success = 2130969865;
+			
+			// aapt resource value: 0x7f040505
+			public const int message_sending = 2130969861;
+			
+			// aapt resource value: 0x7f040510
+			public const int message_submit_fail = 2130969872;
+			
+			// aapt resource value: 0x7f040512
+			public const int message_submit_fail_nonet = 2130969874;
+			
+			// aapt resource value: 0x7f040511
+			public const int message_submit_success = 2130969873;
+			
+			// aapt resource value: 0x7f04050f
+			public const int message_submit_success_nonet = 2130969871;
+			
+			// aapt resource value: 0x7f04050a
+			public const int messages_list_empty_table_text = 2130969866;
 			
 			// aapt resource value: 0x7f04001a
 			public const int msg_beingresetsystem = 2130968602;
@@ -341,6 +434,9 @@ namespace taldaLor.SFA.Android
 			
 			// aapt resource value: 0x7f04002a
 			public const int PG018019 = 2130968618;
+			
+			// aapt resource value: 0x7f04050b
+			public const int Post_Messages_WaitPost = 2130969867;
 			
 			// aapt resource value: 0x7f04002b
 			public const int price_service = 2130968619;
@@ -425,6 +521,15 @@ namespace taldaLor.SFA.Android
 			
 			// aapt resource value: 0x7f040046
 			public const int sync_success = 2130968646;
+			
+			// aapt resource value: 0x7f040506
+			public const int sync_sync_fail_download = 2130969862;
+			
+			// aapt resource value: 0x7f040504
+			public const int sync_sync_start_download = 2130969860;
+			
+			// aapt resource value: 0x7f040508
+			public const int sync_sync_success_download = 2130969864;
 			
 			// aapt resource value: 0x7f040047
 			public const int system_time_difference = 2130968647;
@@ -590,8 +695,17 @@ namespace taldaLor.SFA.Android
 			// aapt resource value: 0x7f060017
 			public const int exit_img_text = 2131099671;
 			
+			// aapt resource value: 0x7f06050a
+			public const int image_status = 2131100938;
+			
 			// aapt resource value: 0x7f060018
 			public const int img = 2131099672;
+			
+			// aapt resource value: 0x7f060507
+			public const int imgIcon = 2131100935;
+			
+			// aapt resource value: 0x7f060501
+			public const int inbox = 2131100929;
 			
 			// aapt resource value: 0x7f060019
 			public const int item_text = 2131099673;
@@ -614,14 +728,26 @@ namespace taldaLor.SFA.Android
 			// aapt resource value: 0x7f06001f
 			public const int login_txtUserCode = 2131099679;
 			
+			// aapt resource value: 0x7f060505
+			public const int lvInbox = 2131100933;
+			
+			// aapt resource value: 0x7f060504
+			public const int lvOutbox = 2131100932;
+			
 			// aapt resource value: 0x7f060020
 			public const int main_indicator = 2131099680;
 			
 			// aapt resource value: 0x7f060021
 			public const int main_pager = 2131099681;
 			
+			// aapt resource value: 0x7f060503
+			public const int navigation_bar = 2131100931;
+			
 			// aapt resource value: 0x7f060022
 			public const int navigationBar = 2131099682;
+			
+			// aapt resource value: 0x7f060502
+			public const int outbox = 2131100930;
 			
 			// aapt resource value: 0x7f060023
 			public const int popupwindow_proress_dialog_message = 2131099683;
@@ -641,14 +767,41 @@ namespace taldaLor.SFA.Android
 			// aapt resource value: 0x7f060028
 			public const int settings_Setting = 2131099688;
 			
+			// aapt resource value: 0x7f06050d
+			public const int SFANavigationBar = 2131100941;
+			
+			// aapt resource value: 0x7f06050c
+			public const int spMessageType = 2131100940;
+			
+			// aapt resource value: 0x7f060500
+			public const int tabhost = 2131100928;
+			
 			// aapt resource value: 0x7f060029
 			public const int tipsText = 2131099689;
 			
 			// aapt resource value: 0x7f06002a
 			public const int title = 2131099690;
 			
+			// aapt resource value: 0x7f06050e
+			public const int txbMessageContent = 2131100942;
+			
 			// aapt resource value: 0x7f06002b
 			public const int txtConfirmNewPassword = 2131099691;
+			
+			// aapt resource value: 0x7f060508
+			public const int txtContent = 2131100936;
+			
+			// aapt resource value: 0x7f060510
+			public const int txtCreation_date = 2131100944;
+			
+			// aapt resource value: 0x7f060509
+			public const int txtDate = 2131100937;
+			
+			// aapt resource value: 0x7f06050f
+			public const int txtMessage_type_desc = 2131100943;
+			
+			// aapt resource value: 0x7f06050b
+			public const int txtName = 2131100939;
 			
 			// aapt resource value: 0x7f06002c
 			public const int txtNewPassword = 2131099692;
@@ -667,6 +820,9 @@ namespace taldaLor.SFA.Android
 			
 			// aapt resource value: 0x7f060031
 			public const int txtSetting_Port = 2131099697;
+			
+			// aapt resource value: 0x7f060506
+			public const int txtTitle = 2131100934;
 			
 			// aapt resource value: 0x7f060032
 			public const int VersionCode = 2131099698;

@@ -22,6 +22,7 @@ namespace taldaLor.SFA.Android.Src.Common
         public static String FORMAT_SIMPLE_DATETIME_S = "yyyy-MM-dd HH:mm:00";
         public static String FORMAT_SIMPLE_DATETIME_NO_YEAR = "MM-dd HH:mm";
         public static String FORMAT_SIMPLE_DATETIME_HOUR_MIN = "HH:mm";
+        public static String FORMAT_DATE_WITH_SECOND_SQlite = "yyyy-MM-dd HH:mm:ss";
 
         /**
          * 格式化时间

@@ -34,6 +34,7 @@ namespace taldaLor.SFA.Android.Src.Common
         {
             { "DAILYSALES", typeof(DailySalesActivity) },
             { "NOORDERREASON", typeof(NoOrderReasonActivity) },
+            { "MESSAGES", typeof(Messages.Messages) },
         };
 
         private List<MobileModuleView> _modules;

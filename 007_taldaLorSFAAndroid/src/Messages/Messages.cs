@@ -17,8 +17,7 @@ using System.Collections.ObjectModel;
 using taldaLor.SFA.Shared.Model;
 using System.Collections.Generic;
 using taldaLor.SFA.Shared.Sync;
-using taldaLor.SFA.Shared.Sync.Common;
-using taldaLor.SFA.Shared.Localization;
+using static taldaLor.SFA.Shared.Sync.Common;
 
 namespace taldaLor.SFA.Android.Src.Messages
 {
@@ -425,14 +424,14 @@ namespace taldaLor.SFA.Android.Src.Messages
                 SFASync.Config = config;
                 if (strType.Equals("Inbox"))
                 {
-                    config.SYNC_MODE = SyncMode.DOWNLOAD;
-                    config.DOWNLOAD_TYPE = DownloadTypeEnum.DOWNLOAD_ONLY_MESSAGES;
+                    config.SYNC_MODE = SyncMode.OnlyDownload;
+                    config.DOWNLOAD_TYPE = DownloadTypeEnum.Messages;
                     SFASync.StartSync();
                 }
                 else
                 {
-                    config.SYNC_MODE = SyncMode.UPLOAD;
-                    SFASync.SingleUpload(strUUID, SyncDataTypeEnum.MESSAGE);
+                    config.SYNC_MODE = SyncMode.OnlyUpload;
+                    SFASync.SingleUpload(strUUID, SyncDataTypeEnum.Message);
 
                 }
                 return true;

@@ -20,14 +20,9 @@ namespace taldaLor.SFA.Android.Src.Messages
     using taldaLor.SFA.Android.Utility;
     using taldaLor.SFA.Shared.DAL;
     using taldaLor.SFA.Shared.Model;
-    using taldaLor.SFA.Shared.Security;
     using taldaLor.SFA.Shared.Sync;
-    using taldaLor.SFA.Shared.Sync.Common;
-    using taldaLor.SFA.Shared.Service.Common;
-    using taldaLor.SFA.Shared.Service;
+    using static taldaLor.SFA.Shared.Sync.Common;
     using taldaLor.SFA.Shared.Utility;
-    using taldaLor.SFA.Shared.Sync.File;
-    using taldaLor.SFA.Shared.Utility.Device;
 
 
 
@@ -43,6 +38,12 @@ namespace taldaLor.SFA.Android.Src.Messages
         /// thread.
         /// </summary>
         private Action actSyncEnd;
+        // The dialogs this screen shows: SFABaseActivity.OnCreateDialog takes the id as the message's string id.
+        private const int DIALOG_CONTENT_REQUIRED = Resource.String.message_content_required;
+        private const int DIALOG_SUBMIT_SUCCESS = Resource.String.message_submit_success;
+        private const int DIALOG_SUBMIT_SUCCESS_NONET = Resource.String.message_submit_success_nonet;
+        private const int DIALOG_SUBMIT_FAIL = Resource.String.message_submit_fail;
+        private const int DIALOG_SUBMIT_FAIL_NONET = Resource.String.message_submit_fail_nonet;
         private bool isSyncSuccess;
         /// <summary>
         /// Message from the last send; a later send deletes it from the outbox and the queue before
@@ -215,7 +216,7 @@ namespace taldaLor.SFA.Android.Src.Messages
                     inmessageview.MESSAGE_TYPE = string.Empty;
                 }
                 inmessageview.CONTENT = txbMessageContent.Text.Trim();
-                inmessageview.CREATION_DATE = DateTime.Now.ToString(Common.FORMAT_DATE_WITH_SECOND_SQlite);
+                inmessageview.CREATION_DATE = DateTime.Now.ToString(Src.Common.DateUtil.FORMAT_DATE_WITH_SECOND_SQlite);
                 inmessageview.UUID = Guid.NewGuid().ToString();
 
                 // A DIRTY value of "1" marks the row as not yet uploaded.
@@ -224,7 +225,7 @@ namespace taldaLor.SFA.Android.Src.Messages
                 // The row and queue entry are written before the network check, so a message sent
                 // offline is still uploaded on a later sync.
                 new DAL_MESSAGES().NewMessage(inmessageview);
-                SyncDataQueue.Save(SyncDataTypeEnum.Messages, inmessageview.UUID, "");
+                SyncDataQueue.Save(SyncDataTypeEnum.Message, inmessageview.UUID, "");
 
                 if (!this.IsNetworkAvailable())
                 {
@@ -273,8 +274,8 @@ namespace taldaLor.SFA.Android.Src.Messages
                 // Sync config is reloaded and set as shared static state on SFASync for every
                 // upload.
                 SFASync.Config = config;                
-                SFASync.Config.SYNC_MODE = SyncMode.FULLSYNC;
-                SFASync.SingleUpload(strUUID, SyncDataTypeEnum.Messages);
+                SFASync.Config.SYNC_MODE = SyncMode.UploadDownload;
+                SFASync.SingleUpload(strUUID, SyncDataTypeEnum.Message);
 
                 return true;
             }

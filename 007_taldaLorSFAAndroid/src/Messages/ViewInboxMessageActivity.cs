@@ -9,7 +9,7 @@ namespace taldaLor.SFA.Android.Src.Messages
     using taldaLor.SFA.Android.Utility;
     using taldaLor.SFA.Android.UserControls;
     using taldaLor.SFA.Shared.DAL;
-    using taldaLor.SFA.Shared.Sync.Common;
+    using static taldaLor.SFA.Shared.Sync.Common;
     using taldaLor.SFA.Shared.Utility;
 
     /// <summary>

@@ -33,7 +33,7 @@ namespace Android.OS
                     if (main == null)
                     {
                         var ready = new ManualResetEventSlim();
-                        var thread = new System.Threading.Thread(() => { Prepare(); main = current; ready.Set(); Loop(); });
+                        var thread = new System.Threading.Thread(() => { Prepare(); main = current; SynchronizationContext.SetSynchronizationContext(new LooperSynchronizationContext(main)); ready.Set(); Loop(); });
                         thread.Name = "main";
                         thread.IsBackground = true;
                         thread.Start();

@@ -21,6 +21,7 @@ namespace Android.Widget
         IAdapter adapter;
         Observer observer;
         bool dirty;
+        List<int> rowTypes = new List<int>();
 
         protected AdapterView(Context context) : base(context) { }
 
@@ -62,11 +63,17 @@ namespace Android.Widget
                 return;
             dirty = false;
             var old = new List<View>(Children);
+            var oldTypes = rowTypes;
             RemoveAllViews();
             int count = adapter == null ? 0 : adapter.Count;
+            var typed = adapter as BaseAdapter;
+            rowTypes = new List<int>();
             for (int i = 0; i < count; i++)
             {
-                View row = adapter.GetView(i, i < old.Count ? old[i] : null, this);
+                // As Android's recycler: a row view is handed back only for a row of the same view type.
+                int type = typed == null ? 0 : typed.GetItemViewType(i);
+                rowTypes.Add(type);
+                View row = adapter.GetView(i, i < old.Count && i < oldTypes.Count && oldTypes[i] == type ? old[i] : null, this);
                 if (row.Parent != null)
                     row.Parent.RemoveView(row);
                 AddView(row);
@@ -104,6 +111,16 @@ namespace Android.Widget
             public int Position { get; private set; }
 
             public long Id { get; private set; }
+        }
+
+        public class ItemSelectedEventArgs : ItemClickEventArgs
+        {
+            public ItemSelectedEventArgs(AdapterView parent, View view, int position, long id) : base(parent, view, position, id) { }
+        }
+
+        public interface IOnItemClickListener : Android.Runtime.IJavaObject
+        {
+            void OnItemClick(AdapterView parent, View view, int position, long id);
         }
 
         public class ItemLongClickEventArgs : ItemClickEventArgs

@@ -5,7 +5,7 @@ using Android.Views;
 
 namespace Android.Widget
 {
-    public abstract class BaseAdapter : Java.Lang.Object, IListAdapter
+    public abstract class BaseAdapter : Java.Lang.Object, IListAdapter, ISpinnerAdapter
     {
         readonly List<DataSetObserver> observers = new List<DataSetObserver>();
 
@@ -18,6 +18,10 @@ namespace Android.Widget
         public abstract View GetView(int position, View convertView, ViewGroup parent);
 
         public virtual bool IsEmpty { get { return Count == 0; } }
+
+        public virtual int ViewTypeCount { get { return 1; } }
+
+        public virtual int GetItemViewType(int position) { return 0; }
 
         public virtual void NotifyDataSetChanged()
         {

@@ -7,6 +7,8 @@ namespace Java.Util
 
         public Date() { Value = System.DateTime.Now; }
 
+        internal Date(System.DateTime value) { Value = value; }
+
         /// <summary>Milliseconds since 1970-01-01 UTC.</summary>
         public long Time { get { return new System.DateTimeOffset(Value).ToUnixTimeMilliseconds(); } }
     }

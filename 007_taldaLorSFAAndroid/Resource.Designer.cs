@@ -242,6 +242,9 @@ namespace taldaLor.SFA.Android
 			// aapt resource value: 0x7f030501
 			public const int TabStyle = 2130904321;
 			
+			// aapt resource value: 0x7f030509
+			public const int TimeTrackingLayout = 2130904329;
+			
 			// aapt resource value: 0x7f030507
 			public const int ViewInboxMessagePage = 2130904327;
 			
@@ -285,6 +288,18 @@ namespace taldaLor.SFA.Android
 			// aapt resource value: 0x7f040006
 			public const int ChangePasswordResultSuccess = 2130968582;
 			
+			// aapt resource value: 0x7f040513
+			public const int checkin = 2130969875;
+			
+			// aapt resource value: 0x7f04051f
+			public const int checkIn_message = 2130969887;
+			
+			// aapt resource value: 0x7f040514
+			public const int checkout = 2130969876;
+			
+			// aapt resource value: 0x7f040520
+			public const int checkOut_message = 2130969888;
+			
 			// aapt resource value: 0x7f040007
 			public const int comfirmation_dialog_title = 2130968583;
 			
@@ -324,6 +339,12 @@ namespace taldaLor.SFA.Android
 			// aapt resource value: 0x7f040011
 			public const int ebService = 2130968593;
 			
+			// aapt resource value: 0x7f040517
+			public const int end = 2130969879;
+			
+			// aapt resource value: 0x7f04051c
+			public const int end_time_tip = 2130969884;
+			
 			// aapt resource value: 0x7f040012
 			public const int error_init_password = 2130968594;
 			
@@ -345,11 +366,20 @@ namespace taldaLor.SFA.Android
 			// aapt resource value: 0x7f040017
 			public const int error_usermsg = 2130968599;
 			
+			// aapt resource value: 0x7f040521
+			public const int internet_notavailable_error = 2130969889;
+			
 			// aapt resource value: 0x7f040018
 			public const int login_error = 2130968600;
 			
 			// aapt resource value: 0x7f040019
 			public const int login_first = 2130968601;
+			
+			// aapt resource value: 0x7f040527
+			public const int message_check_in = 2130969895;
+			
+			// aapt resource value: 0x7f040528
+			public const int message_check_out = 2130969896;
 			
 			// aapt resource value: 0x7f04050e
 			public const int message_content_required = 2130969870;
@@ -359,6 +389,12 @@ namespace taldaLor.SFA.Android
 			
 			// aapt resource value: 0x7f040501
 			public const int message_outbox = 2130969857;
+			
+			// aapt resource value: 0x7f040529
+			public const int message_rest = 2130969897;
+			
+			// aapt resource value: 0x7f04052a
+			public const int message_resume = 2130969898;
 			
 			// aapt resource value: 0x7f040507
 			public const int message_send_fail = 2130969863;
@@ -380,6 +416,15 @@ namespace taldaLor.SFA.Android
 			
 			// aapt resource value: 0x7f04050f
 			public const int message_submit_success_nonet = 2130969871;
+			
+			// aapt resource value: 0x7f040518
+			public const int messagebox_information = 2130969880;
+			
+			// aapt resource value: 0x7f04051a
+			public const int messagebox_no_button = 2130969882;
+			
+			// aapt resource value: 0x7f04051b
+			public const int messagebox_yes_button = 2130969883;
 			
 			// aapt resource value: 0x7f04050a
 			public const int messages_list_empty_table_text = 2130969866;
@@ -444,11 +489,29 @@ namespace taldaLor.SFA.Android
 			// aapt resource value: 0x7f04002c
 			public const int Processing = 2130968620;
 			
+			// aapt resource value: 0x7f040524
+			public const int progress_done = 2130969892;
+			
+			// aapt resource value: 0x7f04051d
+			public const int progress_saving = 2130969885;
+			
+			// aapt resource value: 0x7f040522
+			public const int progress_synchronizing = 2130969890;
+			
 			// aapt resource value: 0x7f04002d
 			public const int punch_update_title = 2130968621;
 			
 			// aapt resource value: 0x7f04002e
 			public const int record = 2130968622;
+			
+			// aapt resource value: 0x7f040515
+			public const int rest = 2130969877;
+			
+			// aapt resource value: 0x7f040516
+			public const int resume = 2130969878;
+			
+			// aapt resource value: 0x7f04051e
+			public const int save_success = 2130969886;
 			
 			// aapt resource value: 0x7f04002f
 			public const int service_bind_fail = 2130968623;
@@ -513,6 +576,9 @@ namespace taldaLor.SFA.Android
 			// aapt resource value: 0x7f040043
 			public const int stop_service = 2130968643;
 			
+			// aapt resource value: 0x7f040526
+			public const int sync_connect_server_error = 2130969894;
+			
 			// aapt resource value: 0x7f040044
 			public const int sync_data = 2130968644;
 			
@@ -530,6 +596,15 @@ namespace taldaLor.SFA.Android
 			
 			// aapt resource value: 0x7f040508
 			public const int sync_sync_success_download = 2130969864;
+			
+			// aapt resource value: 0x7f040523
+			public const int sync_uploading = 2130969891;
+			
+			// aapt resource value: 0x7f040519
+			public const int synccloseconfirmto = 2130969881;
+			
+			// aapt resource value: 0x7f040525
+			public const int synccompleted = 2130969893;
 			
 			// aapt resource value: 0x7f040047
 			public const int system_time_difference = 2130968647;
@@ -607,6 +682,15 @@ namespace taldaLor.SFA.Android
 			// aapt resource value: 0x7f05000d
 			public const int Text_Size_Small = 2131034125;
 			
+			// aapt resource value: 0x7f050501
+			public const int time_text_heigt_desc = 2131035393;
+			
+			// aapt resource value: 0x7f050502
+			public const int time_text_size_desc = 2131035394;
+			
+			// aapt resource value: 0x7f050500
+			public const int timetime_size = 2131035392;
+			
 			// aapt resource value: 0x7f05000e
 			public const int Title_font_size = 2131034126;
 			
@@ -623,11 +707,26 @@ namespace taldaLor.SFA.Android
 		public partial class Id
 		{
 			
+			// aapt resource value: 0x7f060514
+			public const int break_time_hours = 2131100948;
+			
+			// aapt resource value: 0x7f060515
+			public const int break_time_minites = 2131100949;
+			
 			// aapt resource value: 0x7f060000
 			public const int btnSetting_Cancel = 2131099648;
 			
 			// aapt resource value: 0x7f060001
 			public const int btnSetting_OK = 2131099649;
+			
+			// aapt resource value: 0x7f06051d
+			public const int button_end = 2131100957;
+			
+			// aapt resource value: 0x7f06051b
+			public const int check_in = 2131100955;
+			
+			// aapt resource value: 0x7f06051c
+			public const int check_out = 2131100956;
 			
 			// aapt resource value: 0x7f060002
 			public const int common_item_check_check = 2131099650;
@@ -646,6 +745,9 @@ namespace taldaLor.SFA.Android
 			
 			// aapt resource value: 0x7f060007
 			public const int common_navigation_bar = 2131099655;
+			
+			// aapt resource value: 0x7f060519
+			public const int Date = 2131100953;
 			
 			// aapt resource value: 0x7f060008
 			public const int dialog_bottom_layout = 2131099656;
@@ -740,6 +842,9 @@ namespace taldaLor.SFA.Android
 			// aapt resource value: 0x7f060021
 			public const int main_pager = 2131099681;
 			
+			// aapt resource value: 0x7f060511
+			public const int navBar = 2131100945;
+			
 			// aapt resource value: 0x7f060503
 			public const int navigation_bar = 2131100931;
 			
@@ -776,11 +881,23 @@ namespace taldaLor.SFA.Android
 			// aapt resource value: 0x7f060500
 			public const int tabhost = 2131100928;
 			
+			// aapt resource value: 0x7f060516
+			public const int time_in_outlet_hours = 2131100950;
+			
+			// aapt resource value: 0x7f060517
+			public const int time_in_outlet_minites = 2131100951;
+			
+			// aapt resource value: 0x7f06051a
+			public const int TimeTrackView = 2131100954;
+			
 			// aapt resource value: 0x7f060029
 			public const int tipsText = 2131099689;
 			
 			// aapt resource value: 0x7f06002a
 			public const int title = 2131099690;
+			
+			// aapt resource value: 0x7f060518
+			public const int total_visit_customers = 2131100952;
 			
 			// aapt resource value: 0x7f06050e
 			public const int txbMessageContent = 2131100942;
@@ -826,6 +943,12 @@ namespace taldaLor.SFA.Android
 			
 			// aapt resource value: 0x7f060032
 			public const int VersionCode = 2131099698;
+			
+			// aapt resource value: 0x7f060512
+			public const int work_time_hours = 2131100946;
+			
+			// aapt resource value: 0x7f060513
+			public const int work_time_minites = 2131100947;
 			
 			static Id()
 			{

@@ -61,7 +61,7 @@ namespace taldaLor.SFA.Android
 				};
 				_navigationBar.NextButtonVisible = false;
 				_navigationBar.NextClick += delegate {
-					SyncData (Shared.Sync.SyncMode.Upload);
+					SyncData (Shared.Sync.SyncMode.Normal);
 				};
 
 				work_time_hours = this.FindViewById<TextView> (Resource.Id.work_time_hours);
@@ -329,6 +329,7 @@ namespace taldaLor.SFA.Android
 						dialog.SetNegativeButton (GetString (Resource.String.ok), (s, e1) => {
 							dialog.Dismiss ();
 						});
+						dialog.Show ();
 
 						// Only status codes 100 and 104 reload the timeline. 104 also leaves the
 						// upload button visible.
@@ -562,7 +563,7 @@ namespace taldaLor.SFA.Android
 			};
 
 			// Only time attendance data is synced, in partial mode for both directions.
-			_synclogBll.SyncData (syncMode, Shared.Sync.DownloadTypeEnum.Part, Shared.Sync.SyncDataTypeEnum.Time_Attendance, Shared.Sync.UploadTypeEnum.Part);
+			_synclogBll.SyncData (syncMode, Shared.Sync.DownloadTypeEnum.All, Shared.Sync.SyncDataTypeEnum.Attendance, Shared.Sync.UploadTypeEnum.Multi);
 		}
 
 

@@ -1,6 +1,9 @@
+using System.Collections.Generic;
 using AndroidHost;
 using taldaLor.SFA.Android;
 using taldaLor.SFA.Android.Src.Messages;
+using taldaLor.SFA.Shared.DAL;
+using taldaLor.SFA.Shared.Model;
 using taldaLor.SFA.Shared.SQLite;
 using Xunit;
 
@@ -70,6 +73,56 @@ namespace SFAApp.Tests
             device.Click("Need 20 cases of Cola 300");
             Assert.IsType<ViewOutboxMessageActivity>(device.CurrentActivity);
             Assert.Equal("Stock request", ((Android.Widget.TextView)device.View("txtMessage_type_desc")).Text);
+        }
+    
+
+        // Job 5: start of day, a break and its end, end of day, each stored and shown on the time line; the upload button
+        // then syncs them to the server with the screen's message.
+        [Fact]
+        public void TimeTracking_StartBreakEnd_StoredAndSynced()
+        {
+            SQLiteAdapter.Instance.Execute("DELETE FROM ATTENDANCE_RESULT");
+            Open("Time tracking");
+            Assert.IsType<TimeTrackingActivity>(device.CurrentActivity);
+            device.Click(app.Text(Resource.String.checkin));
+            Assert.Contains(app.Text(Resource.String.save_success), device.DialogText());
+            device.Click("dialog_left_button");
+            device.Click(app.Text(Resource.String.checkout));
+            Assert.Contains(app.Text(Resource.String.synccloseconfirmto), device.DialogText());
+            device.Click(app.Text(Resource.String.messagebox_yes_button));
+            device.Click("dialog_left_button");
+            device.Click(app.Text(Resource.String.rest));
+            device.Click("dialog_left_button");
+            device.Click(app.Text(Resource.String.resume));
+            device.Click(app.Text(Resource.String.messagebox_yes_button));
+            device.Click("dialog_left_button");
+            Assert.Equal("1234", SQLiteAdapter.Instance.ExecuteScalar("SELECT group_concat(ATTENDANCE_TYPE, '') FROM (SELECT ATTENDANCE_TYPE FROM ATTENDANCE_RESULT ORDER BY ATTENDANCE_TYPE)"));
+            Assert.False(device.View("check_in").Enabled);
+            Assert.False(device.View("button_end").Enabled);
+            Assert.Equal(app.Text(Resource.String.end), ((Android.Widget.TextView)device.View("check_out")).Text);
+
+            device.Click("right_imgbtn");
+            Assert.True(device.WaitFor(() => device.Toasts.Contains(app.Text(Resource.String.synccompleted)), 60000), device.Screen());
+            Assert.Equal("4", app.ServerScalar("SELECT COUNT(*) FROM SYNC_UPLOADS WHERE NAME = 'ATTENDANCE_RESULT'"));
+            Assert.Equal("0", SQLiteAdapter.Instance.ExecuteScalar("SELECT COUNT(*) FROM ATTENDANCE_RESULT WHERE DIRTY <> 0"));
+        }
+    
+
+        // Job 5 rests on: an event that does not follow the day so far is refused and not stored; a break not ended
+        // yet holds the route screens (hasFinishedBreak).
+        [Fact]
+        public void Attendance_OutOfOrderEvents_AreRefused()
+        {
+            SQLiteAdapter.Instance.Execute("DELETE FROM ATTENDANCE_RESULT");
+            var dal = new DAL_Attendance();
+            var got = new List<DAL_Attendance.AttendanceStatus>();
+            foreach (string type in new[] { "2", "1", "1", "2", "2" })
+                dal.OperationAttendance(got.Add, new AttendanceView { ATTENDANCE_TYPE = type }, false);
+            Assert.Equal(new[] { DAL_Attendance.AttendanceStatus.CheckOut, DAL_Attendance.AttendanceStatus.Success, DAL_Attendance.AttendanceStatus.CheckIn,
+                DAL_Attendance.AttendanceStatus.Success, DAL_Attendance.AttendanceStatus.CheckOut }, got);
+            Assert.True(dal.hasStartOfDay());
+            Assert.False(dal.hasFinishedBreak());
+            Assert.Equal("2", SQLiteAdapter.Instance.ExecuteScalar("SELECT COUNT(*) FROM ATTENDANCE_RESULT"));
         }
     }
 }

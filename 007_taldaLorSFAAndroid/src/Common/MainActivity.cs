@@ -35,6 +35,7 @@ namespace taldaLor.SFA.Android.Src.Common
             { "DAILYSALES", typeof(DailySalesActivity) },
             { "NOORDERREASON", typeof(NoOrderReasonActivity) },
             { "MESSAGES", typeof(Messages.Messages) },
+            { "TIMETRACKING", typeof(TimeTrackingActivity) },
         };
 
         private List<MobileModuleView> _modules;

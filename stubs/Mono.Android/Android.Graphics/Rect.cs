@@ -7,5 +7,15 @@ namespace Android.Graphics
         public int Top;
         public int Right;
         public int Bottom;
+
+        public Rect() { }
+
+        public Rect(int left, int top, int right, int bottom)
+        {
+            Left = left;
+            Top = top;
+            Right = right;
+            Bottom = bottom;
+        }
     }
 }

@@ -9,5 +9,12 @@ namespace Android.Util
             System.Console.Error.WriteLine(line);
             return line.Length;
         }
+
+        public static int Info(string tag, string msg)
+        {
+            var line = "I/" + tag + ": " + msg;
+            System.Console.Error.WriteLine(line);
+            return line.Length;
+        }
     }
 }

@@ -6,7 +6,7 @@ using Android.Views;
 
 namespace Android.Widget
 {
-    public class ArrayAdapter<T> : BaseAdapter
+    public class ArrayAdapter<T> : BaseAdapter, ISpinnerAdapter
     {
         readonly Context context;
         readonly int resource;

@@ -5,7 +5,7 @@ using Android.Views;
 
 namespace Android.Widget
 {
-    public abstract class BaseAdapter : Java.Lang.Object, IListAdapter, ISpinnerAdapter
+    public abstract class BaseAdapter : Java.Lang.Object, IListAdapter
     {
         readonly List<DataSetObserver> observers = new List<DataSetObserver>();
 

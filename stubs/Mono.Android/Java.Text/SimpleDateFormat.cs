@@ -27,10 +27,14 @@ namespace Java.Text
 
         public Java.Util.Date Parse(string source)
         {
+            // As Java, the pattern is matched from the start and any text after it is ignored.
             System.DateTime wall;
-            if (source == null || !System.DateTime.TryParseExact(source.Trim(), format, culture, DateTimeStyles.AllowWhiteSpaces, out wall))
-                throw new ParseException("Unparseable date: \"" + source + "\"", 0);
-            return new Java.Util.Date(TimeZone.ToLocal(wall));
+            for (int length = source == null ? 0 : source.Length; length > 0; length--)
+            {
+                if (System.DateTime.TryParseExact(source.Substring(0, length).Trim(), format, culture, DateTimeStyles.AllowWhiteSpaces, out wall))
+                    return new Java.Util.Date(TimeZone.ToLocal(wall));
+            }
+            throw new ParseException("Unparseable date: \"" + source + "\"", 0);
         }
     }
 }

@@ -4,3 +4,4 @@ INSERT INTO Cfg_MobileModuleVIEW VALUES ('1', 'Daily sales', 'DailySales', '', '
  ('3', 'Weather', 'Weather', '', '1'), ('4', 'Old report', 'DailySales', '', '0');
 INSERT INTO ML_PDADOWNLOADLOGIC VALUES ('Cfg_MobileModuleVIEW', 7, 'ID', 20261201);
 INSERT INTO Cfg_MobileModuleVIEW VALUES ('5', 'Messages', 'Messages', '', '1');
+INSERT INTO Cfg_MobileModuleVIEW VALUES ('6', 'Time tracking', 'TimeTracking', '', '1');

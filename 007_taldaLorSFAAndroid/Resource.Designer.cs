@@ -124,8 +124,26 @@ namespace taldaLor.SFA.Android
 			// aapt resource value: 0x7f020006
 			public const int icon_upload = 2130837510;
 			
+			// aapt resource value: 0x7f020500
+			public const int indicator_left = 2130838784;
+			
+			// aapt resource value: 0x7f020501
+			public const int indicator_right = 2130838785;
+			
 			// aapt resource value: 0x7f020007
 			public const int logo = 2130837511;
+			
+			// aapt resource value: 0x7f020503
+			public const int messages_app_bar_new = 2130838787;
+			
+			// aapt resource value: 0x7f020502
+			public const int messages_inbox_sync = 2130838786;
+			
+			// aapt resource value: 0x7f020505
+			public const int messages_sent = 2130838789;
+			
+			// aapt resource value: 0x7f020506
+			public const int messages_upload = 2130838790;
 			
 			// aapt resource value: 0x7f020008
 			public const int Password_Icon = 2130837512;
@@ -144,6 +162,8 @@ namespace taldaLor.SFA.Android
 			
 			// aapt resource value: 0x7f020401
 			public const int searort_back_blue = 2130838529;
+			// aapt resource value: 0x7f020504
+			public const int warning = 2130838788;
 			
 			static Drawable()
 			{
@@ -200,8 +220,23 @@ namespace taldaLor.SFA.Android
 			// aapt resource value: 0x7f03000d
 			public const int MenuIconView = 2130903053;
 			
+			// aapt resource value: 0x7f030503
+			public const int MessageInboxTableItem = 2130904323;
+			
+			// aapt resource value: 0x7f030504
+			public const int MessageOutboxTableItem = 2130904324;
+			
+			// aapt resource value: 0x7f030500
+			public const int Messages = 2130904320;
+			
+			// aapt resource value: 0x7f030506
+			public const int MessagesNewMessagePage = 2130904326;
+			
 			// aapt resource value: 0x7f03000e
 			public const int navigationbarlayout = 2130903054;
+			
+			// aapt resource value: 0x7f030502
+			public const int NotExists = 2130904322;
 			
 			// aapt resource value: 0x7f03000f
 			public const int settings_layout = 2130903055;
@@ -217,6 +252,20 @@ namespace taldaLor.SFA.Android
 			
 			// aapt resource value: 0x7f030403
 			public const int RouteSummaryItem = 2130904067;
+			// aapt resource value: 0x7f030505
+			public const int SpinnerItem = 2130904325;
+			
+			// aapt resource value: 0x7f030501
+			public const int TabStyle = 2130904321;
+			
+			// aapt resource value: 0x7f030509
+			public const int TimeTrackingLayout = 2130904329;
+			
+			// aapt resource value: 0x7f030507
+			public const int ViewInboxMessagePage = 2130904327;
+			
+			// aapt resource value: 0x7f030508
+			public const int ViewOutboxMessagePage = 2130904328;
 			
 			static Layout()
 			{
@@ -230,6 +279,9 @@ namespace taldaLor.SFA.Android
 		
 		public partial class String
 		{
+			
+			// aapt resource value: 0x7f04050d
+			public const int _YES = 2130969869;
 			
 			// aapt resource value: 0x7f040000
 			public const int apk_not_exsits = 2130968576;
@@ -252,8 +304,23 @@ namespace taldaLor.SFA.Android
 			// aapt resource value: 0x7f040006
 			public const int ChangePasswordResultSuccess = 2130968582;
 			
+			// aapt resource value: 0x7f040513
+			public const int checkin = 2130969875;
+			
+			// aapt resource value: 0x7f04051f
+			public const int checkIn_message = 2130969887;
+			
+			// aapt resource value: 0x7f040514
+			public const int checkout = 2130969876;
+			
+			// aapt resource value: 0x7f040520
+			public const int checkOut_message = 2130969888;
+			
 			// aapt resource value: 0x7f040007
 			public const int comfirmation_dialog_title = 2130968583;
+			
+			// aapt resource value: 0x7f04050c
+			public const int common_syncing = 2130969868;
 			
 			// aapt resource value: 0x7f040008
 			public const int DateTimeChange = 2130968584;
@@ -282,11 +349,23 @@ namespace taldaLor.SFA.Android
 			// aapt resource value: 0x7f040010
 			public const int dialog_onlinesign_limit_title = 2130968592;
 			
+			// aapt resource value: 0x7f040502
+			public const int downloading_data = 2130969858;
+			
 			// aapt resource value: 0x7f040011
 			public const int ebService = 2130968593;
 			
+			// aapt resource value: 0x7f040517
+			public const int end = 2130969879;
+			
+			// aapt resource value: 0x7f04051c
+			public const int end_time_tip = 2130969884;
+			
 			// aapt resource value: 0x7f040012
 			public const int error_init_password = 2130968594;
+			
+			// aapt resource value: 0x7f040503
+			public const int error_message_platform_exception1 = 2130969859;
 			
 			// aapt resource value: 0x7f040013
 			public const int error_null_password = 2130968595;
@@ -303,11 +382,68 @@ namespace taldaLor.SFA.Android
 			// aapt resource value: 0x7f040017
 			public const int error_usermsg = 2130968599;
 			
+			// aapt resource value: 0x7f040521
+			public const int internet_notavailable_error = 2130969889;
+			
 			// aapt resource value: 0x7f040018
 			public const int login_error = 2130968600;
 			
 			// aapt resource value: 0x7f040019
 			public const int login_first = 2130968601;
+			
+			// aapt resource value: 0x7f040527
+			public const int message_check_in = 2130969895;
+			
+			// aapt resource value: 0x7f040528
+			public const int message_check_out = 2130969896;
+			
+			// aapt resource value: 0x7f04050e
+			public const int message_content_required = 2130969870;
+			
+			// aapt resource value: 0x7f040500
+			public const int message_inbox = 2130969856;
+			
+			// aapt resource value: 0x7f040501
+			public const int message_outbox = 2130969857;
+			
+			// aapt resource value: 0x7f040529
+			public const int message_rest = 2130969897;
+			
+			// aapt resource value: 0x7f04052a
+			public const int message_resume = 2130969898;
+			
+			// aapt resource value: 0x7f040507
+			public const int message_send_fail = 2130969863;
+			
+			// aapt resource value: 0x7f040509
+			public const int message_send_success = 2130969865;
+			
+			// aapt resource value: 0x7f040505
+			public const int message_sending = 2130969861;
+			
+			// aapt resource value: 0x7f040510
+			public const int message_submit_fail = 2130969872;
+			
+			// aapt resource value: 0x7f040512
+			public const int message_submit_fail_nonet = 2130969874;
+			
+			// aapt resource value: 0x7f040511
+			public const int message_submit_success = 2130969873;
+			
+			// aapt resource value: 0x7f04050f
+			public const int message_submit_success_nonet = 2130969871;
+			
+			// aapt resource value: 0x7f040518
+			public const int messagebox_information = 2130969880;
+			
+			// aapt resource value: 0x7f04051a
+			public const int messagebox_no_button = 2130969882;
+			
+			// aapt resource value: 0x7f04051b
+			public const int messagebox_yes_button = 2130969883;
+			
+			// aapt resource value: 0x7f04050a
+			public const int messages_list_empty_table_text = 2130969866;
 			
 			// aapt resource value: 0x7f04001a
 			public const int msg_beingresetsystem = 2130968602;
@@ -360,17 +496,38 @@ namespace taldaLor.SFA.Android
 			// aapt resource value: 0x7f04002a
 			public const int PG018019 = 2130968618;
 			
+			// aapt resource value: 0x7f04050b
+			public const int Post_Messages_WaitPost = 2130969867;
+			
 			// aapt resource value: 0x7f04002b
 			public const int price_service = 2130968619;
 			
 			// aapt resource value: 0x7f04002c
 			public const int Processing = 2130968620;
 			
+			// aapt resource value: 0x7f040524
+			public const int progress_done = 2130969892;
+			
+			// aapt resource value: 0x7f04051d
+			public const int progress_saving = 2130969885;
+			
+			// aapt resource value: 0x7f040522
+			public const int progress_synchronizing = 2130969890;
+			
 			// aapt resource value: 0x7f04002d
 			public const int punch_update_title = 2130968621;
 			
 			// aapt resource value: 0x7f04002e
 			public const int record = 2130968622;
+			
+			// aapt resource value: 0x7f040515
+			public const int rest = 2130969877;
+			
+			// aapt resource value: 0x7f040516
+			public const int resume = 2130969878;
+			
+			// aapt resource value: 0x7f04051e
+			public const int save_success = 2130969886;
 			
 			// aapt resource value: 0x7f04002f
 			public const int service_bind_fail = 2130968623;
@@ -435,6 +592,9 @@ namespace taldaLor.SFA.Android
 			// aapt resource value: 0x7f040043
 			public const int stop_service = 2130968643;
 			
+			// aapt resource value: 0x7f040526
+			public const int sync_connect_server_error = 2130969894;
+			
 			// aapt resource value: 0x7f040044
 			public const int sync_data = 2130968644;
 			
@@ -443,6 +603,24 @@ namespace taldaLor.SFA.Android
 			
 			// aapt resource value: 0x7f040046
 			public const int sync_success = 2130968646;
+			
+			// aapt resource value: 0x7f040506
+			public const int sync_sync_fail_download = 2130969862;
+			
+			// aapt resource value: 0x7f040504
+			public const int sync_sync_start_download = 2130969860;
+			
+			// aapt resource value: 0x7f040508
+			public const int sync_sync_success_download = 2130969864;
+			
+			// aapt resource value: 0x7f040523
+			public const int sync_uploading = 2130969891;
+			
+			// aapt resource value: 0x7f040519
+			public const int synccloseconfirmto = 2130969881;
+			
+			// aapt resource value: 0x7f040525
+			public const int synccompleted = 2130969893;
 			
 			// aapt resource value: 0x7f040047
 			public const int system_time_difference = 2130968647;
@@ -520,6 +698,15 @@ namespace taldaLor.SFA.Android
 			// aapt resource value: 0x7f05000d
 			public const int Text_Size_Small = 2131034125;
 			
+			// aapt resource value: 0x7f050501
+			public const int time_text_heigt_desc = 2131035393;
+			
+			// aapt resource value: 0x7f050502
+			public const int time_text_size_desc = 2131035394;
+			
+			// aapt resource value: 0x7f050500
+			public const int timetime_size = 2131035392;
+			
 			// aapt resource value: 0x7f05000e
 			public const int Title_font_size = 2131034126;
 			
@@ -536,11 +723,26 @@ namespace taldaLor.SFA.Android
 		public partial class Id
 		{
 			
+			// aapt resource value: 0x7f060514
+			public const int break_time_hours = 2131100948;
+			
+			// aapt resource value: 0x7f060515
+			public const int break_time_minites = 2131100949;
+			
 			// aapt resource value: 0x7f060000
 			public const int btnSetting_Cancel = 2131099648;
 			
 			// aapt resource value: 0x7f060001
 			public const int btnSetting_OK = 2131099649;
+			
+			// aapt resource value: 0x7f06051d
+			public const int button_end = 2131100957;
+			
+			// aapt resource value: 0x7f06051b
+			public const int check_in = 2131100955;
+			
+			// aapt resource value: 0x7f06051c
+			public const int check_out = 2131100956;
 			
 			// aapt resource value: 0x7f060002
 			public const int common_item_check_check = 2131099650;
@@ -559,6 +761,9 @@ namespace taldaLor.SFA.Android
 			
 			// aapt resource value: 0x7f060007
 			public const int common_navigation_bar = 2131099655;
+			
+			// aapt resource value: 0x7f060519
+			public const int Date = 2131100953;
 			
 			// aapt resource value: 0x7f060008
 			public const int dialog_bottom_layout = 2131099656;
@@ -608,8 +813,17 @@ namespace taldaLor.SFA.Android
 			// aapt resource value: 0x7f060017
 			public const int exit_img_text = 2131099671;
 			
+			// aapt resource value: 0x7f06050a
+			public const int image_status = 2131100938;
+			
 			// aapt resource value: 0x7f060018
 			public const int img = 2131099672;
+			
+			// aapt resource value: 0x7f060507
+			public const int imgIcon = 2131100935;
+			
+			// aapt resource value: 0x7f060501
+			public const int inbox = 2131100929;
 			
 			// aapt resource value: 0x7f060019
 			public const int item_text = 2131099673;
@@ -632,14 +846,29 @@ namespace taldaLor.SFA.Android
 			// aapt resource value: 0x7f06001f
 			public const int login_txtUserCode = 2131099679;
 			
+			// aapt resource value: 0x7f060505
+			public const int lvInbox = 2131100933;
+			
+			// aapt resource value: 0x7f060504
+			public const int lvOutbox = 2131100932;
+			
 			// aapt resource value: 0x7f060020
 			public const int main_indicator = 2131099680;
 			
 			// aapt resource value: 0x7f060021
 			public const int main_pager = 2131099681;
 			
+			// aapt resource value: 0x7f060511
+			public const int navBar = 2131100945;
+			
+			// aapt resource value: 0x7f060503
+			public const int navigation_bar = 2131100931;
+			
 			// aapt resource value: 0x7f060022
 			public const int navigationBar = 2131099682;
+			
+			// aapt resource value: 0x7f060502
+			public const int outbox = 2131100930;
 			
 			// aapt resource value: 0x7f060023
 			public const int popupwindow_proress_dialog_message = 2131099683;
@@ -659,14 +888,53 @@ namespace taldaLor.SFA.Android
 			// aapt resource value: 0x7f060028
 			public const int settings_Setting = 2131099688;
 			
+			// aapt resource value: 0x7f06050d
+			public const int SFANavigationBar = 2131100941;
+			
+			// aapt resource value: 0x7f06050c
+			public const int spMessageType = 2131100940;
+			
+			// aapt resource value: 0x7f060500
+			public const int tabhost = 2131100928;
+			
+			// aapt resource value: 0x7f060516
+			public const int time_in_outlet_hours = 2131100950;
+			
+			// aapt resource value: 0x7f060517
+			public const int time_in_outlet_minites = 2131100951;
+			
+			// aapt resource value: 0x7f06051a
+			public const int TimeTrackView = 2131100954;
+			
 			// aapt resource value: 0x7f060029
 			public const int tipsText = 2131099689;
 			
 			// aapt resource value: 0x7f06002a
 			public const int title = 2131099690;
 			
+			// aapt resource value: 0x7f060518
+			public const int total_visit_customers = 2131100952;
+			
+			// aapt resource value: 0x7f06050e
+			public const int txbMessageContent = 2131100942;
+			
 			// aapt resource value: 0x7f06002b
 			public const int txtConfirmNewPassword = 2131099691;
+			
+			// aapt resource value: 0x7f060508
+			public const int txtContent = 2131100936;
+			
+			// aapt resource value: 0x7f060510
+			public const int txtCreation_date = 2131100944;
+			
+			// aapt resource value: 0x7f060509
+			public const int txtDate = 2131100937;
+			
+			// aapt resource value: 0x7f06050f
+			public const int txtMessage_type_desc = 2131100943;
+			
+			// aapt resource value: 0x7f06050b
+			public const int txtName = 2131100939;
 			
 			// aapt resource value: 0x7f06002c
 			public const int txtNewPassword = 2131099692;
@@ -685,6 +953,9 @@ namespace taldaLor.SFA.Android
 			
 			// aapt resource value: 0x7f060031
 			public const int txtSetting_Port = 2131099697;
+			
+			// aapt resource value: 0x7f060506
+			public const int txtTitle = 2131100934;
 			
 			// aapt resource value: 0x7f060032
 			public const int VersionCode = 2131099698;
@@ -751,6 +1022,11 @@ namespace taldaLor.SFA.Android
 			
 			// aapt resource value: 0x7f060414
 			public const int type = 2131100692;
+			// aapt resource value: 0x7f060512
+			public const int work_time_hours = 2131100946;
+			
+			// aapt resource value: 0x7f060513
+			public const int work_time_minites = 2131100947;
 			
 			static Id()
 			{

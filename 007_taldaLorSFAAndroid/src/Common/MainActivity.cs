@@ -35,6 +35,8 @@ namespace taldaLor.SFA.Android.Src.Common
             { "DAILYSALES", typeof(DailySalesActivity) },
             { "NOORDERREASON", typeof(NoOrderReasonActivity) },
             { "ROUTESUMMARY", typeof(RouteSummary) },
+            { "MESSAGES", typeof(Messages.Messages) },
+            { "TIMETRACKING", typeof(TimeTrackingActivity) },
         };
 
         private List<MobileModuleView> _modules;

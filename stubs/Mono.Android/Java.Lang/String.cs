@@ -2,7 +2,7 @@
 // charset by Java's name (default UTF-8, "Unicode" UTF-16 big-endian after a byte-order mark, others as .NET knows them, GBK included).
 namespace Java.Lang
 {
-    public sealed class String : Object
+    public sealed class String : Object, ICharSequence
     {
         readonly string value;
 

@@ -18,8 +18,14 @@ namespace taldaLor.SFA.Android
 		public partial class Attribute
 		{
 			
+			// aapt resource value: 0x7f010604
+			public const int arrowPosition = 2130773508;
+			
 			// aapt resource value: 0x7f010000
 			public const int back_button_visible = 2130771968;
+			
+			// aapt resource value: 0x7f010600
+			public const int bgColor = 2130773504;
 			
 			// aapt resource value: 0x7f010001
 			public const int defStyle = 2130771969;
@@ -90,6 +96,15 @@ namespace taldaLor.SFA.Android
 			// aapt resource value: 0x7f010017
 			public const int offCheckColor = 2130771991;
 			
+			// aapt resource value: 0x7f010601
+			public const int radius = 2130773505;
+			
+			// aapt resource value: 0x7f010603
+			public const int strokeColor = 2130773507;
+			
+			// aapt resource value: 0x7f010602
+			public const int strokeWidth = 2130773506;
+			
 			static Attribute()
 			{
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
@@ -115,6 +130,33 @@ namespace taldaLor.SFA.Android
 			// aapt resource value: 0x7f020003
 			public const int ic_library_books_black_24dp = 2130837507;
 			
+			// aapt resource value: 0x7f020605
+			public const int ic_mm_folder_audio = 2130839045;
+			
+			// aapt resource value: 0x7f020604
+			public const int ic_mm_folder_doc = 2130839044;
+			
+			// aapt resource value: 0x7f020608
+			public const int ic_mm_folder_html = 2130839048;
+			
+			// aapt resource value: 0x7f020606
+			public const int ic_mm_folder_img = 2130839046;
+			
+			// aapt resource value: 0x7f020602
+			public const int ic_mm_folder_pdf = 2130839042;
+			
+			// aapt resource value: 0x7f020603
+			public const int ic_mm_folder_ppt = 2130839043;
+			
+			// aapt resource value: 0x7f020607
+			public const int ic_mm_folder_txt = 2130839047;
+			
+			// aapt resource value: 0x7f020609
+			public const int ic_mm_folder_video = 2130839049;
+			
+			// aapt resource value: 0x7f020601
+			public const int ic_mm_folder_xls = 2130839041;
+			
 			// aapt resource value: 0x7f020004
 			public const int icon_reset = 2130837508;
 			
@@ -124,11 +166,68 @@ namespace taldaLor.SFA.Android
 			// aapt resource value: 0x7f020006
 			public const int icon_upload = 2130837510;
 			
+			// aapt resource value: 0x7f020600
+			public const int img_exception = 2130839040;
+			
 			// aapt resource value: 0x7f020007
 			public const int logo = 2130837511;
 			
 			// aapt resource value: 0x7f020008
 			public const int Password_Icon = 2130837512;
+			
+			// aapt resource value: 0x7f02060a
+			public const int sb01d = 2130839050;
+			
+			// aapt resource value: 0x7f02060b
+			public const int sb01n = 2130839051;
+			
+			// aapt resource value: 0x7f02060c
+			public const int sb02d = 2130839052;
+			
+			// aapt resource value: 0x7f02060d
+			public const int sb02n = 2130839053;
+			
+			// aapt resource value: 0x7f02060e
+			public const int sb03d = 2130839054;
+			
+			// aapt resource value: 0x7f02060f
+			public const int sb03n = 2130839055;
+			
+			// aapt resource value: 0x7f020610
+			public const int sb04d = 2130839056;
+			
+			// aapt resource value: 0x7f020611
+			public const int sb04n = 2130839057;
+			
+			// aapt resource value: 0x7f020612
+			public const int sb09d = 2130839058;
+			
+			// aapt resource value: 0x7f020613
+			public const int sb09n = 2130839059;
+			
+			// aapt resource value: 0x7f020614
+			public const int sb10d = 2130839060;
+			
+			// aapt resource value: 0x7f020615
+			public const int sb10n = 2130839061;
+			
+			// aapt resource value: 0x7f020616
+			public const int sb11d = 2130839062;
+			
+			// aapt resource value: 0x7f020617
+			public const int sb11n = 2130839063;
+			
+			// aapt resource value: 0x7f020618
+			public const int sb13d = 2130839064;
+			
+			// aapt resource value: 0x7f020619
+			public const int sb13n = 2130839065;
+			
+			// aapt resource value: 0x7f02061a
+			public const int sb50d = 2130839066;
+			
+			// aapt resource value: 0x7f02061b
+			public const int sb50n = 2130839067;
 			
 			// aapt resource value: 0x7f020009
 			public const int Setting = 2130837513;
@@ -176,6 +275,9 @@ namespace taldaLor.SFA.Android
 			// aapt resource value: 0x7f030007
 			public const int common_menu_item = 2130903047;
 			
+			// aapt resource value: 0x7f030605
+			public const int CustomerDocumentItem = 2130904581;
+			
 			// aapt resource value: 0x7f030008
 			public const int download = 2130903048;
 			
@@ -197,8 +299,23 @@ namespace taldaLor.SFA.Android
 			// aapt resource value: 0x7f03000e
 			public const int navigationbarlayout = 2130903054;
 			
+			// aapt resource value: 0x7f030604
+			public const int nodataitem = 2130904580;
+			
+			// aapt resource value: 0x7f030602
+			public const int PMOManagementPivotView = 2130904578;
+			
 			// aapt resource value: 0x7f03000f
 			public const int settings_layout = 2130903055;
+			
+			// aapt resource value: 0x7f030603
+			public const int ToggleContentView = 2130904579;
+			
+			// aapt resource value: 0x7f030600
+			public const int WeatherListView = 2130904576;
+			
+			// aapt resource value: 0x7f030601
+			public const int WeatherTableItem = 2130904577;
 			
 			static Layout()
 			{
@@ -237,6 +354,21 @@ namespace taldaLor.SFA.Android
 			// aapt resource value: 0x7f040007
 			public const int comfirmation_dialog_title = 2130968583;
 			
+			// aapt resource value: 0x7f040602
+			public const int customer_individual_customer_document_dialog = 2130970114;
+			
+			// aapt resource value: 0x7f040605
+			public const int customer_individual_customer_document_file_dialog = 2130970117;
+			
+			// aapt resource value: 0x7f040603
+			public const int customer_individual_customer_document_filenotfound = 2130970115;
+			
+			// aapt resource value: 0x7f040601
+			public const int customer_individual_customer_document_files = 2130970113;
+			
+			// aapt resource value: 0x7f040606
+			public const int customer_individual_customer_noData = 2130970118;
+			
 			// aapt resource value: 0x7f040008
 			public const int DateTimeChange = 2130968584;
 			
@@ -263,6 +395,9 @@ namespace taldaLor.SFA.Android
 			
 			// aapt resource value: 0x7f040010
 			public const int dialog_onlinesign_limit_title = 2130968592;
+			
+			// aapt resource value: 0x7f040604
+			public const int DownloadFile_Progress = 2130970116;
 			
 			// aapt resource value: 0x7f040011
 			public const int ebService = 2130968593;
@@ -344,6 +479,9 @@ namespace taldaLor.SFA.Android
 			
 			// aapt resource value: 0x7f04002b
 			public const int price_service = 2130968619;
+			
+			// aapt resource value: 0x7f040600
+			public const int prize_item_loading_text = 2130970112;
 			
 			// aapt resource value: 0x7f04002c
 			public const int Processing = 2130968620;
@@ -447,6 +585,12 @@ namespace taldaLor.SFA.Android
 			// aapt resource value: 0x7f04004d
 			public const int VeriryNullNewPwd = 2130968653;
 			
+			// aapt resource value: 0x7f040608
+			public const int weather_load_failed = 2130970120;
+			
+			// aapt resource value: 0x7f040607
+			public const int weather_location_failed = 2130970119;
+			
 			static String()
 			{
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
@@ -542,6 +686,9 @@ namespace taldaLor.SFA.Android
 			// aapt resource value: 0x7f060007
 			public const int common_navigation_bar = 2131099655;
 			
+			// aapt resource value: 0x7f060606
+			public const int CommonListView = 2131101190;
+			
 			// aapt resource value: 0x7f060008
 			public const int dialog_bottom_layout = 2131099656;
 			
@@ -590,14 +737,23 @@ namespace taldaLor.SFA.Android
 			// aapt resource value: 0x7f060017
 			public const int exit_img_text = 2131099671;
 			
+			// aapt resource value: 0x7f060602
+			public const int ImageView_Logo = 2131101186;
+			
 			// aapt resource value: 0x7f060018
 			public const int img = 2131099672;
+			
+			// aapt resource value: 0x7f06060e
+			public const int indicator = 2131101198;
 			
 			// aapt resource value: 0x7f060019
 			public const int item_text = 2131099673;
 			
 			// aapt resource value: 0x7f06001a
 			public const int left_imgbtn = 2131099674;
+			
+			// aapt resource value: 0x7f060604
+			public const int listView = 2131101188;
 			
 			// aapt resource value: 0x7f06001b
 			public const int login_btnOk = 2131099675;
@@ -620,8 +776,23 @@ namespace taldaLor.SFA.Android
 			// aapt resource value: 0x7f060021
 			public const int main_pager = 2131099681;
 			
+			// aapt resource value: 0x7f060609
+			public const int name = 2131101193;
+			
+			// aapt resource value: 0x7f060603
+			public const int navigation_bar = 2131101187;
+			
 			// aapt resource value: 0x7f060022
 			public const int navigationBar = 2131099682;
+			
+			// aapt resource value: 0x7f06060c
+			public const int navitagionBar = 2131101196;
+			
+			// aapt resource value: 0x7f060608
+			public const int noimagedata = 2131101192;
+			
+			// aapt resource value: 0x7f060607
+			public const int nomessage = 2131101191;
 			
 			// aapt resource value: 0x7f060023
 			public const int popupwindow_proress_dialog_message = 2131099683;
@@ -640,6 +811,18 @@ namespace taldaLor.SFA.Android
 			
 			// aapt resource value: 0x7f060028
 			public const int settings_Setting = 2131099688;
+			
+			// aapt resource value: 0x7f06060b
+			public const int size = 2131101195;
+			
+			// aapt resource value: 0x7f060601
+			public const int TextView_Temp = 2131101185;
+			
+			// aapt resource value: 0x7f060600
+			public const int TextView_Title = 2131101184;
+			
+			// aapt resource value: 0x7f06060a
+			public const int time = 2131101194;
 			
 			// aapt resource value: 0x7f060029
 			public const int tipsText = 2131099689;
@@ -670,6 +853,12 @@ namespace taldaLor.SFA.Android
 			
 			// aapt resource value: 0x7f060032
 			public const int VersionCode = 2131099698;
+			
+			// aapt resource value: 0x7f06060d
+			public const int viewPage = 2131101197;
+			
+			// aapt resource value: 0x7f060605
+			public const int viewtag_DocType = 2131101189;
 			
 			static Id()
 			{
@@ -715,6 +904,12 @@ namespace taldaLor.SFA.Android
 			// aapt resource value: 0x7f080003
 			public const int textcolor = 2131230723;
 			
+			// aapt resource value: 0x7f080600
+			public const int transparent = 2131232256;
+			
+			// aapt resource value: 0x7f080601
+			public const int white = 2131232257;
+			
 			// aapt resource value: 0x7f080004
 			public const int whitesmoke = 2131230724;
 			
@@ -730,6 +925,28 @@ namespace taldaLor.SFA.Android
 		
 		public partial class Styleable
 		{
+			
+			public static int[] ArrowLayout = new int[] {
+					2130773504,
+					2130773505,
+					2130773506,
+					2130773507,
+					2130773508};
+			
+			// aapt resource value: 0
+			public const int ArrowLayout_bgColor = 0;
+			
+			// aapt resource value: 1
+			public const int ArrowLayout_radius = 1;
+			
+			// aapt resource value: 2
+			public const int ArrowLayout_strokeWidth = 2;
+			
+			// aapt resource value: 3
+			public const int ArrowLayout_strokeColor = 3;
+			
+			// aapt resource value: 4
+			public const int ArrowLayout_arrowPosition = 4;
 			
 			public static int[] exit_view = new int[] {
 					2130771974,

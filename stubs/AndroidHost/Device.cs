@@ -70,6 +70,20 @@ namespace AndroidHost
 
         public Activity CurrentActivity { get { return ActivityThread.Top; } }
 
+        /// <summary>Sets the device's position, "LAT LON" in degrees: what its location providers report from now on.</summary>
+        public void SetPosition(string latLon)
+        {
+            string[] parts = latLon.Split(' ', StringSplitOptions.RemoveEmptyEntries);
+            var fix = new Android.Locations.Location(Android.Locations.LocationManager.GpsProvider)
+            {
+                Latitude = double.Parse(parts[0], System.Globalization.CultureInfo.InvariantCulture),
+                Longitude = double.Parse(parts[1], System.Globalization.CultureInfo.InvariantCulture),
+            };
+            var manager = (Android.Locations.LocationManager)Instrumentation.Context.GetSystemService(Context.LocationService);
+            manager.SetTestProviderLocation(Android.Locations.LocationManager.GpsProvider, fix);
+            Settle();
+        }
+
         /// <summary>The texts of the toasts shown so far.</summary>
         public List<string> Toasts { get { lock (Toast.Shown) return Toast.Shown.ToList(); } }
 

@@ -10,6 +10,7 @@
 //   start <class>             start an activity by its class name (full or short)
 //   launch                    start the launcher activity
 //   model <name>              set the device model (Android.OS.Build.Model), e.g. CT50 or "CN51 NCF"
+//   gps <lat> <lon>           set the device's position (what its location providers report), e.g. gps 0.3476 32.5825
 //   bind <action> [package]   bind the service whose [IntentFilter] names the action (as 007 binds the pricing service)
 //   send <json>               send the bound service a Message whose Data holds the JSON's fields (number: int, true/false: bool, else string)
 //   wait <ms>                 wait, while replies print
@@ -56,7 +57,7 @@ namespace AndroidHost
         {
             if (args.Length < 1)
             {
-                Console.Error.WriteLine("usage: AndroidHost <app.dll> [other-app.dll ...]   (commands on stdin: screen, type, click, row, back, start, launch, model, bind, send, wait)");
+                Console.Error.WriteLine("usage: AndroidHost <app.dll> [other-app.dll ...]   (commands on stdin: screen, type, click, row, back, start, launch, model, gps, bind, send, wait)");
                 return 2;
             }
             var device = new Device(args);
@@ -139,6 +140,9 @@ namespace AndroidHost
                         break;
                     case "model":
                         Run(() => device.Model = rest.Trim('"'), null);
+                        break;
+                    case "gps":
+                        Run(() => device.SetPosition(rest), device);
                         break;
                     case "wait":
                         Run(() => Thread.Sleep(int.Parse(rest)), null);

@@ -101,7 +101,6 @@ namespace SFAApp.Tests
             Assert.NotNull(device.View("Daily sales"));
             Assert.NotNull(device.View("No order reason"));
             string home = device.Screen();
-            Assert.DoesNotContain("Weather", home);
             Assert.DoesNotContain("Old report", home);
             device.Click("img");   // the first icon, Daily sales (a tap on a caption opens nothing)
             Assert.IsType<DailySalesActivity>(device.CurrentActivity);

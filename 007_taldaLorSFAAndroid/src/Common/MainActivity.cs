@@ -13,7 +13,10 @@ namespace taldaLor.SFA.Android.Src.Common
     using global::Android.Widget;
 
     using taldaLor.SFA.Android.Src.Common.Model;
+    using taldaLor.SFA.Android.Src.Weather;
     using taldaLor.SFA.Android.Utility;
+    using taldaLor.SFA.Android.Utility.Gps;
+    using taldaLor.SFA.Shared.DAL;
     using taldaLor.SFA.Shared.SQLite;
     using taldaLor.SFA.Shared.Utility;
 
@@ -34,6 +37,8 @@ namespace taldaLor.SFA.Android.Src.Common
         {
             { "DAILYSALES", typeof(DailySalesActivity) },
             { "NOORDERREASON", typeof(NoOrderReasonActivity) },
+            { "WEATHER", typeof(WeatherListActivity) },
+            { "CUSTOMERDOCUMENTS", typeof(PMOManagementPivotActivity) },
         };
 
         private List<MobileModuleView> _modules;
@@ -83,7 +88,57 @@ namespace taldaLor.SFA.Android.Src.Common
         public void OnClick(View v)
         {
             MobileModuleView module = _modules[(int)v.Tag];
-            StartActivity(new Intent().SetClass(this, ModuleScreens[module.SFAParameter.ToUpper()]));
+            Type screen = ModuleScreens[module.SFAParameter.ToUpper()];
+            if (screen == typeof(WeatherListActivity))
+            {
+                OpenWeather();
+                return;
+            }
+            StartActivity(new Intent().SetClass(this, screen));
+        }
+
+        /// <summary>
+        /// The weather screen shows App.WeatherApiData and App.WeatherListData: the device is located first (by the GPS model
+        /// of the configuration: "V1", "V2", else V3), the 7-day forecast there is asked of WeatherHelper.WeatherApi, and the
+        /// screen opens with it; a failure shows its message instead.
+        /// </summary>
+        private void OpenWeather()
+        {
+            var config = new DAL_CFGMOBILE();
+            string model = config.GetGPSModel(ConfigParameter.GPS_Model);
+            GpsFactory.DisposeGps();
+            IGpsLocation gps = GpsFactory.getGpsInstance(model == "V1" ? GpsModel.V1 : model == "V2" ? GpsModel.V2 : GpsModel.V3);
+            gps.context = this;
+            gps.LocationModel = config.GetLocationModel(ConfigParameter.Location_Model);
+            gps.MaxGpsTime = config.GetMaxGpsTime(ConfigParameter.GPSMaxTime);
+            gps.MaxIntervalTime = config.GetGPSIntervalTime(ConfigParameter.GPSIntervalTime);
+            gps.GpsLocationCallback = location => RunOnUiThread(() =>
+            {
+                GpsFactory.DisposeGps();
+                if (location.Status != LocationStatus.Successed)
+                {
+                    Toast.MakeText(this, GetString(Resource.String.weather_location_failed), ToastLength.Long).Show();
+                    return;
+                }
+                System.Threading.Tasks.Task.Run(() =>
+                {
+                    try
+                    {
+                        using (var client = new System.Net.Http.HttpClient())
+                        {
+                            string json = client.GetStringAsync(string.Format(WeatherHelper.WeatherApi, location.Latitude, location.Longitude)).GetAwaiter().GetResult();
+                            WeatherHelper.LoadWeather(json);
+                        }
+                        RunOnUiThread(() => StartActivity(new Intent().SetClass(this, typeof(WeatherListActivity))));
+                    }
+                    catch (Exception ex)
+                    {
+                        Log.Exception(ex, "N/A");
+                        RunOnUiThread(() => Toast.MakeText(this, GetString(Resource.String.weather_load_failed), ToastLength.Long).Show());
+                    }
+                });
+            });
+            gps.AsyncGpsLocation();
         }
     }
 }

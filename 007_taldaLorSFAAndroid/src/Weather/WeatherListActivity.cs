@@ -11,13 +11,11 @@ using Android.OS;
 
 using taldaLor.SFA.Shared.Utility;
 using taldaLor.SFA.Shared.Sync;
-using taldaLor.SFA.Shared.Sync.Common;
+using static taldaLor.SFA.Shared.Sync.Common;
 using taldaLor.SFA.Shared.DAL;
 using taldaLor.SFA.Android.UserControls;
 using taldaLor.SFA.Android.Utility;
-using System.Json;
 using taldaLor.SFA.Shared.Model;
-using taldaLor.SFA.Shared.Utility.Preference;
 
 namespace taldaLor.SFA.Android.Src.Weather
 {

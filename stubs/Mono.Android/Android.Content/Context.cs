@@ -24,7 +24,9 @@ namespace Android.Content
 
         public const string TelephonyService = "phone";
 
-        public virtual Java.Lang.Object GetSystemService(string name) { return name == TelephonyService ? new Android.Telephony.TelephonyManager() : name == ConnectivityService ? new Android.Net.ConnectivityManager() : null; }
+        public virtual Java.Lang.Object GetSystemService(string name) { return name == TelephonyService ? new Android.Telephony.TelephonyManager() : name == ConnectivityService ? new Android.Net.ConnectivityManager() : name == LocationService ? new Android.Locations.LocationManager() : null; }
+
+        public const string LocationService = "location";
 
         public const string ConnectivityService = "connectivity";
 

@@ -52,6 +52,7 @@ namespace Android.Content
 
         public const string ActionMain = "android.intent.action.MAIN";
         public const string ActionView = "android.intent.action.VIEW";
+        public const string ActionBatteryChanged = "android.intent.action.BATTERY_CHANGED";
         public const string ActionPackageAdded = "android.intent.action.PACKAGE_ADDED";
 
         Android.OS.Bundle extras;
@@ -82,6 +83,14 @@ namespace Android.Content
         public Intent AddFlags(ActivityFlags flags)
         {
             Flags |= flags;
+            return this;
+        }
+
+        public System.Collections.Generic.ICollection<string> Categories { get; private set; }
+
+        public Intent AddCategory(string category)
+        {
+            (Categories ?? (Categories = new System.Collections.Generic.HashSet<string>())).Add(category);
             return this;
         }
 

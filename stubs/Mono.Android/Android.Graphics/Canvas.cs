@@ -10,5 +10,9 @@ namespace Android.Graphics
         public void Scale(float sx, float sy) { }
 
         public void DrawCircle(float cx, float cy, float radius, Paint paint) { }
+
+        public void DrawRoundRect(RectF rect, float rx, float ry, Paint paint) { }
+
+        public void DrawPath(Path path, Paint paint) { }
     }
 }

@@ -5,6 +5,8 @@ namespace Android.Net
     {
         public static Uri Parse(string uriString) { return new StringUri(uriString); }
 
+        public static Uri FromFile(Java.IO.File file) { return new StringUri(new System.Uri(System.IO.Path.GetFullPath(file.Path)).AbsoluteUri); }
+
         sealed class StringUri : Uri
         {
             readonly string text;

@@ -92,6 +92,29 @@ namespace Android.Views
 
         public virtual void SetBackgroundResource(int resid) { }
 
+        public Android.Graphics.Drawables.Drawable Background { get; set; }
+
+        // No layout pass here: a view has no size (0) and its padding is only kept.
+        public int Width { get { return 0; } }
+
+        public int Height { get { return 0; } }
+
+        public int PaddingLeft { get; private set; }
+
+        public int PaddingTop { get; private set; }
+
+        public int PaddingRight { get; private set; }
+
+        public int PaddingBottom { get; private set; }
+
+        public virtual void SetPadding(int left, int top, int right, int bottom)
+        {
+            PaddingLeft = left;
+            PaddingTop = top;
+            PaddingRight = right;
+            PaddingBottom = bottom;
+        }
+
         // No screen here: measuring and drawing happen only when the app's own code asks for them.
         protected virtual void OnMeasure(int widthMeasureSpec, int heightMeasureSpec) { SetMeasuredDimension(SuggestedMinimumWidth, SuggestedMinimumHeight); }
 

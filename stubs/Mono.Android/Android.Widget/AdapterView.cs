@@ -1,6 +1,6 @@
 // Stand-in for Mono.Android: android.widget.AdapterView, a view whose rows come from an adapter. Its rows are asked for
 // (Count, GetView) when it is laid out: when the adapter is set, when the adapter says its data changed, and when the
-// device looks at the screen; a tapped row raises ItemClick.
+// device looks at the screen (a row view is handed back for a row of the same view type); a tapped row raises ItemClick.
 using System;
 using System.Collections.Generic;
 using Android.Content;
@@ -21,6 +21,7 @@ namespace Android.Widget
         IAdapter adapter;
         Observer observer;
         bool dirty;
+        List<int> rowTypes = new List<int>();
 
         protected AdapterView(Context context) : base(context) { }
 
@@ -62,14 +63,18 @@ namespace Android.Widget
                 return;
             dirty = false;
             var old = new List<View>(Children);
+            var oldTypes = rowTypes;
             RemoveAllViews();
             int count = adapter == null ? 0 : adapter.Count;
+            rowTypes = new List<int>();
             for (int i = 0; i < count; i++)
             {
-                View row = adapter.GetView(i, i < old.Count ? old[i] : null, this);
+                int type = adapter.GetItemViewType(i);
+                View row = adapter.GetView(i, i < old.Count && oldTypes[i] == type ? old[i] : null, this);
                 if (row.Parent != null)
                     row.Parent.RemoveView(row);
                 AddView(row);
+                rowTypes.Add(type);
             }
         }
 

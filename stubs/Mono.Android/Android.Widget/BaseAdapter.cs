@@ -19,6 +19,10 @@ namespace Android.Widget
 
         public virtual bool IsEmpty { get { return Count == 0; } }
 
+        public virtual int ViewTypeCount { get { return 1; } }
+
+        public virtual int GetItemViewType(int position) { return 0; }
+
         public virtual void NotifyDataSetChanged()
         {
             foreach (DataSetObserver o in observers.ToArray())

@@ -1,4 +1,4 @@
-// Stand-in for Mono.Android: android.widget.ImageView; no screen, so it only keeps the resource id of the image it shows.
+// Stand-in for Mono.Android: android.widget.ImageView; no screen, so it only keeps the image it shows (its drawable and resource id).
 using Android.Content;
 using Android.Views;
 
@@ -14,6 +14,8 @@ namespace Android.Widget
 
         public virtual void SetImageResource(int resId) { ImageResource = resId; }
 
-        public virtual void SetImageDrawable(Android.Graphics.Drawables.Drawable drawable) { ImageResource = drawable == null ? 0 : drawable.ResourceId; }
+        public Android.Graphics.Drawables.Drawable Drawable { get; private set; }
+
+        public virtual void SetImageDrawable(Android.Graphics.Drawables.Drawable drawable) { Drawable = drawable; ImageResource = drawable == null ? 0 : drawable.ResourceId; }
     }
 }

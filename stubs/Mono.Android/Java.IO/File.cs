@@ -9,6 +9,18 @@ namespace Java.IO
 
         public File AbsoluteFile { get { return new File(System.IO.Path.GetFullPath(Path)); } }
 
+        // The absolute path with "." and ".." resolved and links followed (as far as they exist).
+        public string CanonicalPath
+        {
+            get
+            {
+                string full = System.IO.Path.GetFullPath(Path);
+                var info = new System.IO.FileInfo(full);
+                System.IO.FileSystemInfo target = info.Exists ? info.ResolveLinkTarget(true) : null;
+                return target == null ? full : target.FullName;
+            }
+        }
+
         // As java.io.File: the path, so that file + "/name" names a file in it.
         public override string ToString() { return Path; }
 

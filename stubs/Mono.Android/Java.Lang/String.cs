@@ -1,7 +1,7 @@
 // Stand-in for Mono.Android: java.lang.String, what a string becomes when handed over as a Java object.
 namespace Java.Lang
 {
-    public sealed class String : Object
+    public sealed class String : Object, ICharSequence
     {
         readonly string value;
 

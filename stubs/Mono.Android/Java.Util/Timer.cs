@@ -1,4 +1,5 @@
-// Stand-in for Mono.Android: java.util.Timer, one background thread that runs scheduled tasks in time order.
+// Stand-in for Mono.Android: java.util.Timer, one background thread that runs scheduled tasks in time order (a task with a
+// period again and again, each run that long after the last one ended).
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -20,26 +21,36 @@ namespace Java.Util
             thread.Start();
         }
 
-        public void Schedule(TimerTask task, long delay)
+        public void Schedule(TimerTask task, long delay) { Schedule(task, delay, 0); }
+
+        public void Schedule(TimerTask task, long delay, long period)
         {
-            if (delay < 0)
+            if (delay < 0 || period < 0)
                 throw new ArgumentException("Negative delay.");
             lock (task.Gate)
             {
                 if (task.Scheduled || task.Cancelled)
                     throw new InvalidOperationException("Task already scheduled or cancelled");
                 task.Scheduled = true;
+                task.Period = period;
             }
+            if (!Enqueue(task, delay))
+                throw new InvalidOperationException("Timer already cancelled.");
+        }
+
+        bool Enqueue(TimerTask task, long delay)
+        {
             lock (queue)
             {
                 if (cancelled)
-                    throw new InvalidOperationException("Timer already cancelled.");
+                    return false;
                 long when = clock.ElapsedMilliseconds + delay;
                 int i = queue.Count;
                 while (i > 0 && queue[i - 1].Key > when)
                     i--;
                 queue.Insert(i, new KeyValuePair<long, TimerTask>(when, task));
                 Monitor.PulseAll(queue);
+                return true;
             }
         }
 
@@ -73,7 +84,7 @@ namespace Java.Util
                 {
                     if (task.Cancelled)
                         continue;
-                    task.Scheduled = false;
+                    task.Scheduled = task.Period > 0;
                 }
                 try
                 {
@@ -86,6 +97,8 @@ namespace Java.Util
                     Cancel();
                     return;
                 }
+                if (task.Period > 0 && !Enqueue(task, task.Period))
+                    return;
             }
         }
     }

@@ -6,6 +6,7 @@ namespace Java.Util
         internal readonly object Gate = new object();
         internal bool Scheduled;
         internal bool Cancelled;
+        internal long Period;
 
         public abstract void Run();
 

@@ -5,7 +5,7 @@ namespace taldaLor.SFA.Shared.DAL
     /// <summary>
     /// 数据库访问层 - mobile configuration, read from Cfg_SfaCodeDesc through AppConfDAL.
     /// </summary>
-    public class DAL_CFGMOBILE
+    public partial class DAL_CFGMOBILE
     {
         private AppConfDAL _appConfDal = new AppConfDAL();
 

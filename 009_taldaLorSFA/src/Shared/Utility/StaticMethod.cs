@@ -26,7 +26,19 @@ namespace taldaLor.SFA.Shared.Utility
         /// <summary>
         /// 使用网络定位
         /// </summary>
-        Network
+        Network,
+        /// <summary>
+        /// 精确 (network when available, else GPS)
+        /// </summary>
+        Precision,
+        /// <summary>
+        /// 速度 (GPS, high accuracy)
+        /// </summary>
+        Speed,
+        /// <summary>
+        /// 省电 (GPS, low power)
+        /// </summary>
+        Power
     }
 
     /// <summary>

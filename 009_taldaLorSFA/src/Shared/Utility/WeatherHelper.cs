@@ -1,4 +1,9 @@
+using System;
+using System.Collections.ObjectModel;
+using System.Globalization;
 using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
+using taldaLor.SFA.Shared.Model;
 using taldaLor.SFA.Shared.Platform;
 namespace taldaLor.SFA.Shared.Utility
 {
@@ -28,6 +33,34 @@ namespace taldaLor.SFA.Shared.Utility
                 img = string.Format("sb{0}", icon);
             }
             return img;
+        }
+
+        /// <summary>
+        /// Fills App.WeatherApiData (the city) and App.WeatherListData (a row a day: its weekday, icon and the day's low ~ high
+        /// in whole degrees Celsius) from the answer of WeatherApi, whose temperatures are in kelvin.
+        /// </summary>
+        public static void LoadWeather(string json)
+        {
+            WeatherObject weather = JsonConvert.DeserializeObject<WeatherObject>(json);
+            var days = new ObservableCollection<WeatherView>();
+            foreach (JToken day in JObject.Parse(json)["list"])
+            {
+                DateTime date = DateTimeOffset.FromUnixTimeSeconds((long)day["dt"]).LocalDateTime.Date;
+                days.Add(new WeatherView
+                {
+                    Date = date,
+                    WeekDay = CultureInfo.CurrentCulture.DateTimeFormat.GetDayName(date.DayOfWeek),
+                    WeatherIcon = GetWeatherImageByIcon((string)day["weather"][0]["icon"]),
+                    Temp = string.Format("{0}°C ~ {1}°C", Celsius((double)day["temp"]["min"]), Celsius((double)day["temp"]["max"])),
+                });
+            }
+            App.WeatherApiData = weather;
+            App.WeatherListData = days;
+        }
+
+        private static int Celsius(double kelvin)
+        {
+            return (int)Math.Round(kelvin - 273.15, MidpointRounding.AwayFromZero);
         }
     }
     /// <summary>

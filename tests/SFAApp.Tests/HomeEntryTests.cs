@@ -1,0 +1,81 @@
+using System;
+using System.Linq;
+using System.Net;
+using System.Net.Http;
+using System.Threading;
+using AndroidHost;
+using Android.OS;
+using Android.Widget;
+using taldaLor.SFA.Android;
+using taldaLor.SFA.Android.Src.Weather;
+using taldaLor.SFA.Android.Utility.Gps;
+using taldaLor.SFA.Shared.Utility;
+using Xunit;
+
+namespace SFAApp.Tests
+{
+    /// <summary>Issue 10, jobs 2 and 3: the weather and customer documents entries of the home screen, and the GPS they rest on.</summary>
+    [Collection("app")]
+    public class HomeEntryTests
+    {
+        readonly AppFixture app;
+        readonly Device device;
+
+        public HomeEntryTests(AppFixture app)
+        {
+            this.app = app;
+            device = app.Device;
+            device.Stop();
+            device.Launch();
+        }
+
+        // Job 2: the weather entry locates the device (the position the host set) and opens the 7-day forecast of the
+        // nearest city of the weather service (the server replacement, reached through the proxy), the city in the title.
+        [Fact]
+        public void Weather_SevenDayForecastForTheDevicePosition()
+        {
+            IWebProxy proxy = HttpClient.DefaultProxy;
+            HttpClient.DefaultProxy = new WebProxy("http://127.0.0.1:" + app.Server.Context.Port, true);   // as http_proxy does
+            try
+            {
+                device.SetPosition("0.33 32.57");
+                AppJobTests.LogIn(device, "SR002", "Pass#word2");
+                AppJobTests.WaitForHome(device);
+                device.Click("img#3");   // Daily sales, No order reason, Weather, Customer documents
+                Assert.True(device.WaitFor(() => device.CurrentActivity is WeatherListActivity, 60000), device.Screen());
+                Assert.Equal("Kampala", ((TextView)device.View("item_text")).Text);
+                Assert.Equal(7, ((ListView)device.View("listView")).Count);
+                string screen = device.Screen();
+                Assert.Contains(DateTime.Today.DayOfWeek.ToString(), screen);
+                Assert.Contains("°C ~ ", screen);
+            }
+            finally
+            {
+                HttpClient.DefaultProxy = proxy;
+            }
+        }
+
+        // Job 3: the customer documents for the user's group, a page (tab) a document type, newest first; a tap on a tab
+        // shows its page.
+        [Fact]
+        public void CustomerDocuments_ByTypeOnPages()
+        {
+            AppJobTests.LogIn(device, "SR002", "Pass#word2");
+            AppJobTests.WaitForHome(device);
+            device.Click("img#4");
+            Assert.IsType<PMOManagementPivotActivity>(device.CurrentActivity);
+            string first = device.Screen();
+            Assert.Contains("\"Planograms\"", first);
+            Assert.Contains("\"Price lists\"", first);
+            Assert.Contains("Cooler planogram", first);
+            Assert.DoesNotContain("Shelf planogram", first);    // another group's
+
+            device.Click("Price lists");
+            ListView list = (ListView)device.View("CommonListView");
+            Assert.Equal(2, list.Count);
+            string second = device.Screen();
+            Assert.True(second.IndexOf("Price list December") < second.IndexOf("Price list November"), second);
+            Assert.DoesNotContain("Withdrawn contract", second);  // not valid
+        }
+    }
+}

@@ -11,6 +11,7 @@ using taldaLor.SFA.Android.Src.Weather;
 using taldaLor.SFA.Android.Utility.Gps;
 using taldaLor.SFA.Shared.Utility;
 using Xunit;
+using SfaApp = taldaLor.SFA.Shared.Utility.App;
 
 namespace SFAApp.Tests
 {
@@ -76,6 +77,48 @@ namespace SFAApp.Tests
             string second = device.Screen();
             Assert.True(second.IndexOf("Price list December") < second.IndexOf("Price list November"), second);
             Assert.DoesNotContain("Withdrawn contract", second);  // not valid
+        }
+
+        // Job 2 rests on: the forecast's kelvin become whole degrees Celsius (low ~ high), each day its weekday and icon by name.
+        [Fact]
+        public void WeatherForecast_KelvinToCelsius_WeekdayAndIcon()
+        {
+            WeatherHelper.LoadWeather("{\"city\":{\"name\":\"Nairobi\"},\"list\":["
+                + "{\"dt\":1798718400,\"temp\":{\"min\":290.4,\"max\":299.0},\"weather\":[{\"icon\":\"10d\"}]},"
+                + "{\"dt\":1798804800,\"temp\":{\"min\":270.15,\"max\":273.0},\"weather\":[{\"icon\":\"13n\"}]}]}");
+            Assert.Equal("Nairobi", SfaApp.WeatherApiData.city.name);
+            Assert.Equal(2, SfaApp.WeatherListData.Count);
+            Assert.Equal("17°C ~ 26°C", SfaApp.WeatherListData[0].Temp);
+            Assert.Equal("-3°C ~ 0°C", SfaApp.WeatherListData[1].Temp);
+            Assert.Equal(DateTimeOffset.FromUnixTimeSeconds(1798718400).LocalDateTime.DayOfWeek.ToString(), SfaApp.WeatherListData[0].WeekDay);
+            Assert.Equal("sb13n", SfaApp.WeatherListData[1].WeatherIcon);
+        }
+
+        // GPS: the V1 (geolocator) and V2 (location manager) models each report the device's position once located.
+        [Fact]
+        public void Gps_V1AndV2_ReportTheDevicePosition()
+        {
+            device.SetPosition("14.6 120.98");
+            foreach (GpsModel model in new[] { GpsModel.V1, GpsModel.V2 })
+            {
+                var reported = new ManualResetEventSlim();
+                LocationInfo info = null;
+                new Handler(Looper.MainLooper).Post(() =>
+                {
+                    IGpsLocation gps = GpsFactory.getGpsInstance(model);
+                    gps.context = device.CurrentActivity;
+                    gps.MaxGpsTime = "10";
+                    gps.MaxIntervalTime = "3600";
+                    gps.LocationModel = LocationModelEnum.Precision;
+                    gps.GpsLocationCallback = location => { info = location; reported.Set(); };
+                    gps.AsyncGpsLocation();
+                });
+                Assert.True(reported.Wait(20000), model.ToString());
+                new Handler(Looper.MainLooper).Post(GpsFactory.DisposeGps);
+                Assert.Equal(LocationStatus.Successed, info.Status);
+                Assert.Equal("14.6", info.Latitude);
+                Assert.Equal("120.98", info.Longitude);
+            }
         }
     }
 }

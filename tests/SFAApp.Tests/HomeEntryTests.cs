@@ -30,6 +30,15 @@ namespace SFAApp.Tests
             device.Launch();
         }
 
+        // Taps the icon of the home screen's module with this caption.
+        void OpenModule(string caption)
+        {
+            int n = 1;
+            while (((TextView)device.View("title#" + n)).Text != caption)
+                Assert.True(++n <= 9, caption + " is not on the home screen");
+            device.Click("img#" + n);
+        }
+
         // Job 2: the weather entry locates the device (the position the host set) and opens the 7-day forecast of the
         // nearest city of the weather service (the server replacement, reached through the proxy), the city in the title.
         [Fact]
@@ -42,7 +51,7 @@ namespace SFAApp.Tests
                 device.SetPosition("0.33 32.57");
                 AppJobTests.LogIn(device, "SR002", "Pass#word2");
                 AppJobTests.WaitForHome(device);
-                device.Click("img#3");   // Daily sales, No order reason, Weather, Customer documents
+                OpenModule("Weather");
                 Assert.True(device.WaitFor(() => device.CurrentActivity is WeatherListActivity, 60000), device.Screen());
                 Assert.Equal("Kampala", ((TextView)device.View("item_text")).Text);
                 Assert.Equal(7, ((ListView)device.View("listView")).Count);
@@ -63,7 +72,7 @@ namespace SFAApp.Tests
         {
             AppJobTests.LogIn(device, "SR002", "Pass#word2");
             AppJobTests.WaitForHome(device);
-            device.Click("img#4");
+            OpenModule("Customer documents");
             Assert.IsType<PMOManagementPivotActivity>(device.CurrentActivity);
             string first = device.Screen();
             Assert.Contains("\"Planograms\"", first);

@@ -35,10 +35,10 @@ namespace taldaLor.SFA.Android.Src.Common
         /// </summary>
         private static readonly Dictionary<string, Type> ModuleScreens = new Dictionary<string, Type>
         {
-            { "DAILYSALES", typeof(DailySalesActivity) },
-            { "NOORDERREASON", typeof(NoOrderReasonActivity) },
             { "WEATHER", typeof(WeatherListActivity) },
             { "CUSTOMERDOCUMENTS", typeof(PMOManagementPivotActivity) },
+            { "DAILYSALES", typeof(DailySalesActivity) },
+            { "NOORDERREASON", typeof(NoOrderReasonActivity) },
         };
 
         private List<MobileModuleView> _modules;

@@ -2,5 +2,5 @@
 CREATE TABLE Cfg_MobileModuleVIEW (ID TEXT, ModuleName TEXT, SFAParameter TEXT, FormatParameter TEXT, Valid TEXT);
 INSERT INTO Cfg_MobileModuleVIEW VALUES ('1', 'Daily sales', 'DailySales', '', '1'), ('2', 'No order reason', 'NoOrderReason', '', '1'),
  ('3', 'Weather', 'Weather', '', '1'), ('4', 'Old report', 'DailySales', '', '0');
+INSERT INTO Cfg_MobileModuleVIEW VALUES ('20', 'Customer documents', 'CustomerDocuments', '', '1');
 INSERT INTO ML_PDADOWNLOADLOGIC VALUES ('Cfg_MobileModuleVIEW', 7, 'ID', 20261201);
-INSERT INTO Cfg_MobileModuleVIEW VALUES ('5', 'Customer documents', 'CustomerDocuments', '', '1');

@@ -779,8 +779,8 @@ namespace taldaLor.SFA.Android
 			// aapt resource value: 0x7f060609
 			public const int name = 2131101193;
 			
-			// aapt resource value: 0x7f060603
-			public const int navigation_bar = 2131101187;
+			// aapt resource value: 0x7f060503
+			public const int navigation_bar = 2131100931;
 			
 			// aapt resource value: 0x7f060022
 			public const int navigationBar = 2131099682;

@@ -7,6 +7,12 @@ namespace Android.Graphics
 
         public void Restore() { }
 
+        public void DrawRect(Rect rect, Paint paint) { }
+
+        public void DrawText(string text, float x, float y, Paint paint) { }
+
+        public void DrawLine(float startX, float startY, float stopX, float stopY, Paint paint) { }
+
         public void Scale(float sx, float sy) { }
 
         public void DrawCircle(float cx, float cy, float radius, Paint paint) { }

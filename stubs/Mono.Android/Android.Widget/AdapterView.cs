@@ -1,6 +1,6 @@
 // Stand-in for Mono.Android: android.widget.AdapterView, a view whose rows come from an adapter. Its rows are asked for
 // (Count, GetView) when it is laid out: when the adapter is set, when the adapter says its data changed, and when the
-// device looks at the screen; a tapped row raises ItemClick.
+// device looks at the screen (a row view is handed back for a row of the same view type); a tapped row raises ItemClick.
 using System;
 using System.Collections.Generic;
 using Android.Content;
@@ -66,17 +66,15 @@ namespace Android.Widget
             var oldTypes = rowTypes;
             RemoveAllViews();
             int count = adapter == null ? 0 : adapter.Count;
-            var typed = adapter as BaseAdapter;
             rowTypes = new List<int>();
             for (int i = 0; i < count; i++)
             {
-                // As Android's recycler: a row view is handed back only for a row of the same view type.
-                int type = typed == null ? 0 : typed.GetItemViewType(i);
-                rowTypes.Add(type);
-                View row = adapter.GetView(i, i < old.Count && i < oldTypes.Count && oldTypes[i] == type ? old[i] : null, this);
+                int type = adapter.GetItemViewType(i);
+                View row = adapter.GetView(i, i < old.Count && oldTypes[i] == type ? old[i] : null, this);
                 if (row.Parent != null)
                     row.Parent.RemoveView(row);
                 AddView(row);
+                rowTypes.Add(type);
             }
         }
 

@@ -14,6 +14,10 @@ namespace Android.Widget
 
         View GetView(int position, View convertView, ViewGroup parent);
 
+        int ViewTypeCount { get; }
+
+        int GetItemViewType(int position);
+
         void RegisterDataSetObserver(Android.Database.DataSetObserver observer);
 
         void UnregisterDataSetObserver(Android.Database.DataSetObserver observer);

@@ -1,67 +1,68 @@
-// Stand-in for Google Play services: com.google.android.gms.location, the fused location client. It connects (OnConnected,
-// on the main thread) and takes location requests, but the device has no fix to report, so no update ever comes: the
-// callers' own time limits go on without one.
-using Android.Gms.Common;
+// Stand-in for Google Play services: com.google.android.gms.location.LocationClient, the fused location client. Connect
+// reports OnConnected on the caller's looper; its updates are the fixes of the device's LocationManager (provider "fused").
+using Android.Content;
+using Android.Locations;
 using Android.OS;
+using Android.Gms.Common;
 
 namespace Android.Gms.Location
 {
-    public interface ILocationListener : Android.Runtime.IJavaObject
-    {
-        void OnLocationChanged(Android.Locations.Location location);
-    }
-
-    public sealed class LocationRequest : Java.Lang.Object
-    {
-        public const int PriorityHighAccuracy = 100;
-        public const int PriorityBalancedPowerAccuracy = 102;
-        public const int PriorityLowPower = 104;
-
-        public static LocationRequest Create() { return new LocationRequest(); }
-
-        public long Interval { get; private set; }
-
-        public long FastestInterval { get; private set; }
-
-        public int Priority { get; private set; } = PriorityBalancedPowerAccuracy;
-
-        public LocationRequest SetInterval(long millis) { Interval = millis; return this; }
-
-        public LocationRequest SetFastestInterval(long millis) { FastestInterval = millis; return this; }
-
-        public LocationRequest SetPriority(int priority) { Priority = priority; return this; }
-    }
-
     public class LocationClient : Java.Lang.Object
     {
-        readonly IGooglePlayServicesClientConnectionCallbacks callbacks;
-
-        public LocationClient(Android.Content.Context context, IGooglePlayServicesClientConnectionCallbacks connectionCallbacks, IGooglePlayServicesClientOnConnectionFailedListener connectionFailedListener)
+        sealed class Forward : Java.Lang.Object, Android.Locations.ILocationListener
         {
+            public readonly ILocationListener Listener;
+
+            public Forward(ILocationListener listener) { Listener = listener; }
+
+            public void OnLocationChanged(Android.Locations.Location location) { Listener.OnLocationChanged(location); }
+
+            public void OnProviderDisabled(string provider) { }
+
+            public void OnProviderEnabled(string provider) { }
+
+            public void OnStatusChanged(string provider, Availability status, Bundle extras) { }
+        }
+
+        readonly Context context;
+        readonly IGooglePlayServicesClientConnectionCallbacks callbacks;
+        readonly System.Collections.Generic.List<Forward> forwards = new System.Collections.Generic.List<Forward>();
+        bool connected;
+
+        public LocationClient(Context context, IGooglePlayServicesClientConnectionCallbacks connectionCallbacks, IGooglePlayServicesClientOnConnectionFailedListener connectionFailedListener)
+        {
+            this.context = context;
             callbacks = connectionCallbacks;
         }
 
-        public bool IsConnected { get; private set; }
+        LocationManager Manager { get { return (LocationManager)context.GetSystemService(Context.LocationService); } }
+
+        public bool IsConnected { get { return connected; } }
 
         public void Connect()
         {
-            if (IsConnected)
-                return;
-            IsConnected = true;
-            new Handler(Looper.MainLooper).Post(() => callbacks.OnConnected(null));
+            new Handler(Looper.MyLooper() ?? Looper.MainLooper).Post(() =>
+            {
+                connected = true;
+                callbacks.OnConnected(null);
+            });
         }
 
         public void Disconnect()
         {
-            IsConnected = false;
+            foreach (Forward f in forwards)
+                Manager.RemoveUpdates(f);
+            forwards.Clear();
+            connected = false;
         }
 
         public void RequestLocationUpdates(LocationRequest request, ILocationListener listener)
         {
-            if (!IsConnected)
+            if (!connected)
                 throw new Java.Lang.IllegalStateException("Not connected. Call connect() and wait for onConnected() to be called.");
+            var forward = new Forward(listener);
+            forwards.Add(forward);
+            Manager.RequestLocationUpdates("fused", request.Interval, 0, forward, Looper.MyLooper() ?? Looper.MainLooper);
         }
-
-        public void RemoveLocationUpdates(ILocationListener listener) { }
     }
 }

@@ -1008,8 +1008,6 @@ namespace taldaLor.SFA.Android
 			
 			// aapt resource value: 0x7f060511
 			public const int navBar = 2131100945;
-			// aapt resource value: 0x7f060609
-			public const int name = 2131101193;
 			
 			// aapt resource value: 0x7f060503
 			public const int navigation_bar = 2131100931;

@@ -132,7 +132,6 @@ namespace Android.Content
 
         public string GetStringExtra(string name) { return extras == null ? null : extras.GetString(name); }
 
-        public Android.OS.IParcelable GetParcelableExtra(string name) { return extras == null ? null : extras.Get(name) as Android.OS.IParcelable; }
 
         public bool GetBooleanExtra(string name, bool defaultValue) { return extras == null ? defaultValue : extras.GetBoolean(name, defaultValue); }
 

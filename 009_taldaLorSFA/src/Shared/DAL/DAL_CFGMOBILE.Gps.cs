@@ -51,16 +51,5 @@ namespace taldaLor.SFA.Shared.DAL
             LocationModelEnum model;
             return Enum.TryParse(_appConfDal.GetConfigByCountryId(parameterName), true, out model) ? model : LocationModelEnum.Auto;
         }
-
-        /// <summary>
-        /// The codes of a category of SFACODEDESC for the user's country and sales organisation (or '*').
-        /// </summary>
-        public ObservableCollection<PRODUCTCONFIGVIEW> GetConfigParameterByCategory(string category)
-        {
-            string sql = @"SELECT CODEVALUE AS CodeValue, CODEDESC AS CodeDesc FROM SFACODEDESC WHERE CODECATEGORY = ?
-                           AND (COUNTRYID = ? OR COUNTRYID = '*') AND (SALESORG = ? OR SALESORG = '*') AND DELETEFLAG = ?";
-            return SQLiteAdapter.Instance.Query<PRODUCTCONFIGVIEW>(sql,
-                new object[] { category ?? string.Empty, Convert.ToString(App.User.CounterID), Convert.ToString(App.User.SalesOrgID), "False" });
-        }
     }
 }

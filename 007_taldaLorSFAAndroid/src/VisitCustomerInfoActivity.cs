@@ -15,7 +15,6 @@ using Android.Telephony;
 using com.telvirel;
 using taldaLor.SFA.Android.Utility.Gps;
 using taldaLor.SFA.Shared.Model;
-using Android.Text.Method;
 
 using taldaLor.SFA.Shared.DAL;
 using taldaLor.SFA.Shared.Utility;
@@ -29,7 +28,6 @@ using System.Net.Http;
 using System.Net.Http.Headers;
 using System.Threading.Tasks;
 using ZXing.Mobile;
-using taldaLor.SFA.Android.Src.Utility;
 using System.Collections.ObjectModel;
 using System.Globalization;
 using System.IO;
@@ -41,15 +39,12 @@ using taldaLor.SFA.Shared.Platform;
 using Square.Picasso;
 
 using taldaLor.SFA.Android.Src.Common;
-using taldaLor.SFA.Shared.DAL.Customer;
 using System.Reflection;
 
 using DSoft.Messaging;
 using taldaLor.SFA.Android.Utility;
 using taldaLor.SFA.Shared.Utility.Enumeration;
-using taldaLor.SFA.Shared.BLL.Interface;
 using taldaLor.SFA.Android.Src;
-using pricing.cache.msg;
 
 namespace taldaLor.SFA.Android
 {
@@ -433,8 +428,8 @@ namespace taldaLor.SFA.Android
                 if (CoolerDataList != null)
                 {
 
-                    string host = DAL_APPCONF.SelectByKey("SERVICE_HOST")[0].VALUE;
-                    string port = DAL_APPCONF.SelectByKey("SERVICE_PORT")[0].VALUE;
+                    string host = new AppConfDAL().SelectByKey("SERVICE_HOST").VALUE;
+                    string port = new AppConfDAL().SelectByKey("SERVICE_PORT").VALUE;
                     string strDownPicUrl = string.Empty;
 
                     foreach (CtsCustomerCoolerView cQuestion in CoolerDataList)
@@ -1204,15 +1199,15 @@ namespace taldaLor.SFA.Android
             }
             else
             {
-                VisitTypeEnum visitType = VisitTypeEnum.OnRouteInStore;
+                VisitTypeEnum visitType = VisitTypeEnum.OnRouteInStoreVisit;
                 switch (App.VisitType)
                 {
                     case "OnRoute":
-                        visitType = VisitTypeEnum.OnRouteInStore;
+                        visitType = VisitTypeEnum.OnRouteInStoreVisit;
                         break;
 
                     case "OffRoute":
-                        visitType = VisitTypeEnum.OffRouteInStore;
+                        visitType = VisitTypeEnum.OffRouteInStoreVisit;
                         break;
                 }
                 this.StartVisit("InStore", visitType, false);
@@ -1438,11 +1433,11 @@ namespace taldaLor.SFA.Android
                 switch (App.VisitType)
                 {
                     case "OnRoute":
-                        visitType = VisitTypeEnum.OnRouteInStoreNoGps;
+                        visitType = VisitTypeEnum.OnRouteNoSignal;
                         break;
 
                     case "OffRoute":
-                        visitType = VisitTypeEnum.OffRouteInStoreNoGps;
+                        visitType = VisitTypeEnum.OffRouteNoSignal;
                         break;
                 }
                 // The visit is started as a no-GPS in-store visit before the position is
@@ -1559,11 +1554,11 @@ namespace taldaLor.SFA.Android
                             switch (App.VisitType)
                             {
                                 case "OnRoute":
-                                    visitType2 = VisitTypeEnum.OnRouteInStoreNoGps;
+                                    visitType2 = VisitTypeEnum.OnRouteNoSignal;
                                     break;
 
                                 case "OffRoute":
-                                    visitType2 = VisitTypeEnum.OffRouteInStoreNoGps;
+                                    visitType2 = VisitTypeEnum.OffRouteNoSignal;
                                     break;
                             }
                             this.StartVisit("InStore", visitType2, false);
@@ -1753,11 +1748,11 @@ namespace taldaLor.SFA.Android
                         switch (App.VisitType)
                         {
                             case "OnRoute":
-                                visitType = VisitTypeEnum.OnRouteInStoreNoGps;
+                                visitType = VisitTypeEnum.OnRouteNoSignal;
                                 break;
 
                             case "OffRoute":
-                                visitType = VisitTypeEnum.OffRouteInStoreNoGps;
+                                visitType = VisitTypeEnum.OffRouteNoSignal;
                                 break;
                         }
                         this.StartVisit("InStore", visitType, false);
@@ -1777,11 +1772,11 @@ namespace taldaLor.SFA.Android
                     switch (App.VisitType)
                     {
                         case "OnRoute":
-                            visitType = GpsIdentityJudgement ? VisitTypeEnum.ExceptionOnRouteInStore : VisitTypeEnum.OnRouteInStore;
+                            visitType = GpsIdentityJudgement ? VisitTypeEnum.OnRouteDeviation : VisitTypeEnum.OnRouteInStoreVisit;
                             break;
 
                         case "OffRoute":
-                            visitType = GpsIdentityJudgement ? VisitTypeEnum.ExceptionOffRouteInStore : VisitTypeEnum.OffRouteInStore;
+                            visitType = GpsIdentityJudgement ? VisitTypeEnum.OffRouteDeviation : VisitTypeEnum.OffRouteInStoreVisit;
                             break;
                     }
                     this.StartVisit("InStore", visitType, false);
@@ -1913,7 +1908,7 @@ namespace taldaLor.SFA.Android
                     break;
 
                 case "OffRoute":
-                    this.StartVisit("InStore", VisitTypeEnum.OffRouteCancelVisit, isCancelVisit: true);
+                    this.StartVisit("InStore", VisitTypeEnum.OffRouteCanceVisit, isCancelVisit: true);
                     break;
             }
 
@@ -1986,7 +1981,7 @@ namespace taldaLor.SFA.Android
                 }
                 else
                 {
-                    SyncData(taldaLor.SFA.Shared.Sync.SyncMode.Upload);
+                    SyncData(taldaLor.SFA.Shared.Sync.SyncMode.Normal);
                 }
             }, false);
 
@@ -2067,8 +2062,8 @@ namespace taldaLor.SFA.Android
                 message.Data = bundle;
                 message.SendToTarget();
             };
-            // Only the current visit is uploaded (UploadTypeEnum.OneVisit).
-            this._synclogBll.SyncData(syncMode, DownloadTypeEnum.Normal, SyncDataTypeEnum.Unlimited, UploadTypeEnum.OneVisit,
+            // The queue is uploaded, the visit just written with it.
+            this._synclogBll.SyncData(syncMode, DownloadTypeEnum.All, SyncDataTypeEnum.All, UploadTypeEnum.Multi,
                 new KeyValuePair<string, bool>());
         }
 
@@ -2083,7 +2078,7 @@ namespace taldaLor.SFA.Android
                     break;
 
                 case "OffRoute":
-                    App.VisitInfo.VISITTYPE = VisitTypeEnum.OffRouteCancelVisit;
+                    App.VisitInfo.VISITTYPE = VisitTypeEnum.OffRouteCanceVisit;
                     break;
             }
 
@@ -2112,7 +2107,7 @@ namespace taldaLor.SFA.Android
 
             //async data
             SyncDataQueue.Delete(App.VisitInfo.VISIT_ID);
-            SyncDataQueue.Save(SyncDataTypeEnum.Visit, App.VisitInfo.VISIT_ID);
+            SyncDataQueue.Save(SyncDataTypeEnum.Visitor, App.VisitInfo.VISIT_ID, string.Empty);
         }
         private void AfterVisitCompleted()
         {
@@ -2247,7 +2242,7 @@ namespace taldaLor.SFA.Android
             Message msg = Message.Obtain(null, 1, 0, 0);
             Bundle bundle = new Bundle();
 
-            bundle.PutInt("Action", (int)cache_action.ACT_LOAD_CUSTOMER_BY_ID);
+            bundle.PutInt("Action", (int)taldaLor.Pricing.Service.PriceService.ResponseCode.LoadCustomerCode);
             bundle.PutString("KeyFields", "*");
             bundle.PutString("KeyValues", "*");
             // The service is given the customer code without leading zeros. For example, "000123"
@@ -2266,7 +2261,7 @@ namespace taldaLor.SFA.Android
             // checked for null here.
             Message msg = Message.Obtain(null, 1, 0, 0);
             Bundle bundle = new Bundle();
-            bundle.PutInt("Action", (int)cache_action.ACT_REMOVE_CURRENT_CUSTOMER);
+            bundle.PutInt("Action", (int)taldaLor.Pricing.Service.PriceService.ResponseCode.ClearCustomerCache);
             msg.Data = bundle;
             msg.ReplyTo = new Messenger(serviceHandler);
             remoteMessenter.Send(msg);
@@ -2298,7 +2293,7 @@ namespace taldaLor.SFA.Android
                 {
                     // Every reply other than SUCCESS_CHECK_CUSTOMER is ignored. customer_loaded
                     // stays false, and a pending request is answered only by the timeout.
-                    case (int)pricing.cache.msg.MSQ_RESPONSE_RESULT.SUCCESS_CHECK_CUSTOMER://receive customer's prepared state
+                    case (int)taldaLor.Pricing.Service.PriceService.ResponseCode.LoadCustomerCode://receive customer's prepared state
                         customer_loaded = true;
 
                         if (remoteEventId != string.Empty && remoteIndex != -1)

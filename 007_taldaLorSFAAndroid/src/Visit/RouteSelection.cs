@@ -18,8 +18,6 @@ namespace taldaLor.SFA.Android.Src.Visit
     using taldaLor.SFA.Shared.DAL;
     using taldaLor.SFA.Shared.Model;
     using taldaLor.SFA.Shared.Utility;
-    using HoneyWellScanner;
-    using taldaLor.SFA.Android.Service;
 
     [Inject(Layout = Resource.Layout.routeselection)]
 	[Activity(ScreenOrientation = ScreenOrientation.Portrait, ConfigurationChanges = ConfigChanges.KeyboardHidden | ConfigChanges.Orientation | ConfigChanges.ScreenSize | ConfigChanges.LayoutDirection, MainLauncher = false)]
@@ -370,7 +368,7 @@ namespace taldaLor.SFA.Android.Src.Visit
             }
             // Call-day entries come from APPCONF rows. Dictionary.Add throws on a duplicate VALUE,
             // and that aborts OnCreate through its catch.
-            var selectCallDay = DAL_APPCONF.SelectCallDayForOffRoute();
+            var selectCallDay = new AppConfDAL().SelectCallDayForOffRoute();
             Dictionary<string, int> dayHashMap1 = new Dictionary<string, int>();
             List<string> appconfList = new List<string>();
             for (int i = 0; i < selectCallDay.Count; i++)

@@ -138,5 +138,15 @@ namespace taldaLor.SFA.Shared.DAL
                 throw;
             }
         }
+
+        /// <summary>
+        /// The call days the off-route list offers: the codes of category Call Day, the label in VALUE and the route
+        /// number it stands for in ROUTE_NUMBER.
+        /// </summary>
+        public IList<APPCONF> SelectCallDayForOffRoute()
+        {
+            return SQLiteAdapter.Instance.Query<APPCONF>("SELECT CAST(CODEVALUE AS INTEGER) AS ROUTE_NUMBER, CODEDESC AS VALUE FROM SFACODEDESC WHERE CODECATEGORY = ? AND DELETEFLAG = 'False' ORDER BY rowid",
+                new object[] { ConfigParameter.CALL_DAY });
+        }
     }
 }

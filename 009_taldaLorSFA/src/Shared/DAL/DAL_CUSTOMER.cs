@@ -73,14 +73,11 @@ ON T4.VISIT_CUSTOMER_ID = T2.ID ";
 
         /// <summary>
         /// The valid customers of the valid route rows, in route order; strWhere is the caller's condition on them
-        /// ("AND ROUTE_NUMBER='3'").
+        /// ("AND ROUTE_NUMBER='3' AND VISITTYPE IS NULL", "AND T1.CUSTOMER_ID='...'"), on the columns of SearchOffRoute.
         /// </summary>
-        public ObservableCollection<CUSTOMERSVIEW> SearchOnRoute(string strWhere)
+        public ObservableCollection<CUSTOMERINFOVIEW> SearchOnRoute(string strWhere)
         {
-            string sql = @"SELECT DISTINCT T2.ID AS ID, T2.CODE AS CODE, T2.NAME AS NAME FROM ROUTE_CUSTOMERS T1
-                           INNER JOIN CUSTOMERS T2 ON T1.CUSTOMER_ID = T2.ID
-                           WHERE T1.VALID = 1 AND T2.VALID = 1 " + strWhere + " ORDER BY CAST(T1.SEQUENCE AS INTEGER)";
-            return SQLiteAdapter.Instance.Query<CUSTOMERSVIEW>(sql);
+            return SearchOffRoute(strWhere);
         }
 
         /// <summary>

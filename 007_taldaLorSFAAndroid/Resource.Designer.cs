@@ -263,6 +263,69 @@ namespace taldaLor.SFA.Android
 			// aapt resource value: 0x7f020504
 			public const int warning = 2130838788;
 			
+			// aapt resource value: 0x7f020800
+			public const int Cooler_Scan_Finished = 2130839552;
+			
+			// aapt resource value: 0x7f020801
+			public const int NoDataIcon_v2 = 2130839553;
+			
+			// aapt resource value: 0x7f020802
+			public const int btn_table_loadmore = 2130839554;
+			
+			// aapt resource value: 0x7f020803
+			public const int calend = 2130839555;
+			
+			// aapt resource value: 0x7f020804
+			public const int customer_icon = 2130839556;
+			
+			// aapt resource value: 0x7f020805
+			public const int direction_forward = 2130839557;
+			
+			// aapt resource value: 0x7f020806
+			public const int graybig = 2130839558;
+			
+			// aapt resource value: 0x7f020807
+			public const int greenbig = 2130839559;
+			
+			// aapt resource value: 0x7f020808
+			public const int ic_action_new = 2130839560;
+			
+			// aapt resource value: 0x7f020809
+			public const int menu_cancelvist = 2130839561;
+			
+			// aapt resource value: 0x7f02080a
+			public const int menu_map = 2130839562;
+			
+			// aapt resource value: 0x7f02080b
+			public const int menu_update = 2130839563;
+			
+			// aapt resource value: 0x7f02080c
+			public const int pdd = 2130839564;
+			
+			// aapt resource value: 0x7f02080d
+			public const int reddrop = 2130839565;
+			
+			// aapt resource value: 0x7f02080e
+			public const int right = 2130839566;
+			
+			// aapt resource value: 0x7f02080f
+			public const int route_tab_left_background = 2130839567;
+			
+			// aapt resource value: 0x7f020810
+			public const int route_tab_right_background = 2130839568;
+			
+			// aapt resource value: 0x7f020811
+			public const int route_title_background = 2130839569;
+			
+			// aapt resource value: 0x7f020812
+			public const int saveresult = 2130839570;
+			
+			// aapt resource value: 0x7f020813
+			public const int tabbackground = 2130839571;
+			
+			// aapt resource value: 0x7f020814
+			public const int tabbackgroundright = 2130839572;
+			
 			static Drawable()
 			{
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
@@ -380,6 +443,69 @@ namespace taldaLor.SFA.Android
 			
 			// aapt resource value: 0x7f030601
 			public const int WeatherTableItem = 2130904577;
+			
+			// aapt resource value: 0x7f030800
+			public const int AROpen = 2130905088;
+			
+			// aapt resource value: 0x7f030801
+			public const int Centralized_NoItem = 2130905089;
+			
+			// aapt resource value: 0x7f030802
+			public const int CustomerBasicInfo = 2130905090;
+			
+			// aapt resource value: 0x7f030803
+			public const int CustomerMenagement_WarehouseItem = 2130905091;
+			
+			// aapt resource value: 0x7f030804
+			public const int OrderStatusDetailLayout = 2130905092;
+			
+			// aapt resource value: 0x7f030805
+			public const int OrderStatusDetailRowData = 2130905093;
+			
+			// aapt resource value: 0x7f030806
+			public const int OrderStatusList_Item = 2130905094;
+			
+			// aapt resource value: 0x7f030807
+			public const int RightNamePdd_ListItem = 2130905095;
+			
+			// aapt resource value: 0x7f030808
+			public const int RightName_ListItem = 2130905096;
+			
+			// aapt resource value: 0x7f030809
+			public const int RouteSelectionMapInfoLayout = 2130905097;
+			
+			// aapt resource value: 0x7f03080a
+			public const int RouteSelectionMapLayout = 2130905098;
+			
+			// aapt resource value: 0x7f03080b
+			public const int TabLayout = 2130905099;
+			
+			// aapt resource value: 0x7f03080c
+			public const int VisitARInvoiceDetail = 2130905100;
+			
+			// aapt resource value: 0x7f03080d
+			public const int VisitCustomerCooler_ListItem = 2130905101;
+			
+			// aapt resource value: 0x7f03080e
+			public const int VisitCustomerInfo = 2130905102;
+			
+			// aapt resource value: 0x7f03080f
+			public const int VisitHistoryLayout = 2130905103;
+			
+			// aapt resource value: 0x7f030810
+			public const int VisitNoteLayout = 2130905104;
+			
+			// aapt resource value: 0x7f030811
+			public const int VisitNote_ListItem = 2130905105;
+			
+			// aapt resource value: 0x7f030812
+			public const int content_order_and_asset_status = 2130905106;
+			
+			// aapt resource value: 0x7f030813
+			public const int route_tab_indicator = 2130905107;
+			
+			// aapt resource value: 0x7f030814
+			public const int routeselection = 2130905108;
 			
 			static Layout()
 			{
@@ -782,6 +908,225 @@ namespace taldaLor.SFA.Android
 			// aapt resource value: 0x7f040607
 			public const int weather_location_failed = 2130970119;
 			
+			// aapt resource value: 0x7f040800
+			public const int AROpen = 2130970624;
+			
+			// aapt resource value: 0x7f040801
+			public const int Call_summary_SCAN = 2130970625;
+			
+			// aapt resource value: 0x7f040802
+			public const int Call_summary_Scan_NoMAtchBarcode = 2130970626;
+			
+			// aapt resource value: 0x7f040803
+			public const int Call_summary_Scan_NoMainResult = 2130970627;
+			
+			// aapt resource value: 0x7f040804
+			public const int Call_summary_Scan_NoMatchResult = 2130970628;
+			
+			// aapt resource value: 0x7f040805
+			public const int Call_summary_Scan_TimeOut = 2130970629;
+			
+			// aapt resource value: 0x7f040806
+			public const int Call_summary_handheld_NoMainResult = 2130970630;
+			
+			// aapt resource value: 0x7f040807
+			public const int Cancel = 2130970631;
+			
+			// aapt resource value: 0x7f040808
+			public const int Code = 2130970632;
+			
+			// aapt resource value: 0x7f040809
+			public const int Common_Tips = 2130970633;
+			
+			// aapt resource value: 0x7f04080a
+			public const int Common_WriteData = 2130970634;
+			
+			// aapt resource value: 0x7f04080b
+			public const int Confirm = 2130970635;
+			
+			// aapt resource value: 0x7f04080c
+			public const int Continue = 2130970636;
+			
+			// aapt resource value: 0x7f04080d
+			public const int Cooler = 2130970637;
+			
+			// aapt resource value: 0x7f04080e
+			public const int CustomerBasicInfo = 2130970638;
+			
+			// aapt resource value: 0x7f04080f
+			public const int CustomerNochain = 2130970639;
+			
+			// aapt resource value: 0x7f040810
+			public const int HasNoFinishedBreak = 2130970640;
+			
+			// aapt resource value: 0x7f040811
+			public const int HasNoStartYourDay = 2130970641;
+			
+			// aapt resource value: 0x7f040812
+			public const int MESSAGE_NOITEM_FOUND = 2130970642;
+			
+			// aapt resource value: 0x7f040813
+			public const int Name = 2130970643;
+			
+			// aapt resource value: 0x7f040814
+			public const int NoContactMesg = 2130970644;
+			
+			// aapt resource value: 0x7f040815
+			public const int OK = 2130970645;
+			
+			// aapt resource value: 0x7f040816
+			public const int Order_Deatail_TabDetail = 2130970646;
+			
+			// aapt resource value: 0x7f040817
+			public const int Order_Deatail_TabHeader = 2130970647;
+			
+			// aapt resource value: 0x7f040818
+			public const int Order_Detail_Product_Number = 2130970648;
+			
+			// aapt resource value: 0x7f040819
+			public const int POPCancelVisit = 2130970649;
+			
+			// aapt resource value: 0x7f04081a
+			public const int POPConfirm = 2130970650;
+			
+			// aapt resource value: 0x7f04081b
+			public const int Quit = 2130970651;
+			
+			// aapt resource value: 0x7f04081c
+			public const int SFACloseMessageBoxButton = 2130970652;
+			
+			// aapt resource value: 0x7f04081d
+			public const int SFAErrorMessageDialogTitle = 2130970653;
+			
+			// aapt resource value: 0x7f04081e
+			public const int SFAGpsOpenMessage = 2130970654;
+			
+			// aapt resource value: 0x7f04081f
+			public const int SyncMesg = 2130970655;
+			
+			// aapt resource value: 0x7f040820
+			public const int SyncMessage_Uploading = 2130970656;
+			
+			// aapt resource value: 0x7f040821
+			public const int Tips = 2130970657;
+			
+			// aapt resource value: 0x7f040822
+			public const int Upload__fail = 2130970658;
+			
+			// aapt resource value: 0x7f040823
+			public const int Upload__ok = 2130970659;
+			
+			// aapt resource value: 0x7f040824
+			public const int VisitCustomerInfo_Edit = 2130970660;
+			
+			// aapt resource value: 0x7f040825
+			public const int VisitCustomerInfo_Map = 2130970661;
+			
+			// aapt resource value: 0x7f040826
+			public const int VisitHistory = 2130970662;
+			
+			// aapt resource value: 0x7f040827
+			public const int VisitManager_InStore_NoBC = 2130970663;
+			
+			// aapt resource value: 0x7f040828
+			public const int all = 2130970664;
+			
+			// aapt resource value: 0x7f040829
+			public const int cancelBtnTitle = 2130970665;
+			
+			// aapt resource value: 0x7f04082a
+			public const int common_loadding_data = 2130970666;
+			
+			// aapt resource value: 0x7f04082b
+			public const int confirm_revisit_message = 2130970667;
+			
+			// aapt resource value: 0x7f04082c
+			public const int customerlist_noneed_status = 2130970668;
+			
+			// aapt resource value: 0x7f04082d
+			public const int customerlist_unvisit_status = 2130970669;
+			
+			// aapt resource value: 0x7f04082e
+			public const int customerlist_visited_status = 2130970670;
+			
+			// aapt resource value: 0x7f04082f
+			public const int friday_txt = 2130970671;
+			
+			// aapt resource value: 0x7f040830
+			public const int gpsLocationTimeOut = 2130970672;
+			
+			// aapt resource value: 0x7f040831
+			public const int gpsRequestLocation = 2130970673;
+			
+			// aapt resource value: 0x7f040832
+			public const int gpsTimeOut = 2130970674;
+			
+			// aapt resource value: 0x7f040833
+			public const int lbl_synchornizing = 2130970675;
+			
+			// aapt resource value: 0x7f040834
+			public const int monday_txt = 2130970676;
+			
+			// aapt resource value: 0x7f040835
+			public const int networkConnectError = 2130970677;
+			
+			// aapt resource value: 0x7f040836
+			public const int new_order = 2130970678;
+			
+			// aapt resource value: 0x7f040837
+			public const int new_visit_note = 2130970679;
+			
+			// aapt resource value: 0x7f040838
+			public const int offroute_tab = 2130970680;
+			
+			// aapt resource value: 0x7f040839
+			public const int okBtnTitle = 2130970681;
+			
+			// aapt resource value: 0x7f04083a
+			public const int onroute_tab = 2130970682;
+			
+			// aapt resource value: 0x7f04083b
+			public const int openGPS = 2130970683;
+			
+			// aapt resource value: 0x7f04083c
+			public const int order = 2130970684;
+			
+			// aapt resource value: 0x7f04083d
+			public const int route_all_days = 2130970685;
+			
+			// aapt resource value: 0x7f04083e
+			public const int route_onroute_title = 2130970686;
+			
+			// aapt resource value: 0x7f04083f
+			public const int saturday_txt = 2130970687;
+			
+			// aapt resource value: 0x7f040840
+			public const int sunday_txt = 2130970688;
+			
+			// aapt resource value: 0x7f040841
+			public const int thursday_txt = 2130970689;
+			
+			// aapt resource value: 0x7f040842
+			public const int tuesday_txt = 2130970690;
+			
+			// aapt resource value: 0x7f040843
+			public const int visit_customer_cooler_add = 2130970691;
+			
+			// aapt resource value: 0x7f040844
+			public const int warningTitle = 2130970692;
+			
+			// aapt resource value: 0x7f040845
+			public const int warning_add_customer_for_no_customer_barcode = 2130970693;
+			
+			// aapt resource value: 0x7f040846
+			public const int warning_attendance_starts_break = 2130970694;
+			
+			// aapt resource value: 0x7f040847
+			public const int warning_attendance_starts_day = 2130970695;
+			
+			// aapt resource value: 0x7f040848
+			public const int wednesday_txt = 2130970696;
+			
 			static String()
 			{
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
@@ -848,6 +1193,27 @@ namespace taldaLor.SFA.Android
 			
 			// aapt resource value: 0x7f05000e
 			public const int Title_font_size = 2131034126;
+			
+			// aapt resource value: 0x7f050800
+			public const int Map_MarkImage_Normol_FontSize = 2131036160;
+			
+			// aapt resource value: 0x7f050801
+			public const int Map_MarkImage_Small_FontSize = 2131036161;
+			
+			// aapt resource value: 0x7f050802
+			public const int SearchImageViewWidth = 2131036162;
+			
+			// aapt resource value: 0x7f050803
+			public const int WIDGET_HEIGHT = 2131036163;
+			
+			// aapt resource value: 0x7f050804
+			public const int activity_vertical_margin = 2131036164;
+			
+			// aapt resource value: 0x7f050805
+			public const int listview_item_height = 2131036165;
+			
+			// aapt resource value: 0x7f050806
+			public const int size_130_dip = 2131036166;
 			
 			static Dimension()
 			{
@@ -1200,6 +1566,252 @@ namespace taldaLor.SFA.Android
 			// aapt resource value: 0x7f060605
 			public const int viewtag_DocType = 2131101189;
 			
+			// aapt resource value: 0x7f060800
+			public const int ARAvailableCredit = 2131101696;
+			
+			// aapt resource value: 0x7f060801
+			public const int ARCreditLimit = 2131101697;
+			
+			// aapt resource value: 0x7f060802
+			public const int ARInvoiceAmount = 2131101698;
+			
+			// aapt resource value: 0x7f060803
+			public const int ARInvoiceDate = 2131101699;
+			
+			// aapt resource value: 0x7f060804
+			public const int ARInvoiceNumber = 2131101700;
+			
+			// aapt resource value: 0x7f060805
+			public const int ARInvoiceQTY = 2131101701;
+			
+			// aapt resource value: 0x7f060806
+			public const int ARInvoices = 2131101702;
+			
+			// aapt resource value: 0x7f060807
+			public const int ARLastPayment = 2131101703;
+			
+			// aapt resource value: 0x7f060808
+			public const int AROpenBalance = 2131101704;
+			
+			// aapt resource value: 0x7f060809
+			public const int AROrderAmt = 2131101705;
+			
+			// aapt resource value: 0x7f06080a
+			public const int AROrderCS = 2131101706;
+			
+			// aapt resource value: 0x7f06080b
+			public const int AROrderNo = 2131101707;
+			
+			// aapt resource value: 0x7f06080c
+			public const int ForOnRouteNavigationBar = 2131101708;
+			
+			// aapt resource value: 0x7f06080d
+			public const int ImageView1 = 2131101709;
+			
+			// aapt resource value: 0x7f06080e
+			public const int LinearLayout1 = 2131101710;
+			
+			// aapt resource value: 0x7f06080f
+			public const int Lv_visitHisotry = 2131101711;
+			
+			// aapt resource value: 0x7f060810
+			public const int Lv_visitNote = 2131101712;
+			
+			// aapt resource value: 0x7f060811
+			public const int OnRouteListInfoViewAddressLine = 2131101713;
+			
+			// aapt resource value: 0x7f060812
+			public const int OnRouteListInfoViewContactFirstName = 2131101714;
+			
+			// aapt resource value: 0x7f060813
+			public const int OnRouteListInfoViewCustomerCode = 2131101715;
+			
+			// aapt resource value: 0x7f060814
+			public const int OnRouteListInfoViewCustomerMobile = 2131101716;
+			
+			// aapt resource value: 0x7f060815
+			public const int OnRouteListInfoViewCustomerTel = 2131101717;
+			
+			// aapt resource value: 0x7f060816
+			public const int OnRouteListInfoViewName = 2131101718;
+			
+			// aapt resource value: 0x7f060817
+			public const int Title = 2131101719;
+			
+			// aapt resource value: 0x7f060818
+			public const int Vv_visitPage = 2131101720;
+			
+			// aapt resource value: 0x7f060819
+			public const int btEdit = 2131101721;
+			
+			// aapt resource value: 0x7f06081a
+			public const int btInStore = 2131101722;
+			
+			// aapt resource value: 0x7f06081b
+			public const int btMap = 2131101723;
+			
+			// aapt resource value: 0x7f06081c
+			public const int btPhoneOrder = 2131101724;
+			
+			// aapt resource value: 0x7f06081d
+			public const int edit_navigationbar = 2131101725;
+			
+			// aapt resource value: 0x7f06081e
+			public const int genFooter = 2131101726;
+			
+			// aapt resource value: 0x7f06081f
+			public const int imge_orderStatus = 2131101727;
+			
+			// aapt resource value: 0x7f060820
+			public const int imgfree = 2131101728;
+			
+			// aapt resource value: 0x7f060821
+			public const int listProduct = 2131101729;
+			
+			// aapt resource value: 0x7f060822
+			public const int map1 = 2131101730;
+			
+			// aapt resource value: 0x7f060823
+			public const int notes = 2131101731;
+			
+			// aapt resource value: 0x7f060824
+			public const int offRouteTabId = 2131101732;
+			
+			// aapt resource value: 0x7f060825
+			public const int onRouteTabId = 2131101733;
+			
+			// aapt resource value: 0x7f060826
+			public const int rec_time_stamp = 2131101734;
+			
+			// aapt resource value: 0x7f060827
+			public const int rec_user_name = 2131101735;
+			
+			// aapt resource value: 0x7f060828
+			public const int routeNavigationBar = 2131101736;
+			
+			// aapt resource value: 0x7f060829
+			public const int routeselectionTabHostId = 2131101737;
+			
+			// aapt resource value: 0x7f06082a
+			public const int sFANavigationBar = 2131101738;
+			
+			// aapt resource value: 0x7f06082b
+			public const int tab1 = 2131101739;
+			
+			// aapt resource value: 0x7f06082c
+			public const int tab2 = 2131101740;
+			
+			// aapt resource value: 0x7f06082d
+			public const int txbOrderCONF = 2131101741;
+			
+			// aapt resource value: 0x7f06082e
+			public const int txbOrderORD = 2131101742;
+			
+			// aapt resource value: 0x7f06082f
+			public const int txbOrderPRICE = 2131101743;
+			
+			// aapt resource value: 0x7f060830
+			public const int txbOrderProduct = 2131101744;
+			
+			// aapt resource value: 0x7f060831
+			public const int txbOrderShipToAddress = 2131101745;
+			
+			// aapt resource value: 0x7f060832
+			public const int txbOrderUNIT = 2131101746;
+			
+			// aapt resource value: 0x7f060833
+			public const int txtContainerDeposit = 2131101747;
+			
+			// aapt resource value: 0x7f060834
+			public const int txtContentAmount = 2131101748;
+			
+			// aapt resource value: 0x7f060835
+			public const int txtCoolerStatus = 2131101749;
+			
+			// aapt resource value: 0x7f060836
+			public const int txtCoolerType = 2131101750;
+			
+			// aapt resource value: 0x7f060837
+			public const int txtCustomerTradeChannel = 2131101751;
+			
+			// aapt resource value: 0x7f060838
+			public const int txtEndDate = 2131101752;
+			
+			// aapt resource value: 0x7f060839
+			public const int txtLastScanDafe = 2131101753;
+			
+			// aapt resource value: 0x7f06083a
+			public const int txtMT_CustomerCode = 2131101754;
+			
+			// aapt resource value: 0x7f06083b
+			public const int txtMT_CustomerName = 2131101755;
+			
+			// aapt resource value: 0x7f06083c
+			public const int txtMessage = 2131101756;
+			
+			// aapt resource value: 0x7f06083d
+			public const int txtOrderNo = 2131101757;
+			
+			// aapt resource value: 0x7f06083e
+			public const int txtOrderShipToAddress = 2131101758;
+			
+			// aapt resource value: 0x7f06083f
+			public const int txtOrderType = 2131101759;
+			
+			// aapt resource value: 0x7f060840
+			public const int txtRfid = 2131101760;
+			
+			// aapt resource value: 0x7f060841
+			public const int txtStartDate = 2131101761;
+			
+			// aapt resource value: 0x7f060842
+			public const int txtTotalAmount = 2131101762;
+			
+			// aapt resource value: 0x7f060843
+			public const int txtTotalDiscount = 2131101763;
+			
+			// aapt resource value: 0x7f060844
+			public const int txtVAT = 2131101764;
+			
+			// aapt resource value: 0x7f060845
+			public const int txt_OrderStatus_Orderno = 2131101765;
+			
+			// aapt resource value: 0x7f060846
+			public const int txt_OrderStatus_Orderno_CustomerName = 2131101766;
+			
+			// aapt resource value: 0x7f060847
+			public const int txt_OrderStatus_Time = 2131101767;
+			
+			// aapt resource value: 0x7f060848
+			public const int view_ImageView = 2131101768;
+			
+			// aapt resource value: 0x7f060849
+			public const int view_TextView = 2131101769;
+			
+			// aapt resource value: 0x7f06084a
+			public const int visit_indicator = 2131101770;
+			
+			// aapt resource value: 0x7f06084b
+			public const int visitday_layout = 2131101771;
+			
+			// aapt resource value: 0x7f06084c
+			public const int visitday_spinner = 2131101772;
+			
+			// aapt resource value: 0x7f06084d
+			public const int visitday_spinner_button = 2131101773;
+			
+			// aapt resource value: 0x7f06084e
+			public const int visitstatus_layout = 2131101774;
+			
+			// aapt resource value: 0x7f06084f
+			public const int visitstatus_spinner = 2131101775;
+			
+			// aapt resource value: 0x7f060850
+			public const int visitstatus_spinner_button = 2131101776;
+			
+			// aapt resource value: 0x7f060851
+			public const int search_edittext_nobtn = 2131101777;
+			
 			static Id()
 			{
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
@@ -1218,6 +1830,12 @@ namespace taldaLor.SFA.Android
 			
 			// aapt resource value: 0x7f070001
 			public const int dialog2 = 2131165185;
+			
+			// aapt resource value: 0x7f070800
+			public const int xsStyleLabel = 2131167232;
+			
+			// aapt resource value: 0x7f070801
+			public const int xsStyleLightLabel = 2131167233;
 			
 			static Style()
 			{
@@ -1252,6 +1870,18 @@ namespace taldaLor.SFA.Android
 			
 			// aapt resource value: 0x7f080004
 			public const int whitesmoke = 2131230724;
+			
+			// aapt resource value: 0x7f080800
+			public const int Old_Blue = 2131232768;
+			
+			// aapt resource value: 0x7f080801
+			public const int Old_Cyan = 2131232769;
+			
+			// aapt resource value: 0x7f080802
+			public const int Old_Gray = 2131232770;
+			
+			// aapt resource value: 0x7f080803
+			public const int sfa_selectedGridRow = 2131232771;
 			
 			static Color()
 			{

@@ -66,5 +66,7 @@ namespace Android.Widget
         public int MinHeight { get; private set; }
 
         public void SetMinHeight(int minHeight) { MinHeight = minHeight; }
+
+        public void SetText(int resid) { Text = Context.Resources.GetString(resid); }
     }
 }

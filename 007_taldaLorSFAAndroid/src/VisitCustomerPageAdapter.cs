@@ -35,9 +35,9 @@ namespace taldaLor.SFA.Android
 
         public override ICharSequence GetPageTitleFormatted(int position)
         {
-            // The page title is stored as a tag on each view under the view_TextView id. If that
+            // The page title is stored as a tag on each view under the Title id. If that
             // tag is missing, the result is null.
-            return pageViews[position].GetTag(Resource.Id.view_TextView) as ICharSequence;
+            return pageViews[position].GetTag(Resource.Id.Title) as ICharSequence;
         }
 
         public override Java.Lang.Object InstantiateItem(ViewGroup container, int position)

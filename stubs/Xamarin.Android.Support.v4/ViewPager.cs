@@ -47,6 +47,8 @@ namespace Android.Support.V4.View
             }
         }
 
+        public void SetCurrentItem(int item, bool smoothScroll) { CurrentItem = item; }
+
         void ClearPage()
         {
             if (page != null)

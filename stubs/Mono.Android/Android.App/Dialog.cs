@@ -93,5 +93,14 @@ namespace Android.App
         public virtual void SetCancelable(bool flag) { cancelable = flag; }
 
         public bool RequestWindowFeature(int featureId) { return true; }
+
+        // Hides the dialog without dismissing it (no DismissEvent); Show brings it back.
+        public virtual void Hide()
+        {
+            if (!IsShowing)
+                return;
+            IsShowing = false;
+            WindowList.Remove(this);
+        }
     }
 }

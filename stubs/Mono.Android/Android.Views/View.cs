@@ -198,5 +198,7 @@ namespace Android.Views
         internal virtual View FindViewWithTagTraversal(Java.Lang.Object tag) { return tag.Equals(Tag) ? this : null; }
 
         public virtual void RefreshDrawableState() { }
+
+        public bool Selected { get; set; }
     }
 }

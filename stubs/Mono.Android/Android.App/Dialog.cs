@@ -94,13 +94,7 @@ namespace Android.App
 
         public bool RequestWindowFeature(int featureId) { return true; }
 
-        // Hides the dialog without dismissing it (no DismissEvent); Show brings it back.
-        public virtual void Hide()
-        {
-            if (!IsShowing)
-                return;
-            IsShowing = false;
-            WindowList.Remove(this);
-        }
+        // Hides the dialog's window; it is still the dialog's until dismissed.
+        public void Hide() { WindowList.Remove(this); }
     }
 }

@@ -263,6 +263,33 @@ namespace taldaLor.SFA.Android
 			// aapt resource value: 0x7f020504
 			public const int warning = 2130838788;
 			
+			// aapt resource value: 0x7f020a00
+			public const int TaskNo = 2130840064;
+			
+			// aapt resource value: 0x7f020a01
+			public const int TaskYes = 2130840065;
+			
+			// aapt resource value: 0x7f020a02
+			public const int custom_bigbtn_selector = 2130840066;
+			
+			// aapt resource value: 0x7f020a03
+			public const int image_camera = 2130840067;
+			
+			// aapt resource value: 0x7f020a04
+			public const int list_item_down_selector = 2130840068;
+			
+			// aapt resource value: 0x7f020a05
+			public const int list_item_top_selector = 2130840069;
+			
+			// aapt resource value: 0x7f020a06
+			public const int list_selector_bottom_blue = 2130840070;
+			
+			// aapt resource value: 0x7f020a07
+			public const int list_selector_top_blue = 2130840071;
+			
+			// aapt resource value: 0x7f020a08
+			public const int scan_barcode_icon = 2130840072;
+			
 			static Drawable()
 			{
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
@@ -380,6 +407,69 @@ namespace taldaLor.SFA.Android
 			
 			// aapt resource value: 0x7f030601
 			public const int WeatherTableItem = 2130904577;
+			
+			// aapt resource value: 0x7f030a00
+			public const int CustomSpinnerItem = 2130905600;
+			
+			// aapt resource value: 0x7f030a01
+			public const int CustomerMenagement_TaskListItem = 2130905601;
+			
+			// aapt resource value: 0x7f030a02
+			public const int ListExpandActivityGroupRow = 2130905602;
+			
+			// aapt resource value: 0x7f030a03
+			public const int ListExpandActivitySubRow = 2130905603;
+			
+			// aapt resource value: 0x7f030a04
+			public const int MyTerritoryMycoachingSummaryView = 2130905604;
+			
+			// aapt resource value: 0x7f030a05
+			public const int Survey_Checkbox = 2130905605;
+			
+			// aapt resource value: 0x7f030a06
+			public const int Survey_Question = 2130905606;
+			
+			// aapt resource value: 0x7f030a07
+			public const int Survey_Question_Layout = 2130905607;
+			
+			// aapt resource value: 0x7f030a08
+			public const int Survey_RadioButton_Hor = 2130905608;
+			
+			// aapt resource value: 0x7f030a09
+			public const int Survey_RadioButton_Ver = 2130905609;
+			
+			// aapt resource value: 0x7f030a0a
+			public const int SyncStatus = 2130905610;
+			
+			// aapt resource value: 0x7f030a0b
+			public const int TaskList = 2130905611;
+			
+			// aapt resource value: 0x7f030a0c
+			public const int VisitLargeImageModePageView = 2130905612;
+			
+			// aapt resource value: 0x7f030a0d
+			public const int VisitLargeImageModeView = 2130905613;
+			
+			// aapt resource value: 0x7f030a0e
+			public const int VisitPhoto = 2130905614;
+			
+			// aapt resource value: 0x7f030a0f
+			public const int VisitPhotoItem = 2130905615;
+			
+			// aapt resource value: 0x7f030a10
+			public const int VisitSummary = 2130905616;
+			
+			// aapt resource value: 0x7f030a11
+			public const int header_task_list_detail = 2130905617;
+			
+			// aapt resource value: 0x7f030a12
+			public const int VisitCtsCooler = 2130905618;
+			
+			// aapt resource value: 0x7f030a13
+			public const int VisitCtsCoolerItem = 2130905619;
+			
+			// aapt resource value: 0x7f030a14
+			public const int GenerateRed = 2130905620;
 			
 			static Layout()
 			{
@@ -782,6 +872,315 @@ namespace taldaLor.SFA.Android
 			// aapt resource value: 0x7f040607
 			public const int weather_location_failed = 2130970119;
 			
+			// aapt resource value: 0x7f040a00
+			public const int ALERT = 2130971136;
+			
+			// aapt resource value: 0x7f040a01
+			public const int App_Button_Cancel = 2130971137;
+			
+			// aapt resource value: 0x7f040a02
+			public const int App_Button_ManualThenScanBoth = 2130971138;
+			
+			// aapt resource value: 0x7f040a03
+			public const int App_Button_OK = 2130971139;
+			
+			// aapt resource value: 0x7f040a04
+			public const int App_Button_ScanThenScan = 2130971140;
+			
+			// aapt resource value: 0x7f040a05
+			public const int App_MSFA_Exception_Sqlite = 2130971141;
+			
+			// aapt resource value: 0x7f040a06
+			public const int App_Message_Holding = 2130971142;
+			
+			// aapt resource value: 0x7f040a07
+			public const int App_Message_NetWorkNulAvailable = 2130971143;
+			
+			// aapt resource value: 0x7f040a08
+			public const int App_Message_NextSync = 2130971144;
+			
+			// aapt resource value: 0x7f040a09
+			public const int App_Message_Syncing = 2130971145;
+			
+			// aapt resource value: 0x7f040a0a
+			public const int App_Tips = 2130971146;
+			
+			// aapt resource value: 0x7f040a0b
+			public const int App_UpLoad_Error = 2130971147;
+			
+			// aapt resource value: 0x7f040a0c
+			public const int App_Visit_success_Uploading = 2130971148;
+			
+			// aapt resource value: 0x7f040a0d
+			public const int Barcode_Dialog_Title = 2130971149;
+			
+			// aapt resource value: 0x7f040a0e
+			public const int Barcode_Dialog_Title_Nomatch = 2130971150;
+			
+			// aapt resource value: 0x7f040a0f
+			public const int Barcode_Message_Error_NotMatch = 2130971151;
+			
+			// aapt resource value: 0x7f040a10
+			public const int Barcode_Message_Error_TimeOut = 2130971152;
+			
+			// aapt resource value: 0x7f040a11
+			public const int CAMERA_ERROR = 2130971153;
+			
+			// aapt resource value: 0x7f040a12
+			public const int CANCEL_MSG = 2130971154;
+			
+			// aapt resource value: 0x7f040a13
+			public const int COOLER_TRACKING = 2130971155;
+			
+			// aapt resource value: 0x7f040a14
+			public const int CallMode_Flag_Finish = 2130971156;
+			
+			// aapt resource value: 0x7f040a15
+			public const int CallMode_Flag_Go = 2130971157;
+			
+			// aapt resource value: 0x7f040a16
+			public const int CallType_Conventional_FormatName = 2130971158;
+			
+			// aapt resource value: 0x7f040a17
+			public const int CallType_Destroyed_FormatName = 2130971159;
+			
+			// aapt resource value: 0x7f040a18
+			public const int CallType_Gift_FormatName = 2130971160;
+			
+			// aapt resource value: 0x7f040a19
+			public const int CallType_Orders_FormatName = 2130971161;
+			
+			// aapt resource value: 0x7f040a1a
+			public const int CallType_TradeReturns_FormatName = 2130971162;
+			
+			// aapt resource value: 0x7f040a1b
+			public const int CommonCaption_NoCoolerVisitReason = 2130971163;
+			
+			// aapt resource value: 0x7f040a1c
+			public const int CommonCaption_NoOrderVisitReason = 2130971164;
+			
+			// aapt resource value: 0x7f040a1d
+			public const int CommonMessage_Alert = 2130971165;
+			
+			// aapt resource value: 0x7f040a1e
+			public const int CommonMessage_Back = 2130971166;
+			
+			// aapt resource value: 0x7f040a1f
+			public const int CommonMessage_Cancel = 2130971167;
+			
+			// aapt resource value: 0x7f040a20
+			public const int CommonMessage_Close = 2130971168;
+			
+			// aapt resource value: 0x7f040a21
+			public const int CommonMessage_Confirm = 2130971169;
+			
+			// aapt resource value: 0x7f040a22
+			public const int CommonMessage_OK = 2130971170;
+			
+			// aapt resource value: 0x7f040a23
+			public const int CommonMessage_OutCredit = 2130971171;
+			
+			// aapt resource value: 0x7f040a24
+			public const int CommonMessage_OutCreditTitle = 2130971172;
+			
+			// aapt resource value: 0x7f040a25
+			public const int CommonMessage_OutCreditUnable = 2130971173;
+			
+			// aapt resource value: 0x7f040a26
+			public const int CompleteTask = 2130971174;
+			
+			// aapt resource value: 0x7f040a27
+			public const int LoadData_TITLE = 2130971175;
+			
+			// aapt resource value: 0x7f040a28
+			public const int MODULE_VISITRED = 2130971176;
+			
+			// aapt resource value: 0x7f040a29
+			public const int NO = 2130971177;
+			
+			// aapt resource value: 0x7f040a2a
+			public const int Red_Name = 2130971178;
+			
+			// aapt resource value: 0x7f040a2b
+			public const int Red_TitleB = 2130971179;
+			
+			// aapt resource value: 0x7f040a2c
+			public const int TASK_LIST_GROUPWORK_COOLER = 2130971180;
+			
+			// aapt resource value: 0x7f040a2d
+			public const int TASK_LIST_GROUPWORK_DOCUMENT = 2130971181;
+			
+			// aapt resource value: 0x7f040a2e
+			public const int TASK_LIST_GROUPWORK_SURVEY = 2130971182;
+			
+			// aapt resource value: 0x7f040a2f
+			public const int TASK_LIST_MARKET_SURVEY = 2130971183;
+			
+			// aapt resource value: 0x7f040a30
+			public const int TASK_LIST_ORDERS = 2130971184;
+			
+			// aapt resource value: 0x7f040a31
+			public const int TASK_LIST_STOCKCOUNT = 2130971185;
+			
+			// aapt resource value: 0x7f040a32
+			public const int TR_DELETE_CONFIRM = 2130971186;
+			
+			// aapt resource value: 0x7f040a33
+			public const int Tag = 2130971187;
+			
+			// aapt resource value: 0x7f040a34
+			public const int TaskList_CheckOutMessage = 2130971188;
+			
+			// aapt resource value: 0x7f040a35
+			public const int TaskList_PleaseContinueCoolerTrackingMessage = 2130971189;
+			
+			// aapt resource value: 0x7f040a36
+			public const int TaskList_PleaseContinueDocumentsMessage = 2130971190;
+			
+			// aapt resource value: 0x7f040a37
+			public const int TaskList_PleaseContinueStockCountMessage = 2130971191;
+			
+			// aapt resource value: 0x7f040a38
+			public const int TaskList_PleaseContinueWorkFlowMessage = 2130971192;
+			
+			// aapt resource value: 0x7f040a39
+			public const int TaskList_PleaseStockCountMessage = 2130971193;
+			
+			// aapt resource value: 0x7f040a3a
+			public const int TaskList_TITLE = 2130971194;
+			
+			// aapt resource value: 0x7f040a3b
+			public const int UncompleteTask = 2130971195;
+			
+			// aapt resource value: 0x7f040a3c
+			public const int VISIT_STATUS_NEW = 2130971196;
+			
+			// aapt resource value: 0x7f040a3d
+			public const int VISIT_STATUS_ONPROGRESS = 2130971197;
+			
+			// aapt resource value: 0x7f040a3e
+			public const int Visit_Review_Error2 = 2130971198;
+			
+			// aapt resource value: 0x7f040a3f
+			public const int WF_MODIFY_INFO = 2130971199;
+			
+			// aapt resource value: 0x7f040a40
+			public const int WF_MODIFY_INFO_BAD = 2130971200;
+			
+			// aapt resource value: 0x7f040a41
+			public const int WF_MODIFY_INFO_TYPENULL = 2130971201;
+			
+			// aapt resource value: 0x7f040a42
+			public const int WF_MODIFY_INFO_UNTREATED = 2130971202;
+			
+			// aapt resource value: 0x7f040a43
+			public const int WF_TITLE = 2130971203;
+			
+			// aapt resource value: 0x7f040a44
+			public const int WORKFLOW_TITLE = 2130971204;
+			
+			// aapt resource value: 0x7f040a45
+			public const int WorkFlow = 2130971205;
+			
+			// aapt resource value: 0x7f040a46
+			public const int YES = 2130971206;
+			
+			// aapt resource value: 0x7f040a47
+			public const int cooler_tracking = 2130971207;
+			
+			// aapt resource value: 0x7f040a48
+			public const int cts_visit_hold = 2130971208;
+			
+			// aapt resource value: 0x7f040a49
+			public const int data_onhold_tips = 2130971209;
+			
+			// aapt resource value: 0x7f040a4a
+			public const int done = 2130971210;
+			
+			// aapt resource value: 0x7f040a4b
+			public const int error = 2130971211;
+			
+			// aapt resource value: 0x7f040a4c
+			public const int esp_stockcount_checkall = 2130971212;
+			
+			// aapt resource value: 0x7f040a4d
+			public const int idCancel = 2130971213;
+			
+			// aapt resource value: 0x7f040a4e
+			public const int idGrid_MRReportMetroResult_1 = 2130971214;
+			
+			// aapt resource value: 0x7f040a4f
+			public const int idLoading = 2130971215;
+			
+			// aapt resource value: 0x7f040a50
+			public const int idNoCommitData = 2130971216;
+			
+			// aapt resource value: 0x7f040a51
+			public const int idOk = 2130971217;
+			
+			// aapt resource value: 0x7f040a52
+			public const int idToastPrompt = 2130971218;
+			
+			// aapt resource value: 0x7f040a53
+			public const int idToastWarning = 2130971219;
+			
+			// aapt resource value: 0x7f040a54
+			public const int loading_activity = 2130971220;
+			
+			// aapt resource value: 0x7f040a55
+			public const int my_documents = 2130971221;
+			
+			// aapt resource value: 0x7f040a56
+			public const int my_marketSurvey = 2130971222;
+			
+			// aapt resource value: 0x7f040a57
+			public const int my_order = 2130971223;
+			
+			// aapt resource value: 0x7f040a58
+			public const int my_stockcount = 2130971224;
+			
+			// aapt resource value: 0x7f040a59
+			public const int my_survey = 2130971225;
+			
+			// aapt resource value: 0x7f040a5a
+			public const int orderType0 = 2130971226;
+			
+			// aapt resource value: 0x7f040a5b
+			public const int orderType1 = 2130971227;
+			
+			// aapt resource value: 0x7f040a5c
+			public const int orderType2 = 2130971228;
+			
+			// aapt resource value: 0x7f040a5d
+			public const int orderType3 = 2130971229;
+			
+			// aapt resource value: 0x7f040a5e
+			public const int request_icon_text = 2130971230;
+			
+			// aapt resource value: 0x7f040a5f
+			public const int undo = 2130971231;
+			
+			// aapt resource value: 0x7f040a60
+			public const int wearefollow_bad_workflow = 2130971232;
+			
+			// aapt resource value: 0x7f040a61
+			public const int wearefollow_empty_workflow = 2130971233;
+			
+			// aapt resource value: 0x7f040a62
+			public const int wearefollow_request_repeat = 2130971234;
+			
+			// aapt resource value: 0x7f040a63
+			public const int Cts_Normal = 2130971235;
+			
+			// aapt resource value: 0x7f040a64
+			public const int Cts_HasIssues = 2130971236;
+			
+			// aapt resource value: 0x7f040a65
+			public const int Red_ActionItem = 2130971237;
+			
+			// aapt resource value: 0x7f040a66
+			public const int Red_Score = 2130971238;
+			
 			static String()
 			{
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
@@ -848,6 +1247,24 @@ namespace taldaLor.SFA.Android
 			
 			// aapt resource value: 0x7f05000e
 			public const int Title_font_size = 2131034126;
+			
+			// aapt resource value: 0x7f050a00
+			public const int global_big_icon_height = 2131036672;
+			
+			// aapt resource value: 0x7f050a01
+			public const int global_edittext_width = 2131036673;
+			
+			// aapt resource value: 0x7f050a02
+			public const int global_medium_distance = 2131036674;
+			
+			// aapt resource value: 0x7f050a03
+			public const int survey_summary_view_arc_distance = 2131036675;
+			
+			// aapt resource value: 0x7f050a04
+			public const int survey_summary_view_arc_text_size = 2131036676;
+			
+			// aapt resource value: 0x7f050a05
+			public const int survey_summary_view_arc_width = 2131036677;
 			
 			static Dimension()
 			{
@@ -1200,6 +1617,222 @@ namespace taldaLor.SFA.Android
 			// aapt resource value: 0x7f060605
 			public const int viewtag_DocType = 2131101189;
 			
+			// aapt resource value: 0x7f060a00
+			public const int BtnHold = 2131102208;
+			
+			// aapt resource value: 0x7f060a01
+			public const int Score_text = 2131102209;
+			
+			// aapt resource value: 0x7f060a02
+			public const int arrow = 2131102210;
+			
+			// aapt resource value: 0x7f060a03
+			public const int big_photo_view_page = 2131102211;
+			
+			// aapt resource value: 0x7f060a04
+			public const int btnCapture = 2131102212;
+			
+			// aapt resource value: 0x7f060a05
+			public const int btnDelete = 2131102213;
+			
+			// aapt resource value: 0x7f060a06
+			public const int btnDoWorkFinish = 2131102214;
+			
+			// aapt resource value: 0x7f060a07
+			public const int btnUpload = 2131102215;
+			
+			// aapt resource value: 0x7f060a08
+			public const int cameraImageView = 2131102216;
+			
+			// aapt resource value: 0x7f060a09
+			public const int cleanImageView = 2131102217;
+			
+			// aapt resource value: 0x7f060a0a
+			public const int dayView_navigationBar = 2131102218;
+			
+			// aapt resource value: 0x7f060a0b
+			public const int group_id_txt = 2131102219;
+			
+			// aapt resource value: 0x7f060a0c
+			public const int image = 2131102220;
+			
+			// aapt resource value: 0x7f060a0d
+			public const int imageView1 = 2131102221;
+			
+			// aapt resource value: 0x7f060a0e
+			public const int imgMTTL_Icon = 2131102222;
+			
+			// aapt resource value: 0x7f060a0f
+			public const int imgMTTL_Status = 2131102223;
+			
+			// aapt resource value: 0x7f060a10
+			public const int item_id_txt = 2131102224;
+			
+			// aapt resource value: 0x7f060a11
+			public const int last_score = 2131102225;
+			
+			// aapt resource value: 0x7f060a12
+			public const int last_time = 2131102226;
+			
+			// aapt resource value: 0x7f060a13
+			public const int layout_navigation = 2131102227;
+			
+			// aapt resource value: 0x7f060a14
+			public const int lin_item = 2131102228;
+			
+			// aapt resource value: 0x7f060a15
+			public const int listview = 2131102229;
+			
+			// aapt resource value: 0x7f060a16
+			public const int maxvalue_text = 2131102230;
+			
+			// aapt resource value: 0x7f060a17
+			public const int navigationbar = 2131102231;
+			
+			// aapt resource value: 0x7f060a18
+			public const int pager = 2131102232;
+			
+			// aapt resource value: 0x7f060a19
+			public const int progressBar = 2131102233;
+			
+			// aapt resource value: 0x7f060a1a
+			public const int progress_text = 2131102234;
+			
+			// aapt resource value: 0x7f060a1b
+			public const int row = 2131102235;
+			
+			// aapt resource value: 0x7f060a1c
+			public const int sfaNavigationBar1 = 2131102236;
+			
+			// aapt resource value: 0x7f060a1d
+			public const int sppPhotoMeasureProfile = 2131102237;
+			
+			// aapt resource value: 0x7f060a1e
+			public const int sppPhotoMeasureProfileGroup = 2131102238;
+			
+			// aapt resource value: 0x7f060a1f
+			public const int sppPhotoMeasureProfileGroupLayout = 2131102239;
+			
+			// aapt resource value: 0x7f060a20
+			public const int sppPhotoMeasureProfileLayout = 2131102240;
+			
+			// aapt resource value: 0x7f060a21
+			public const int sppPhotoTypes = 2131102241;
+			
+			// aapt resource value: 0x7f060a22
+			public const int surveysummary = 2131102242;
+			
+			// aapt resource value: 0x7f060a23
+			public const int surveysummary_navigationBar = 2131102243;
+			
+			// aapt resource value: 0x7f060a24
+			public const int taskList = 2131102244;
+			
+			// aapt resource value: 0x7f060a25
+			public const int textRemark1 = 2131102245;
+			
+			// aapt resource value: 0x7f060a26
+			public const int textRemark2 = 2131102246;
+			
+			// aapt resource value: 0x7f060a27
+			public const int textTitle = 2131102247;
+			
+			// aapt resource value: 0x7f060a28
+			public const int textType1 = 2131102248;
+			
+			// aapt resource value: 0x7f060a29
+			public const int textType2 = 2131102249;
+			
+			// aapt resource value: 0x7f060a2a
+			public const int tinPhotoDate = 2131102250;
+			
+			// aapt resource value: 0x7f060a2b
+			public const int tinPhotoMeasureProfile = 2131102251;
+			
+			// aapt resource value: 0x7f060a2c
+			public const int tinPhotoMeasureProfileGroup = 2131102252;
+			
+			// aapt resource value: 0x7f060a2d
+			public const int total_text = 2131102253;
+			
+			// aapt resource value: 0x7f060a2e
+			public const int txbAssets = 2131102254;
+			
+			// aapt resource value: 0x7f060a2f
+			public const int txbCustomerCode = 2131102255;
+			
+			// aapt resource value: 0x7f060a30
+			public const int txbCustomerName = 2131102256;
+			
+			// aapt resource value: 0x7f060a31
+			public const int txbEndTime = 2131102257;
+			
+			// aapt resource value: 0x7f060a32
+			public const int txbExecution = 2131102258;
+			
+			// aapt resource value: 0x7f060a33
+			public const int txbNextDate = 2131102259;
+			
+			// aapt resource value: 0x7f060a34
+			public const int txbOrderCount = 2131102260;
+			
+			// aapt resource value: 0x7f060a35
+			public const int txbPhotoRemark = 2131102261;
+			
+			// aapt resource value: 0x7f060a36
+			public const int txbProcessTip = 2131102262;
+			
+			// aapt resource value: 0x7f060a37
+			public const int txbSmallStatusTip = 2131102263;
+			
+			// aapt resource value: 0x7f060a38
+			public const int txbStartTime = 2131102264;
+			
+			// aapt resource value: 0x7f060a39
+			public const int txbTimeInOutlet = 2131102265;
+			
+			// aapt resource value: 0x7f060a3a
+			public const int txtAssets = 2131102266;
+			
+			// aapt resource value: 0x7f060a3b
+			public const int txtExecution = 2131102267;
+			
+			// aapt resource value: 0x7f060a3c
+			public const int txtMTTL_Name = 2131102268;
+			
+			// aapt resource value: 0x7f060a3d
+			public const int txtNextDate = 2131102269;
+			
+			// aapt resource value: 0x7f060a3e
+			public const int txtNote = 2131102270;
+			
+			// aapt resource value: 0x7f060a3f
+			public const int txtOrderCount = 2131102271;
+			
+			// aapt resource value: 0x7f060a40
+			public const int txtPhotoIndex = 2131102272;
+			
+			// aapt resource value: 0x7f060a41
+			public const int viewPager1 = 2131102273;
+			
+			// aapt resource value: 0x7f060a42
+			public const int viewpager = 2131102274;
+			
+			// aapt resource value: 0x7f060a43
+			public const int cts_navigation_bar = 2131102275;
+			
+			// aapt resource value: 0x7f060a44
+			public const int cts_cooler_list = 2131102276;
+			
+			// aapt resource value: 0x7f060a45
+			public const int red_navigation_bar = 2131102277;
+			
+			// aapt resource value: 0x7f060a46
+			public const int red_items = 2131102278;
+			
+			// aapt resource value: 0x7f060a47
+			public const int red_score = 2131102279;
+			
 			static Id()
 			{
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
@@ -1218,6 +1851,12 @@ namespace taldaLor.SFA.Android
 			
 			// aapt resource value: 0x7f070001
 			public const int dialog2 = 2131165185;
+			
+			// aapt resource value: 0x7f070a00
+			public const int TextAppBase = 2131167744;
+			
+			// aapt resource value: 0x7f070a01
+			public const int TextAppItemName = 2131167745;
 			
 			static Style()
 			{
@@ -1252,6 +1891,18 @@ namespace taldaLor.SFA.Android
 			
 			// aapt resource value: 0x7f080004
 			public const int whitesmoke = 2131230724;
+			
+			// aapt resource value: 0x7f080a00
+			public const int blue = 2131233280;
+			
+			// aapt resource value: 0x7f080a01
+			public const int font_red = 2131233281;
+			
+			// aapt resource value: 0x7f080a02
+			public const int welcome_button_color = 2131233282;
+			
+			// aapt resource value: 0x7f080a03
+			public const int welcome_main_bg = 2131233283;
 			
 			static Color()
 			{
@@ -1400,6 +2051,31 @@ namespace taldaLor.SFA.Android
 			}
 		}
 		
+		
+		public partial class Mipmap
+		{
+			
+			// aapt resource value: 0x7f090a00
+			public const int ic_dismiss = 2131298816;
+			
+			// aapt resource value: 0x7f090a01
+			public const int ic_group_down = 2131298817;
+			
+			// aapt resource value: 0x7f090a02
+			public const int ic_group_up = 2131298818;
+			
+			// aapt resource value: 0x7f090a03
+			public const int ic_tasklist_task = 2131298819;
+			
+			static Mipmap()
+			{
+				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
+			}
+			
+			private Mipmap()
+			{
+			}
+		}
 	}
 }
 #pragma warning restore 1591

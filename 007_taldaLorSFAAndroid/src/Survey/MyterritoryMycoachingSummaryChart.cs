@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using Android.App;
 using Android.Content;
 using Android.Graphics;
-using Android.Graphics.Pdf;
 using Android.OS;
 using Android.Runtime;
 using Android.Views;

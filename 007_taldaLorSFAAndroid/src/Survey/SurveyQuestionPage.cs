@@ -17,7 +17,6 @@ using Android.Graphics;
 using Android.Content;
 using Android.Net;
 using System.Text;
-using taldaLor.SFA.Android.Utility.FileHelper;
 using System.ComponentModel;
 using taldaLor.SFA.Android.Src.Visit;
 using Android.Graphics.Drawables;
@@ -427,8 +426,8 @@ namespace taldaLor.SFA.Android.Src.Survey
                         CheckBox chkbs = (CheckBox)LayoutInflater.From(this).Inflate(Resource.Layout.Survey_Checkbox, null);
                         chkbs.Text = " " + option.OptionValue;
                         string optionScore = option.Score != null ? option.Score.Value.ToString() : "0";
-                        string content = optionScore + "|" + i + "|" + item.ID + "|" + option.OptionValue + "|" + groupID + "|" + option.ID;
-                        chkbs.Tag = content;
+                        string tagContent = optionScore + "|" + i + "|" + item.ID + "|" + option.OptionValue + "|" + groupID + "|" + option.ID;
+                        chkbs.Tag = tagContent;
                         if (saveGroup[groupID])
                         {
                             List<Trans_MeasureTransactionDetail> DetailVar = DetailList;

@@ -2,7 +2,6 @@ using Android.App;
 using Android.Content;
 using Android.OS;
 using Android.Support.V4.View;
-using Android.Support.V4.Widget;
 using Android.Views;
 using Android.Widget;
 using Java.Lang;

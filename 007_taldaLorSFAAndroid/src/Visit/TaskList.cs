@@ -133,7 +133,7 @@ namespace taldaLor.SFA.Android.Src.Visit
                     group_customers = new List<Cfg_MobileGroupActivityVIEW>();
                     foreach (Shared.Model.Cfg_MobileGroupActivityVIEW item in groupactivitylist)
                     {
-                        // An ORDER group is always kept. For NoSales and TruckSales visits every
+                        // An ORDER group is always kept. For phone-order visits every
                         // other group is dropped and _isPhoneOrder is set, and that flag later
                         // skips the no-cooler-reason prompt in DoNoReason. For other visit types
                         // every group is kept, so the stock-count branch and the else branch
@@ -142,7 +142,7 @@ namespace taldaLor.SFA.Android.Src.Visit
                         {
                             group_customers.Add(item);
                         }
-                        else if (App.VisitInfo.VISITTYPE == VisitTypeEnum.NoSales || App.VisitInfo.VISITTYPE == VisitTypeEnum.TruckSales)
+                        else if (App.VisitInfo.VISITTYPE == VisitTypeEnum.OnRoutePhoneOrder || App.VisitInfo.VISITTYPE == VisitTypeEnum.OffRoutePhoneOrder)
                         {
                             _isPhoneOrder = true;
                         }
@@ -291,7 +291,7 @@ namespace taldaLor.SFA.Android.Src.Visit
                             // This check runs last, so for TruckSales and NoSales visits the group
                             // stays hidden even when profiles exist. Otherwise it is shown only
                             // when at least one profile exists.
-                            if (App.VisitInfo.VISITTYPE == VisitTypeEnum.TruckSales || App.VisitInfo.VISITTYPE == VisitTypeEnum.NoSales)
+                            if (App.VisitInfo.VISITTYPE == VisitTypeEnum.OnRoutePhoneOrder || App.VisitInfo.VISITTYPE == VisitTypeEnum.OffRoutePhoneOrder)
                             {
                                 item.GroupIsDisplay = false;
                             }
@@ -302,7 +302,7 @@ namespace taldaLor.SFA.Android.Src.Visit
                             break;
                         case "COOLER TRACKING":
                         case "COOLERTRACKING":
-                            if (App.VisitInfo.VISITTYPE == VisitTypeEnum.TruckSales || App.VisitInfo.VISITTYPE == VisitTypeEnum.NoSales)
+                            if (App.VisitInfo.VISITTYPE == VisitTypeEnum.OnRoutePhoneOrder || App.VisitInfo.VISITTYPE == VisitTypeEnum.OffRoutePhoneOrder)
                             {
                                 item.GroupIsDisplay = false;
                             }

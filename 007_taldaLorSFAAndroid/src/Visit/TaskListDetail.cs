@@ -16,11 +16,7 @@ using taldaLor.SFA.Android.Utility;
 using taldaLor.SFA.Shared.DAL;
 using taldaLor.SFA.Shared.Model;
 using taldaLor.SFA.Shared.Utility;
-using ActionEventArgs = taldaLor.SFA.Shared.Utility.ActionEventArgs;
-using taldaLor.SFA.Shared.Common;
-using taldaLor.SFA.Shared.Service;
 using taldaLor.SFA.Android.Src.Survey;
-using NetworkStatus = taldaLor.SFA.Shared.Utility.NetworkStatus;
 
 
 namespace taldaLor.SFA.Android.Src.Visit

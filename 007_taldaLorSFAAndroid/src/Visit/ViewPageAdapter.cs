@@ -1,5 +1,4 @@
 using Android.Content;
-using Android.Support.V4.App;
 using Android.Runtime;
 using Android.Support.V4.View;
 using Android.Views;

@@ -1,4 +1,3 @@
-using Android.Support.V4.App;
 using Android.Runtime;
 using Android.Support.V4.View;
 using Android.Views;

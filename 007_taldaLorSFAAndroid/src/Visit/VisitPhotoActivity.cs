@@ -1074,4 +1074,12 @@ namespace taldaLor.SFA.Android.Src.Visit
 
         }
     }
+
+    /// <summary>
+    /// Request codes of the screens this one starts for a result.
+    /// </summary>
+    public enum ActivityRequestCode
+    {
+        CAPTURE_IMAGE = 1
+    }
 }

@@ -13,16 +13,14 @@ using Android.Widget;
 using taldaLor.SFA.Shared.Utility;
 using taldaLor.SFA.Android.UserControls;
 using Android.Graphics;
-using taldaLor.SFA.Shared.Sync.Common;
+using static taldaLor.SFA.Shared.Sync.Common;
 using taldaLor.SFA.Android.Utility;
 using taldaLor.SFA.Android.Src.Common;
-using taldaLor.SFA.Android.Src.RoutePlanning;
 using taldaLor.SFA.Shared.Model;
 using taldaLor.SFA.Shared.DAL;
 using Android.Support.V4.View;
 using taldaLor.SFA.Android.Utility.Gps;
 using System.Globalization;
-using taldaLor.SFA.Android.Src.Measure;
 using taldaLor.SFA.Shared.Sync;
 using System.Threading;
 using Java.Util;
@@ -884,27 +882,27 @@ namespace taldaLor.SFA.Android.Src.Visit
                     GPSHelper.GetGPSPOPDistance(longitudeOutlet, latitudeOutlet, longitude, latitude);
                 // A VisitType other than OnRoute or OffRoute is stored as plain OffRoute, with no
                 // inside/outside split.
-                VisitTypeEnum type = VisitTypeEnum.OffRoute;
+                VisitTypeEnum type = VisitTypeEnum.OffRouteOthers;
                 switch (App.VisitType)
                 {
                     case "OnRoute":
                         if (isInsidePOP)
                         {
-                            type = VisitTypeEnum.OnRouteInsidePOP;
+                            type = VisitTypeEnum.OnRouteInStoreVisit;
                         }
                         else
                         {
-                            type = VisitTypeEnum.OnRouteOutsidePOP;
+                            type = VisitTypeEnum.OnRouteDeviation;
                         }
                         break;
                     case "OffRoute":
                         if (isInsidePOP)
                         {
-                            type = VisitTypeEnum.OffRouteInsidePOP;
+                            type = VisitTypeEnum.OffRouteInStoreVisit;
                         }
                         else
                         {
-                            type = VisitTypeEnum.OffRouteOutsidePOP;
+                            type = VisitTypeEnum.OffRouteDeviation;
                         }
                         break;
                     default:
@@ -1143,7 +1141,7 @@ namespace taldaLor.SFA.Android.Src.Visit
 
                 //Start upload service
                 SyncDataQueue.Delete(App.VisitInfo.VISIT_ID);
-                SyncDataQueue.Save(SyncDataTypeEnum.Visit, App.VisitInfo.VISIT_ID, string.Empty, isClickHold, string.Empty);
+                SyncDataQueue.Save(SyncDataTypeEnum.Visitor, App.VisitInfo.VISIT_ID, string.Empty, isClickHold, string.Empty);
                 currentUploadTaskKey = App.VisitInfo.VISIT_ID;
                 return true;
             }
@@ -1208,14 +1206,14 @@ namespace taldaLor.SFA.Android.Src.Visit
                 if (!HasSyncData)
                 {
                     //none-stop, upload visit
-                    config.SYNC_MODE = SyncMode.MTUploadOnly;
-                    SFASync.MultiUpload(SyncDataTypeEnum.Visit, new KeyValuePair<string, bool>(currentUploadTaskKey, false));
+                    config.SYNC_MODE = SyncMode.OnlyUpload;
+                    SFASync.MultiUpload(SyncDataTypeEnum.Visitor, new KeyValuePair<string, bool>(currentUploadTaskKey, false));
                 }
                 else
                 {
                     //download immediately
-                    config.SYNC_MODE = SyncMode.UploadAndDownload;
-                    config.DOWNLOAD_TYPE = DownloadTypeEnum.WholeModule;
+                    config.SYNC_MODE = SyncMode.UploadDownload;
+                    config.DOWNLOAD_TYPE = DownloadTypeEnum.All;
                     SFASync.StartSync();
                 }
                 return true;

@@ -3,5 +3,6 @@ namespace Android.Text
 {
     public class TextPaint : Android.Graphics.Paint
     {
+        public bool UnderlineText { get; set; }
     }
 }

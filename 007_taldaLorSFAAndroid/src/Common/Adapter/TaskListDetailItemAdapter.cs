@@ -7,7 +7,6 @@ using Android.Views;
 using Android.Widget;
 
 
-using taldaLor.SFA.Android.Src.Common.CommonDialog;
 using taldaLor.SFA.Shared.Model;
 using taldaLor.SFA.Shared.Utility;
 

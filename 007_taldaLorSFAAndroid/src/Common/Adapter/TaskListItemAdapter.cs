@@ -9,7 +9,6 @@ using Android.Views;
 using Android.Widget;
 
 
-using taldaLor.SFA.Android.Src.Common.CommonDialog;
 using taldaLor.SFA.Shared.DAL;
 using taldaLor.SFA.Shared.Model;
 using taldaLor.SFA.Shared.Utility;

@@ -138,6 +138,11 @@ namespace taldaLor.SFA.Shared.Utility
         /// </summary>
         OffRouteCanceVisit = 16,
 
+        // A held visit, planned (on route) or not; it hides the survey and cooler tasks.
+        OnHoldPlanned = 22,
+
+        OnHoldUnplanned = 23,
+
         /// <summary>
         /// 21 sits apart from both visit ranges and marks the end of the working day, not a
         /// customer visit.

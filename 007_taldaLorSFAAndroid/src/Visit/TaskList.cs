@@ -288,7 +288,7 @@ namespace taldaLor.SFA.Android.Src.Visit
                             // when none are done.
                             App.ListMeasureProfile = t1;
 
-                            // This check runs last, so for TruckSales and NoSales visits the group
+                            // This check runs last, so for phone-order visits the group
                             // stays hidden even when profiles exist. Otherwise it is shown only
                             // when at least one profile exists.
                             if (App.VisitInfo.VISITTYPE == VisitTypeEnum.OnRoutePhoneOrder || App.VisitInfo.VISITTYPE == VisitTypeEnum.OffRoutePhoneOrder)

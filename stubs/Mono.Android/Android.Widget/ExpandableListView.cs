@@ -78,6 +78,7 @@ namespace Android.Widget
             return flat;
         }
 
+        // A group's tap expands or collapses it unless a GroupClick handler takes it (Handled, as it is by default).
         public override bool PerformItemClick(View view, int position, long id)
         {
             var r = Flat()[position];
@@ -85,15 +86,16 @@ namespace Android.Widget
             {
                 var e = new GroupClickEventArgs(this, view, r.Group, id);
                 GroupClick?.Invoke(this, e);
-                if (GroupClick == null)
+                if (GroupClick == null || !e.Handled)
                 {
                     if (!CollapseGroup(r.Group))
                         ExpandGroup(r.Group);
                 }
                 return true;
             }
-            ChildClick?.Invoke(this, new ChildClickEventArgs(this, view, r.Group, r.Child, id));
-            return ChildClick != null;
+            var c = new ChildClickEventArgs(this, view, r.Group, r.Child, id);
+            ChildClick?.Invoke(this, c);
+            return ChildClick != null && c.Handled;
         }
 
         public class GroupClickEventArgs : EventArgs
@@ -103,7 +105,7 @@ namespace Android.Widget
             public View ClickedView { get; private set; }
             public int GroupPosition { get; private set; }
             public long Id { get; private set; }
-            public bool Handled { get; set; }
+            public bool Handled { get; set; } = true;
         }
 
         public class ChildClickEventArgs : EventArgs
@@ -114,7 +116,7 @@ namespace Android.Widget
             public int GroupPosition { get; private set; }
             public int ChildPosition { get; private set; }
             public long Id { get; private set; }
-            public bool Handled { get; set; }
+            public bool Handled { get; set; } = true;
         }
     }
 }

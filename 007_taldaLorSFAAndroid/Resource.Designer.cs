@@ -1812,9 +1812,6 @@ namespace taldaLor.SFA.Android
 			// aapt resource value: 0x7f060a40
 			public const int txtPhotoIndex = 2131102272;
 			
-			// aapt resource value: 0x7f060a41
-			public const int viewPager1 = 2131102273;
-			
 			// aapt resource value: 0x7f060a42
 			public const int viewpager = 2131102274;
 			

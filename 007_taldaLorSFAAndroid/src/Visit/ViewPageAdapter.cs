@@ -45,11 +45,11 @@ namespace taldaLor.SFA.Android.Src.Visit
         }
 
         /// <summary>
-        /// Each page view must carry its title as a tag under Resource.Id.viewPager1; a page
+        /// Each page view must carry its title as a tag under Resource.String.Tag (as VisitPhotoActivity sets it); a page
         /// without that tag has a null title.
         /// </summary>
         public override ICharSequence GetPageTitleFormatted(int position) {
-            return (ICharSequence) pageViews[position].GetTag (Resource.Id.viewPager1);
+            return (ICharSequence) pageViews[position].GetTag (Resource.String.Tag);
         }
 
         public override void DestroyItem(ViewGroup container, int position, Java.Lang.Object @object)

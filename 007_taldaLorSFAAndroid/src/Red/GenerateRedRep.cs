@@ -14,7 +14,7 @@ namespace taldaLor.SFA.Android.Src.Red
     /// <summary>
     /// The red measures of the visit: the ten action items of a red survey (Red_Transaction's ten slots), each ticked when
     /// done; next keeps them as the visit's red survey (App.ListRedInfos, App.IsVisitRedOperation), which the visit
-    /// summary saves.
+    /// summary saves through DAL_Red.AddRedTransaction.
     /// </summary>
     [Activity(ScreenOrientation = ScreenOrientation.Portrait)]
     public class GenerateRedRep : Utility.SFABaseActivity
@@ -66,7 +66,10 @@ namespace taldaLor.SFA.Android.Src.Red
                 }
             };
             App.IsVisitRedOperation = true;
+            Saved();
             Finish();
         }
+
+        protected virtual void Saved() { }
     }
 }

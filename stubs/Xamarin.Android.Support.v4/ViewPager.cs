@@ -66,5 +66,8 @@ namespace Android.Support.V4.View
 
             public int Position { get; private set; }
         }
+
+        // No scrolling here: the page changes at once, smoothly or not.
+        public void SetCurrentItem(int item, bool smoothScroll) { CurrentItem = item; }
     }
 }

@@ -65,5 +65,8 @@ namespace Android.Locations
                     listener.OnLocationChanged(fix);
             });
         }
+
+        // Updates on the calling thread's looper, as on Android.
+        public void RequestLocationUpdates(string provider, long minTime, float minDistance, ILocationListener listener) { RequestLocationUpdates(provider, minTime, minDistance, listener, Looper.MyLooper()); }
     }
 }

@@ -5,6 +5,8 @@ namespace Android.Provider
     {
         public const string ActionBluetoothSettings = "android.settings.BLUETOOTH_SETTINGS";
 
+        public const string ActionLocationSourceSettings = "android.settings.LOCATION_SOURCE_SETTINGS";
+
         public class System : Java.Lang.Object
         {
             public const string AirplaneModeOn = "airplane_mode_on";

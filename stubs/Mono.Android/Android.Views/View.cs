@@ -152,5 +152,14 @@ namespace Android.Views
 
             public static int MakeMeasureSpec(int size, MeasureSpecMode mode) { return (size & 0x3fffffff) | (int)mode; }
         }
+
+        public Android.Graphics.Color BackgroundColor { get; private set; }
+
+        public virtual void SetBackgroundColor(Android.Graphics.Color color) { BackgroundColor = color; }
+
+        public void ClearFocus() { ClearFocusTraversal(); }
+
+        // No window manager here: a view has no window token.
+        public Android.OS.IBinder WindowToken { get { return null; } }
     }
 }

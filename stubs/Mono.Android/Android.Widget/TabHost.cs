@@ -10,7 +10,7 @@ namespace Android.Widget
     public class TabHost : FrameLayout
     {
         readonly List<TabSpec> tabs = new List<TabSpec>();
-        LinearLayout strip;
+        TabWidget strip;
         int current = -1;
 
         public TabHost(Context context) : base(context) { }
@@ -24,7 +24,7 @@ namespace Android.Widget
         {
             if (strip != null)
                 return;
-            strip = new LinearLayout(Context);
+            strip = new TabWidget(Context);
             var rest = new List<View>(Children);
             RemoveAllViews();
             AddView(strip);
@@ -97,5 +97,8 @@ namespace Android.Widget
 
             public string TabId { get; private set; }
         }
+
+        // The row of the tab indicators.
+        public TabWidget TabWidget { get { return strip; } }
     }
 }

@@ -32,5 +32,15 @@ namespace Android.Widget
 
         // The soft keyboard's enter key with this action, as the IME sends it.
         internal bool OnEditorAction(Android.Views.InputMethods.ImeAction actionCode) { return editorActionListener != null && editorActionListener.OnEditorAction(this, actionCode, null); }
+
+        public enum BufferType { Normal, Spannable, Editable }
+
+        public void SetText(string text, BufferType type) { Text = text; }
+
+        public void SetText(int resid) { Text = Context.Resources.GetString(resid); }
+
+        public string Hint { get; set; }
+
+        public void SetHint(int resid) { Hint = Context.Resources.GetString(resid); }
     }
 }

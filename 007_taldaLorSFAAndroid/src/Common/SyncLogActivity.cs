@@ -17,6 +17,7 @@ using System.Linq;
 using System.Text;
 using taldaLor.SFA.Android.UserControls;
 using taldaLor.SFA.Android.Utility;
+using taldaLor.Pricing.Service;
 
 namespace taldaLor.SFA.Android.Src.Common
 {
@@ -132,7 +133,7 @@ namespace taldaLor.SFA.Android.Src.Common
                     {
                         try
                         {
-                            SyncData(SyncMode.AsyncAndCleanData);
+                            SyncData(SyncMode.FirstDownload);
                         }
                         catch (Exception exception)
                         {
@@ -234,7 +235,7 @@ namespace taldaLor.SFA.Android.Src.Common
                     // HOLD and SYNCING records are left out. If every record is in one of those
                     // states, only photos are uploaded and the "nothing to upload" dialog is
                     // shown.
-                    var count= _allDataList.Count(t => t.SyncStatus != SyncDataStatus.HOLD && t.SyncStatus != SyncDataStatus.SYNCING); 
+                    var count= _allDataList.Count(t => t.SyncStatus != SyncDataStatus.Hold && t.SyncStatus != SyncDataStatus.Submitted); 
                     if (count == 0)
                     {
                         // The photo upload is posted to the main looper, so the dialog below is
@@ -263,7 +264,7 @@ namespace taldaLor.SFA.Android.Src.Common
                     // Total/Succeed/Failed and then uploads photos. The flag is cleared there, so
                     // it covers a single sync.
                     this.isClickUploadButton = true;
-                    SyncData(SyncMode.AsyncOnly);
+                    SyncData(SyncMode.Normal);
                 }
                 else
                 {
@@ -326,7 +327,7 @@ namespace taldaLor.SFA.Android.Src.Common
                     return;
                 }
 
-                SyncData(SyncMode.AsyncAndDownload);
+                SyncData(SyncMode.Normal);
             }
             catch (Exception unhandledException)
             {
@@ -391,7 +392,7 @@ namespace taldaLor.SFA.Android.Src.Common
                                 // Only a full clean resync empties the shown list right away.
                                 // Every result then ends with InitSyncData, which reloads the list
                                 // from the queue.
-                                if (syncMode == SyncMode.AsyncAndCleanData)
+                                if (syncMode == SyncMode.FirstDownload)
                                     _allDataList.Clear();
 
                                 _allAdapter.NotifyDataSetChanged();
@@ -458,7 +459,7 @@ namespace taldaLor.SFA.Android.Src.Common
                             alterMsg = string.Format(alterMsg, args.Total, args.Succeed, args.Failed);
                             if (result)
                             {
-                                if (syncMode == SyncMode.AsyncAndCleanData)
+                                if (syncMode == SyncMode.FirstDownload)
                                 _allDataList.Clear();
                                 _allAdapter.NotifyDataSetChanged();
                             }
@@ -588,7 +589,7 @@ namespace taldaLor.SFA.Android.Src.Common
                     return;
                 }
                 SyncDataQueueInfo syncDataQueueInfo = _allDataList[e.Position];
-                if (syncDataQueueInfo != null && syncDataQueueInfo.SyncStatus == SyncDataStatus.HOLD)
+                if (syncDataQueueInfo != null && syncDataQueueInfo.SyncStatus == SyncDataStatus.Hold)
                 {
                     LoadHoldData(syncDataQueueInfo);
                 }
@@ -610,7 +611,7 @@ namespace taldaLor.SFA.Android.Src.Common
             string[] holdKeyStatus = syncDataQueueInfo.KeyValueAndSyncStatus.Split(new char[] { ',' });
             string visitID = holdKeyStatus[0];
             App.VisitInfo = new DAL_VISIT().GetVisit(visitID);
-            if (new List<VisitTypeEnum> { VisitTypeEnum.Telephone, VisitTypeEnum.BackupF2FAfterTelephone }.Contains(App.VisitInfo.VISITTYPE))
+            if (new List<VisitTypeEnum> { VisitTypeEnum.OnRoutePhoneOrder, VisitTypeEnum.OffRoutePhoneOrder }.Contains(App.VisitInfo.VISITTYPE))
             {
                 App.CallType = "PhoneOrder";
             }
@@ -955,7 +956,7 @@ namespace taldaLor.SFA.Android.Src.Common
             // clear and sync requests.
             Message msg = Message.Obtain(null, 1, 0, 0);
             Bundle data = new Bundle();
-            data.PutInt("Action", (int)PriceServivceActionType.ClearPriceDataCode);//reset data
+            data.PutInt("Action", (int)PriceService.ResponseCode.ClearCacheCode);//reset data
             msg.Data = data;
             msg.ReplyTo = new Messenger(new ServiceCallBackHandler(this));
             remoteMessenter.Send(msg);
@@ -984,15 +985,15 @@ namespace taldaLor.SFA.Android.Src.Common
 
             Message msg = Message.Obtain(null, 1, 0, 0);
             Bundle data = new Bundle();
-            data.PutInt("Action", (int)PriceServivceActionType.SyncPriceServiceDataCode);//load sync data 
-            // Takes the first row for each key. If the SERVICE_HOST or SERVICE_PORT rows are
-            // missing, indexing throws, and the button handler logs the exception.
-            data.PutString("Host", DAL_APPCONF.SelectByKey("SERVICE_HOST")[0].VALUE);
-            data.PutString("Port", DAL_APPCONF.SelectByKey("SERVICE_PORT")[0].VALUE);
+            data.PutInt("Action", (int)PriceService.ResponseCode.LoadCacheCode);//load sync data 
+            // The host is stored encrypted and read back in plain text; a missing SERVICE_HOST
+            // or SERVICE_PORT row sends null.
+            data.PutString("Host", new AppConfDAL().SelectByKey("SERVICE_HOST").VALUE);
+            data.PutString("Port", new AppConfDAL().SelectByKey("SERVICE_PORT").VALUE);
             data.PutString("User", App.User.UserCode);
             data.PutString("Password", App.User.Password);
             // Requests incremental data, not a full reload.
-            data.PutInt("SyncMode", (int)PriceEngineSyncMode.AsyncIncrementalData);
+            data.PutInt("SyncMode", 1);
             msg.Data = data;
             msg.ReplyTo = new Messenger(new ServiceCallBackHandler(this));
             remoteMessenter.Send(msg);
@@ -1071,25 +1072,26 @@ namespace taldaLor.SFA.Android.Src.Common
                 // Progress replies leave the progress dialog open so its text can be updated.
                 // Every other reply code closes the dialog first, and then a result dialog may be
                 // shown.
-                if (activity._progressDialog != null && activity._progressDialog.IsShowing && result != (int)PriceServiceCallbackCode.QueryingDiscountPriceProgressCode && !activity.IsFinishing)
+                if (activity._progressDialog != null && activity._progressDialog.IsShowing && result != (int)PriceService.ResponseCode.SyncProgress && !activity.IsFinishing)
                 {
                     activity._progressDialog.Dismiss();
                 }
 
                 switch (result)
                 {
-                    case (int)PriceServiceCallbackCode.SyncPriceServiceDataResultCode:
+                    case (int)PriceService.ResponseCode.LoadCacheCode:
                         {
+                            // The pricing service's Result: 1 synced, 0 failed.
                             int priceServiceDataResult = data.GetInt("Result");
 
-                            if (priceServiceDataResult == (int)SyncPriceServiceDataResultType.Succeeded)
+                            if (priceServiceDataResult == 1)
                             {
                                 // ShowDialog gets a string resource id here. OnCreateDialog has no
                                 // case for these ids, so its default branch turns the id into a
                                 // plain message dialog.
                                 activity.ShowDialog(Resource.String.PriceServiceDataSyncStart);
                             }
-                            else if (priceServiceDataResult == (int)SyncPriceServiceDataResultType.NotAvailable)
+                            else if (priceServiceDataResult == 0)
                             {
                                 activity.ShowDialog(Resource.String.PriceServiceDataSyncFailed);
                                 // The return skips the break but has the same effect. A result
@@ -1099,11 +1101,11 @@ namespace taldaLor.SFA.Android.Src.Common
                             }
                         }
                         break;
-                    case (int)PriceServiceCallbackCode.ClearPriceEngineDataResultCode:
+                    case (int)PriceService.ResponseCode.ClearCacheCode:
 
                         activity.ShowDialog(Resource.String.PriceServiceDataResetStart);
                         break;
-                    case (int)PriceServiceCallbackCode.QueryingDiscountPriceProgressCode:
+                    case (int)PriceService.ResponseCode.SyncProgress:
                         {
                             string processItemName = data.GetString("Progress");
                             // This runs only while a progress dialog exists, because this code is
@@ -1226,41 +1228,40 @@ namespace taldaLor.SFA.Android.Src.Common
                             holder.ViewTime.Text = string.IsNullOrEmpty(_lists[position].REC_TIME_STAMP) ? null : DateTime.Parse(_lists[position].REC_TIME_STAMP).ToString("yyyy-MM-dd HH:mm:ss");
                             switch (_lists[position].SyncStatus)
                             {
-                                case SyncDataStatus.UNSYNC:
+                                case SyncDataStatus.Unsubmitted:
                                     holder.ViewStatus.SetImageResource(Resource.Drawable.sync_status_waiting);
                                     break;
                                 // SYNCING shows the done icon, and HOLD shares the failed icon
                                 // with FAILED.
-                                case SyncDataStatus.SYNCING:
+                                case SyncDataStatus.Submitted:
                                     holder.ViewStatus.SetImageResource(Resource.Drawable.sync_status_done);
                                     break;
-                                case SyncDataStatus.FAILED:
+                                case SyncDataStatus.Pending:
                                     holder.ViewStatus.SetImageResource(Resource.Drawable.sync_status_failed);
                                     break;
-                                case SyncDataStatus.HOLD:
+                                case SyncDataStatus.Hold:
                                     holder.ViewStatus.SetImageResource(Resource.Drawable.sync_status_failed);
                                     break;
                             }
 
                             switch (_lists[position].Type)
                             {
-                                case SyncDataTypeEnum.visit:
+                                case SyncDataTypeEnum.Visitor:
                                     holder.ViewType.SetImageResource(Resource.Drawable.sync_type_visit);
                                     break;
-                                case SyncDataTypeEnum.order:
-                                case SyncDataTypeEnum.tradereturn:
+                                case SyncDataTypeEnum.Order:
                                     holder.ViewType.SetImageResource(Resource.Drawable.sync_type_order);
                                     break;
-                                case SyncDataTypeEnum.cooler:
+                                case SyncDataTypeEnum.ThreeCustomer:
                                     holder.ViewType.SetImageResource(Resource.Drawable.sync_type_cooler);
                                     break;
-                                case SyncDataTypeEnum.attendance:
+                                case SyncDataTypeEnum.Attendance:
                                     holder.ViewType.SetImageResource(Resource.Drawable.sync_type_attendance);
                                     break;
                                 // Report records store a code "1" to "4" in NAME, which is
                                 // replaced by its localized title. Any other code is shown as it
                                 // is.
-                                case SyncDataTypeEnum.report:
+                                case SyncDataTypeEnum.Log:
                                     {
                                         string name = _lists[position].NAME;
                                         if (name.Equals("1"))

@@ -20,7 +20,7 @@ using taldaLor.SFA.Android.Utility;
 using taldaLor.SFA.Shared.DAL;
 using taldaLor.SFA.Shared.Model;
 using taldaLor.SFA.Shared.Sync;
-using taldaLor.SFA.Shared.Sync.Common;
+using static taldaLor.SFA.Shared.Sync.Common;
 using taldaLor.SFA.Shared.Utility;
 using Geolocator.Plugin;
 using Geolocator.Plugin.Abstractions;
@@ -367,7 +367,7 @@ namespace taldaLor.SFA.Android.Src.Customer
                     {
                         CreateCustomerView.SelectedSubTradeChannel = SubTradeChannelList[0];
                     }
-                    var list = DAL_APPCONF.SelectCallDay();
+                    var list = new AppConfDAL().SelectCallDay();
                     ParseAppConfToString(list);
                     CreateCustomerView.VisitDateList = list;
                     var selectedList = new List<APPCONF>();
@@ -682,7 +682,7 @@ namespace taldaLor.SFA.Android.Src.Customer
                 new DAL_CUSTOMER().AddCustomerContact(CreateCustomerView);
                 // Queued before any upload attempt, so the record syncs later even when offline or
                 // if the upload fails.
-                SyncDataQueue.Save(SyncDataTypeEnum.NEW_CUSTOMER, CreateCustomerView.CUSTOMER_ID, string.Empty);
+                SyncDataQueue.Save(SyncDataTypeEnum.CustomerContact, CreateCustomerView.CUSTOMER_ID, string.Empty);
 
                 customerid = CreateCustomerView.CUSTOMER_ID;
                 ProgressUtil.DismissProgressDialog(_pd);
@@ -731,13 +731,13 @@ namespace taldaLor.SFA.Android.Src.Customer
                 // sync with an MCP download.
                 if (!string.IsNullOrEmpty(keyvalue))
                 {
-                    config.SYNC_MODE = SyncMode.SingleSync;
-                    SFASync.SingleUpload(keyvalue, SyncDataTypeEnum.NEW_CUSTOMER);
+                    config.SYNC_MODE = SyncMode.OnlyUpload;
+                    SFASync.SingleUpload(keyvalue, SyncDataTypeEnum.CustomerContact);
                 }
                 else
                 {
-                    config.SYNC_MODE = SyncMode.BackGroundSync;
-                    config.DOWNLOAD_TYPE = DownloadTypeEnum.MCP;
+                    config.SYNC_MODE = SyncMode.Normal;
+                    config.DOWNLOAD_TYPE = DownloadTypeEnum.Customers;
 
                     SFASync.StartSync();
 
@@ -1116,7 +1116,7 @@ namespace taldaLor.SFA.Android.Src.Customer
                 
             switch (LocationModel)
             {
-                case LocationModelEnum.GpsPreferred:
+                case LocationModelEnum.Precision:
                     // When a network is available the network provider is preferred, otherwise
                     // GPS. StationOnly also uses GPS here.
                     if (IsNetworkAvailable())
@@ -1128,10 +1128,10 @@ namespace taldaLor.SFA.Android.Src.Customer
                         strProvide = watcher.GetProvider(LocationManager.GpsProvider).Name;
                     }
                     break;
-                case LocationModelEnum.GpsOnly:
+                case LocationModelEnum.GPS:
                     strProvide = watcher.GetProvider(LocationManager.GpsProvider).Name;
                     break;
-                case LocationModelEnum.StationOnly:
+                case LocationModelEnum.Network:
                     strProvide = watcher.GetProvider(LocationManager.GpsProvider).Name;
                     break;
                 default:

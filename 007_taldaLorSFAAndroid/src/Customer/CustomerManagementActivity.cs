@@ -12,18 +12,12 @@ using taldaLor.SFA.Shared.DAL;
 
 using taldaLor.SFA.Android.Inject;
 using taldaLor.SFA.Android.Utility;
-using taldaLor.SFA.Android.Src.Distribution;
 using taldaLor.SFA.Android.Src.Common.Adapter;
 using taldaLor.SFA.Shared.Utility;
-using Android.Preferences;
 using taldaLor.SFA.Android.UserControls;
 using taldaLor.SFA.Android.Src.Common;
-using taldaLor.SFA.Android.R;
-using taldaLor.SFA.Android.Src.Adt;
 using Android.Views;
-using taldaLor.SFA.Android.Custom.View;
 using Android.Graphics;
-using taldaLor.SFA.Android.Base;
 using Android.Content.Res;
 namespace taldaLor.SFA.Android.Src.Customer
 {

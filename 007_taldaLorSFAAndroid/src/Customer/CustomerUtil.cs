@@ -8,19 +8,13 @@ using Android.Content;
 using taldaLor.SFA.Shared.Model;
 using System.Collections.ObjectModel;
 using Android.Graphics;
-using taldaLor.SFA.Android.R;
 using taldaLor.SFA.Android.Src.Common;
-using taldaLor.SFA.Android.Src.Const;
 using Android.Runtime;
 using Android.Support.V4.View;
-using Android.Support.V4.App;
 using Android.Views;
 using Android.OS;
 using taldaLor.SFA.Android.Utility;
-using taldaLor.SFA.Android.Src.Adt;
 using taldaLor.SFA.Android.Inject;
-using Android.Preferences;
-using taldaLor.SFA.Android.Custom.View;
 
 
 namespace taldaLor.SFA.Android.Src.Customer

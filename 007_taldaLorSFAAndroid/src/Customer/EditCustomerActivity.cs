@@ -17,7 +17,7 @@ namespace taldaLor.SFA.Android.Src.Customer
     using taldaLor.SFA.Android.UserControls;
     using taldaLor.SFA.Android.Src.Common;
     using taldaLor.SFA.Shared.Sync;
-    using taldaLor.SFA.Shared.Sync.Common;
+    using static taldaLor.SFA.Shared.Sync.Common;
     using System.Threading.Tasks;    
 
     /// <summary>
@@ -237,7 +237,7 @@ namespace taldaLor.SFA.Android.Src.Customer
                     {
                         Modificationcustomerview.SelectedSubTradeChannel = (SubTradeChannelList[0]);
                     }
-                    ObservableCollection<APPCONF> lstVT = DAL_APPCONF.SelectCallDay();
+                    ObservableCollection<APPCONF> lstVT = new AppConfDAL().SelectCallDay();
                     Modificationcustomerview.VisitDateList = lstVT;
                     IList<APPCONF> dates = new List<APPCONF>();
 
@@ -415,7 +415,7 @@ namespace taldaLor.SFA.Android.Src.Customer
                     new DAL_CUSTOMER().ModificationCustomerInfoFor3D(Modificationcustomerview);
                     // Reset sync data queue
                     SyncDataQueue.Delete(Modificationcustomerview.CUSTOMER_ID);
-                    SyncDataQueue.Save(SyncDataTypeEnum.VisitCustomer, Modificationcustomerview.CUSTOMER_ID, string.Empty);
+                    SyncDataQueue.Save(SyncDataTypeEnum.ThreeCustomer, Modificationcustomerview.CUSTOMER_ID, string.Empty);
                     syncContactId = Modificationcustomerview.CUSTOMER_ID;
                 }
 
@@ -465,7 +465,7 @@ namespace taldaLor.SFA.Android.Src.Customer
                 SFASync.Config = config;
                 // SFASync.Config holds this same object, so setting the mode after assignment
                 // still takes effect.
-                config.SYNC_MODE = SyncMode.SyncMode_Upload;
+                config.SYNC_MODE = SyncMode.OnlyUpload;
                 if (!string.IsNullOrEmpty(keyvalue))
                 {
                     // The sync type here must match the one queued in btnSave_Click for the same
@@ -476,13 +476,13 @@ namespace taldaLor.SFA.Android.Src.Customer
                     }
                     else
                     {
-                        SFASync.SingleUpload(keyvalue, SyncDataTypeEnum.VisitCustomer);
+                        SFASync.SingleUpload(keyvalue, SyncDataTypeEnum.ThreeCustomer);
                     }
                 }
                 else
                 {// Download
-                    config.SYNC_MODE = SyncMode.SyncMode_Download;
-                    config.DOWNLOAD_TYPE = DownloadTypeEnum.Customer;
+                    config.SYNC_MODE = SyncMode.OnlyDownload;
+                    config.DOWNLOAD_TYPE = DownloadTypeEnum.Customers;
                     SFASync.StartSync();
                     
                 }

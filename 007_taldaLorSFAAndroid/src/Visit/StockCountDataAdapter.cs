@@ -5,7 +5,6 @@ using Android.Runtime;
 using Android.Text;
 using Android.Views;
 using Android.Widget;
-using taldaLor.SFA.Shared.BusinessLogic;
 using taldaLor.SFA.Shared.Model;
 using taldaLor.SFA.Shared.Utility;
 using System;
@@ -286,7 +285,7 @@ namespace taldaLor.SFA.Android.Src.Visit
                 int orderQty = Convert.ToInt32(text);
                 int orderCS = 0;
                 int orderEA = 0;
-                UOMSCalculateHelper.ProductUOMS(strPRODUCT_ID, orderQty, out orderCS, out orderEA);
+                UOMSCalculateHelper.ProductUOMS(strPRODUCT_ID, orderQty, ref orderCS, ref orderEA);
                 int intCS = 0;
                 switch (flag)
                 {

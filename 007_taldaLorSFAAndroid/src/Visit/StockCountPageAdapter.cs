@@ -6,7 +6,6 @@ using Android.Views;
 using Android.Support.V4.View;
 using Activity = Android.App.Activity;
 using Java.Lang;
-using Java.Lang.Reflect;
 
 namespace taldaLor.SFA.Android.Src.Visit
 {

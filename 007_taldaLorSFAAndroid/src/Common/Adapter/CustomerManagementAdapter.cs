@@ -10,7 +10,6 @@ using Android.Widget;
 
 using Java.Lang;
 
-using taldaLor.SFA.Android.Src.Common.CommonDialog;
 using taldaLor.SFA.Shared.Model;
 using taldaLor.SFA.Shared.Utility;
 

@@ -4,6 +4,7 @@ using taldaLor.SFA.Shared.Utility;
 using static taldaLor.SFA.Shared.Utility.App;
 using System;
 using System.Collections.Generic;
+using System.Collections.ObjectModel;
 using System.Linq;
 namespace taldaLor.SFA.Shared.DAL
 {
@@ -137,6 +138,16 @@ namespace taldaLor.SFA.Shared.DAL
             {
                 throw;
             }
+        }
+
+        /// <summary>
+        /// The days a customer can be called on: the "Call Day" codes, VALUE the day's name and
+        /// ROUTE_NUMBER the route of that day (the code's value, 1 Monday to 7 Sunday).
+        /// </summary>
+        public ObservableCollection<APPCONF> SelectCallDay()
+        {
+            return new ObservableCollection<APPCONF>(new DAL_CFGMOBILE().GetConfigParameterByCategory(ConfigParameter.CALL_DAY)
+                .Select(c => new APPCONF { KEY = ConfigParameter.CALL_DAY, VALUE = c.CodeDesc, ROUTE_NUMBER = Convert.ToInt32(c.CodeValue) }));
         }
     }
 }

@@ -263,6 +263,60 @@ namespace taldaLor.SFA.Android
 			// aapt resource value: 0x7f020504
 			public const int warning = 2130838788;
 			
+			// aapt resource value: 0x7f020900
+			public const int NoDataIcon_v2 = 2130839808;
+			
+			// aapt resource value: 0x7f020901
+			public const int arrow_down = 2130839809;
+			
+			// aapt resource value: 0x7f020902
+			public const int no_data = 2130839810;
+			
+			// aapt resource value: 0x7f020903
+			public const int rightjiantou = 2130839811;
+			
+			// aapt resource value: 0x7f020904
+			public const int sync_photo_cooler = 2130839812;
+			
+			// aapt resource value: 0x7f020905
+			public const int sync_photo_survey = 2130839813;
+			
+			// aapt resource value: 0x7f020906
+			public const int sync_status_done = 2130839814;
+			
+			// aapt resource value: 0x7f020907
+			public const int sync_status_failed = 2130839815;
+			
+			// aapt resource value: 0x7f020908
+			public const int sync_status_waiting = 2130839816;
+			
+			// aapt resource value: 0x7f020909
+			public const int sync_type_attendance = 2130839817;
+			
+			// aapt resource value: 0x7f02090a
+			public const int sync_type_cooler = 2130839818;
+			
+			// aapt resource value: 0x7f02090b
+			public const int sync_type_order = 2130839819;
+			
+			// aapt resource value: 0x7f02090c
+			public const int sync_type_report = 2130839820;
+			
+			// aapt resource value: 0x7f02090d
+			public const int sync_type_visit = 2130839821;
+			
+			// aapt resource value: 0x7f02090e
+			public const int tab_selector_c = 2130839822;
+			
+			// aapt resource value: 0x7f02090f
+			public const int tab_selector_l = 2130839823;
+			
+			// aapt resource value: 0x7f020910
+			public const int tab_selector_r = 2130839824;
+			
+			// aapt resource value: 0x7f020911
+			public const int thumb_up = 2130839825;
+			
 			static Drawable()
 			{
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
@@ -380,6 +434,60 @@ namespace taldaLor.SFA.Android
 			
 			// aapt resource value: 0x7f030601
 			public const int WeatherTableItem = 2130904577;
+			
+			// aapt resource value: 0x7f030900
+			public const int CustomerManagementView = 2130905344;
+			
+			// aapt resource value: 0x7f030901
+			public const int Centralized_NoItem = 2130905345;
+			
+			// aapt resource value: 0x7f030902
+			public const int CustomerMenagement_WarehouseItem = 2130905346;
+			
+			// aapt resource value: 0x7f030903
+			public const int SpinnerItemLayout = 2130905347;
+			
+			// aapt resource value: 0x7f030904
+			public const int spinner_selected_item = 2130905348;
+			
+			// aapt resource value: 0x7f030905
+			public const int TabSyncHeader = 2130905349;
+			
+			// aapt resource value: 0x7f030906
+			public const int AddCustomerLayout = 2130905350;
+			
+			// aapt resource value: 0x7f030907
+			public const int EditCustomer = 2130905351;
+			
+			// aapt resource value: 0x7f030908
+			public const int SyncLog = 2130905352;
+			
+			// aapt resource value: 0x7f030909
+			public const int NoDataItem = 2130905353;
+			
+			// aapt resource value: 0x7f03090a
+			public const int SyncLogItem = 2130905354;
+			
+			// aapt resource value: 0x7f03090b
+			public const int StockCountPage = 2130905355;
+			
+			// aapt resource value: 0x7f03090c
+			public const int StockCountListPage = 2130905356;
+			
+			// aapt resource value: 0x7f03090d
+			public const int CustomerListRow = 2130905357;
+			
+			// aapt resource value: 0x7f03090e
+			public const int StockCountActivityCollectRow = 2130905358;
+			
+			// aapt resource value: 0x7f03090f
+			public const int StockCountActivityRow = 2130905359;
+			
+			// aapt resource value: 0x7f030910
+			public const int SyncPhotoItem = 2130905360;
+			
+			// aapt resource value: 0x7f030911
+			public const int StockCountToHaveListPage = 2130905361;
 			
 			static Layout()
 			{
@@ -782,6 +890,216 @@ namespace taldaLor.SFA.Android
 			// aapt resource value: 0x7f040607
 			public const int weather_location_failed = 2130970119;
 			
+			// aapt resource value: 0x7f040900
+			public const int customer_management_activity_label = 2130970880;
+			
+			// aapt resource value: 0x7f040901
+			public const int load_text = 2130970881;
+			
+			// aapt resource value: 0x7f040902
+			public const int MESSAGE_NOITEM_FOUND = 2130970882;
+			
+			// aapt resource value: 0x7f040903
+			public const int customer_date_text = 2130970883;
+			
+			// aapt resource value: 0x7f040904
+			public const int sfa_ok = 2130970884;
+			
+			// aapt resource value: 0x7f040905
+			public const int sfa_cancel = 2130970885;
+			
+			// aapt resource value: 0x7f040906
+			public const int validationCheckCustomerMandatoryFields = 2130970886;
+			
+			// aapt resource value: 0x7f040907
+			public const int saving_data = 2130970887;
+			
+			// aapt resource value: 0x7f040908
+			public const int alert = 2130970888;
+			
+			// aapt resource value: 0x7f040909
+			public const int add_network_fail = 2130970889;
+			
+			// aapt resource value: 0x7f04090a
+			public const int save_fail = 2130970890;
+			
+			// aapt resource value: 0x7f04090b
+			public const int save_sucess = 2130970891;
+			
+			// aapt resource value: 0x7f04090c
+			public const int uploading = 2130970892;
+			
+			// aapt resource value: 0x7f04090d
+			public const int the_gps = 2130970893;
+			
+			// aapt resource value: 0x7f04090e
+			public const int the_gps_time_out = 2130970894;
+			
+			// aapt resource value: 0x7f04090f
+			public const int geting_location = 2130970895;
+			
+			// aapt resource value: 0x7f040910
+			public const int error = 2130970896;
+			
+			// aapt resource value: 0x7f040911
+			public const int dialogOK = 2130970897;
+			
+			// aapt resource value: 0x7f040912
+			public const int sync_unknown_error = 2130970898;
+			
+			// aapt resource value: 0x7f040913
+			public const int progSaving = 2130970899;
+			
+			// aapt resource value: 0x7f040914
+			public const int progSyncMsg = 2130970900;
+			
+			// aapt resource value: 0x7f040915
+			public const int error_message_offline = 2130970901;
+			
+			// aapt resource value: 0x7f040916
+			public const int messageUpdateCustomerFail = 2130970902;
+			
+			// aapt resource value: 0x7f040917
+			public const int messageCustomerUpdateOK = 2130970903;
+			
+			// aapt resource value: 0x7f040918
+			public const int messageSyncCustomerFail = 2130970904;
+			
+			// aapt resource value: 0x7f040919
+			public const int Modify_fail = 2130970905;
+			
+			// aapt resource value: 0x7f04091a
+			public const int BUSINESSDATA = 2130970906;
+			
+			// aapt resource value: 0x7f04091b
+			public const int PhotoSteam = 2130970907;
+			
+			// aapt resource value: 0x7f04091c
+			public const int ExceptionWithoutNetwork = 2130970908;
+			
+			// aapt resource value: 0x7f04091d
+			public const int ReSyncTitle = 2130970909;
+			
+			// aapt resource value: 0x7f04091e
+			public const int ReSync = 2130970910;
+			
+			// aapt resource value: 0x7f04091f
+			public const int StringOk = 2130970911;
+			
+			// aapt resource value: 0x7f040920
+			public const int Cancel = 2130970912;
+			
+			// aapt resource value: 0x7f040921
+			public const int BusinessdataSyncBegin = 2130970913;
+			
+			// aapt resource value: 0x7f040922
+			public const int ProgressItemName = 2130970914;
+			
+			// aapt resource value: 0x7f040923
+			public const int ShowUploadLogResult = 2130970915;
+			
+			// aapt resource value: 0x7f040924
+			public const int WarnningDialogTitle = 2130970916;
+			
+			// aapt resource value: 0x7f040925
+			public const int post_button_cancel = 2130970917;
+			
+			// aapt resource value: 0x7f040926
+			public const int UploadCompleted = 2130970918;
+			
+			// aapt resource value: 0x7f040927
+			public const int DataUnSyncWarnning = 2130970919;
+			
+			// aapt resource value: 0x7f040928
+			public const int NoNeedToUpload = 2130970920;
+			
+			// aapt resource value: 0x7f040929
+			public const int OrderTitle = 2130970921;
+			
+			// aapt resource value: 0x7f04092a
+			public const int PriceServiceNotInitial = 2130970922;
+			
+			// aapt resource value: 0x7f04092b
+			public const int RealTimePricePriceServiceNotStart = 2130970923;
+			
+			// aapt resource value: 0x7f04092c
+			public const int SyncPriceServiceData = 2130970924;
+			
+			// aapt resource value: 0x7f04092d
+			public const int QueryingPricingServiceFaild = 2130970925;
+			
+			// aapt resource value: 0x7f04092e
+			public const int PriceServiceDataSyncStart = 2130970926;
+			
+			// aapt resource value: 0x7f04092f
+			public const int PriceServiceDataSyncFailed = 2130970927;
+			
+			// aapt resource value: 0x7f040930
+			public const int PriceServiceDataResetStart = 2130970928;
+			
+			// aapt resource value: 0x7f040931
+			public const int NoData = 2130970929;
+			
+			// aapt resource value: 0x7f040932
+			public const int SyncLogName1 = 2130970930;
+			
+			// aapt resource value: 0x7f040933
+			public const int SyncLogName2 = 2130970931;
+			
+			// aapt resource value: 0x7f040934
+			public const int SyncLogName3 = 2130970932;
+			
+			// aapt resource value: 0x7f040935
+			public const int SyncLogName4 = 2130970933;
+			
+			// aapt resource value: 0x7f040936
+			public const int DirtyTrue = 2130970934;
+			
+			// aapt resource value: 0x7f04093a
+			public const int NoDataAvailable = 2130970938;
+			
+			// aapt resource value: 0x7f04093b
+			public const int STOCK_COUNT_TITLE = 2130970939;
+			
+			// aapt resource value: 0x7f04093c
+			public const int sStockKeepingHeader_Title_Text = 2130970940;
+			
+			// aapt resource value: 0x7f04093d
+			public const int sStockCountListViewTag_ToHave = 2130970941;
+			
+			// aapt resource value: 0x7f04093e
+			public const int sStockCountListViewTag_Brands = 2130970942;
+			
+			// aapt resource value: 0x7f04093f
+			public const int sStockCountListViewTag_Segments = 2130970943;
+			
+			// aapt resource value: 0x7f040940
+			public const int sStockCountListViewTag_Packs = 2130970944;
+			
+			// aapt resource value: 0x7f040941
+			public const int viewStockCountListEditSearch = 2130970945;
+			
+			// aapt resource value: 0x7f040942
+			public const int sSearchInBarcode = 2130970946;
+			
+			// aapt resource value: 0x7f040943
+			public const int sDlgTitle_Info = 2130970947;
+			
+			// aapt resource value: 0x7f040944
+			public const int sMustToHaveNotCounted = 2130970948;
+			
+			// aapt resource value: 0x7f040945
+			public const int sSaveBeforeLeave = 2130970949;
+			
+			// aapt resource value: 0x7f040946
+			public const int sDlgBtn_Negative = 2130970950;
+			
+			// aapt resource value: 0x7f040947
+			public const int sDlgBtn_Positive = 2130970951;
+			
+			// aapt resource value: 0x7f040948
+			public const int sPleaseWait = 2130970952;
+			
 			static String()
 			{
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
@@ -848,6 +1166,12 @@ namespace taldaLor.SFA.Android
 			
 			// aapt resource value: 0x7f05000e
 			public const int Title_font_size = 2131034126;
+			
+			// aapt resource value: 0x7f050900
+			public const int ArrowDimenHeight = 2131036416;
+			
+			// aapt resource value: 0x7f050901
+			public const int newOrderTextSize = 2131036417;
 			
 			static Dimension()
 			{
@@ -1200,6 +1524,213 @@ namespace taldaLor.SFA.Android
 			// aapt resource value: 0x7f060605
 			public const int viewtag_DocType = 2131101189;
 			
+			// aapt resource value: 0x7f060900
+			public const int search_edittext_nobtn = 2131101952;
+			
+			// aapt resource value: 0x7f060901
+			public const int customer_listview = 2131101953;
+			
+			// aapt resource value: 0x7f060902
+			public const int txtMessage = 2131101954;
+			
+			// aapt resource value: 0x7f060903
+			public const int txtMT_CustomerName = 2131101955;
+			
+			// aapt resource value: 0x7f060904
+			public const int txtMT_CustomerCode = 2131101956;
+			
+			// aapt resource value: 0x7f060905
+			public const int MyNavigationBar = 2131101957;
+			
+			// aapt resource value: 0x7f060906
+			public const int etName = 2131101958;
+			
+			// aapt resource value: 0x7f060907
+			public const int spSub = 2131101959;
+			
+			// aapt resource value: 0x7f060908
+			public const int spTrade = 2131101960;
+			
+			// aapt resource value: 0x7f060909
+			public const int spMarketSegment = 2131101961;
+			
+			// aapt resource value: 0x7f06090a
+			public const int spServicePackage = 2131101962;
+			
+			// aapt resource value: 0x7f06090b
+			public const int etHouseNo = 2131101963;
+			
+			// aapt resource value: 0x7f06090c
+			public const int etStreet = 2131101964;
+			
+			// aapt resource value: 0x7f06090d
+			public const int etBarangay = 2131101965;
+			
+			// aapt resource value: 0x7f06090e
+			public const int etCity = 2131101966;
+			
+			// aapt resource value: 0x7f06090f
+			public const int etPostalCode = 2131101967;
+			
+			// aapt resource value: 0x7f060910
+			public const int etAddress = 2131101968;
+			
+			// aapt resource value: 0x7f060911
+			public const int etTin = 2131101969;
+			
+			// aapt resource value: 0x7f060912
+			public const int etFirstName = 2131101970;
+			
+			// aapt resource value: 0x7f060913
+			public const int etLastName = 2131101971;
+			
+			// aapt resource value: 0x7f060914
+			public const int etTelephone = 2131101972;
+			
+			// aapt resource value: 0x7f060915
+			public const int etMobile = 2131101973;
+			
+			// aapt resource value: 0x7f060916
+			public const int tvCallDate = 2131101974;
+			
+			// aapt resource value: 0x7f060917
+			public const int tvLong = 2131101975;
+			
+			// aapt resource value: 0x7f060918
+			public const int tvLat = 2131101976;
+			
+			// aapt resource value: 0x7f060919
+			public const int fl_image_position = 2131101977;
+			
+			// aapt resource value: 0x7f06091a
+			public const int navigationbarDetail = 2131101978;
+			
+			// aapt resource value: 0x7f06091b
+			public const int tvCode = 2131101979;
+			
+			// aapt resource value: 0x7f06091c
+			public const int layoutSR = 2131101980;
+			
+			// aapt resource value: 0x7f06091d
+			public const int layoutDSR1 = 2131101981;
+			
+			// aapt resource value: 0x7f06091e
+			public const int editName = 2131101982;
+			
+			// aapt resource value: 0x7f06091f
+			public const int layoutDSR2 = 2131101983;
+			
+			// aapt resource value: 0x7f060920
+			public const int editAddress = 2131101984;
+			
+			// aapt resource value: 0x7f060921
+			public const int layoutLipVisitDate = 2131101985;
+			
+			// aapt resource value: 0x7f060922
+			public const int tvdate = 2131101986;
+			
+			// aapt resource value: 0x7f060923
+			public const int btnNavigation = 2131101987;
+			
+			// aapt resource value: 0x7f060924
+			public const int btnSettingSyncPageTriggerArea = 2131101988;
+			
+			// aapt resource value: 0x7f060925
+			public const int content1 = 2131101989;
+			
+			// aapt resource value: 0x7f060926
+			public const int ListViewSynclog = 2131101990;
+			
+			// aapt resource value: 0x7f060927
+			public const int content2 = 2131101991;
+			
+			// aapt resource value: 0x7f060928
+			public const int ListView_syncPhoto = 2131101992;
+			
+			// aapt resource value: 0x7f060929
+			public const int btn_upload = 2131101993;
+			
+			// aapt resource value: 0x7f06092a
+			public const int btn_update = 2131101994;
+			
+			// aapt resource value: 0x7f06092b
+			public const int btn_sync_price = 2131101995;
+			
+			// aapt resource value: 0x7f06092c
+			public const int imgNoData = 2131101996;
+			
+			// aapt resource value: 0x7f06092d
+			public const int txtNoData = 2131101997;
+			
+			// aapt resource value: 0x7f06092e
+			public const int imgSyncType = 2131101998;
+			
+			// aapt resource value: 0x7f06092f
+			public const int txtSyncName = 2131101999;
+			
+			// aapt resource value: 0x7f060930
+			public const int txtSyncTime = 2131102000;
+			
+			// aapt resource value: 0x7f060931
+			public const int imgSyncStatus = 2131102001;
+			
+			// aapt resource value: 0x7f060932
+			public const int dropdown_button_brand = 2131102002;
+			
+			// aapt resource value: 0x7f060933
+			public const int dropdown_view_brand = 2131102003;
+			
+			// aapt resource value: 0x7f060934
+			public const int dropdown_button_pack = 2131102004;
+			
+			// aapt resource value: 0x7f060935
+			public const int dropdown_view_pack = 2131102005;
+			
+			// aapt resource value: 0x7f060936
+			public const int dropdown_button_flavor = 2131102006;
+			
+			// aapt resource value: 0x7f060937
+			public const int dropdown_view_flavor = 2131102007;
+			
+			// aapt resource value: 0x7f060938
+			public const int viewSearchOptionsidPanel = 2131102008;
+			
+			// aapt resource value: 0x7f060939
+			public const int viewEditSearch = 2131102009;
+			
+			// aapt resource value: 0x7f06093a
+			public const int viewSearchPanel = 2131102010;
+			
+			// aapt resource value: 0x7f06093b
+			public const int viewEditArticleNO = 2131102011;
+			
+			// aapt resource value: 0x7f06093c
+			public const int pager = 2131102012;
+			
+			// aapt resource value: 0x7f06093d
+			public const int tv3 = 2131102013;
+			
+			// aapt resource value: 0x7f06093e
+			public const int listview = 2131102014;
+			
+			// aapt resource value: 0x7f06093f
+			public const int imgStar = 2131102015;
+			
+			// aapt resource value: 0x7f060940
+			public const int txtTotal = 2131102016;
+			
+			// aapt resource value: 0x7f060941
+			public const int chkOos = 2131102017;
+			
+			// aapt resource value: 0x7f060942
+			public const int editCS = 2131102018;
+			
+			// aapt resource value: 0x7f060943
+			public const int editEA = 2131102019;
+			
+			// aapt resource value: 0x7f060944
+			public const int pa = 2131102020;
+			
 			static Id()
 			{
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
@@ -1252,6 +1783,9 @@ namespace taldaLor.SFA.Android
 			
 			// aapt resource value: 0x7f080004
 			public const int whitesmoke = 2131230724;
+			
+			// aapt resource value: 0x7f080900
+			public const int selected_background = 2131233024;
 			
 			static Color()
 			{

@@ -87,8 +87,8 @@ namespace taldaLor.SFA.Android.Src.Visit
                         {
                             convertView = activity.LayoutInflater.Inflate(Resource.Layout.StockCountActivityCollectRow, null);
                             viewHolder1 = new StockCountCollectViewHolder();
-                            viewHolder1.txtName = convertView.FindViewById<TextView>(2131493395);
-                            viewHolder1.imgStar = convertView.FindViewById<ImageView>(2131493396);
+                            viewHolder1.txtName = convertView.FindViewById<TextView>(Resource.Id.txtName);
+                            viewHolder1.imgStar = convertView.FindViewById<ImageView>(Resource.Id.imgStar);
                             viewHolder1.txtTotal = convertView.FindViewById<TextView>(Resource.Id.txtTotal);
                             viewHolder1.chkOos = convertView.FindViewById<CheckBox>(Resource.Id.chkOos);
                             convertView.Tag = viewHolder1;
@@ -116,8 +116,8 @@ namespace taldaLor.SFA.Android.Src.Visit
                         {
                             convertView = activity.LayoutInflater.Inflate(Resource.Layout.StockCountActivityRow, null);
                             viewHolder2 = new StockCountViewHolder();
-                            viewHolder2.txtName = convertView.FindViewById<TextView>(2131493390);
-                            viewHolder2.imgStar = convertView.FindViewById<ImageView>(2131493401);
+                            viewHolder2.txtName = convertView.FindViewById<TextView>(Resource.Id.tv3);
+                            viewHolder2.imgStar = convertView.FindViewById<ImageView>(Resource.Id.imgStar);
                             viewHolder2.editCS = convertView.FindViewById<EditText>(Resource.Id.editCS);
                             viewHolder2.editEA = convertView.FindViewById<EditText>(Resource.Id.editEA);
                             convertView.Tag = viewHolder2;
@@ -197,7 +197,7 @@ namespace taldaLor.SFA.Android.Src.Visit
             string titleSecondLine = string.Format(activity.GetString(Resource.String.STOCK_COUNT_TITLE),(iclickPosition+1),items.Count.ToString());
             StockCountActivity stockCountActivity = (StockCountActivity)this.activity;
             View pageView = stockCountActivity.pageViews[stockCountActivity.viewPage.CurrentItem];
-            TextView title = pageView.FindViewById<TextView>(2131493390);
+            TextView title = pageView.FindViewById<TextView>(Resource.Id.tv3);
             title.Text = titleSecondLine;
             SetSelectItem(iclickPosition);
             NotifyDataSetChanged ();

@@ -31,7 +31,7 @@ namespace taldaLor.SFA.Android.Src.Visit
         {
             // Each page view must carry its title as a char sequence under this tag key, or the
             // title is null.
-            return (ICharSequence)pageViews [position].GetTag (2131492870);
+            return (ICharSequence)pageViews [position].GetTag (Resource.Id.pa);
         }
         public override Object InstantiateItem(ViewGroup container, int position)
         {

@@ -74,6 +74,10 @@ INSERT INTO SFACODEDESC VALUES
  ('ProductFlavour', 'CL', 'Cola', '*', 'False', ''), ('ProductFlavour', 'OR', 'Orange', '*', 'False', ''),
  ('MarketSegment', 'M1', 'Urban', '*', 'False', ''), ('MarketSegment', 'M2', 'Rural', '*', 'False', ''),
  ('ServicePackage', 'P1', 'Weekly', '*', 'False', ''), ('ServicePackage', 'P2', 'Fortnightly', '*', 'False', '');
+-- The call days a customer can be visited on (the route of that day, 1 Monday to 7 Sunday).
+INSERT INTO SFACODEDESC VALUES ('Call Day', '1', 'Monday', '*', 'False', ''), ('Call Day', '2', 'Tuesday', '*', 'False', ''),
+ ('Call Day', '3', 'Wednesday', '*', 'False', ''), ('Call Day', '4', 'Thursday', '*', 'False', ''), ('Call Day', '5', 'Friday', '*', 'False', ''),
+ ('Call Day', '6', 'Saturday', '*', 'False', '');
 INSERT INTO Cfg_SfaCodeDesc VALUES ('Add_Customer_Enabled', 'True', '*', 'False'), ('Edit_Customer_Enabled', 'True', '*', 'False'),
  ('OffRoute_Enabled', 'True', '*', 'False'), ('PlaceOrder_Enabled', 'True', '*', 'False'), ('Route_BC_Enabled', 'scanbarcode', '*', 'False'),
  ('InStore_BC_Enabled', '0', '*', 'False'), ('OutStore_BC_Enabled', '0', '*', 'False'), ('Red_Enabled', 'True', '*', 'False');

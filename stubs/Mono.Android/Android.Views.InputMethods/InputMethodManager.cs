@@ -3,6 +3,10 @@ namespace Android.Views.InputMethods
 {
     public class InputMethodManager : Java.Lang.Object
     {
+        public bool IsActive { get { return false; } }
+
+        public bool ShowSoftInput(View view, ShowFlags flags) { return false; }
+
         public bool HideSoftInputFromWindow(Android.OS.IBinder windowToken, HideSoftInputFlags flags) { return false; }
     }
 }

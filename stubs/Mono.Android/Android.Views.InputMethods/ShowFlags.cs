@@ -1,9 +1,11 @@
-// Stand-in for Mono.Android: how InputMethodManager.ShowSoftInput shows the keyboard.
+// Stand-in for Mono.Android: the flags of InputMethodManager.ShowSoftInput.
 namespace Android.Views.InputMethods
 {
+    [System.Flags]
     public enum ShowFlags
     {
+        None = 0,
         Implicit = 1,
-        Forced = 2,
+        Forced = 2
     }
 }

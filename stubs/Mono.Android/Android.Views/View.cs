@@ -99,7 +99,6 @@ namespace Android.Views
 
         public virtual void SetBackgroundResource(int resid) { }
 
-        public virtual void SetBackgroundColor(Android.Graphics.Color color) { }
 
         public Android.Graphics.Drawables.Drawable Background { get; set; }
 
@@ -256,5 +255,9 @@ namespace Android.Views
         public bool RequestFocusFromTouch() { return RequestFocus(); }
 
         public float Alpha { get; set; } = 1;
+
+        public Android.Graphics.Color BackgroundColor { get; private set; }
+
+        public virtual void SetBackgroundColor(Android.Graphics.Color color) { BackgroundColor = color; }
     }
 }

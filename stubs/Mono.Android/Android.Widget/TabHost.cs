@@ -137,5 +137,8 @@ namespace Android.Widget
 
             public string TabId { get; private set; }
         }
+
+        // The row of the tab indicators.
+        public TabWidget TabWidget { get { return strip; } }
     }
 }

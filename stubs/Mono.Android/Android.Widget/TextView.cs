@@ -68,5 +68,9 @@ namespace Android.Widget
         public void SetMinHeight(int minHeight) { MinHeight = minHeight; }
 
         public void SetText(int resid) { Text = Context.Resources.GetString(resid); }
+
+        public string Hint { get; set; }
+
+        public void SetHint(int resid) { Hint = Context.Resources.GetString(resid); }
     }
 }

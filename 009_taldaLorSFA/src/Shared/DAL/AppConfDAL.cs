@@ -4,6 +4,7 @@ using taldaLor.SFA.Shared.Utility;
 using static taldaLor.SFA.Shared.Utility.App;
 using System;
 using System.Collections.Generic;
+using System.Collections.ObjectModel;
 using System.Linq;
 namespace taldaLor.SFA.Shared.DAL
 {
@@ -147,6 +148,16 @@ namespace taldaLor.SFA.Shared.DAL
         {
             return SQLiteAdapter.Instance.Query<APPCONF>("SELECT CAST(CODEVALUE AS INTEGER) AS ROUTE_NUMBER, CODEDESC AS VALUE FROM SFACODEDESC WHERE CODECATEGORY = ? AND DELETEFLAG = 'False' ORDER BY rowid",
                 new object[] { ConfigParameter.CALL_DAY });
+        }
+
+        /// <summary>
+        /// The days a customer can be called on: the "Call Day" codes, VALUE the day's name and
+        /// ROUTE_NUMBER the route of that day (the code's value, 1 Monday to 7 Sunday).
+        /// </summary>
+        public ObservableCollection<APPCONF> SelectCallDay()
+        {
+            return new ObservableCollection<APPCONF>(new DAL_CFGMOBILE().GetConfigParameterByCategory(ConfigParameter.CALL_DAY)
+                .Select(c => new APPCONF { KEY = ConfigParameter.CALL_DAY, VALUE = c.CodeDesc, ROUTE_NUMBER = Convert.ToInt32(c.CodeValue) }));
         }
     }
 }

@@ -351,8 +351,6 @@ namespace taldaLor.SFA.Android
 			
 			// aapt resource value: 0x7f020a08
 			public const int scan_barcode_icon = 2130840072;
-			// aapt resource value: 0x7f020900
-			public const int NoDataIcon_v2 = 2130839808;
 			
 			// aapt resource value: 0x7f020901
 			public const int arrow_down = 2130839809;
@@ -650,11 +648,7 @@ namespace taldaLor.SFA.Android
 			// aapt resource value: 0x7f030900
 			public const int CustomerManagementView = 2130905344;
 			
-			// aapt resource value: 0x7f030901
-			public const int Centralized_NoItem = 2130905345;
 			
-			// aapt resource value: 0x7f030902
-			public const int CustomerMenagement_WarehouseItem = 2130905346;
 			
 			// aapt resource value: 0x7f030903
 			public const int SpinnerItemLayout = 2130905347;
@@ -1634,8 +1628,6 @@ namespace taldaLor.SFA.Android
 			// aapt resource value: 0x7f040901
 			public const int load_text = 2130970881;
 			
-			// aapt resource value: 0x7f040902
-			public const int MESSAGE_NOITEM_FOUND = 2130970882;
 			
 			// aapt resource value: 0x7f040903
 			public const int customer_date_text = 2130970883;
@@ -1676,8 +1668,6 @@ namespace taldaLor.SFA.Android
 			// aapt resource value: 0x7f04090f
 			public const int geting_location = 2130970895;
 			
-			// aapt resource value: 0x7f040910
-			public const int error = 2130970896;
 			
 			// aapt resource value: 0x7f040911
 			public const int dialogOK = 2130970897;
@@ -1724,8 +1714,6 @@ namespace taldaLor.SFA.Android
 			// aapt resource value: 0x7f04091f
 			public const int StringOk = 2130970911;
 			
-			// aapt resource value: 0x7f040920
-			public const int Cancel = 2130970912;
 			
 			// aapt resource value: 0x7f040921
 			public const int BusinessdataSyncBegin = 2130970913;
@@ -2756,20 +2744,12 @@ namespace taldaLor.SFA.Android
 			
 			// aapt resource value: 0x7f060a47
 			public const int red_score = 2131102279;
-			// aapt resource value: 0x7f060900
-			public const int search_edittext_nobtn = 2131101952;
 			
 			// aapt resource value: 0x7f060901
 			public const int customer_listview = 2131101953;
 			
-			// aapt resource value: 0x7f060902
-			public const int txtMessage = 2131101954;
 			
-			// aapt resource value: 0x7f060903
-			public const int txtMT_CustomerName = 2131101955;
 			
-			// aapt resource value: 0x7f060904
-			public const int txtMT_CustomerCode = 2131101956;
 			
 			// aapt resource value: 0x7f060905
 			public const int MyNavigationBar = 2131101957;
@@ -2936,14 +2916,10 @@ namespace taldaLor.SFA.Android
 			// aapt resource value: 0x7f06093b
 			public const int viewEditArticleNO = 2131102011;
 			
-			// aapt resource value: 0x7f06093c
-			public const int pager = 2131102012;
 			
 			// aapt resource value: 0x7f06093d
 			public const int tv3 = 2131102013;
 			
-			// aapt resource value: 0x7f06093e
-			public const int listview = 2131102014;
 			
 			// aapt resource value: 0x7f06093f
 			public const int imgStar = 2131102015;

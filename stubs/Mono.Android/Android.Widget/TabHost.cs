@@ -139,6 +139,5 @@ namespace Android.Widget
         }
 
         // The row of the tab indicators.
-        public TabWidget TabWidget { get { return strip; } }
     }
 }

@@ -106,6 +106,15 @@ namespace taldaLor.SFA.Android
 			// aapt resource value: 0x7f020000
 			public const int app_icon_128 = 2130837504;
 			
+			// aapt resource value: 0x7f020507
+			public const int DordavelTab01_l = 2130838791;
+			
+			// aapt resource value: 0x7f020508
+			public const int DordavelTab02_m = 2130838792;
+			
+			// aapt resource value: 0x7f020509
+			public const int DordavelTab03_r = 2130838793;
+			
 			// aapt resource value: 0x7f020001
 			public const int factoryupgrade = 2130837505;
 			
@@ -114,6 +123,15 @@ namespace taldaLor.SFA.Android
 			
 			// aapt resource value: 0x7f020003
 			public const int ic_library_books_black_24dp = 2130837507;
+			
+			// aapt resource value: 0x7f02050b
+			public const int icon_arrow_topdown = 2130838795;
+			
+			// aapt resource value: 0x7f02050a
+			public const int icon_Calendar = 2130838794;
+			
+			// aapt resource value: 0x7f02050c
+			public const int icon_refresh = 2130838796;
 			
 			// aapt resource value: 0x7f020004
 			public const int icon_reset = 2130837508;
@@ -197,6 +215,15 @@ namespace taldaLor.SFA.Android
 			// aapt resource value: 0x7f030007
 			public const int common_menu_item = 2130903047;
 			
+			// aapt resource value: 0x7f03050a
+			public const int DailyOrderSummaryActivity = 2130904330;
+			
+			// aapt resource value: 0x7f03050b
+			public const int DailyOrderSummaryTemplate = 2130904331;
+			
+			// aapt resource value: 0x7f03050c
+			public const int DailyVisitSummaryActivity = 2130904332;
+			
 			// aapt resource value: 0x7f030008
 			public const int download = 2130903048;
 			
@@ -230,8 +257,26 @@ namespace taldaLor.SFA.Android
 			// aapt resource value: 0x7f03000e
 			public const int navigationbarlayout = 2130903054;
 			
+			// aapt resource value: 0x7f03050d
+			public const int NoteEmptyTipTemplate = 2130904333;
+			
 			// aapt resource value: 0x7f030502
 			public const int NotExists = 2130904322;
+			
+			// aapt resource value: 0x7f03050e
+			public const int Objective = 2130904334;
+			
+			// aapt resource value: 0x7f03050f
+			public const int ObjectiveChart = 2130904335;
+			
+			// aapt resource value: 0x7f030511
+			public const int ObjectiveChart_Report01 = 2130904337;
+			
+			// aapt resource value: 0x7f030510
+			public const int ObjectiveChartMonth = 2130904336;
+			
+			// aapt resource value: 0x7f030512
+			public const int ObjectiveTabs = 2130904338;
 			
 			// aapt resource value: 0x7f03000f
 			public const int settings_layout = 2130903055;
@@ -276,8 +321,14 @@ namespace taldaLor.SFA.Android
 			// aapt resource value: 0x7f040002
 			public const int ApplicationName = 2130968578;
 			
+			// aapt resource value: 0x7f04052b
+			public const int Bundle = 2130969899;
+			
 			// aapt resource value: 0x7f040003
 			public const int cancel = 2130968579;
+			
+			// aapt resource value: 0x7f04052c
+			public const int CaseEaches = 2130969900;
 			
 			// aapt resource value: 0x7f040004
 			public const int ChangePasswordProgress = 2130968580;
@@ -305,6 +356,24 @@ namespace taldaLor.SFA.Android
 			
 			// aapt resource value: 0x7f04050c
 			public const int common_syncing = 2130969868;
+			
+			// aapt resource value: 0x7f04052d
+			public const int DailyOrderSummaryActivity_Report_Info = 2130969901;
+			
+			// aapt resource value: 0x7f04052e
+			public const int DailyOrderSummaryActivity_Report_OrderInfo = 2130969902;
+			
+			// aapt resource value: 0x7f04052f
+			public const int DailySummarySales = 2130969903;
+			
+			// aapt resource value: 0x7f040530
+			public const int DailySummarySalesDetail = 2130969904;
+			
+			// aapt resource value: 0x7f040531
+			public const int DailyVisitSummaryActivity_Report_Info = 2130969905;
+			
+			// aapt resource value: 0x7f040532
+			public const int Data = 2130969906;
 			
 			// aapt resource value: 0x7f040008
 			public const int DateTimeChange = 2130968584;
@@ -456,8 +525,20 @@ namespace taldaLor.SFA.Android
 			// aapt resource value: 0x7f040022
 			public const int msg_verify_null_port = 2130968610;
 			
+			// aapt resource value: 0x7f040533
+			public const int NetworkUnavailable = 2130969907;
+			
 			// aapt resource value: 0x7f040023
 			public const int new_version_app = 2130968611;
+			
+			// aapt resource value: 0x7f040534
+			public const int ObjectiveChartActivity_Report_Online = 2130969908;
+			
+			// aapt resource value: 0x7f040535
+			public const int ObjectiveChartMonthActivity_Report_Info = 2130969909;
+			
+			// aapt resource value: 0x7f040536
+			public const int ObjectiveChartYesDayActivity_Report_Info = 2130969910;
 			
 			// aapt resource value: 0x7f040024
 			public const int ok = 2130968612;
@@ -497,6 +578,9 @@ namespace taldaLor.SFA.Android
 			
 			// aapt resource value: 0x7f040522
 			public const int progress_synchronizing = 2130969890;
+			
+			// aapt resource value: 0x7f040537
+			public const int PullToLoadData = 2130969911;
 			
 			// aapt resource value: 0x7f04002d
 			public const int punch_update_title = 2130968621;
@@ -603,11 +687,20 @@ namespace taldaLor.SFA.Android
 			// aapt resource value: 0x7f040519
 			public const int synccloseconfirmto = 2130969881;
 			
+			// aapt resource value: 0x7f040538
+			public const int SyncComplete = 2130969912;
+			
 			// aapt resource value: 0x7f040525
 			public const int synccompleted = 2130969893;
 			
+			// aapt resource value: 0x7f040539
+			public const int SyncError_Msg = 2130969913;
+			
 			// aapt resource value: 0x7f040047
 			public const int system_time_difference = 2130968647;
+			
+			// aapt resource value: 0x7f04053a
+			public const int Title_SyncStart = 2130969914;
 			
 			// aapt resource value: 0x7f040048
 			public const int uploadlog_no_exist = 2130968648;
@@ -648,6 +741,9 @@ namespace taldaLor.SFA.Android
 			
 			// aapt resource value: 0x7f050002
 			public const int common_menu_default_width = 2131034114;
+			
+			// aapt resource value: 0x7f050503
+			public const int common_space_45 = 2131035395;
 			
 			// aapt resource value: 0x7f050003
 			public const int indicatorMargin_normal = 2131034115;
@@ -785,6 +881,27 @@ namespace taldaLor.SFA.Android
 			// aapt resource value: 0x7f060013
 			public const int downloadProgress = 2131099667;
 			
+			// aapt resource value: 0x7f06051e
+			public const int DS_CS = 2131100958;
+			
+			// aapt resource value: 0x7f06051f
+			public const int DS_EA = 2131100959;
+			
+			// aapt resource value: 0x7f060520
+			public const int DS_Layout = 2131100960;
+			
+			// aapt resource value: 0x7f060521
+			public const int DS_ListView = 2131100961;
+			
+			// aapt resource value: 0x7f060522
+			public const int DS_Name = 2131100962;
+			
+			// aapt resource value: 0x7f060523
+			public const int DS_SFANavigationBar = 2131100963;
+			
+			// aapt resource value: 0x7f060524
+			public const int DS_Summary = 2131100964;
+			
 			// aapt resource value: 0x7f060014
 			public const int et_mention = 2131099668;
 			
@@ -814,6 +931,9 @@ namespace taldaLor.SFA.Android
 			
 			// aapt resource value: 0x7f06001a
 			public const int left_imgbtn = 2131099674;
+			
+			// aapt resource value: 0x7f060528
+			public const int llTargetSales = 2131100968;
 			
 			// aapt resource value: 0x7f06001b
 			public const int login_btnOk = 2131099675;
@@ -851,6 +971,15 @@ namespace taldaLor.SFA.Android
 			// aapt resource value: 0x7f060022
 			public const int navigationBar = 2131099682;
 			
+			// aapt resource value: 0x7f060525
+			public const int NavigationBar = 2131100965;
+			
+			// aapt resource value: 0x7f060526
+			public const int NoteEmpty_ImgDirect = 2131100966;
+			
+			// aapt resource value: 0x7f060527
+			public const int NoteEmpty_TxtTip = 2131100967;
+			
 			// aapt resource value: 0x7f060502
 			public const int outbox = 2131100930;
 			
@@ -881,6 +1010,54 @@ namespace taldaLor.SFA.Android
 			// aapt resource value: 0x7f060500
 			public const int tabhost = 2131100928;
 			
+			// aapt resource value: 0x7f060529
+			public const int tbDailyRate_d = 2131100969;
+			
+			// aapt resource value: 0x7f06052a
+			public const int tbDailyRate_m = 2131100970;
+			
+			// aapt resource value: 0x7f06052b
+			public const int tbOrderRate_d = 2131100971;
+			
+			// aapt resource value: 0x7f06052c
+			public const int tbOrderRate_m = 2131100972;
+			
+			// aapt resource value: 0x7f06052d
+			public const int tbOutNumber_d = 2131100973;
+			
+			// aapt resource value: 0x7f06052e
+			public const int tbOutNumber_m = 2131100974;
+			
+			// aapt resource value: 0x7f06052f
+			public const int tbOutOrder_d = 2131100975;
+			
+			// aapt resource value: 0x7f060530
+			public const int tbOutOrder_m = 2131100976;
+			
+			// aapt resource value: 0x7f060531
+			public const int tbPerTime_d = 2131100977;
+			
+			// aapt resource value: 0x7f060532
+			public const int tbPerTime_m = 2131100978;
+			
+			// aapt resource value: 0x7f060533
+			public const int tbResetRate_d = 2131100979;
+			
+			// aapt resource value: 0x7f060534
+			public const int tbResetRate_m = 2131100980;
+			
+			// aapt resource value: 0x7f060535
+			public const int tbTargetSales_d = 2131100981;
+			
+			// aapt resource value: 0x7f060536
+			public const int tbTargetSales_m = 2131100982;
+			
+			// aapt resource value: 0x7f060537
+			public const int tbTotalSold_d = 2131100983;
+			
+			// aapt resource value: 0x7f060538
+			public const int tbTotalSold_m = 2131100984;
+			
 			// aapt resource value: 0x7f060516
 			public const int time_in_outlet_hours = 2131100950;
 			
@@ -901,6 +1078,75 @@ namespace taldaLor.SFA.Android
 			
 			// aapt resource value: 0x7f06050e
 			public const int txbMessageContent = 2131100942;
+			
+			// aapt resource value: 0x7f060539
+			public const int txDS_CoolerCustomers = 2131100985;
+			
+			// aapt resource value: 0x7f06053a
+			public const int txDS_CoolerCustomersOrders = 2131100986;
+			
+			// aapt resource value: 0x7f06053b
+			public const int txDS_DailyHitrate = 2131100987;
+			
+			// aapt resource value: 0x7f06053c
+			public const int txDS_DailySales = 2131100988;
+			
+			// aapt resource value: 0x7f06053d
+			public const int txDS_DailyStrikerate = 2131100989;
+			
+			// aapt resource value: 0x7f06053e
+			public const int txDS_DailyTarget = 2131100990;
+			
+			// aapt resource value: 0x7f06053f
+			public const int txDS_Mtd_ActiveAccount = 2131100991;
+			
+			// aapt resource value: 0x7f060540
+			public const int txDS_Mtd_Hitrate = 2131100992;
+			
+			// aapt resource value: 0x7f060541
+			public const int txDS_Mtd_Sales = 2131100993;
+			
+			// aapt resource value: 0x7f060542
+			public const int txDS_Mtd_Strikerate = 2131100994;
+			
+			// aapt resource value: 0x7f060543
+			public const int txDS_OnRouteMTDActive = 2131100995;
+			
+			// aapt resource value: 0x7f060544
+			public const int txDS_OnRouteMTDCoolerPurchased = 2131100996;
+			
+			// aapt resource value: 0x7f060545
+			public const int txDS_OnRouteMTDREDCustomerPurchased = 2131100997;
+			
+			// aapt resource value: 0x7f060546
+			public const int txDS_PlannedCalls = 2131100998;
+			
+			// aapt resource value: 0x7f060547
+			public const int txDS_REDCustomers = 2131100999;
+			
+			// aapt resource value: 0x7f060548
+			public const int txDS_REDCustomersOrders = 2131101000;
+			
+			// aapt resource value: 0x7f060549
+			public const int txDS_SKUPerOrder = 2131101001;
+			
+			// aapt resource value: 0x7f06054a
+			public const int txDS_TotalAmount = 2131101002;
+			
+			// aapt resource value: 0x7f06054b
+			public const int txDS_TotalConfirmedOrders = 2131101003;
+			
+			// aapt resource value: 0x7f06054c
+			public const int txDS_TotalOnRouteCoolerCustomer = 2131101004;
+			
+			// aapt resource value: 0x7f06054d
+			public const int txDS_TotalOnRouteREDCustomer = 2131101005;
+			
+			// aapt resource value: 0x7f06054e
+			public const int txDS_TotalOrders = 2131101006;
+			
+			// aapt resource value: 0x7f06054f
+			public const int txDS_UnscheduledOrders = 2131101007;
 			
 			// aapt resource value: 0x7f06002b
 			public const int txtConfirmNewPassword = 2131099691;
@@ -963,6 +1209,9 @@ namespace taldaLor.SFA.Android
 		public partial class Style
 		{
 			
+			// aapt resource value: 0x7f070500
+			public const int Android = 2131166464;
+			
 			// aapt resource value: 0x7f070000
 			public const int AppTheme = 2131165184;
 			
@@ -984,6 +1233,9 @@ namespace taldaLor.SFA.Android
 			
 			// aapt resource value: 0x7f080000
 			public const int Black = 2131230720;
+			
+			// aapt resource value: 0x7f080500
+			public const int checkedoutet = 2131232000;
 			
 			// aapt resource value: 0x7f080001
 			public const int colorAccent = 2131230721;

@@ -8,7 +8,6 @@ using Android.Widget;
 using taldaLor.SFA.Android.Utility;
 using Android.Content.PM;
 using taldaLor.SFA.Shared.Utility;
-using taldaLor.SFA.Shared.HelperClasses;
 using taldaLor.SFA.Shared.DAL;
 using taldaLor.SFA.Android.UserControls;
 
@@ -86,7 +85,7 @@ namespace taldaLor.SFA.Android
 
             // The Next button leads to the chart screen, so it is offered only outside the sales
             // function and when the objective mode is not 彩虹图.
-            if ((objterstate != ObjectiveShowModeEnum.彩虹图)&&(!App.IsFromSalesFunction))
+            if ((objterstate != ObjectiveShowModeEnum.Data)&&(!App.IsFromSalesFunction))
             {
                 return true;
             }

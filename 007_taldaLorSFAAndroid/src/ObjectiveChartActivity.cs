@@ -10,13 +10,10 @@ using Android.Widget;
 using taldaLor.SFA.Android.Utility;
 using Android.Content.PM;
 using taldaLor.SFA.Shared.Utility;
-using taldaLor.SFA.Shared.HelperClasses;
-using taldaLor.SFA.Android.HelperClasses;
 using taldaLor.SFA.Shared.BLL;
 using taldaLor.SFA.Android.UserControls;
 
 using taldaLor.SFA.Shared.DAL;
-using taldaLor.SFA.Shared.Service;
 using taldaLor.SFA.Shared.Sync;
 using taldaLor.SFA.Shared.Model;
 
@@ -68,16 +65,16 @@ namespace taldaLor.SFA.Android
 			// offline with the daily tab only; 线下 and 线上 start online with daily and monthly tabs.
 			switch(showmode)
             {
-                case DashboardShowModeEnum.不显示:
-                case DashboardShowModeEnum.默认线下线上切换:
+                case DashboardShowModeEnum.Offline:
+                case DashboardShowModeEnum.FirstOffline:
                     // App.IsDashboardOffline is static state read by ObjectiveChartDailyActivity
                     // in its OnCreate, so it must be set before CreateTab starts that tab.
                     App.IsDashboardOffline = true;
                     button.NextImage = Resources.GetDrawable(Resource.Drawable.icon_Calendar);
                     CreateTab(typeof(ObjectiveChartDailyActivity), System.Guid.NewGuid().ToString(), GetString(Resource.String.ObjectiveChartYesDayActivity_Report_Info), 1);
                     break;
-                case DashboardShowModeEnum.线下:
-                case DashboardShowModeEnum.线上:
+                case DashboardShowModeEnum.Online:
+                case DashboardShowModeEnum.FirstOnline:
                     App.IsDashboardOffline = false;
                     button.NextImage = Resources.GetDrawable(Resource.Drawable.icon_refresh);
                     CreateTab(typeof(ObjectiveChartDailyActivity), System.Guid.NewGuid().ToString(), GetString(Resource.String.ObjectiveChartYesDayActivity_Report_Info), 1);
@@ -89,16 +86,16 @@ namespace taldaLor.SFA.Android
             // switching.
             switch (showmode)
             {
-                case DashboardShowModeEnum.不显示:
+                case DashboardShowModeEnum.Offline:
                     button.NextButtonVisible = false;
                     break;
-                case DashboardShowModeEnum.默认线下线上切换:
+                case DashboardShowModeEnum.FirstOffline:
                     button.NextButtonVisible = true;
                     break;
-                case DashboardShowModeEnum.线下:
+                case DashboardShowModeEnum.Online:
                     button.NextButtonVisible = false;
                     break;
-                case DashboardShowModeEnum.线上:
+                case DashboardShowModeEnum.FirstOnline:
                     button.NextButtonVisible = true;
                     break;
             }
@@ -127,7 +124,7 @@ namespace taldaLor.SFA.Android
             var objterstate = dal.GetObjectiveShowMode("Objective_Show_Mode");
 
 
-            if (objterstate != ObjectiveShowModeEnum.柱形图)
+            if (objterstate != ObjectiveShowModeEnum.Chart)
             {
                 return true;
             }
@@ -156,12 +153,12 @@ namespace taldaLor.SFA.Android
             switch (showmode)
             {
          
-                case DashboardShowModeEnum.不显示:
+                case DashboardShowModeEnum.Offline:
                     TabWidget.Visibility = ViewStates.Gone;
                     break;
                 
 
-                case DashboardShowModeEnum.默认线下线上切换:
+                case DashboardShowModeEnum.FirstOffline:
                     if (App.IsDashboardOffline == true)
                     {
                         TabWidget.Visibility = ViewStates.Gone;
@@ -173,11 +170,11 @@ namespace taldaLor.SFA.Android
                     }
                     break;
 
-                case DashboardShowModeEnum.线下:
+                case DashboardShowModeEnum.Online:
                     TabWidget.Visibility = ViewStates.Visible;  // 默认是显示的
                     break;
 
-                case DashboardShowModeEnum.线上:
+                case DashboardShowModeEnum.FirstOnline:
                     if (App.IsDashboardOffline == true)
                     {
                         TabWidget.Visibility = ViewStates.Gone;
@@ -300,7 +297,7 @@ namespace taldaLor.SFA.Android
                 progressMsg.Data = bundle;
                 progressMsg.SendToTarget();
             };
-            _synclogBll.SyncData(SyncMode.上传, DownloadTypeEnum.本次, SyncDataTypeEnum.普通, UploadTypeEnum.未上传, new KeyValuePair<string, bool>());
+            _synclogBll.SyncData(SyncMode.Normal, DownloadTypeEnum.Objective, SyncDataTypeEnum.All, UploadTypeEnum.Multi, new KeyValuePair<string, bool>());
         }
 
         /// <summary>

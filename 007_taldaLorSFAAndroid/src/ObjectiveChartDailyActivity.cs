@@ -12,7 +12,6 @@ using taldaLor.SFA.Android.Utility;
 using taldaLor.SFA.Shared.DAL;
 using taldaLor.SFA.Shared.Model;
 using taldaLor.SFA.Shared.Utility;
-using taldaLor.SFA.Android.HelperClasses;
 
 
 namespace taldaLor.SFA.Android
@@ -61,11 +60,11 @@ namespace taldaLor.SFA.Android
             // ObjectiveManagement whatever the flag says.
             switch(showmode)
             {
-                case  DashboardShowModeEnum.不显示:
+                case  DashboardShowModeEnum.Offline:
                     objectiveInfos = objectiveManagerOffline.SearchDailyKPI(App.User.UserID.ToString());
                     llTargetSales.Visibility = ViewStates.Gone;
                     break;
-                case DashboardShowModeEnum.默认线下线上切换:
+                case DashboardShowModeEnum.FirstOffline:
                     if (App.IsDashboardOffline)
                     {
                         objectiveInfos = objectiveManagerOffline.SearchDailyKPI(App.User.UserID.ToString());
@@ -77,11 +76,11 @@ namespace taldaLor.SFA.Android
                         llTargetSales.Visibility = ViewStates.Visible;
                     }
                     break;
-                case DashboardShowModeEnum.线下:
+                case DashboardShowModeEnum.Online:
                     objectiveInfos = objectiveManager.SearchDailyKPI(App.User.UserID.ToString());
                     llTargetSales.Visibility = ViewStates.Visible;
                     break;
-                case DashboardShowModeEnum.线上:
+                case DashboardShowModeEnum.FirstOnline:
                     if (App.IsDashboardOffline)
                     {
                         objectiveInfos = objectiveManagerOffline.SearchDailyKPI(App.User.UserID.ToString());

@@ -124,5 +124,36 @@ namespace SFAApp.Tests
             Assert.False(dal.hasFinishedBreak());
             Assert.Equal("2", SQLiteAdapter.Instance.ExecuteScalar("SELECT COUNT(*) FROM ATTENDANCE_RESULT"));
         }
+    
+
+        string Text(string id) { return ((Android.Widget.TextView)device.View(id)).Text; }
+
+        // Job 4: the objective screen's visit and order tabs from SFA.db, then the KPI charts: today's offline, and after
+        // the switch online (a sync) today's and this month's figures of the server.
+        [Fact]
+        public void Objectives_SummariesAndCharts()
+        {
+            Open("Objectives");
+            Assert.IsType<ObjectiveActivity>(device.CurrentActivity);
+            Assert.Equal("12", Text("txDS_PlannedCalls"));
+            Assert.Equal("4", Text("txDS_TotalOrders"));
+            device.Click(app.Text(Resource.String.DailyOrderSummaryActivity_Report_OrderInfo));
+            Assert.Equal("CC300 - Cola 300ml RGB 24", Text("DS_Name"));
+            Assert.Equal("6", Text("DS_CS"));
+            Assert.Equal("6", Text("DS_EA"));
+
+            device.Click("right_imgbtn");
+            Assert.IsType<ObjectiveChartActivity>(device.CurrentActivity);
+            Assert.DoesNotContain("tbTargetSales_d", device.Screen());
+            Assert.Equal("14.5 " + app.Text(Resource.String.CaseEaches), Text("tbTotalSold_d"));   // from today's order in SFA.db
+
+            device.Click("right_imgbtn");
+            Assert.True(device.WaitFor(() => device.Toasts.Contains(app.Text(Resource.String.SyncComplete)), 60000), device.Screen());
+            Assert.Equal("38.25 " + app.Text(Resource.String.CaseEaches), Text("tbTotalSold_d"));
+            Assert.Equal("60 CS", Text("tbTargetSales_d"));
+            Assert.Equal("75.00%", Text("tbDailyRate_d"));
+            device.Click(app.Text(Resource.String.ObjectiveChartMonthActivity_Report_Info));
+            Assert.Equal("910 " + app.Text(Resource.String.Bundle), Text("tbTotalSold_m"));
+        }
     }
 }

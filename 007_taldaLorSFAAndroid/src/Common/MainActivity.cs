@@ -36,6 +36,7 @@ namespace taldaLor.SFA.Android.Src.Common
             { "NOORDERREASON", typeof(NoOrderReasonActivity) },
             { "MESSAGES", typeof(Messages.Messages) },
             { "TIMETRACKING", typeof(TimeTrackingActivity) },
+            { "OBJECTIVE", typeof(ObjectiveActivity) },
         };
 
         private List<MobileModuleView> _modules;

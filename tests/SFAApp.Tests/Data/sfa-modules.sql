@@ -5,3 +5,4 @@ INSERT INTO Cfg_MobileModuleVIEW VALUES ('1', 'Daily sales', 'DailySales', '', '
 INSERT INTO ML_PDADOWNLOADLOGIC VALUES ('Cfg_MobileModuleVIEW', 7, 'ID', 20261201);
 INSERT INTO Cfg_MobileModuleVIEW VALUES ('5', 'Messages', 'Messages', '', '1');
 INSERT INTO Cfg_MobileModuleVIEW VALUES ('6', 'Time tracking', 'TimeTracking', '', '1');
+INSERT INTO Cfg_MobileModuleVIEW VALUES ('7', 'Objectives', 'Objective', '', '1');

@@ -25,5 +25,23 @@ namespace taldaLor.SFA.Shared.DAL
         {
             return Utility.Utils.ObjectToInt(_appConfDal.GetConfigByCountryId("GPS_Distance"));
         }
+
+        /// <summary>
+        /// How the KPI dashboard shows (the parameter's number; 0, Offline, when not configured); an empty name reads
+        /// Dashboard_Show_Mode.
+        /// </summary>
+        public DashboardShowModeEnum GetDashboardShowMode(string parameterName)
+        {
+            string name = string.IsNullOrEmpty(parameterName) ? Utility.ConfigParameter.Dashboard_Show_Mode : parameterName;
+            return (DashboardShowModeEnum)Utility.Utils.ObjectToInt(_appConfDal.GetConfigByCountryId(name));
+        }
+
+        /// <summary>
+        /// Whether objectives show as data or charts (the parameter's number; 0, Data, when not configured).
+        /// </summary>
+        public ObjectiveShowModeEnum GetObjectiveShowMode(string parameterName)
+        {
+            return (ObjectiveShowModeEnum)Utility.Utils.ObjectToInt(_appConfDal.GetConfigByCountryId(parameterName));
+        }
     }
 }

@@ -7,6 +7,7 @@ namespace taldaLor.SFA.Android.Utility
 	/// <summary>
 	/// Application subclass that currently only calls the base OnCreate.
 	/// </summary>
+	[Application]
 	public class CrashApplication : Application
 	{
 		public override void OnCreate ()

@@ -18,5 +18,7 @@ namespace Android.App
                 return LoadedApk.For(app).ApplicationContext;
             }
         }
+
+        public virtual void OnCreate() { }
     }
 }

@@ -38,9 +38,26 @@ namespace Android.App
 
         public string VersionName { get; private set; }
 
+        // The app's [Application] class when it has one (created, then its OnCreate called), else a plain context.
         public Context ApplicationContext
         {
-            get { lock (loaded) return applicationContext ?? (applicationContext = new ContextImpl(this)); }
+            get
+            {
+                Application created;
+                lock (loaded)
+                {
+                    if (applicationContext != null)
+                        return applicationContext;
+                    Type type = Assembly.GetTypes().FirstOrDefault(t => typeof(Application).IsAssignableFrom(t) && t.IsDefined(typeof(ApplicationAttribute), false));
+                    if (type == null)
+                        return applicationContext = new ContextImpl(this);
+                    created = (Application)Activator.CreateInstance(type);
+                    created.Apk = this;
+                    applicationContext = created;
+                }
+                created.OnCreate();
+                return created;
+            }
         }
 
         public static LoadedApk For(Assembly assembly)

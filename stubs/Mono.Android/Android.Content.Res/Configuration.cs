@@ -4,5 +4,8 @@ namespace Android.Content.Res
     public class Configuration : Java.Lang.Object
     {
         public KeyboardHidden KeyboardHidden { get; set; }
+
+        // The device here has a normal (phone-sized) screen.
+        public ScreenLayout ScreenLayout { get; set; } = ScreenLayout.SizeNormal;
     }
 }

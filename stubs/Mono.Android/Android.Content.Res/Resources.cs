@@ -56,5 +56,7 @@ namespace Android.Content.Res
 
         /// <summary>The raw resource with this id; the app embeds no raw files, so the stream is empty.</summary>
         public System.IO.Stream OpenRawResource(int id) { return new System.IO.MemoryStream(); }
+
+        public Configuration Configuration { get { return new Configuration(); } }
     }
 }

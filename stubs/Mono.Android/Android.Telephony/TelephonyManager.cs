@@ -4,5 +4,8 @@ namespace Android.Telephony
     public class TelephonyManager : Java.Lang.Object
     {
         public virtual string DeviceId { get { return System.Environment.MachineName; } }
+
+        // No modem: a listener is kept by nobody and never called.
+        public virtual void Listen(PhoneStateListener listener, PhoneStateListenerFlags events) { }
     }
 }

@@ -10,6 +10,13 @@ namespace Android.Util
             return line.Length;
         }
 
+        public static int Error(string tag, string msg)
+        {
+            var line = "E/" + tag + ": " + msg;
+            System.Console.Error.WriteLine(line);
+            return line.Length;
+        }
+
         public static int Info(string tag, string msg)
         {
             var line = "I/" + tag + ": " + msg;

@@ -149,6 +149,8 @@ namespace Android.Views
         public static class MeasureSpec
         {
             public static int GetSize(int measureSpec) { return measureSpec & 0x3fffffff; }
+
+            public static int MakeMeasureSpec(int size, MeasureSpecMode mode) { return (size & 0x3fffffff) | (int)mode; }
         }
     }
 }

@@ -9,6 +9,8 @@ namespace Android.Widget
 
         public ListView(Context context, Android.Util.IAttributeSet attrs) : base(context) { }
 
+        public ListView(Context context, Android.Util.IAttributeSet attrs, int defStyle) : base(context) { }
+
         public virtual IListAdapter Adapter
         {
             get { return (IListAdapter)RawAdapter; }

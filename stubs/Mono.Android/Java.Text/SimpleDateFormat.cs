@@ -13,8 +13,8 @@ namespace Java.Text
 
         public SimpleDateFormat(string pattern, Java.Util.Locale locale)
         {
-            // y M d H h m s mean the same in both; Java's S (milliseconds) and a (AM/PM) differ
-            format = pattern.Replace('S', 'f').Replace("a", "tt");
+            // y M d H h m s mean the same in both; Java's S (milliseconds), a (AM/PM) and E (day of the week) differ
+            format = System.Text.RegularExpressions.Regex.Replace(pattern.Replace('S', 'f').Replace("a", "tt"), "E+", m => m.Length >= 4 ? "dddd" : "ddd");
             culture = locale == null ? CultureInfo.InvariantCulture : locale.Culture;
         }
 

@@ -224,6 +224,9 @@ namespace taldaLor.SFA.Android
 			// aapt resource value: 0x7f03050c
 			public const int DailyVisitSummaryActivity = 2130904332;
 			
+			// aapt resource value: 0x7f030513
+			public const int DateTimeWidget = 2130904339;
+			
 			// aapt resource value: 0x7f030008
 			public const int download = 2130903048;
 			
@@ -277,6 +280,9 @@ namespace taldaLor.SFA.Android
 			
 			// aapt resource value: 0x7f030512
 			public const int ObjectiveTabs = 2130904338;
+			
+			// aapt resource value: 0x7f030514
+			public const int SearchEditText = 2130904340;
 			
 			// aapt resource value: 0x7f03000f
 			public const int settings_layout = 2130903055;
@@ -377,6 +383,15 @@ namespace taldaLor.SFA.Android
 			
 			// aapt resource value: 0x7f040008
 			public const int DateTimeChange = 2130968584;
+			
+			// aapt resource value: 0x7f04053d
+			public const int DateTimeWidget_EndTime = 2130969917;
+			
+			// aapt resource value: 0x7f04053c
+			public const int DateTimeWidget_StartTime = 2130969916;
+			
+			// aapt resource value: 0x7f04053b
+			public const int DateTimeWidget_Title = 2130969915;
 			
 			// aapt resource value: 0x7f040009
 			public const int dialog_cancel = 2130968585;
@@ -824,6 +839,9 @@ namespace taldaLor.SFA.Android
 			// aapt resource value: 0x7f06051c
 			public const int check_out = 2131100956;
 			
+			// aapt resource value: 0x7f060554
+			public const int clear = 2131101012;
+			
 			// aapt resource value: 0x7f060002
 			public const int common_item_check_check = 2131099650;
 			
@@ -992,6 +1010,12 @@ namespace taldaLor.SFA.Android
 			// aapt resource value: 0x7f060025
 			public const int right_imgbtn = 2131099685;
 			
+			// aapt resource value: 0x7f060553
+			public const int search = 2131101011;
+			
+			// aapt resource value: 0x7f060552
+			public const int search_edittext = 2131101010;
+			
 			// aapt resource value: 0x7f060026
 			public const int settings_LayoutSetting = 2131099686;
 			
@@ -1000,6 +1024,12 @@ namespace taldaLor.SFA.Android
 			
 			// aapt resource value: 0x7f060028
 			public const int settings_Setting = 2131099688;
+			
+			// aapt resource value: 0x7f060550
+			public const int sfa_date_widget = 2131101008;
+			
+			// aapt resource value: 0x7f060551
+			public const int sfa_time_widget = 2131101009;
 			
 			// aapt resource value: 0x7f06050d
 			public const int SFANavigationBar = 2131100941;
@@ -1214,6 +1244,9 @@ namespace taldaLor.SFA.Android
 			
 			// aapt resource value: 0x7f070000
 			public const int AppTheme = 2131165184;
+			
+			// aapt resource value: 0x7f070501
+			public const int class_05_large_b = 2131166465;
 			
 			// aapt resource value: 0x7f070001
 			public const int dialog2 = 2131165185;

@@ -7,7 +7,6 @@ using Android.OS;
 using Android.Text;
 using Android.Views;
 using Android.Widget;
-using Android.Media;
 
 namespace taldaLor.SFA.Android
 {

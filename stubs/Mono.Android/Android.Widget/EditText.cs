@@ -20,13 +20,25 @@ namespace Android.Widget
             set
             {
                 string before = text;
+                foreach (Android.Text.ITextWatcher w in watchers.ToArray())
+                    w.BeforeTextChanged(new Android.Text.Editable(before), 0, before.Length, (value ?? "").Length);
                 text = value ?? "";
                 SelectionStart = text.Length;
                 TextChanged?.Invoke(this, new Android.Text.TextChangedEventArgs(text, 0, before.Length, text.Length));
+                foreach (Android.Text.ITextWatcher w in watchers.ToArray())
+                    w.OnTextChanged(new Android.Text.Editable(text), 0, before.Length, text.Length);
+                foreach (Android.Text.ITextWatcher w in watchers.ToArray())
+                    w.AfterTextChanged(new Android.Text.Editable(text));
             }
         }
 
         public int SelectionStart { get; private set; }
+
+        readonly System.Collections.Generic.List<Android.Text.ITextWatcher> watchers = new System.Collections.Generic.List<Android.Text.ITextWatcher>();
+
+        public void AddTextChangedListener(Android.Text.ITextWatcher watcher) { watchers.Add(watcher); }
+
+        public void RemoveTextChangedListener(Android.Text.ITextWatcher watcher) { watchers.Remove(watcher); }
 
         public event EventHandler<Android.Text.TextChangedEventArgs> TextChanged;
 

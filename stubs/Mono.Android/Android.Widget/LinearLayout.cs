@@ -10,6 +10,10 @@ namespace Android.Widget
 
         public Orientation Orientation { get; set; }
 
+        public GravityFlags Gravity { get; private set; }
+
+        public void SetGravity(GravityFlags gravity) { Gravity = gravity; }
+
         public LinearLayout(Context context, Android.Util.IAttributeSet attrs) : base(context) { }
 
         public LinearLayout(Context context, Android.Util.IAttributeSet attrs, int defStyleAttr) : base(context) { }
@@ -27,6 +31,8 @@ namespace Android.Widget
             public LayoutParams(ViewGroup.LayoutParams source) : base(source) { }
 
             public float Weight { get; set; }
+
+            public GravityFlags Gravity { get; set; }
         }
     }
 }

@@ -14,6 +14,16 @@ namespace Android.Widget
 
         public void SetTextColor(Android.Graphics.Color color) { CurrentTextColor = color; }
 
+        // What the view shows while its text is empty.
+        public virtual string Hint { get; set; }
+
+        public void SetHint(int resid) { Hint = Context.GetString(resid); }
+
+        // No styles are drawn here: the appearance is only kept.
+        public void SetTextAppearance(Context context, int resid) { TextAppearance = resid; }
+
+        internal int TextAppearance { get; private set; }
+
         // In pixels (density 1 here, so every unit is a pixel).
         public float TextSize { get; set; }
 

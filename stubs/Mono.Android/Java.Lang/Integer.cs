@@ -7,6 +7,8 @@ namespace Java.Lang
 
         public Integer(int value) { this.value = value; }
 
+        public Integer(string s) { value = int.Parse(s, System.Globalization.CultureInfo.InvariantCulture); }
+
         public int IntValue() { return value; }
 
         public override string ToString() { return value.ToString(System.Globalization.CultureInfo.InvariantCulture); }

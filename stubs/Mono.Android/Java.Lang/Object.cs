@@ -35,6 +35,8 @@ namespace Java.Lang
 
         public static explicit operator int(Object value) { return ((Integer)value).IntValue(); }
 
+        public static explicit operator bool(Object value) { return ((Boolean)value).BooleanValue(); }
+
         public static explicit operator string(Object value) { return value == null ? null : value.ToString(); }
     }
 }

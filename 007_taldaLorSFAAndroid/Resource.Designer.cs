@@ -1282,6 +1282,9 @@ namespace taldaLor.SFA.Android
 			// aapt resource value: 0x7f080004
 			public const int whitesmoke = 2131230724;
 			
+			// aapt resource value: 0x7f080501
+			public const int WhiteSmoke = 2131232001;
+			
 			static Color()
 			{
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();

@@ -3,6 +3,20 @@ namespace Android.Graphics
 {
     public class Canvas : Java.Lang.Object
     {
+        public Canvas() { }
+
+        public Canvas(Bitmap bitmap) { Bitmap = bitmap; }
+
+        internal Bitmap Bitmap { get; private set; }
+
+        public void SetBitmap(Bitmap bitmap) { Bitmap = bitmap; }
+
+        public void DrawColor(Color color) { }
+
+        public void DrawPaint(Paint paint) { }
+
+        public void DrawBitmap(Bitmap bitmap, float left, float top, Paint paint) { }
+
         public int Save(SaveFlags saveFlags) { return 1; }
 
         public void Restore() { }

@@ -8,5 +8,9 @@ namespace Android.Graphics
         public void LineTo(float x, float y) { }
 
         public void Close() { }
+
+        public void QuadTo(float x1, float y1, float x2, float y2) { }
+
+        public void Reset() { }
     }
 }

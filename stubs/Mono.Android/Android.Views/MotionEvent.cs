@@ -6,5 +6,13 @@ namespace Android.Views
         public MotionEvent(MotionEventActions action) { Action = action; }
 
         public MotionEventActions Action { get; private set; }
+
+        public MotionEvent(MotionEventActions action, float x, float y) : this(action) { this.x = x; this.y = y; }
+
+        readonly float x, y;
+
+        public float GetX() { return x; }
+
+        public float GetY() { return y; }
     }
 }

@@ -5,5 +5,6 @@ namespace Android.Views
     {
         Down = 0,
         Up = 1,
+        Move = 2,
     }
 }

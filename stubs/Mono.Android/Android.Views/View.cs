@@ -146,6 +146,10 @@ namespace Android.Views
 
         public virtual bool DispatchKeyEvent(KeyEvent e) { return false; }
 
+        public virtual bool OnTouchEvent(MotionEvent e) { return false; }
+
+        protected virtual void OnSizeChanged(int w, int h, int oldw, int oldh) { }
+
         public static class MeasureSpec
         {
             public static int GetSize(int measureSpec) { return measureSpec & 0x3fffffff; }

@@ -151,6 +151,9 @@ namespace taldaLor.SFA.Android
 			// aapt resource value: 0x7f020007
 			public const int logo = 2130837511;
 			
+			// aapt resource value: 0x7f02050d
+			public const int menu_arrow_up = 2130838797;
+			
 			// aapt resource value: 0x7f020503
 			public const int messages_app_bar_new = 2130838787;
 			
@@ -233,6 +236,9 @@ namespace taldaLor.SFA.Android
 			// aapt resource value: 0x7f030009
 			public const int exit_view = 2130903049;
 			
+			// aapt resource value: 0x7f030516
+			public const int iconicljstext = 2130904342;
+			
 			// aapt resource value: 0x7f03000a
 			public const int Login = 2130903050;
 			
@@ -280,6 +286,9 @@ namespace taldaLor.SFA.Android
 			
 			// aapt resource value: 0x7f030512
 			public const int ObjectiveTabs = 2130904338;
+			
+			// aapt resource value: 0x7f030515
+			public const int popuplistbg = 2130904341;
 			
 			// aapt resource value: 0x7f030514
 			public const int SearchEditText = 2130904340;
@@ -805,6 +814,9 @@ namespace taldaLor.SFA.Android
 			// aapt resource value: 0x7f05000e
 			public const int Title_font_size = 2131034126;
 			
+			// aapt resource value: 0x7f050504
+			public const int 实际传入Pop高度 = 2131035396;
+			
 			static Dimension()
 			{
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
@@ -947,6 +959,9 @@ namespace taldaLor.SFA.Android
 			// aapt resource value: 0x7f060019
 			public const int item_text = 2131099673;
 			
+			// aapt resource value: 0x7f060557
+			public const int ivselect = 2131101015;
+			
 			// aapt resource value: 0x7f06001a
 			public const int left_imgbtn = 2131099674;
 			
@@ -1006,6 +1021,12 @@ namespace taldaLor.SFA.Android
 			
 			// aapt resource value: 0x7f060024
 			public const int progressText = 2131099684;
+			
+			// aapt resource value: 0x7f060556
+			public const int quickaction_up_arrow_iv = 2131101014;
+			
+			// aapt resource value: 0x7f060555
+			public const int quickitem = 2131101013;
 			
 			// aapt resource value: 0x7f060025
 			public const int right_imgbtn = 2131099685;
@@ -1245,11 +1266,20 @@ namespace taldaLor.SFA.Android
 			// aapt resource value: 0x7f070000
 			public const int AppTheme = 2131165184;
 			
+			// aapt resource value: 0x7f070504
+			public const int CenterTopPopAnim = 2131166468;
+			
 			// aapt resource value: 0x7f070501
 			public const int class_05_large_b = 2131166465;
 			
 			// aapt resource value: 0x7f070001
 			public const int dialog2 = 2131165185;
+			
+			// aapt resource value: 0x7f070503
+			public const int LeftTopPopAnim = 2131166467;
+			
+			// aapt resource value: 0x7f070502
+			public const int RightTopPopAnim = 2131166466;
 			
 			static Style()
 			{

@@ -58,5 +58,7 @@ namespace Android.Content.Res
         public System.IO.Stream OpenRawResource(int id) { return new System.IO.MemoryStream(); }
 
         public Configuration Configuration { get { return new Configuration(); } }
+
+        public Android.Util.DisplayMetrics DisplayMetrics { get { return new Android.Util.DisplayMetrics(); } }
     }
 }

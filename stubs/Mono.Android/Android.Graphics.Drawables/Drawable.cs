@@ -12,6 +12,11 @@ namespace Android.Graphics.Drawables
 
         public Rect Bounds { get; private set; } = new Rect();
 
+        // No pixels here: no intrinsic size.
+        public virtual int IntrinsicWidth { get { return 0; } }
+
+        public virtual int IntrinsicHeight { get { return 0; } }
+
         public void SetBounds(int left, int top, int right, int bottom) { Bounds = new Rect { Left = left, Top = top, Right = right, Bottom = bottom }; }
     }
 }

@@ -148,6 +148,13 @@ namespace Android.Views
 
         public virtual bool OnTouchEvent(MotionEvent e) { return false; }
 
+        public bool RequestFocusFromTouch() { return RequestFocus(); }
+
+        // No layout here: a view sits at the screen's origin.
+        public void GetLocationOnScreen(int[] location) { location[0] = 0; location[1] = 0; }
+
+        public void Measure(int widthMeasureSpec, int heightMeasureSpec) { OnMeasure(widthMeasureSpec, heightMeasureSpec); }
+
         protected virtual void OnSizeChanged(int w, int h, int oldw, int oldh) { }
 
         public static class MeasureSpec

@@ -16,6 +16,11 @@ namespace Android.Widget
 
         public ArrayAdapter(Context context, int resource, IList<T> objects) : this(context, resource) { items.AddRange(objects); }
 
+        // Rows of the layout resource whose TextView textViewResourceId shows the item.
+        public ArrayAdapter(Context context, int resource, int textViewResourceId, IList<T> objects) : this(context, resource, objects) { textViewId = textViewResourceId; }
+
+        readonly int textViewId;
+
         public void Add(T item) { items.Add(item); NotifyDataSetChanged(); }
 
         public void Clear() { items.Clear(); NotifyDataSetChanged(); }
@@ -28,9 +33,10 @@ namespace Android.Widget
 
         public override View GetView(int position, View convertView, ViewGroup parent)
         {
-            var view = (TextView)(convertView ?? LayoutInflater.From(context).Inflate(resource, parent, false));
-            view.Text = items[position]?.ToString();
-            return view;
+            View row = convertView ?? LayoutInflater.From(context).Inflate(resource, parent, false);
+            var text = (TextView)(textViewId == 0 ? row : row.FindViewById(textViewId));
+            text.Text = items[position]?.ToString();
+            return row;
         }
     }
 }

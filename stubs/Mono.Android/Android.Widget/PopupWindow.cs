@@ -8,6 +8,15 @@ namespace Android.Widget
     {
         public PopupWindow() { }
 
+        public PopupWindow(Android.Content.Context context) { }
+
+        public bool Touchable { get; set; } = true;
+
+        public int AnimationStyle { get; set; }
+
+        // Shown over the window of the parent view (no positions here).
+        public void ShowAtLocation(View parent, GravityFlags gravity, int x, int y) { Show(parent); }
+
         public PopupWindow(View contentView, int width, int height) : this(contentView, width, height, false) { }
 
         public PopupWindow(View contentView, int width, int height, bool focusable)

@@ -121,6 +121,15 @@ namespace taldaLor.SFA.Android
 			// aapt resource value: 0x7f020000
 			public const int app_icon_128 = 2130837504;
 			
+			// aapt resource value: 0x7f020507
+			public const int DordavelTab01_l = 2130838791;
+			
+			// aapt resource value: 0x7f020508
+			public const int DordavelTab02_m = 2130838792;
+			
+			// aapt resource value: 0x7f020509
+			public const int DordavelTab03_r = 2130838793;
+			
 			// aapt resource value: 0x7f020001
 			public const int factoryupgrade = 2130837505;
 			
@@ -156,6 +165,14 @@ namespace taldaLor.SFA.Android
 			
 			// aapt resource value: 0x7f020601
 			public const int ic_mm_folder_xls = 2130839041;
+			// aapt resource value: 0x7f02050b
+			public const int icon_arrow_topdown = 2130838795;
+			
+			// aapt resource value: 0x7f02050a
+			public const int icon_Calendar = 2130838794;
+			
+			// aapt resource value: 0x7f02050c
+			public const int icon_refresh = 2130838796;
 			
 			// aapt resource value: 0x7f020004
 			public const int icon_reset = 2130837508;
@@ -176,6 +193,9 @@ namespace taldaLor.SFA.Android
 			
 			// aapt resource value: 0x7f020007
 			public const int logo = 2130837511;
+			
+			// aapt resource value: 0x7f02050d
+			public const int menu_arrow_up = 2130838797;
 			
 			// aapt resource value: 0x7f020503
 			public const int messages_app_bar_new = 2130838787;
@@ -442,12 +462,26 @@ namespace taldaLor.SFA.Android
 			
 			// aapt resource value: 0x7f030605
 			public const int CustomerDocumentItem = 2130904581;
+			// aapt resource value: 0x7f03050a
+			public const int DailyOrderSummaryActivity = 2130904330;
+			
+			// aapt resource value: 0x7f03050b
+			public const int DailyOrderSummaryTemplate = 2130904331;
+			
+			// aapt resource value: 0x7f03050c
+			public const int DailyVisitSummaryActivity = 2130904332;
+			
+			// aapt resource value: 0x7f030513
+			public const int DateTimeWidget = 2130904339;
 			
 			// aapt resource value: 0x7f030008
 			public const int download = 2130903048;
 			
 			// aapt resource value: 0x7f030009
 			public const int exit_view = 2130903049;
+			
+			// aapt resource value: 0x7f030516
+			public const int iconicljstext = 2130904342;
 			
 			// aapt resource value: 0x7f03000a
 			public const int Login = 2130903050;
@@ -476,6 +510,9 @@ namespace taldaLor.SFA.Android
 			// aapt resource value: 0x7f03000e
 			public const int navigationbarlayout = 2130903054;
 			
+			// aapt resource value: 0x7f03050d
+			public const int NoteEmptyTipTemplate = 2130904333;
+			
 			// aapt resource value: 0x7f030502
 			public const int NotExists = 2130904322;
 			// aapt resource value: 0x7f030604
@@ -483,6 +520,27 @@ namespace taldaLor.SFA.Android
 			
 			// aapt resource value: 0x7f030602
 			public const int PMOManagementPivotView = 2130904578;
+			
+			// aapt resource value: 0x7f03050e
+			public const int Objective = 2130904334;
+			
+			// aapt resource value: 0x7f03050f
+			public const int ObjectiveChart = 2130904335;
+			
+			// aapt resource value: 0x7f030511
+			public const int ObjectiveChart_Report01 = 2130904337;
+			
+			// aapt resource value: 0x7f030510
+			public const int ObjectiveChartMonth = 2130904336;
+			
+			// aapt resource value: 0x7f030512
+			public const int ObjectiveTabs = 2130904338;
+			
+			// aapt resource value: 0x7f030515
+			public const int popuplistbg = 2130904341;
+			
+			// aapt resource value: 0x7f030514
+			public const int SearchEditText = 2130904340;
 			
 			// aapt resource value: 0x7f03000f
 			public const int settings_layout = 2130903055;
@@ -720,8 +778,14 @@ namespace taldaLor.SFA.Android
 			// aapt resource value: 0x7f040002
 			public const int ApplicationName = 2130968578;
 			
+			// aapt resource value: 0x7f04052b
+			public const int Bundle = 2130969899;
+			
 			// aapt resource value: 0x7f040003
 			public const int cancel = 2130968579;
+			
+			// aapt resource value: 0x7f04052c
+			public const int CaseEaches = 2130969900;
 			
 			// aapt resource value: 0x7f040004
 			public const int ChangePasswordProgress = 2130968580;
@@ -764,8 +828,35 @@ namespace taldaLor.SFA.Android
 			// aapt resource value: 0x7f040606
 			public const int customer_individual_customer_noData = 2130970118;
 			
+			// aapt resource value: 0x7f04052d
+			public const int DailyOrderSummaryActivity_Report_Info = 2130969901;
+			
+			// aapt resource value: 0x7f04052e
+			public const int DailyOrderSummaryActivity_Report_OrderInfo = 2130969902;
+			
+			// aapt resource value: 0x7f04052f
+			public const int DailySummarySales = 2130969903;
+			
+			// aapt resource value: 0x7f040530
+			public const int DailySummarySalesDetail = 2130969904;
+			
+			// aapt resource value: 0x7f040531
+			public const int DailyVisitSummaryActivity_Report_Info = 2130969905;
+			
+			// aapt resource value: 0x7f040532
+			public const int Data = 2130969906;
+			
 			// aapt resource value: 0x7f040008
 			public const int DateTimeChange = 2130968584;
+			
+			// aapt resource value: 0x7f04053d
+			public const int DateTimeWidget_EndTime = 2130969917;
+			
+			// aapt resource value: 0x7f04053c
+			public const int DateTimeWidget_StartTime = 2130969916;
+			
+			// aapt resource value: 0x7f04053b
+			public const int DateTimeWidget_Title = 2130969915;
 			
 			// aapt resource value: 0x7f040009
 			public const int dialog_cancel = 2130968585;
@@ -916,8 +1007,20 @@ namespace taldaLor.SFA.Android
 			// aapt resource value: 0x7f040022
 			public const int msg_verify_null_port = 2130968610;
 			
+			// aapt resource value: 0x7f040533
+			public const int NetworkUnavailable = 2130969907;
+			
 			// aapt resource value: 0x7f040023
 			public const int new_version_app = 2130968611;
+			
+			// aapt resource value: 0x7f040534
+			public const int ObjectiveChartActivity_Report_Online = 2130969908;
+			
+			// aapt resource value: 0x7f040535
+			public const int ObjectiveChartMonthActivity_Report_Info = 2130969909;
+			
+			// aapt resource value: 0x7f040536
+			public const int ObjectiveChartYesDayActivity_Report_Info = 2130969910;
 			
 			// aapt resource value: 0x7f040024
 			public const int ok = 2130968612;
@@ -960,6 +1063,9 @@ namespace taldaLor.SFA.Android
 			
 			// aapt resource value: 0x7f040522
 			public const int progress_synchronizing = 2130969890;
+			
+			// aapt resource value: 0x7f040537
+			public const int PullToLoadData = 2130969911;
 			
 			// aapt resource value: 0x7f04002d
 			public const int punch_update_title = 2130968621;
@@ -1066,11 +1172,20 @@ namespace taldaLor.SFA.Android
 			// aapt resource value: 0x7f040519
 			public const int synccloseconfirmto = 2130969881;
 			
+			// aapt resource value: 0x7f040538
+			public const int SyncComplete = 2130969912;
+			
 			// aapt resource value: 0x7f040525
 			public const int synccompleted = 2130969893;
 			
+			// aapt resource value: 0x7f040539
+			public const int SyncError_Msg = 2130969913;
+			
 			// aapt resource value: 0x7f040047
 			public const int system_time_difference = 2130968647;
+			
+			// aapt resource value: 0x7f04053a
+			public const int Title_SyncStart = 2130969914;
 			
 			// aapt resource value: 0x7f040048
 			public const int uploadlog_no_exist = 2130968648;
@@ -1848,6 +1963,9 @@ namespace taldaLor.SFA.Android
 			// aapt resource value: 0x7f050002
 			public const int common_menu_default_width = 2131034114;
 			
+			// aapt resource value: 0x7f050503
+			public const int common_space_45 = 2131035395;
+			
 			// aapt resource value: 0x7f050003
 			public const int indicatorMargin_normal = 2131034115;
 			
@@ -1935,6 +2053,8 @@ namespace taldaLor.SFA.Android
 			
 			// aapt resource value: 0x7f050901
 			public const int newOrderTextSize = 2131036417;
+			// aapt resource value: 0x7f050504
+			public const int 实际传入Pop高度 = 2131035396;
 			
 			static Dimension()
 			{
@@ -1969,6 +2089,9 @@ namespace taldaLor.SFA.Android
 			
 			// aapt resource value: 0x7f06051c
 			public const int check_out = 2131100956;
+			
+			// aapt resource value: 0x7f060554
+			public const int clear = 2131101012;
 			
 			// aapt resource value: 0x7f060002
 			public const int common_item_check_check = 2131099650;
@@ -2029,6 +2152,27 @@ namespace taldaLor.SFA.Android
 			// aapt resource value: 0x7f060013
 			public const int downloadProgress = 2131099667;
 			
+			// aapt resource value: 0x7f06051e
+			public const int DS_CS = 2131100958;
+			
+			// aapt resource value: 0x7f06051f
+			public const int DS_EA = 2131100959;
+			
+			// aapt resource value: 0x7f060520
+			public const int DS_Layout = 2131100960;
+			
+			// aapt resource value: 0x7f060521
+			public const int DS_ListView = 2131100961;
+			
+			// aapt resource value: 0x7f060522
+			public const int DS_Name = 2131100962;
+			
+			// aapt resource value: 0x7f060523
+			public const int DS_SFANavigationBar = 2131100963;
+			
+			// aapt resource value: 0x7f060524
+			public const int DS_Summary = 2131100964;
+			
 			// aapt resource value: 0x7f060014
 			public const int et_mention = 2131099668;
 			
@@ -2060,11 +2204,16 @@ namespace taldaLor.SFA.Android
 			// aapt resource value: 0x7f060019
 			public const int item_text = 2131099673;
 			
+			// aapt resource value: 0x7f060557
+			public const int ivselect = 2131101015;
+			
 			// aapt resource value: 0x7f06001a
 			public const int left_imgbtn = 2131099674;
 			
 			// aapt resource value: 0x7f060604
 			public const int listView = 2131101188;
+			// aapt resource value: 0x7f060528
+			public const int llTargetSales = 2131100968;
 			
 			// aapt resource value: 0x7f06001b
 			public const int login_btnOk = 2131099675;
@@ -2102,6 +2251,15 @@ namespace taldaLor.SFA.Android
 			// aapt resource value: 0x7f060022
 			public const int navigationBar = 2131099682;
 			
+			// aapt resource value: 0x7f060525
+			public const int NavigationBar = 2131100965;
+			
+			// aapt resource value: 0x7f060526
+			public const int NoteEmpty_ImgDirect = 2131100966;
+			
+			// aapt resource value: 0x7f060527
+			public const int NoteEmpty_TxtTip = 2131100967;
+			
 			// aapt resource value: 0x7f060502
 			public const int outbox = 2131100930;
 			// aapt resource value: 0x7f06060c
@@ -2119,8 +2277,20 @@ namespace taldaLor.SFA.Android
 			// aapt resource value: 0x7f060024
 			public const int progressText = 2131099684;
 			
+			// aapt resource value: 0x7f060556
+			public const int quickaction_up_arrow_iv = 2131101014;
+			
+			// aapt resource value: 0x7f060555
+			public const int quickitem = 2131101013;
+			
 			// aapt resource value: 0x7f060025
 			public const int right_imgbtn = 2131099685;
+			
+			// aapt resource value: 0x7f060553
+			public const int search = 2131101011;
+			
+			// aapt resource value: 0x7f060552
+			public const int search_edittext = 2131101010;
 			
 			// aapt resource value: 0x7f060026
 			public const int settings_LayoutSetting = 2131099686;
@@ -2131,6 +2301,12 @@ namespace taldaLor.SFA.Android
 			// aapt resource value: 0x7f060028
 			public const int settings_Setting = 2131099688;
 			
+			// aapt resource value: 0x7f060550
+			public const int sfa_date_widget = 2131101008;
+			
+			// aapt resource value: 0x7f060551
+			public const int sfa_time_widget = 2131101009;
+			
 			// aapt resource value: 0x7f06050d
 			public const int SFANavigationBar = 2131100941;
 			
@@ -2139,6 +2315,54 @@ namespace taldaLor.SFA.Android
 			
 			// aapt resource value: 0x7f060500
 			public const int tabhost = 2131100928;
+			
+			// aapt resource value: 0x7f060529
+			public const int tbDailyRate_d = 2131100969;
+			
+			// aapt resource value: 0x7f06052a
+			public const int tbDailyRate_m = 2131100970;
+			
+			// aapt resource value: 0x7f06052b
+			public const int tbOrderRate_d = 2131100971;
+			
+			// aapt resource value: 0x7f06052c
+			public const int tbOrderRate_m = 2131100972;
+			
+			// aapt resource value: 0x7f06052d
+			public const int tbOutNumber_d = 2131100973;
+			
+			// aapt resource value: 0x7f06052e
+			public const int tbOutNumber_m = 2131100974;
+			
+			// aapt resource value: 0x7f06052f
+			public const int tbOutOrder_d = 2131100975;
+			
+			// aapt resource value: 0x7f060530
+			public const int tbOutOrder_m = 2131100976;
+			
+			// aapt resource value: 0x7f060531
+			public const int tbPerTime_d = 2131100977;
+			
+			// aapt resource value: 0x7f060532
+			public const int tbPerTime_m = 2131100978;
+			
+			// aapt resource value: 0x7f060533
+			public const int tbResetRate_d = 2131100979;
+			
+			// aapt resource value: 0x7f060534
+			public const int tbResetRate_m = 2131100980;
+			
+			// aapt resource value: 0x7f060535
+			public const int tbTargetSales_d = 2131100981;
+			
+			// aapt resource value: 0x7f060536
+			public const int tbTargetSales_m = 2131100982;
+			
+			// aapt resource value: 0x7f060537
+			public const int tbTotalSold_d = 2131100983;
+			
+			// aapt resource value: 0x7f060538
+			public const int tbTotalSold_m = 2131100984;
 			
 			// aapt resource value: 0x7f060516
 			public const int time_in_outlet_hours = 2131100950;
@@ -2171,6 +2395,75 @@ namespace taldaLor.SFA.Android
 			
 			// aapt resource value: 0x7f06050e
 			public const int txbMessageContent = 2131100942;
+			
+			// aapt resource value: 0x7f060539
+			public const int txDS_CoolerCustomers = 2131100985;
+			
+			// aapt resource value: 0x7f06053a
+			public const int txDS_CoolerCustomersOrders = 2131100986;
+			
+			// aapt resource value: 0x7f06053b
+			public const int txDS_DailyHitrate = 2131100987;
+			
+			// aapt resource value: 0x7f06053c
+			public const int txDS_DailySales = 2131100988;
+			
+			// aapt resource value: 0x7f06053d
+			public const int txDS_DailyStrikerate = 2131100989;
+			
+			// aapt resource value: 0x7f06053e
+			public const int txDS_DailyTarget = 2131100990;
+			
+			// aapt resource value: 0x7f06053f
+			public const int txDS_Mtd_ActiveAccount = 2131100991;
+			
+			// aapt resource value: 0x7f060540
+			public const int txDS_Mtd_Hitrate = 2131100992;
+			
+			// aapt resource value: 0x7f060541
+			public const int txDS_Mtd_Sales = 2131100993;
+			
+			// aapt resource value: 0x7f060542
+			public const int txDS_Mtd_Strikerate = 2131100994;
+			
+			// aapt resource value: 0x7f060543
+			public const int txDS_OnRouteMTDActive = 2131100995;
+			
+			// aapt resource value: 0x7f060544
+			public const int txDS_OnRouteMTDCoolerPurchased = 2131100996;
+			
+			// aapt resource value: 0x7f060545
+			public const int txDS_OnRouteMTDREDCustomerPurchased = 2131100997;
+			
+			// aapt resource value: 0x7f060546
+			public const int txDS_PlannedCalls = 2131100998;
+			
+			// aapt resource value: 0x7f060547
+			public const int txDS_REDCustomers = 2131100999;
+			
+			// aapt resource value: 0x7f060548
+			public const int txDS_REDCustomersOrders = 2131101000;
+			
+			// aapt resource value: 0x7f060549
+			public const int txDS_SKUPerOrder = 2131101001;
+			
+			// aapt resource value: 0x7f06054a
+			public const int txDS_TotalAmount = 2131101002;
+			
+			// aapt resource value: 0x7f06054b
+			public const int txDS_TotalConfirmedOrders = 2131101003;
+			
+			// aapt resource value: 0x7f06054c
+			public const int txDS_TotalOnRouteCoolerCustomer = 2131101004;
+			
+			// aapt resource value: 0x7f06054d
+			public const int txDS_TotalOnRouteREDCustomer = 2131101005;
+			
+			// aapt resource value: 0x7f06054e
+			public const int txDS_TotalOrders = 2131101006;
+			
+			// aapt resource value: 0x7f06054f
+			public const int txDS_UnscheduledOrders = 2131101007;
 			
 			// aapt resource value: 0x7f06002b
 			public const int txtConfirmNewPassword = 2131099691;
@@ -2952,8 +3245,17 @@ namespace taldaLor.SFA.Android
 		public partial class Style
 		{
 			
+			// aapt resource value: 0x7f070500
+			public const int Android = 2131166464;
+			
 			// aapt resource value: 0x7f070000
 			public const int AppTheme = 2131165184;
+			
+			// aapt resource value: 0x7f070504
+			public const int CenterTopPopAnim = 2131166468;
+			
+			// aapt resource value: 0x7f070501
+			public const int class_05_large_b = 2131166465;
 			
 			// aapt resource value: 0x7f070001
 			public const int dialog2 = 2131165185;
@@ -2968,6 +3270,11 @@ namespace taldaLor.SFA.Android
 			
 			// aapt resource value: 0x7f070a01
 			public const int TextAppItemName = 2131167745;
+			// aapt resource value: 0x7f070503
+			public const int LeftTopPopAnim = 2131166467;
+			
+			// aapt resource value: 0x7f070502
+			public const int RightTopPopAnim = 2131166466;
 			
 			static Style()
 			{
@@ -2984,6 +3291,9 @@ namespace taldaLor.SFA.Android
 			
 			// aapt resource value: 0x7f080000
 			public const int Black = 2131230720;
+			
+			// aapt resource value: 0x7f080500
+			public const int checkedoutet = 2131232000;
 			
 			// aapt resource value: 0x7f080001
 			public const int colorAccent = 2131230721;
@@ -3027,6 +3337,8 @@ namespace taldaLor.SFA.Android
 			public const int welcome_main_bg = 2131233283;
 			// aapt resource value: 0x7f080900
 			public const int selected_background = 2131233024;
+			// aapt resource value: 0x7f080501
+			public const int WhiteSmoke = 2131232001;
 			
 			static Color()
 			{

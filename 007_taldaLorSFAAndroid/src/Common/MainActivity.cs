@@ -42,6 +42,7 @@ namespace taldaLor.SFA.Android.Src.Common
             { "ROUTESUMMARY", typeof(RouteSummary) },
             { "MESSAGES", typeof(Messages.Messages) },
             { "TIMETRACKING", typeof(TimeTrackingActivity) },
+            { "OBJECTIVE", typeof(ObjectiveActivity) },
         };
 
         private List<MobileModuleView> _modules;

@@ -10,5 +10,8 @@ namespace Android.Graphics
         public void Close() { }
 
         public void AddArc(RectF oval, float startAngle, float sweepAngle) { }
+        public void QuadTo(float x1, float y1, float x2, float y2) { }
+
+        public void Reset() { }
     }
 }

@@ -7,3 +7,6 @@ INSERT INTO Cfg_MobileModuleVIEW VALUES ('20', 'Customer documents', 'CustomerDo
 INSERT INTO ML_PDADOWNLOADLOGIC VALUES ('Cfg_MobileModuleVIEW', 7, 'ID', 20261201);
 INSERT INTO Cfg_MobileModuleVIEW VALUES ('7', 'Messages', 'Messages', '', '1');
 INSERT INTO Cfg_MobileModuleVIEW VALUES ('8', 'Time tracking', 'TimeTracking', '', '1');
+INSERT INTO Cfg_MobileModuleVIEW VALUES ('5', 'Messages', 'Messages', '', '1');
+INSERT INTO Cfg_MobileModuleVIEW VALUES ('6', 'Time tracking', 'TimeTracking', '', '1');
+INSERT INTO Cfg_MobileModuleVIEW VALUES ('7', 'Objectives', 'Objective', '', '1');

@@ -72,6 +72,21 @@ namespace taldaLor.SFA.Shared.DAL
         {
             return SQLiteAdapter.Instance.Query<Cfg_MobileGroupActivityVIEW>(@"SELECT ID AS GroupID, ActivityName AS GroupActivityName, SFAParameter AS GroupParameter, Valid AS GroupValid,
 FormatParameter AS GroupFormatParameter, ImageURL AS GroupImageURL FROM Cfg_MobileActivityVIEW WHERE Valid = '1' ORDER BY CAST(ID AS INTEGER)").ToList();
+        /// How the KPI dashboard shows (the parameter's number; 0, Offline, when not configured); an empty name reads
+        /// Dashboard_Show_Mode.
+        /// </summary>
+        public DashboardShowModeEnum GetDashboardShowMode(string parameterName)
+        {
+            string name = string.IsNullOrEmpty(parameterName) ? Utility.ConfigParameter.Dashboard_Show_Mode : parameterName;
+            return (DashboardShowModeEnum)Utility.Utils.ObjectToInt(_appConfDal.GetConfigByCountryId(name));
+        }
+
+        /// <summary>
+        /// Whether objectives show as data or charts (the parameter's number; 0, Data, when not configured).
+        /// </summary>
+        public ObjectiveShowModeEnum GetObjectiveShowMode(string parameterName)
+        {
+            return (ObjectiveShowModeEnum)Utility.Utils.ObjectToInt(_appConfDal.GetConfigByCountryId(parameterName));
         }
     }
 }

@@ -161,8 +161,6 @@ namespace Android.Views
         // No layout here: a view sits at the screen's origin.
         public void GetLocationOnScreen(int[] location) { location[0] = 0; location[1] = 0; }
 
-        public void Measure(int widthMeasureSpec, int heightMeasureSpec) { OnMeasure(widthMeasureSpec, heightMeasureSpec); }
-
         protected virtual void OnSizeChanged(int w, int h, int oldw, int oldh) { }
 
         public static class MeasureSpec
@@ -262,8 +260,6 @@ namespace Android.Views
             handler(this, args);
             return args.Handled;
         }
-
-        public bool RequestFocusFromTouch() { return RequestFocus(); }
 
         public float Alpha { get; set; } = 1;
 

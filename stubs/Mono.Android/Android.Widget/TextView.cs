@@ -54,10 +54,6 @@ namespace Android.Widget
 
         public void SetText(string text, BufferType type) { Text = text; }
 
-        public int TextAppearance { get; private set; }
-
-        public void SetTextAppearance(Context context, int resId) { TextAppearance = resId; }
-
         public int Lines { get; private set; }
 
         public virtual void SetLines(int lines) { Lines = lines; }
@@ -78,9 +74,5 @@ namespace Android.Widget
         public void SetMinHeight(int minHeight) { MinHeight = minHeight; }
 
         public void SetText(int resid) { Text = Context.Resources.GetString(resid); }
-
-        public string Hint { get; set; }
-
-        public void SetHint(int resid) { Hint = Context.Resources.GetString(resid); }
     }
 }

@@ -72,6 +72,9 @@ namespace taldaLor.SFA.Shared.DAL
         {
             return SQLiteAdapter.Instance.Query<Cfg_MobileGroupActivityVIEW>(@"SELECT ID AS GroupID, ActivityName AS GroupActivityName, SFAParameter AS GroupParameter, Valid AS GroupValid,
 FormatParameter AS GroupFormatParameter, ImageURL AS GroupImageURL FROM Cfg_MobileActivityVIEW WHERE Valid = '1' ORDER BY CAST(ID AS INTEGER)").ToList();
+        }
+
+        /// <summary>
         /// How the KPI dashboard shows (the parameter's number; 0, Offline, when not configured); an empty name reads
         /// Dashboard_Show_Mode.
         /// </summary>

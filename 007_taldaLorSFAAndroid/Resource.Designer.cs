@@ -263,6 +263,48 @@ namespace taldaLor.SFA.Android
 			// aapt resource value: 0x7f020504
 			public const int warning = 2130838788;
 			
+			// aapt resource value: 0x7f020c00
+			public const int graycontrol = 2130840576;
+			
+			// aapt resource value: 0x7f020c01
+			public const int icon_camera = 2130840577;
+			
+			// aapt resource value: 0x7f020c02
+			public const int icon_photo = 2130840578;
+			
+			// aapt resource value: 0x7f020c03
+			public const int img_status_doing = 2130840579;
+			
+			// aapt resource value: 0x7f020c04
+			public const int img_status_done = 2130840580;
+			
+			// aapt resource value: 0x7f020c05
+			public const int img_status_fail = 2130840581;
+			
+			// aapt resource value: 0x7f020c06
+			public const int order_check = 2130840582;
+			
+			// aapt resource value: 0x7f020c07
+			public const int order_unchecked = 2130840583;
+			
+			// aapt resource value: 0x7f020c08
+			public const int point_visit = 2130840584;
+			
+			// aapt resource value: 0x7f020c09
+			public const int pointbuleempty = 2130840585;
+			
+			// aapt resource value: 0x7f020c0a
+			public const int tab_bg_first = 2130840586;
+			
+			// aapt resource value: 0x7f020c0b
+			public const int tab_bg_last = 2130840587;
+			
+			// aapt resource value: 0x7f020c0c
+			public const int tab_bg_middle = 2130840588;
+			
+			// aapt resource value: 0x7f020c0d
+			public const int visitpresentbg = 2130840589;
+			
 			static Drawable()
 			{
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
@@ -380,6 +422,60 @@ namespace taldaLor.SFA.Android
 			
 			// aapt resource value: 0x7f030601
 			public const int WeatherTableItem = 2130904577;
+			
+			// aapt resource value: 0x7f030c00
+			public const int Request_Detail_main = 2130906112;
+			
+			// aapt resource value: 0x7f030c01
+			public const int WorkFlow_ProcessForm = 2130906113;
+			
+			// aapt resource value: 0x7f030c02
+			public const int WorkFlow_ProcessForm_Sign = 2130906114;
+			
+			// aapt resource value: 0x7f030c03
+			public const int WorkFlow_ProcessForm_Spinner = 2130906115;
+			
+			// aapt resource value: 0x7f030c04
+			public const int WorkFlow_ProcessForm_Spinner_Text = 2130906116;
+			
+			// aapt resource value: 0x7f030c05
+			public const int WorkFlow_ProcessForm_TextEdit = 2130906117;
+			
+			// aapt resource value: 0x7f030c06
+			public const int controlDownList = 2130906118;
+			
+			// aapt resource value: 0x7f030c07
+			public const int controlTextBox = 2130906119;
+			
+			// aapt resource value: 0x7f030c08
+			public const int customSpinnerItem = 2130906120;
+			
+			// aapt resource value: 0x7f030c09
+			public const int handwriting_panel = 2130906121;
+			
+			// aapt resource value: 0x7f030c0a
+			public const int list_item_workflow = 2130906122;
+			
+			// aapt resource value: 0x7f030c0b
+			public const int list_item_workflowtype = 2130906123;
+			
+			// aapt resource value: 0x7f030c0c
+			public const int new_request_dialog = 2130906124;
+			
+			// aapt resource value: 0x7f030c0d
+			public const int requestForm = 2130906125;
+			
+			// aapt resource value: 0x7f030c0e
+			public const int request_view = 2130906126;
+			
+			// aapt resource value: 0x7f030c0f
+			public const int requeststatusitemview = 2130906127;
+			
+			// aapt resource value: 0x7f030c10
+			public const int requeststatusview = 2130906128;
+			
+			// aapt resource value: 0x7f030c11
+			public const int tab_title = 2130906129;
 			
 			static Layout()
 			{
@@ -782,6 +878,114 @@ namespace taldaLor.SFA.Android
 			// aapt resource value: 0x7f040607
 			public const int weather_location_failed = 2130970119;
 			
+			// aapt resource value: 0x7f040c00
+			public const int NETWORK_NOT_AVAILABLE = 2130971648;
+			
+			// aapt resource value: 0x7f040c01
+			public const int SyncDataFailure = 2130971649;
+			
+			// aapt resource value: 0x7f040c02
+			public const int SyncDataSuccess = 2130971650;
+			
+			// aapt resource value: 0x7f040c03
+			public const int Syncing = 2130971651;
+			
+			// aapt resource value: 0x7f040c04
+			public const int alert_dialog_network_disable = 2130971652;
+			
+			// aapt resource value: 0x7f040c05
+			public const int alert_dialog_required_field = 2130971653;
+			
+			// aapt resource value: 0x7f040c06
+			public const int alert_dialog_save_error = 2130971654;
+			
+			// aapt resource value: 0x7f040c07
+			public const int alert_dialog_syncBoth_success = 2130971655;
+			
+			// aapt resource value: 0x7f040c08
+			public const int alert_dialog_sync_failed = 2130971656;
+			
+			// aapt resource value: 0x7f040c09
+			public const int alert_msg_devicenotnetwork_msg = 2130971657;
+			
+			// aapt resource value: 0x7f040c0a
+			public const int common_cancel = 2130971658;
+			
+			// aapt resource value: 0x7f040c0b
+			public const int common_confirm = 2130971659;
+			
+			// aapt resource value: 0x7f040c0c
+			public const int loading = 2130971660;
+			
+			// aapt resource value: 0x7f040c0d
+			public const int loadingdata = 2130971661;
+			
+			// aapt resource value: 0x7f040c0e
+			public const int msg_bad_network = 2130971662;
+			
+			// aapt resource value: 0x7f040c0f
+			public const int msg_please_edit_value = 2130971663;
+			
+			// aapt resource value: 0x7f040c10
+			public const int msg_save_error = 2130971664;
+			
+			// aapt resource value: 0x7f040c11
+			public const int msg_sync_fail = 2130971665;
+			
+			// aapt resource value: 0x7f040c12
+			public const int new_request_button = 2130971666;
+			
+			// aapt resource value: 0x7f040c13
+			public const int notify_sync_fail = 2130971667;
+			
+			// aapt resource value: 0x7f040c14
+			public const int notify_sync_success = 2130971668;
+			
+			// aapt resource value: 0x7f040c15
+			public const int progress_loading_message = 2130971669;
+			
+			// aapt resource value: 0x7f040c16
+			public const int progress_sync_message = 2130971670;
+			
+			// aapt resource value: 0x7f040c17
+			public const int progress_task_list_progress_querying_data = 2130971671;
+			
+			// aapt resource value: 0x7f040c18
+			public const int progress_uploading_data = 2130971672;
+			
+			// aapt resource value: 0x7f040c19
+			public const int progress_workflow_uploading = 2130971673;
+			
+			// aapt resource value: 0x7f040c1a
+			public const int requestSent = 2130971674;
+			
+			// aapt resource value: 0x7f040c1b
+			public const int request_detail = 2130971675;
+			
+			// aapt resource value: 0x7f040c1c
+			public const int request_statues = 2130971676;
+			
+			// aapt resource value: 0x7f040c1d
+			public const int request_status_approved = 2130971677;
+			
+			// aapt resource value: 0x7f040c1e
+			public const int request_status_ongoing = 2130971678;
+			
+			// aapt resource value: 0x7f040c1f
+			public const int request_status_process = 2130971679;
+			
+			// aapt resource value: 0x7f040c20
+			public const int request_status_rejected = 2130971680;
+			
+			// aapt resource value: 0x7f040c21
+			public const int request_status_step = 2130971681;
+			
+			// aapt resource value: 0x7f040c22
+			public const int request_view_conflict_warning = 2130971682;
+			
+			// aapt resource value: 0x7f040c23
+			public const int request_view_type_never_choose = 2130971683;
+			
 			static String()
 			{
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
@@ -848,6 +1052,24 @@ namespace taldaLor.SFA.Android
 			
 			// aapt resource value: 0x7f05000e
 			public const int Title_font_size = 2131034126;
+			
+			// aapt resource value: 0x7f050c00
+			public const int TakePhotoWidth = 2131037184;
+			
+			// aapt resource value: 0x7f050c01
+			public const int image_width = 2131037185;
+			
+			// aapt resource value: 0x7f050c02
+			public const int photosize_small = 2131037186;
+			
+			// aapt resource value: 0x7f050c03
+			public const int selectImageWidth = 2131037187;
+			
+			// aapt resource value: 0x7f050c04
+			public const int takePhotoIcon = 2131037188;
+			
+			// aapt resource value: 0x7f050c05
+			public const int textboxtoppadding = 2131037189;
 			
 			static Dimension()
 			{
@@ -1200,6 +1422,108 @@ namespace taldaLor.SFA.Android
 			// aapt resource value: 0x7f060605
 			public const int viewtag_DocType = 2131101189;
 			
+			// aapt resource value: 0x7f060c00
+			public const int barProcessForm = 2131102720;
+			
+			// aapt resource value: 0x7f060c01
+			public const int btnHandWrittingClear = 2131102721;
+			
+			// aapt resource value: 0x7f060c02
+			public const int btnHandWrittingSure = 2131102722;
+			
+			// aapt resource value: 0x7f060c03
+			public const int buttonBar = 2131102723;
+			
+			// aapt resource value: 0x7f060c04
+			public const int hand_writting = 2131102724;
+			
+			// aapt resource value: 0x7f060c05
+			public const int layoutContent = 2131102725;
+			
+			// aapt resource value: 0x7f060c06
+			public const int listView1 = 2131102726;
+			
+			// aapt resource value: 0x7f060c07
+			public const int new_request_dialog_lsv = 2131102727;
+			
+			// aapt resource value: 0x7f060c08
+			public const int new_request_dialog_no_request_sv = 2131102728;
+			
+			// aapt resource value: 0x7f060c09
+			public const int processFormLayout = 2131102729;
+			
+			// aapt resource value: 0x7f060c0a
+			public const int processForm_Clear = 2131102730;
+			
+			// aapt resource value: 0x7f060c0b
+			public const int processForm_Save = 2131102731;
+			
+			// aapt resource value: 0x7f060c0c
+			public const int processHwview = 2131102732;
+			
+			// aapt resource value: 0x7f060c0d
+			public const int request_view_lsv = 2131102733;
+			
+			// aapt resource value: 0x7f060c0e
+			public const int request_view_new_button = 2131102734;
+			
+			// aapt resource value: 0x7f060c0f
+			public const int request_view_sync_button = 2131102735;
+			
+			// aapt resource value: 0x7f060c10
+			public const int requeststatus_btn_process = 2131102736;
+			
+			// aapt resource value: 0x7f060c11
+			public const int requeststatus_btn_refresh = 2131102737;
+			
+			// aapt resource value: 0x7f060c12
+			public const int requeststatus_imageiew = 2131102738;
+			
+			// aapt resource value: 0x7f060c13
+			public const int requeststatus_layout_content = 2131102739;
+			
+			// aapt resource value: 0x7f060c14
+			public const int requeststatus_layout_detail = 2131102740;
+			
+			// aapt resource value: 0x7f060c15
+			public const int requeststatus_line_1 = 2131102741;
+			
+			// aapt resource value: 0x7f060c16
+			public const int requeststatus_line_2 = 2131102742;
+			
+			// aapt resource value: 0x7f060c17
+			public const int requeststatus_textview_date = 2131102743;
+			
+			// aapt resource value: 0x7f060c18
+			public const int requeststatus_textview_name = 2131102744;
+			
+			// aapt resource value: 0x7f060c19
+			public const int requeststatus_textview_result = 2131102745;
+			
+			// aapt resource value: 0x7f060c1a
+			public const int requeststatus_textview_status = 2131102746;
+			
+			// aapt resource value: 0x7f060c1b
+			public const int spi_item = 2131102747;
+			
+			// aapt resource value: 0x7f060c1c
+			public const int svContent = 2131102748;
+			
+			// aapt resource value: 0x7f060c1d
+			public const int top_bar = 2131102749;
+			
+			// aapt resource value: 0x7f060c1e
+			public const int workFlowSpinner = 2131102750;
+			
+			// aapt resource value: 0x7f060c1f
+			public const int workflow_item_date = 2131102751;
+			
+			// aapt resource value: 0x7f060c20
+			public const int workflow_item_name = 2131102752;
+			
+			// aapt resource value: 0x7f060c21
+			public const int workflow_item_status = 2131102753;
+			
 			static Id()
 			{
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
@@ -1218,6 +1542,21 @@ namespace taldaLor.SFA.Android
 			
 			// aapt resource value: 0x7f070001
 			public const int dialog2 = 2131165185;
+			
+			// aapt resource value: 0x7f070c00
+			public const int ProcessTextViewStyle = 2131168256;
+			
+			// aapt resource value: 0x7f070c01
+			public const int controlBlackStyle = 2131168257;
+			
+			// aapt resource value: 0x7f070c02
+			public const int controlHintStyle = 2131168258;
+			
+			// aapt resource value: 0x7f070c03
+			public const int text_visit_request_list = 2131168259;
+			
+			// aapt resource value: 0x7f070c04
+			public const int text_visit_request_part = 2131168260;
 			
 			static Style()
 			{
@@ -1252,6 +1591,24 @@ namespace taldaLor.SFA.Android
 			
 			// aapt resource value: 0x7f080004
 			public const int whitesmoke = 2131230724;
+			
+			// aapt resource value: 0x7f080c00
+			public const int ViewLine = 2131233792;
+			
+			// aapt resource value: 0x7f080c01
+			public const int VisitTimeLine = 2131233793;
+			
+			// aapt resource value: 0x7f080c02
+			public const int White = 2131233794;
+			
+			// aapt resource value: 0x7f080c03
+			public const int lightred = 2131233795;
+			
+			// aapt resource value: 0x7f080c04
+			public const int mainColor = 2131233796;
+			
+			// aapt resource value: 0x7f080c05
+			public const int sfa_alert_yellow = 2131233797;
 			
 			static Color()
 			{
@@ -1396,6 +1753,34 @@ namespace taldaLor.SFA.Android
 			}
 			
 			private Styleable()
+			{
+			}
+		}
+		
+		public partial class Mipmap
+		{
+			
+			// aapt resource value: 0x7f090c00
+			public const int bg_signature = 2131299328;
+			
+			// aapt resource value: 0x7f090c01
+			public const int headline_icon = 2131299329;
+			
+			// aapt resource value: 0x7f090c02
+			public const int icon_add_photo = 2131299330;
+			
+			// aapt resource value: 0x7f090c03
+			public const int icon_ok_b = 2131299331;
+			
+			// aapt resource value: 0x7f090c04
+			public const int icon_summit = 2131299332;
+			
+			static Mipmap()
+			{
+				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
+			}
+			
+			private Mipmap()
 			{
 			}
 		}

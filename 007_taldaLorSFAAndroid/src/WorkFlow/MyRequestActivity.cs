@@ -15,7 +15,7 @@ using taldaLor.SFA.Android.Src.WorkFlow.Adapter;
 using taldaLor.SFA.Shared.DAL;
 using taldaLor.SFA.Shared.Model;
 using taldaLor.SFA.Shared.Sync;
-using taldaLor.SFA.Shared.Sync.Common;
+using static taldaLor.SFA.Shared.Sync.Common;
 using taldaLor.SFA.Shared.Utility;
 
 namespace taldaLor.SFA.Android.Src.WorkFlow
@@ -236,8 +236,8 @@ namespace taldaLor.SFA.Android.Src.WorkFlow
                 // Config is assigned before its mode fields are set; this relies on SFASync
                 // reading them only when StartSync runs.
                 SFASync.Config = config;
-                config.SYNC_MODE = SyncMode.WORKFLOW;
-                config.DOWNLOAD_TYPE = DownloadTypeEnum.QUOTATION;
+                config.SYNC_MODE = SyncMode.Normal;
+                config.DOWNLOAD_TYPE = DownloadTypeEnum.WorkFlow;
 
                 SFASync.StartSync();
 

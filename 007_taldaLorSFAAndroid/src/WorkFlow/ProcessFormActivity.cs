@@ -14,8 +14,7 @@ using taldaLor.SFA.Shared.Utility;
 using System.IO;
 using Android;
 using Android.Graphics;
-using taldaLor.SFA.Shared.Sync.Common;
-using taldaLor.SFA.Shared.WebService;
+using static taldaLor.SFA.Shared.Sync.Common;
 using System.ComponentModel;
 using System.Collections.Generic;
 using taldaLor.SFA.Android.Src.Visit;
@@ -25,12 +24,10 @@ using taldaLor.SFA.Android.Src.Common.DateTimeWidget;
 using Android.App;
 using taldaLor.SFA.Android.Src.WorkFlow;
 using Android.Content.PM;
-using taldaLor.SFA.Android.Src.Main;
 using Android.Content;
 using Java.Lang;
 using Android.OS;
 using Android.Provider;
-using Java.Net;
 using Java.Text;
 
 
@@ -760,7 +757,7 @@ namespace taldaLor.SFA.Android.Src.WorkFlow
                     return;
 
                 string subTitle = curDesignModel.StepName;//Current Step Title
-                int formID = curDesignModel.FormID;//Current Form ID
+                string formID = curDesignModel.FormID;//Current Form ID
                 lastStep = curDesignModel.IsLastStep;
                 nextStepID = curDesignModel.NextStepID;
                 if (lastStep != "1")
@@ -770,7 +767,7 @@ namespace taldaLor.SFA.Android.Src.WorkFlow
                         return;
 
                     nextStepName = nextDesignModel.StepName;
-                    int nextFormID = nextDesignModel.FormID;//NEXT Form ID
+                    string nextFormID = nextDesignModel.FormID;//NEXT Form ID
                     string nextLastStep = nextDesignModel.IsLastStep;
                 }
                 else
@@ -1002,7 +999,7 @@ namespace taldaLor.SFA.Android.Src.WorkFlow
 
                 _pd = ProgressUtil.GetShowingProgressDialog(this, false, Resources.GetString(Resource.String.progress_task_list_progress_querying_data));
 
-                taldaLor.SFA.Shared.Sync.SyncDataQueue.Save(SyncDataTypeEnum.WORKFLOW, _taskid, string.Empty);
+                taldaLor.SFA.Shared.Sync.SyncDataQueue.Save(SyncDataTypeEnum.WorkFlow, _taskid, string.Empty);
 
                 // Without a network the data stays saved locally and queued; only the upload is
                 // skipped.
@@ -1046,13 +1043,13 @@ namespace taldaLor.SFA.Android.Src.WorkFlow
                 // sets HasSyncData and calls again, which runs a full sync that downloads tasks.
                 if (!HasSyncData)
                 {
-                    config.SYNC_MODE = SyncMode.SyncUpload;
-                    SFASync.SingleUpload(strUUID, SyncDataTypeEnum.WORKFLOW);
+                    config.SYNC_MODE = SyncMode.OnlyUpload;
+                    SFASync.SingleUpload(strUUID, SyncDataTypeEnum.WorkFlow);
                 }
                 else
                 {                    
-                    config.SYNC_MODE = SyncMode.Sync;
-                    config.DOWNLOAD_TYPE = DownloadTypeEnum.DOWNTASK;
+                    config.SYNC_MODE = SyncMode.Normal;
+                    config.DOWNLOAD_TYPE = DownloadTypeEnum.WorkFlow;
                     SFASync.StartSync();
                 }
 
@@ -1621,8 +1618,8 @@ namespace taldaLor.SFA.Android.Src.WorkFlow
 
             // Host and port are read from local config once and cached; SelectByKey must return at
             // least one row or this throws.
-            _ip = string.IsNullOrEmpty(_ip) ? (DAL_APPCONF.SelectByKey("SERVICE_HOST"))[0].VALUE : _ip;
-            _port = string.IsNullOrEmpty(_port) ? (DAL_APPCONF.SelectByKey("SERVICE_PORT"))[0].VALUE : _port;
+            _ip = string.IsNullOrEmpty(_ip) ? new AppConfDAL().SelectByKey("SERVICE_HOST").VALUE : _ip;
+            _port = string.IsNullOrEmpty(_port) ? new AppConfDAL().SelectByKey("SERVICE_PORT").VALUE : _port;
 
             string dir = System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal);//路径
             string finalDir = string.Format("{0}/{1}/{2}", dir, "TMP_VISIT_IMAGE", fileName);

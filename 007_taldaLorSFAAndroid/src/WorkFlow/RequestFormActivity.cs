@@ -21,7 +21,7 @@ using taldaLor.SFA.Shared.Model;
 using taldaLor.SFA.Shared.Sync;
 using taldaLor.SFA.Shared.Utility;
 using taldaLor.SFA.Android.Src.Visit;
-using taldaLor.SFA.Shared.Sync.Common;
+using static taldaLor.SFA.Shared.Sync.Common;
 using taldaLor.SFA.Android.UserControls;
 using taldaLor.SFA.Android.Src.Common.DateTimeWidget;
 
@@ -573,7 +573,7 @@ namespace taldaLor.SFA.Android.Src.WorkFlow
 
                         // The list in App is rebuilt and reassigned instead of being appended in
                         // place. Earlier heads stay in their order and the new head goes last.
-                        IList<WF_TaskHead> taskHeads = new List<WF_TaskHead>();
+                        List<WF_TaskHead> taskHeads = new List<WF_TaskHead>();
                         if(App.MemoryTaskHead != null) {
                             foreach (WF_TaskHead head in App.MemoryTaskHead)
                             {
@@ -611,7 +611,7 @@ namespace taldaLor.SFA.Android.Src.WorkFlow
                         {
                             aTaskForm.VISIT_ID = App.VisitInfo.VISIT_ID;
 
-                            IList<WF_TaskForm> taskForms = new List<WF_TaskForm>();
+                            List<WF_TaskForm> taskForms = new List<WF_TaskForm>();
                             if (App.MemoryTaskForm != null)
                             {
                                 foreach (WF_TaskForm form in App.MemoryTaskForm)
@@ -668,7 +668,7 @@ namespace taldaLor.SFA.Android.Src.WorkFlow
                     {
                         firstStepDetail.VISIT_ID = App.VisitInfo.VISIT_ID;
 
-                        IList<WF_TaskDetail> taskDetails = new List<WF_TaskDetail>();
+                        List<WF_TaskDetail> taskDetails = new List<WF_TaskDetail>();
                         if(App.MemoryTaskDetail != null) {
                             foreach (WF_TaskDetail head in App.MemoryTaskDetail)
                             {
@@ -734,7 +734,7 @@ namespace taldaLor.SFA.Android.Src.WorkFlow
                         {
                             lastTaskDetail.VISIT_ID = App.VisitInfo.VISIT_ID;
 
-                            IList<WF_TaskDetail> taskDetails = new List<WF_TaskDetail>();
+                            List<WF_TaskDetail> taskDetails = new List<WF_TaskDetail>();
                             if(App.MemoryTaskDetail != null) {
                                 foreach (WF_TaskDetail head in App.MemoryTaskDetail)
                                 {
@@ -780,7 +780,7 @@ namespace taldaLor.SFA.Android.Src.WorkFlow
 
                         _pd = ProgressUtil.GetShowingProgressDialog(this, false, Resources.GetString(Resource.String.loadingdata));
 
-                        SyncDataQueue.Save(SyncDataTypeEnum.WORK_FLOW, uuid, string.Empty);
+                        SyncDataQueue.Save(SyncDataTypeEnum.WorkFlow, uuid, string.Empty);
 
                         // With no network the request stays queued locally and only an error
                         // dialog is shown.
@@ -825,13 +825,13 @@ namespace taldaLor.SFA.Android.Src.WorkFlow
                 // workflow data.
                 if (!HasSyncData)  //单个上传
                 {
-                    config.SYNC_MODE = SyncMode.SingleUpload;
-                    SFASync.SingleUpload(strUUID, SyncDataTypeEnum.WORK_FLOW);
+                    config.SYNC_MODE = SyncMode.OnlyUpload;
+                    SFASync.SingleUpload(strUUID, SyncDataTypeEnum.WorkFlow);
                 }
                 else //全部上传
                 {
-                    config.SYNC_MODE = SyncMode.Sync;
-                    config.DOWNLOAD_TYPE = DownloadTypeEnum.WORK_FLOW_REFRESH;
+                    config.SYNC_MODE = SyncMode.Normal;
+                    config.DOWNLOAD_TYPE = DownloadTypeEnum.WorkFlow;
                     SFASync.StartSync();
                 }
                 return true;
@@ -1012,7 +1012,7 @@ namespace taldaLor.SFA.Android.Src.WorkFlow
             edtText.Tag = titleText + detailNo;
             edtText.SetSingleLine(false);
             var paddingtop = this.Resources.GetDimension(Resource.Dimension.textboxtoppadding);
-            var param = new LinearLayout.LayoutParams(LayoutParams.MatchParent, LayoutParams.WrapContent);
+            var param = new LinearLayout.LayoutParams(ViewGroup.LayoutParams.MatchParent, ViewGroup.LayoutParams.WrapContent);
             // GetDimension returns a float. This parse only works when its text form is a whole
             // number, for example "8"; a value like "8.5" throws.
             param.SetMargins(0, int.Parse(paddingtop.ToString()), 0, 0);
@@ -1114,7 +1114,7 @@ namespace taldaLor.SFA.Android.Src.WorkFlow
 
             var rootView = LayoutInflater.From(this).Inflate(Resource.Layout.controlDownList, null);
             var paddingtop = this.Resources.GetDimension(Resource.Dimension.textboxtoppadding);
-            var param = new LinearLayout.LayoutParams(LayoutParams.MatchParent, LayoutParams.WrapContent);
+            var param = new LinearLayout.LayoutParams(ViewGroup.LayoutParams.MatchParent, ViewGroup.LayoutParams.WrapContent);
             param.SetMargins(0, int.Parse(paddingtop.ToString()), 0, 0);
             rootView.LayoutParameters = param;
             var spiItem = rootView.FindViewById<Spinner>(Resource.Id.spi_item);
@@ -1146,7 +1146,7 @@ namespace taldaLor.SFA.Android.Src.WorkFlow
             LinearLayout imgList = new LinearLayout(this);
             imgList.SetGravity(GravityFlags.CenterVertical);
             imgList.Orientation = global::Android.Widget.Orientation.Horizontal;
-            LinearLayout.LayoutParams titLayoutParams = new LinearLayout.LayoutParams(LayoutParams.WrapContent, LayoutParams.WrapContent);
+            LinearLayout.LayoutParams titLayoutParams = new LinearLayout.LayoutParams(ViewGroup.LayoutParams.WrapContent, ViewGroup.LayoutParams.WrapContent);
 
             imgList.LayoutParameters = titLayoutParams;
 
@@ -1197,7 +1197,7 @@ namespace taldaLor.SFA.Android.Src.WorkFlow
 
             var paddingtop = this.Resources.GetDimension(Resource.Dimension.textboxtoppadding);
             // The signature box height is a fixed 180 pixels, not a dimension resource.
-            LinearLayout.LayoutParams param = new LinearLayout.LayoutParams(LayoutParams.MatchParent, 180);
+            LinearLayout.LayoutParams param = new LinearLayout.LayoutParams(ViewGroup.LayoutParams.MatchParent, 180);
             param.SetMargins(0, int.Parse(paddingtop.ToString()), 0, 0);
             param.Gravity = GravityFlags.Left;
 

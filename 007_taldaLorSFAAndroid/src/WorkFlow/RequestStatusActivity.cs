@@ -20,12 +20,10 @@ using taldaLor.SFA.Android.Src.WorkFlow;
 using taldaLor.SFA.Android.Utility;
 using taldaLor.SFA.Shared.BLL;
 using taldaLor.SFA.Shared.DAL;
-using taldaLor.SFA.Shared.DTO;
 using taldaLor.SFA.Shared.Model;
 using taldaLor.SFA.Shared.Sync;
-using taldaLor.SFA.Shared.Sync.Common;
+using static taldaLor.SFA.Shared.Sync.Common;
 using taldaLor.SFA.Shared.Utility;
-using taldaLor.SFA.Shared.Utility.Message;
 
 
 namespace taldaLor.SFA.Android.Src.WorkFlow
@@ -497,10 +495,10 @@ namespace taldaLor.SFA.Android.Src.WorkFlow
             // The host and port are read from configuration once and then kept in fields for later
             // images. The read takes the first row returned for each key.
             if (string.IsNullOrEmpty(_ip))
-                _ip = DAL_APPCONF.SelectByKey("SERVICE_HOST")[0].VALUE;
+                _ip = new AppConfDAL().SelectByKey("SERVICE_HOST").VALUE;
 
             if (string.IsNullOrEmpty(_port))
-                _port = DAL_APPCONF.SelectByKey("SERVICE_PORT")[0].VALUE;
+                _port = new AppConfDAL().SelectByKey("SERVICE_PORT").VALUE;
 
             string dir = System.IO.Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.MyDocuments));
             // A name that resolves outside TMP_VISIT_IMAGE, such as one with ".." segments, is
@@ -703,7 +701,7 @@ namespace taldaLor.SFA.Android.Src.WorkFlow
 
                 // These settings are made on the object already assigned to SFASync.Config, so
                 // they apply to the sync started below.
-                syncConfig.SYNC_MODE = SyncMode.Advanced;
+                syncConfig.SYNC_MODE = SyncMode.Normal;
                 syncConfig.DOWNLOAD_TYPE = DownloadTypeEnum.WorkFlow;
 
                 SFASync.StartSync();

@@ -3,7 +3,7 @@
 // created, started and resumed, then the caller stops; a finishing activity pauses, its caller gets OnActivityResult and
 // is restarted and resumed, then the finished one stops and is destroyed. An intent that names no class of a loaded app
 // (a settings screen, a browser, an installer) is another app's: it is written to standard output and nothing starts here;
-// the camera, started for a result, is the device's (DeviceInput).
+// the camera, started for a result, is the device's (DeviceInput). A singleTask activity is not started twice.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -52,6 +52,17 @@ namespace Android.App
             }
             Post(() =>
             {
+                // A singleTask (or singleInstance) activity already running comes back to the front: the ones above it
+                // finish, the topmost last, so that it alone is restarted; no second instance is made.
+                var attribute = (ActivityAttribute)Attribute.GetCustomAttribute(type, typeof(ActivityAttribute));
+                Activity running = attribute != null && attribute.LaunchMode >= Android.Content.PM.LaunchMode.SingleTask
+                    ? Activities.LastOrDefault(a => a.GetType() == type && !a.IsFinishing) : null;
+                if (running != null)
+                {
+                    foreach (Activity a in Activities.SkipWhile(a => a != running).Skip(1))
+                        a.FinishNow();
+                    return;
+                }
                 if ((intent.Flags & ActivityFlags.ClearTop) != 0)
                 {
                     foreach (Activity a in Activities.Reverse<Activity>())

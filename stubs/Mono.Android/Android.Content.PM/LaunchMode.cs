@@ -1,4 +1,5 @@
-// Stand-in for Mono.Android: an activity's launch mode (manifest launchMode); the stand-in starts every activity as standard.
+// Stand-in for Mono.Android: an activity's launch mode (manifest launchMode); a singleTask or singleInstance activity that runs already is
+// brought back to the front (see ActivityThread), any other starts anew.
 namespace Android.Content.PM
 {
     public enum LaunchMode

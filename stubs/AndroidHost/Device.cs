@@ -415,15 +415,15 @@ namespace AndroidHost
             if (root == null)
                 throw new InvalidOperationException("no activity is running");
             List<View> shown = Shown(root).ToList();
-            // "id#n": the n-th shown view with that id (from 1), e.g. the second icon of the home screen
+            // "id#n": the n-th shown view with that id (from 1), e.g. the second icon of the home screen; "-" a view without one
             int hash = idOrText.LastIndexOf('#'), nth;
             if (hash > 0 && int.TryParse(idOrText.Substring(hash + 1), out nth) && nth >= 1)
             {
-                View same = shown.Where(v => IdName(v) == idOrText.Substring(0, hash)).Skip(nth - 1).FirstOrDefault();
+                View same = shown.Where(v => (IdName(v) ?? "-") == idOrText.Substring(0, hash)).Skip(nth - 1).FirstOrDefault();
                 if (same != null)
                     return same;
             }
-            View view = shown.FirstOrDefault(v => IdName(v) == idOrText)
+            View view = shown.FirstOrDefault(v => (IdName(v) ?? "-") == idOrText)
                 ?? shown.FirstOrDefault(v => v is TextView && ((TextView)v).Text == idOrText);
             if (view == null)
                 throw new InvalidOperationException("no view " + idOrText + " is shown on the top window");

@@ -1,11 +1,25 @@
-// Stand-in for Mono.Android: android.graphics.Bitmap, an image in memory (the type the map's marker icons take). No image
-// codec here: a bitmap from BitmapFactory keeps the bytes of the file or stream it was read from, and compressing it writes
-// those bytes as they are, whatever the format asked.
+// Stand-in for Mono.Android: android.graphics.Bitmap, an image of a size (no pixels are kept: nothing is drawn here).
+// No image codec either: a bitmap from BitmapFactory keeps the bytes of the file or stream it was read from, and compressing
+// a bitmap writes those bytes as they are (none for a bitmap made here), whatever the format asked.
 namespace Android.Graphics
 {
     public sealed class Bitmap : Java.Lang.Object
     {
-        public Bitmap() { }
+        Bitmap(int width, int height) { Width = width; Height = height; }
+
+        public int Width { get; private set; }
+
+        public int Height { get; private set; }
+
+        public static Bitmap CreateBitmap(int width, int height, Config config) { return new Bitmap(width, height); }
+
+        public sealed class Config : Java.Lang.Object
+        {
+            Config() { }
+
+            public static readonly Config Argb8888 = new Config();
+            public static readonly Config Rgb565 = new Config();
+        }
 
         internal Bitmap(byte[] data) { Data = data; }
 
@@ -22,15 +36,6 @@ namespace Android.Graphics
             byte[] data = Data ?? new byte[0];
             stream.Write(data, 0, data.Length);
             return true;
-        }
-
-        public sealed class Config : Java.Lang.Object
-        {
-            Config() { }
-
-            public static readonly Config Rgb565 = new Config();
-
-            public static readonly Config Argb8888 = new Config();
         }
 
         public sealed class CompressFormat : Java.Lang.Object

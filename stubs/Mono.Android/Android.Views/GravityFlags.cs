@@ -1,4 +1,4 @@
-// Stand-in for Mono.Android: android.view.Gravity's flags, where a view or its content is placed (kept only: no layout here).
+// Stand-in for Mono.Android: android.view.Gravity, where a view places its content.
 using System;
 
 namespace Android.Views
@@ -11,8 +11,8 @@ namespace Android.Views
         Left = 3,
         Right = 5,
         CenterVertical = 16,
+        Center = 17,
         Top = 48,
         Bottom = 80,
-        Center = 17,
     }
 }

@@ -10,6 +10,10 @@ namespace Android.Widget
 
         public Orientation Orientation { get; set; }
 
+        public GravityFlags Gravity { get; private set; }
+
+        public void SetGravity(GravityFlags gravity) { Gravity = gravity; }
+
         public LinearLayout(Context context, Android.Util.IAttributeSet attrs) : base(context) { }
 
         public LinearLayout(Context context, Android.Util.IAttributeSet attrs, int defStyleAttr) : base(context) { }
@@ -30,9 +34,5 @@ namespace Android.Widget
 
             public GravityFlags Gravity { get; set; }
         }
-
-        public GravityFlags Gravity { get; private set; }
-
-        public void SetGravity(GravityFlags gravity) { Gravity = gravity; }
     }
 }

@@ -42,9 +42,10 @@ namespace Android.Widget
 
         public void SetText(Java.Lang.ICharSequence text, BufferType type) { Text = text == null ? null : text.ToString(); }
 
-        public int TextAppearance { get; private set; }
+        // No styles are drawn here: the appearance is only kept.
+        public void SetTextAppearance(Context context, int resid) { TextAppearance = resid; }
 
-        public void SetTextAppearance(Context context, int resId) { TextAppearance = resId; }
+        internal int TextAppearance { get; private set; }
 
         public int Lines { get; private set; }
 

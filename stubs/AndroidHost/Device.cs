@@ -336,8 +336,7 @@ namespace AndroidHost
             var text = view as TextView;
             var compound = view as CompoundButton;
             var list = view as AdapterView;
-            // What a user sees and can use: texts, fields, lists, progress bars, and whatever answers a tap.
-            bool show = (text != null && (name != null || !string.IsNullOrEmpty(text.Text) || text is EditText)) || list != null || view is ProgressBar || view.HasOnClickListeners;
+            bool show = IsPrinted(view);
             if (show)
             {
                 sb.Append(' ', depth * 2).Append(name ?? "-").Append(' ').Append(view.GetType().Name);
@@ -394,6 +393,16 @@ namespace AndroidHost
             return CurrentActivity == null ? null : CurrentActivity.ContentView;
         }
 
+        // What a user sees and can use: texts, fields, lists, progress bars, and whatever answers a tap.
+        bool IsPrinted(View view)
+        {
+            var text = view as TextView;
+            return (text != null && (IdName(view) != null || !string.IsNullOrEmpty(text.Text) || text is EditText)) || view is AdapterView || view is ProgressBar || view.HasOnClickListeners;
+        }
+
+        // The name a view is found by: its id's, or "-" for a printed view without one.
+        string FindName(View view) { return IdName(view) ?? (IsPrinted(view) ? "-" : null); }
+
         // The shown views of a tree, list rows included, in order.
         static IEnumerable<View> Shown(View view)
         {
@@ -415,15 +424,15 @@ namespace AndroidHost
             if (root == null)
                 throw new InvalidOperationException("no activity is running");
             List<View> shown = Shown(root).ToList();
-            // "id#n": the n-th shown view with that id (from 1), e.g. the second icon of the home screen; "-" a view without one
+            // "id#n": the n-th shown view with that id (from 1), e.g. the second icon of the home screen; "-#n" the n-th printed as "-"
             int hash = idOrText.LastIndexOf('#'), nth;
             if (hash > 0 && int.TryParse(idOrText.Substring(hash + 1), out nth) && nth >= 1)
             {
-                View same = shown.Where(v => (IdName(v) ?? "-") == idOrText.Substring(0, hash)).Skip(nth - 1).FirstOrDefault();
+                View same = shown.Where(v => FindName(v) == idOrText.Substring(0, hash)).Skip(nth - 1).FirstOrDefault();
                 if (same != null)
                     return same;
             }
-            View view = shown.FirstOrDefault(v => (IdName(v) ?? "-") == idOrText)
+            View view = shown.FirstOrDefault(v => FindName(v) == idOrText)
                 ?? shown.FirstOrDefault(v => v is TextView && ((TextView)v).Text == idOrText);
             if (view == null)
                 throw new InvalidOperationException("no view " + idOrText + " is shown on the top window");

@@ -5,7 +5,7 @@
 //   screen                    print the screen again
 //   type <id> <text>          type text into the view with that Resource.Id name (replaces its text; the rest of the line, may be empty)
 //   click <id|text>           tap the view with that id (or showing that text) on the top window; id#n: the n-th with that id
-//                             (a view without an id, printed as "-", is found as - or -#n, e.g. a form's fields)
+//                             (a view without an id, printed as "-", is found as - or -#n, the n-th "-" of the print, e.g. a form's fields)
 //   row [<list id>] <n>       tap row n (from 0) of the list (of the only list shown, when no id is given)
 //   back                      press the back key
 //   start <class>             start an activity by its class name (full or short)

@@ -3852,8 +3852,6 @@ namespace taldaLor.SFA.Android
 			
 			// aapt resource value: 0x7f090a03
 			public const int ic_tasklist_task = 2131298819;
-		public partial class Mipmap
-		{
 			
 			// aapt resource value: 0x7f090c00
 			public const int bg_signature = 2131299328;

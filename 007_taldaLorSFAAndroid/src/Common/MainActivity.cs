@@ -43,6 +43,11 @@ namespace taldaLor.SFA.Android.Src.Common
             { "MESSAGES", typeof(Messages.Messages) },
             { "TIMETRACKING", typeof(TimeTrackingActivity) },
             { "OBJECTIVE", typeof(ObjectiveActivity) },
+            { "ROUTESELECTION", typeof(Visit.RouteSelection) },
+            { "CUSTOMERS", typeof(Customer.CustomerManagementActivity) },
+            { "SYNCLOG", typeof(SyncLogActivity) },
+            { "MYORDERS", typeof(Visit.OrdersTypeActivity) },
+            { "MYREQUESTS", typeof(WorkFlow.MyRequestActivity) },
         };
 
         private List<MobileModuleView> _modules;

@@ -15,6 +15,10 @@
 //   wait <ms>                 wait, while replies print
 //   printer "<name>" <address> pair a Bluetooth printer (the app sees it among the bonded devices; the model is in the name, e.g. "PB31 0042")
 //   printed                   print what the last print job sent to its printer (decoded as text; other control bytes as <1B>)
+//   scan <text>               a barcode scan: answers the camera scan a screen has open (ZXing.Mobile), else the laser scanner's
+//                             read event goes to the listener the app registered with it (CT50's Honeywell scanner, claimed)
+//   photo <file>              the open camera (a MediaStore.ActionImageCapture intent started for a result) takes this image file:
+//                             copied to the intent's output file, the caller gets OnActivityResult(Ok); back cancels the camera
 // Each reply the service sends back prints as "reply {json}"; toasts print as "Toast: text".
 using System;
 using System.Linq;
@@ -58,7 +62,7 @@ namespace AndroidHost
         {
             if (args.Length < 1)
             {
-                Console.Error.WriteLine("usage: AndroidHost <app.dll> [other-app.dll ...]   (commands on stdin: screen, type, click, row, back, start, launch, model, bind, send, wait, printer, printed)");
+                Console.Error.WriteLine("usage: AndroidHost <app.dll> [other-app.dll ...]   (commands on stdin: screen, type, click, row, back, start, launch, model, bind, send, wait, printer, printed, scan, photo)");
                 return 2;
             }
             var device = new Device(args);
@@ -150,6 +154,12 @@ namespace AndroidHost
                         break;
                     case "printed":
                         Run(() => Console.WriteLine(Printed()), null);
+                        break;
+                    case "scan":
+                        Run(() => device.Scan(rest), device);
+                        break;
+                    case "photo":
+                        Run(() => device.Photo(rest), device);
                         break;
                     case "wait":
                         Run(() => Thread.Sleep(int.Parse(rest)), null);

@@ -25,7 +25,7 @@ namespace SFAShared.Tests
             Assert.True(File.Exists(Path.Combine(fixture.Home, SQLiteHelper.DbName)));
             // both scripts ran: the sync tables with the table list's own row, and the application tables
             Assert.Equal("TABLENAME", SQLiteAdapter.Instance.ExecuteScalar("SELECT KEYS FROM ML_PDADOWNLOADLOGIC WHERE TABLENAME = 'ML_PDADOWNLOADLOGIC'"));
-            Assert.Equal("49", SQLiteAdapter.Instance.ExecuteScalar("SELECT COUNT(*) FROM SQLITE_MASTER WHERE TYPE = 'table'"));
+            Assert.Equal("50", SQLiteAdapter.Instance.ExecuteScalar("SELECT COUNT(*) FROM SQLITE_MASTER WHERE TYPE = 'table'"));
             Assert.Equal(VersionBLL.CurrentVersion, VersionBLL.Instance.GetVersion());
             // the service defaults (the host and port are the fixture's settings by now)
             var appConf = new AppConfDAL();

@@ -5,7 +5,7 @@ namespace Android.Net
     {
         public static Uri Parse(string uriString) { return new StringUri(uriString); }
 
-        public static Uri FromFile(Java.IO.File file) { return new StringUri("file://" + file.Path); }
+        public static Uri FromFile(Java.IO.File file) { return new StringUri(new System.Uri(System.IO.Path.GetFullPath(file.Path)).AbsoluteUri); }
 
         public string Path { get { string s = ToString(); return s.StartsWith("file://") ? s.Substring("file://".Length) : new System.Uri(s).AbsolutePath; } }
 

@@ -31,7 +31,9 @@ namespace SFAApp.Tests
         }
 
         // Taps the icon of the home screen's module with this caption.
-        void OpenModule(string caption)
+        void OpenModule(string caption) { OpenModule(device, caption); }
+
+        internal static void OpenModule(AndroidHost.Device device, string caption)
         {
             int n = 1;
             while (((TextView)device.View("title#" + n)).Text != caption)

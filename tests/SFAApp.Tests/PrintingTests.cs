@@ -45,7 +45,7 @@ namespace SFAApp.Tests
         {
             foreach (string printer in printers)
                 BluetoothAdapter.DefaultAdapter.AddBondedDevice(printer, "00:11:22:33:44:" + printer.Length.ToString("X2"));
-            device.Click("img#3");
+            HomeEntryTests.OpenModule(device, "Route summary");
             Assert.IsType<RouteSummary>(device.CurrentActivity);
             device.Click("right_imgbtn");
         }

@@ -19,5 +19,11 @@ namespace Android.Support.V4.View
 
         /// <summary>The title of a page, shown by a tab strip; none by default.</summary>
         public virtual Java.Lang.ICharSequence GetPageTitleFormatted(int position) { return null; }
+
+        public const int PositionUnchanged = -1;
+
+        public const int PositionNone = -2;
+
+        public virtual int GetItemPosition(Java.Lang.Object @object) { return PositionUnchanged; }
     }
 }

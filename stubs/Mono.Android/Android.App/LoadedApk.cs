@@ -146,5 +146,15 @@ namespace Android.App
             using (Stream s = Assembly.GetManifestResourceStream(name))
                 return XDocument.Load(s).Root;
         }
+
+        // Resources/menu/<name>.xml for the id Resource.Menu.<name> holds.
+        internal XElement GetMenu(int id)
+        {
+            string name = NameOf("Menu", id);
+            XElement menu = name == null ? null : ReadXml("Resources/menu/" + name + ".xml");
+            if (menu == null)
+                throw new InvalidOperationException("Resource ID #0x" + id.ToString("x") + " is no menu of " + PackageName);
+            return menu;
+        }
     }
 }

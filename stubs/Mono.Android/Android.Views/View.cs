@@ -68,10 +68,17 @@ namespace Android.Views
                 root = root.Parent;
             root.ClearFocusTraversal();
             IsFocused = true;
+            OnFocusChangeListener?.OnFocusChange(this, true);
             return true;
         }
 
-        internal virtual void ClearFocusTraversal() { IsFocused = false; }
+        internal virtual void ClearFocusTraversal()
+        {
+            bool had = IsFocused;
+            IsFocused = false;
+            if (had)
+                OnFocusChangeListener?.OnFocusChange(this, false);
+        }
 
         public void SetTag(int key, Java.Lang.Object tag) { (keyedTags ?? (keyedTags = new System.Collections.Generic.Dictionary<int, Java.Lang.Object>()))[key] = tag; }
 
@@ -152,5 +159,33 @@ namespace Android.Views
 
             public static int MakeMeasureSpec(int size, MeasureSpecMode mode) { return (size & 0x3fffffff) | (int)mode; }
         }
+
+        public event EventHandler<LongClickEventArgs> LongClick;
+
+        public virtual bool PerformLongClick()
+        {
+            EventHandler<LongClickEventArgs> handler = LongClick;
+            if (handler == null)
+                return false;
+            var e = new LongClickEventArgs(true);
+            handler(this, e);
+            return e.Handled;
+        }
+
+        public class LongClickEventArgs : EventArgs
+        {
+            public LongClickEventArgs(bool handled) { Handled = handled; }
+
+            public bool Handled { get; set; }
+        }
+
+        public interface IOnFocusChangeListener : Android.Runtime.IJavaObject
+        {
+            void OnFocusChange(View v, bool hasFocus);
+        }
+
+        public IOnFocusChangeListener OnFocusChangeListener { get; set; }
+
+        public bool HasFocus { get { return IsFocused; } }
     }
 }

@@ -38,6 +38,10 @@ namespace Android.Widget
         public virtual void RegisterDataSetObserver(DataSetObserver observer) { observers.Add(observer); }
 
         public virtual void UnregisterDataSetObserver(DataSetObserver observer) { observers.Remove(observer); }
+
+        public virtual bool AreAllItemsEnabled() { return true; }
+
+        public virtual bool IsEnabled(int position) { return true; }
     }
 
     public abstract class BaseAdapter<T> : BaseAdapter

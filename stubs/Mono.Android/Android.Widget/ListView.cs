@@ -3,7 +3,7 @@ using Android.Content;
 
 namespace Android.Widget
 {
-    public class ListView : AdapterView
+    public class ListView : AbsListView
     {
         public ListView(Context context) : base(context) { }
 
@@ -12,11 +12,5 @@ namespace Android.Widget
         public ListView(Context context, Android.Util.IAttributeSet attrs, int defStyle) : base(context) { }
 
         public int DividerHeight { get; set; }
-
-        public virtual IListAdapter Adapter
-        {
-            get { return (IListAdapter)RawAdapter; }
-            set { RawAdapter = value; }
-        }
     }
 }

@@ -32,5 +32,14 @@ namespace Android.Widget
 
         // The soft keyboard's enter key with this action, as the IME sends it.
         internal bool OnEditorAction(Android.Views.InputMethods.ImeAction actionCode) { return editorActionListener != null && editorActionListener.OnEditorAction(this, actionCode, null); }
+
+        public enum BufferType
+        {
+            Normal = 0,
+            Spannable = 1,
+            Editable = 2,
+        }
+
+        public void SetText(Java.Lang.ICharSequence text, BufferType type) { Text = text == null ? null : text.ToString(); }
     }
 }

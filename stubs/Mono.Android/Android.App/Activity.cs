@@ -51,6 +51,20 @@ namespace Android.App
                 previous.PerformStop();
         }
 
+        // Created inside its parent (a tab's activity, see LocalActivityManager): not on the activity stack, its content
+        // view shown in the parent's window.
+        internal void PerformEmbeddedLaunch(Activity parent)
+        {
+            Parent = parent;
+            OnCreate(null);
+            started = true;
+            OnStart();
+            resumed = true;
+            OnResume();
+        }
+
+        public Activity Parent { get; private set; }
+
         bool started, resumed, destroyed;
         readonly System.Collections.Generic.Dictionary<int, Dialog> managedDialogs = new System.Collections.Generic.Dictionary<int, Dialog>();
 

@@ -17,5 +17,9 @@ namespace Android.App
         public Android.Content.PM.ScreenOrientation ScreenOrientation { get; set; }
 
         public Android.Content.PM.ConfigChanges ConfigurationChanges { get; set; }
+
+        public Android.Content.PM.LaunchMode LaunchMode { get; set; }
+
+        public bool HardwareAccelerated { get; set; }
     }
 }

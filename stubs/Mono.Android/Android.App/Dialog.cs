@@ -91,5 +91,7 @@ namespace Android.App
         }
 
         public virtual void SetCancelable(bool flag) { cancelable = flag; }
+
+        public bool RequestWindowFeature(int featureId) { return true; }
     }
 }

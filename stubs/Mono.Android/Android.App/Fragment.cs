@@ -27,5 +27,11 @@ namespace Android.App
             if (View != null && container != null)
                 container.AddView(View);
         }
+
+        public Android.Content.Res.Resources Resources { get { return Activity.Resources; } }
+
+        public virtual void OnResume() { }
+
+        public void StartActivity(Android.Content.Intent intent) { Activity.StartActivity(intent); }
     }
 }

@@ -14,5 +14,7 @@ namespace Android.App
         public FragmentTransaction BeginTransaction() { return new FragmentTransaction(activity, this); }
 
         public Fragment FindFragmentByTag(string tag) { return Added.LastOrDefault(f => f.Tag == tag); }
+
+        internal Activity Activity { get { return activity; } }
     }
 }

@@ -10,5 +10,6 @@ namespace Android.Content.PM
         KeyboardHidden = 0x20,
         ScreenSize = 0x400,
         LayoutDirection = 0x2000,
+        Keyboard = 0x10,
     }
 }

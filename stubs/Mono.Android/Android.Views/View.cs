@@ -99,6 +99,8 @@ namespace Android.Views
 
         public virtual void SetBackgroundResource(int resid) { }
 
+        public virtual void SetBackgroundColor(Android.Graphics.Color color) { }
+
         public Android.Graphics.Drawables.Drawable Background { get; set; }
 
         // No layout pass here: a view has no size (0) and its padding is only kept.

@@ -1,7 +1,9 @@
-// Stand-in for Mono.Android: android.widget.TabHost, tabs whose indicators are tapped to show one content view (found by id
-// inside the host) and hide the others; a change of tab raises TabChanged with the tab's tag.
+// Stand-in for Mono.Android: android.widget.TabHost, tabs whose indicators (in its TabWidget) are tapped to show one
+// content and hide the others: a view found by id inside the host, or the view of an activity an intent starts (through
+// the LocalActivityManager given to Setup, when the tab is first shown). A change of tab raises TabChanged with its tag.
 using System;
 using System.Collections.Generic;
+using Android.App;
 using Android.Content;
 using Android.Views;
 
@@ -10,7 +12,7 @@ namespace Android.Widget
     public class TabHost : FrameLayout
     {
         readonly List<TabSpec> tabs = new List<TabSpec>();
-        LinearLayout strip;
+        LocalActivityManager activities;
         int current = -1;
 
         public TabHost(Context context) : base(context) { }
@@ -19,34 +21,57 @@ namespace Android.Widget
 
         public event EventHandler<TabChangeEventArgs> TabChanged;
 
+        public TabWidget TabWidget { get; private set; }
+
+        internal bool IsSetUp { get { return TabWidget != null; } }
+
         // The tab indicators go into a row before the host's own views.
         public void Setup()
         {
-            if (strip != null)
+            if (TabWidget != null)
                 return;
-            strip = new LinearLayout(Context);
+            TabWidget = new TabWidget(Context);
             var rest = new List<View>(Children);
             RemoveAllViews();
-            AddView(strip);
+            AddView(TabWidget);
             foreach (View v in rest)
                 AddView(v);
+        }
+
+        public void Setup(LocalActivityManager activityGroup)
+        {
+            Setup();
+            activities = activityGroup;
         }
 
         public TabSpec NewTabSpec(string tag) { return new TabSpec(this, tag); }
 
         public void AddTab(TabSpec tabSpec)
         {
-            if (strip == null)
+            if (TabWidget == null)
                 throw new InvalidOperationException("You must call setup() before adding tabs");
-            int index = tabs.Count;
+            if (tabSpec.ContentIntent != null && activities == null)
+                throw new InvalidOperationException("Did you forget to call 'public void setup(LocalActivityManager activityGroup)'?");
             tabs.Add(tabSpec);
-            strip.AddView(tabSpec.Indicator);
-            tabSpec.Indicator.Click += (s, e) => CurrentTab = index;
+            TabWidget.AddView(tabSpec.Indicator);
+            tabSpec.Indicator.Click += (s, e) => CurrentTab = tabs.IndexOf(tabSpec);
             View content = tabSpec.Content;
             if (content != null)
                 content.Visibility = ViewStates.Gone;
             if (current == -1)
                 CurrentTab = 0;
+        }
+
+        public void ClearAllTabs()
+        {
+            foreach (TabSpec tab in tabs)
+            {
+                if (tab.ContentIntent != null && tab.Content != null)
+                    RemoveView(tab.Content);
+            }
+            TabWidget.RemoveAllViews();
+            tabs.Clear();
+            current = -1;
         }
 
         public int CurrentTab
@@ -56,6 +81,12 @@ namespace Android.Widget
             {
                 if (value < 0 || value >= tabs.Count || value == current)
                     return;
+                TabSpec tab = tabs[value];
+                if (tab.ContentIntent != null && tab.Content == null)
+                {
+                    tab.Content = activities.StartEmbedded(tab.ContentIntent);
+                    AddView(tab.Content);
+                }
                 for (int i = 0; i < tabs.Count; i++)
                 {
                     View content = tabs[i].Content;
@@ -63,7 +94,7 @@ namespace Android.Widget
                         content.Visibility = i == value ? ViewStates.Visible : ViewStates.Gone;
                 }
                 current = value;
-                TabChanged?.Invoke(this, new TabChangeEventArgs(tabs[value].Tag));
+                TabChanged?.Invoke(this, new TabChangeEventArgs(tab.Tag));
             }
         }
 
@@ -75,6 +106,7 @@ namespace Android.Widget
         {
             readonly TabHost host;
             int contentId;
+            View intentContent;
 
             internal TabSpec(TabHost host, string tag) { this.host = host; Tag = tag; }
 
@@ -82,13 +114,21 @@ namespace Android.Widget
 
             internal View Indicator { get; private set; }
 
-            internal View Content { get { return contentId == 0 ? null : host.FindViewById(contentId); } }
+            internal Intent ContentIntent { get; private set; }
+
+            internal View Content
+            {
+                get { return ContentIntent != null ? intentContent : contentId == 0 ? null : host.FindViewById(contentId); }
+                set { intentContent = value; }
+            }
 
             public TabSpec SetIndicator(View view) { Indicator = view; return this; }
 
             public TabSpec SetIndicator(string label) { Indicator = new TextView(host.Context) { Text = label }; return this; }
 
             public TabSpec SetContent(int viewId) { contentId = viewId; return this; }
+
+            public TabSpec SetContent(Intent intent) { ContentIntent = intent; return this; }
         }
 
         public class TabChangeEventArgs : EventArgs

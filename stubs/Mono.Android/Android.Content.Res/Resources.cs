@@ -46,10 +46,10 @@ namespace Android.Content.Res
             return Android.Graphics.Color.ParseColor(text);
         }
 
-        /// <summary>The drawable of Resource.Drawable with this id (no pixels here).</summary>
+        /// <summary>The drawable of Resource.Drawable (or Resource.Mipmap) with this id (no pixels here).</summary>
         public Android.Graphics.Drawables.Drawable GetDrawable(int id)
         {
-            if (apk.ResourceName("Drawable", id) == null)
+            if (apk.ResourceName("Drawable", id) == null && apk.ResourceName("Mipmap", id) == null)
                 throw new Java.Lang.RuntimeException("Drawable resource ID #0x" + id.ToString("x"));
             return new Android.Graphics.Drawables.Drawable(id);
         }

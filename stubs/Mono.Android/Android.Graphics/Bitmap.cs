@@ -1,7 +1,45 @@
-// Stand-in for Mono.Android: android.graphics.Bitmap, an image in memory (the type the map's marker icons take).
+// Stand-in for Mono.Android: android.graphics.Bitmap, an image in memory (the type the map's marker icons take). No image
+// codec here: a bitmap from BitmapFactory keeps the bytes of the file or stream it was read from, and compressing it writes
+// those bytes as they are, whatever the format asked.
 namespace Android.Graphics
 {
     public sealed class Bitmap : Java.Lang.Object
     {
+        public Bitmap() { }
+
+        internal Bitmap(byte[] data) { Data = data; }
+
+        internal byte[] Data { get; private set; }
+
+        public bool IsRecycled { get; private set; }
+
+        public void Recycle() { IsRecycled = true; }
+
+        public bool Compress(CompressFormat format, int quality, System.IO.Stream stream)
+        {
+            if (IsRecycled)
+                throw new Java.Lang.IllegalStateException("Can't compress a recycled bitmap");
+            byte[] data = Data ?? new byte[0];
+            stream.Write(data, 0, data.Length);
+            return true;
+        }
+
+        public sealed class Config : Java.Lang.Object
+        {
+            Config() { }
+
+            public static readonly Config Rgb565 = new Config();
+
+            public static readonly Config Argb8888 = new Config();
+        }
+
+        public sealed class CompressFormat : Java.Lang.Object
+        {
+            CompressFormat() { }
+
+            public static readonly CompressFormat Jpeg = new CompressFormat();
+
+            public static readonly CompressFormat Png = new CompressFormat();
+        }
     }
 }

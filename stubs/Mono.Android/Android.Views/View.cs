@@ -189,5 +189,14 @@ namespace Android.Views
         public IOnFocusChangeListener OnFocusChangeListener { get; set; }
 
         public bool HasFocus { get { return IsFocused; } }
+
+        public void SetBackgroundDrawable(Android.Graphics.Drawables.Drawable d) { Background = d; }
+
+        // The view, or one inside it, whose tag equals this one (as Java's equals).
+        public View FindViewWithTag(Java.Lang.Object tag) { return tag == null ? null : FindViewWithTagTraversal(tag); }
+
+        internal virtual View FindViewWithTagTraversal(Java.Lang.Object tag) { return tag.Equals(Tag) ? this : null; }
+
+        public virtual void RefreshDrawableState() { }
     }
 }

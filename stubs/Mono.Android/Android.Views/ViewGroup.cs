@@ -140,5 +140,18 @@ namespace Android.Views
             }
             return null;
         }
+
+        internal override View FindViewWithTagTraversal(Java.Lang.Object tag)
+        {
+            if (tag.Equals(Tag))
+                return this;
+            foreach (View child in children)
+            {
+                View found = child.FindViewWithTagTraversal(tag);
+                if (found != null)
+                    return found;
+            }
+            return null;
+        }
     }
 }

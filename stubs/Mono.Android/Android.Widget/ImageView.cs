@@ -17,5 +17,30 @@ namespace Android.Widget
         public Android.Graphics.Drawables.Drawable Drawable { get; private set; }
 
         public virtual void SetImageDrawable(Android.Graphics.Drawables.Drawable drawable) { Drawable = drawable; ImageResource = drawable == null ? 0 : drawable.ResourceId; }
+
+        public Android.Graphics.Bitmap Bitmap { get; private set; }
+
+        public virtual void SetImageBitmap(Android.Graphics.Bitmap bm) { Bitmap = bm; }
+
+        ScaleType scaleType;
+
+        public void SetScaleType(ScaleType scaleType) { this.scaleType = scaleType; }
+
+        public ScaleType GetScaleType() { return scaleType; }
+
+        public sealed class ScaleType : Java.Lang.Object
+        {
+            ScaleType() { }
+
+            public static readonly ScaleType FitXy = new ScaleType();
+
+            public static readonly ScaleType FitCenter = new ScaleType();
+
+            public static readonly ScaleType CenterCrop = new ScaleType();
+
+            public static readonly ScaleType CenterInside = new ScaleType();
+
+            public static readonly ScaleType Center = new ScaleType();
+        }
     }
 }

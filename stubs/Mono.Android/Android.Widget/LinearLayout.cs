@@ -27,6 +27,12 @@ namespace Android.Widget
             public LayoutParams(ViewGroup.LayoutParams source) : base(source) { }
 
             public float Weight { get; set; }
+
+            public GravityFlags Gravity { get; set; }
         }
+
+        public GravityFlags Gravity { get; private set; }
+
+        public void SetGravity(GravityFlags gravity) { Gravity = gravity; }
     }
 }

@@ -41,5 +41,17 @@ namespace Android.Widget
         }
 
         public void SetText(Java.Lang.ICharSequence text, BufferType type) { Text = text == null ? null : text.ToString(); }
+
+        public int TextAppearance { get; private set; }
+
+        public void SetTextAppearance(Context context, int resId) { TextAppearance = resId; }
+
+        public int Lines { get; private set; }
+
+        public virtual void SetLines(int lines) { Lines = lines; }
+
+        public bool SingleLine { get; private set; }
+
+        public void SetSingleLine(bool singleLine) { SingleLine = singleLine; }
     }
 }

@@ -1,0 +1,32 @@
+// Stand-in for Mono.Android: android.graphics.BitmapFactory, reads an image file or stream into a Bitmap holding its bytes
+// (no decoder here, so the options' sample size and colour format change nothing); a file that is not there gives null.
+namespace Android.Graphics
+{
+    public class BitmapFactory : Java.Lang.Object
+    {
+        public static Bitmap DecodeFile(string pathName)
+        {
+            return System.IO.File.Exists(pathName) ? new Bitmap(System.IO.File.ReadAllBytes(pathName)) : null;
+        }
+
+        public static Bitmap DecodeStream(System.IO.Stream @is, Rect outPadding, Options opts)
+        {
+            var copy = new System.IO.MemoryStream();
+            @is.CopyTo(copy);
+            return copy.Length == 0 ? null : new Bitmap(copy.ToArray());
+        }
+
+        public class Options : Java.Lang.Object
+        {
+            public byte[] InTempStorage { get; set; }
+
+            public Bitmap.Config InPreferredConfig { get; set; }
+
+            public bool InPurgeable { get; set; }
+
+            public int InSampleSize { get; set; }
+
+            public bool InInputShareable { get; set; }
+        }
+    }
+}

@@ -8,8 +8,6 @@ using Android.OS;
 using Android.Views;
 using Android.Widget;
 using taldaLor.SFA.Shared.DAL;
-using taldaLor.SFA.Shared.DAO;
-using taldaLor.SFA.Shared.Mobile;
 using taldaLor.SFA.Shared.Model;
 using taldaLor.SFA.Shared.Utility;
 using System.Collections.ObjectModel;

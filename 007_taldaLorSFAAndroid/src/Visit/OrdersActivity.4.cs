@@ -11,13 +11,11 @@ using System.Linq;
 using System.Collections.ObjectModel;
 using taldaLor.SFA.Android.Utility;
 using Android.Support.V4.View;
-using Android.Support.V4.App;
 using taldaLor.SFA.Shared;
-using taldaLor.SFA.Shared.Export.Model;
 
 namespace taldaLor.SFA.Android.Src.Visit
 {
-    [Activity(ScreenOrientation = ScreenOrientation.Portrait, ConfigurationChanges = ConfigChanges.Orientation | ConfigChanges.ScreenSize | ConfigChanges.LayoutDirection)]
+
     public partial class OrdersActivity : SFABaseActivity, global::Android.Widget.PopupMenu.IOnMenuItemClickListener
     {
         /// <summary>

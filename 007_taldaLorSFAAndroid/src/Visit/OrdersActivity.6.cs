@@ -11,12 +11,10 @@ namespace taldaLor.SFA.Android.Src.Visit
     using App = Shared.Utility.App;
     using Shared.Model;
     using global::Android.App;
-    using Shared.Presenter.Visit;
     using ListViewEventArgs = global::Android.Widget.AdapterView.ItemClickEventArgs;
     using Shared.Utility;
     using static System.String;
     using global::Android.Graphics;
-    using global::Android.Support.V4.Content;
     using global::Android.Views;
     using global::Android.Runtime;
     using global::Android.Content;

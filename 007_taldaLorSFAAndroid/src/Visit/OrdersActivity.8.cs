@@ -13,7 +13,6 @@ using taldaLor.SFA.Android.Utility;
 using taldaLor.SFA.Shared.BLL;
 using taldaLor.SFA.Shared.DAL;
 using taldaLor.SFA.Shared.Model;
-using taldaLor.SFA.Shared.Shared;
 using taldaLor.SFA.Shared.Utility;
 
 using taldaLor.SFA.Android.UserControls;

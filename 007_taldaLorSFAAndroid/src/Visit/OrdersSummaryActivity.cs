@@ -24,7 +24,6 @@ using BluetoothConnectHandler = taldaLor.SFA.Android.BluetoothConnectHandler;
 using taldaLor.SFA.Android.Utility;
 using System.Threading.Tasks;
 using DSoft.Messaging;
-using taldaLor.SFA.Shared.Model.DTO;
 
 namespace taldaLor.SFA.Android.Src.Visit {
     [Activity(ScreenOrientation = ScreenOrientation.Portrait, ConfigurationChanges = ConfigChanges.KeyboardHidden | ConfigChanges.Orientation | ConfigChanges.ScreenSize | ConfigChanges.LayoutDirection)]

@@ -12,10 +12,8 @@ using Android.Widget;
 using taldaLor.SFA.Shared.Model;
 using taldaLor.SFA.Shared.Utility;
 using taldaLor.SFA.Android.Src.Common.Adapter;
-using taldaLor.SFA.Shared.Model.CustomModel;
 using taldaLor.SFA.Shared.DAL;
 using taldaLor.SFA.Android.Src.Common;
-using taldaLor.SFA.Shared.DAL.Supervisor;
 
 
 namespace taldaLor.SFA.Android.Src.Visit

@@ -66,5 +66,7 @@ namespace Android.Support.V4.View
 
             public int Position { get; private set; }
         }
+
+        public void SetCurrentItem(int item, bool smoothScroll) { CurrentItem = item; }
     }
 }

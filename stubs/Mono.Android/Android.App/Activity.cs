@@ -230,5 +230,24 @@ namespace Android.App
         }
 
         internal void DispatchActivityResult(int requestCode, Result resultCode, Intent data) { OnActivityResult(requestCode, resultCode, data); }
+
+        // The view of the content that has the focus, null when none has.
+        public View CurrentFocus { get { return content == null ? null : FindFocused(content); } }
+
+        static View FindFocused(View view)
+        {
+            if (view.IsFocused)
+                return view;
+            if (view is ViewGroup group)
+            {
+                for (int i = 0; i < group.ChildCount; i++)
+                {
+                    View found = FindFocused(group.GetChildAt(i));
+                    if (found != null)
+                        return found;
+                }
+            }
+            return null;
+        }
     }
 }

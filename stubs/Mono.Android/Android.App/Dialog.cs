@@ -93,5 +93,8 @@ namespace Android.App
         public virtual void SetCancelable(bool flag) { cancelable = flag; }
 
         public bool RequestWindowFeature(int featureId) { return true; }
+
+        // Hides the dialog's window; it is still the dialog's until dismissed.
+        public void Hide() { WindowList.Remove(this); }
     }
 }

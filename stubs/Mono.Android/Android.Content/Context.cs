@@ -24,7 +24,7 @@ namespace Android.Content
 
         public const string TelephonyService = "phone";
 
-        public virtual Java.Lang.Object GetSystemService(string name) { return name == TelephonyService ? new Android.Telephony.TelephonyManager() : name == ConnectivityService ? new Android.Net.ConnectivityManager() : name == LocationService ? new Android.Locations.LocationManager() : null; }
+        public virtual Java.Lang.Object GetSystemService(string name) { return name == TelephonyService ? new Android.Telephony.TelephonyManager() : name == ConnectivityService ? new Android.Net.ConnectivityManager() : name == LocationService ? new Android.Locations.LocationManager() : name == InputMethodService ? new Android.Views.InputMethods.InputMethodManager() : null; }
 
         public const string LocationService = "location";
 
@@ -60,5 +60,7 @@ namespace Android.Content
         public virtual void UnregisterReceiver(BroadcastReceiver receiver) { Android.App.ActivityThread.UnregisterReceiver(receiver); }
 
         public virtual void SendBroadcast(Intent intent) { Android.App.ActivityThread.SendBroadcast(intent); }
+
+        public const string InputMethodService = "input_method";
     }
 }

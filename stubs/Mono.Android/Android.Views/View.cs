@@ -198,5 +198,24 @@ namespace Android.Views
         internal virtual View FindViewWithTagTraversal(Java.Lang.Object tag) { return tag.Equals(Tag) ? this : null; }
 
         public virtual void RefreshDrawableState() { }
+
+        public void ClearFocus() { ClearFocusTraversal(); }
+
+        sealed class Token : Java.Lang.Object, Android.OS.IBinder
+        {
+            public View Root;
+        }
+
+        // The window the view is in (here named by the view at the top of its tree).
+        public Android.OS.IBinder WindowToken
+        {
+            get
+            {
+                View root = this;
+                while (root.Parent != null)
+                    root = root.Parent;
+                return new Token { Root = root };
+            }
+        }
     }
 }

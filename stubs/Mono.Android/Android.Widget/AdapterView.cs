@@ -127,5 +127,9 @@ namespace Android.Widget
 
             public bool Handled { get; set; } = true;
         }
+
+        public int SelectedItemPosition { get; private set; } = -1;
+
+        public virtual void SetSelection(int position) { SelectedItemPosition = position; }
     }
 }

@@ -38,5 +38,18 @@ namespace Android.Widget
         }
 
         public void SelectAll() { SelectionStart = 0; }
+
+        public int SelectionEnd { get; private set; }
+
+        public void SetSelection(int start, int stop)
+        {
+            if (start < 0 || stop > text.Length || start > stop)
+                throw new Java.Lang.IndexOutOfBoundsException("setSelection(" + start + ", " + stop + ") out of range");
+            SelectionStart = start;
+            SelectionEnd = stop;
+        }
+
+        // Null: the keyboard does not edit the field.
+        public Android.Text.Method.IKeyListener KeyListener { get; set; }
     }
 }

@@ -8,5 +8,7 @@ namespace Android.Widget
         public ScrollView(Context context) : base(context) { }
 
         public ScrollView(Context context, Android.Util.IAttributeSet attrs) : base(context) { }
+
+        public bool FullScroll(Android.Views.FocusSearchDirection direction) { return true; }
     }
 }

@@ -53,5 +53,7 @@ namespace Android.Widget
         public bool SingleLine { get; private set; }
 
         public void SetSingleLine(bool singleLine) { SingleLine = singleLine; }
+
+        public void SetText(string text, BufferType type) { Text = text; }
     }
 }

@@ -95,5 +95,63 @@ namespace Org.Json
             }
             return sb.Append('"').ToString();
         }
+
+        /// <summary>Parses JSON text (through System.Text.Json), as JSONArray(string) does.</summary>
+        public JSONObject(string json)
+        {
+            try
+            {
+                using (var doc = System.Text.Json.JsonDocument.Parse(json))
+                {
+                    if (doc.RootElement.ValueKind != System.Text.Json.JsonValueKind.Object) throw new JSONException("Value " + json + " cannot be converted to JSONObject");
+                    members.AddRange(((JSONObject)FromJson(doc.RootElement)).members);
+                }
+            }
+            catch (System.Text.Json.JsonException e) { throw new JSONException(e.Message); }
+        }
+
+        public bool Has(string name) { return members.FindIndex(m => m.Key == name) >= 0; }
+
+        object Get(string name)
+        {
+            int index = members.FindIndex(m => m.Key == name);
+            if (index < 0) throw new JSONException("No value for " + name);
+            return members[index].Value;
+        }
+
+        /// <summary>As Java does, a number in a string is taken too ("1.5").</summary>
+        public double GetDouble(string name)
+        {
+            object value = Get(name);
+            if (value is long || value is int || value is double || value is float || value is decimal) return System.Convert.ToDouble(value, System.Globalization.CultureInfo.InvariantCulture);
+            double d;
+            if (value is string && double.TryParse((string)value, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out d)) return d;
+            throw new JSONException("Value " + ValueToString(value) + " at " + name + " cannot be converted to double");
+        }
+
+        public int GetInt(string name) { return (int)GetDouble(name); }
+
+        public bool GetBoolean(string name)
+        {
+            object value = Get(name);
+            if (value is bool) return (bool)value;
+            if (value is string && ((string)value).Equals("true", System.StringComparison.OrdinalIgnoreCase)) return true;
+            if (value is string && ((string)value).Equals("false", System.StringComparison.OrdinalIgnoreCase)) return false;
+            throw new JSONException("Value " + ValueToString(value) + " at " + name + " cannot be converted to boolean");
+        }
+
+        public JSONObject GetJSONObject(string name)
+        {
+            var value = Get(name) as JSONObject;
+            if (value == null) throw new JSONException("Value at " + name + " is not a JSONObject");
+            return value;
+        }
+
+        public JSONArray GetJSONArray(string name)
+        {
+            var value = Get(name) as JSONArray;
+            if (value == null) throw new JSONException("Value at " + name + " is not a JSONArray");
+            return value;
+        }
     }
 }

@@ -1,0 +1,8 @@
+// Stand-in for Mono.Android: android.view.inputmethod.InputMethodManager; the device's soft keyboard is never shown, so hiding it does nothing.
+namespace Android.Views.InputMethods
+{
+    public class InputMethodManager : Java.Lang.Object
+    {
+        public bool HideSoftInputFromWindow(Android.OS.IBinder windowToken, HideSoftInputFlags flags) { return false; }
+    }
+}

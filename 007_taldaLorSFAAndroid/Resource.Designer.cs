@@ -263,6 +263,48 @@ namespace taldaLor.SFA.Android
 			// aapt resource value: 0x7f020504
 			public const int warning = 2130838788;
 			
+			// aapt resource value: 0x7f020b00
+			public const int ICON_ADD = 2130840320;
+			
+			// aapt resource value: 0x7f020b01
+			public const int ICON_CALCULATOR = 2130840321;
+			
+			// aapt resource value: 0x7f020b02
+			public const int ICON_CALENDAR = 2130840322;
+			
+			// aapt resource value: 0x7f020b03
+			public const int ICON_DELETE = 2130840323;
+			
+			// aapt resource value: 0x7f020b04
+			public const int ICON_EDIT = 2130840324;
+			
+			// aapt resource value: 0x7f020b05
+			public const int ICON_PRINTER = 2130840325;
+			
+			// aapt resource value: 0x7f020b06
+			public const int ICON_PROCESS = 2130840326;
+			
+			// aapt resource value: 0x7f020b07
+			public const int TabLeftImage = 2130840327;
+			
+			// aapt resource value: 0x7f020b08
+			public const int TabRightImage = 2130840328;
+			
+			// aapt resource value: 0x7f020b09
+			public const int item_selected = 2130840329;
+			
+			// aapt resource value: 0x7f020b0a
+			public const int nodata = 2130840330;
+			
+			// aapt resource value: 0x7f020b0b
+			public const int prom_lightgray = 2130840331;
+			
+			// aapt resource value: 0x7f020b0c
+			public const int prom_lightgreen = 2130840332;
+			
+			// aapt resource value: 0x7f020b0d
+			public const int prom_red = 2130840333;
+			
 			static Drawable()
 			{
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
@@ -380,6 +422,63 @@ namespace taldaLor.SFA.Android
 			
 			// aapt resource value: 0x7f030601
 			public const int WeatherTableItem = 2130904577;
+			
+			// aapt resource value: 0x7f030b00
+			public const int ActivitiltListViewNoDataItem = 2130905856;
+			
+			// aapt resource value: 0x7f030b01
+			public const int MemberActivity_Item = 2130905857;
+			
+			// aapt resource value: 0x7f030b02
+			public const int Order = 2130905858;
+			
+			// aapt resource value: 0x7f030b03
+			public const int OrderProductChoose = 2130905859;
+			
+			// aapt resource value: 0x7f030b04
+			public const int OrderPromotionCheckItem = 2130905860;
+			
+			// aapt resource value: 0x7f030b05
+			public const int OrderPromotionOrProduct = 2130905861;
+			
+			// aapt resource value: 0x7f030b06
+			public const int Orders_Type = 2130905862;
+			
+			// aapt resource value: 0x7f030b07
+			public const int TabsView = 2130905863;
+			
+			// aapt resource value: 0x7f030b08
+			public const int adapter_OrderHistory = 2130905864;
+			
+			// aapt resource value: 0x7f030b09
+			public const int adapter_order_list = 2130905865;
+			
+			// aapt resource value: 0x7f030b0a
+			public const int history_order_lay = 2130905866;
+			
+			// aapt resource value: 0x7f030b0b
+			public const int odertask_edit_spinner_checkedtextview = 2130905867;
+			
+			// aapt resource value: 0x7f030b0c
+			public const int orders_search_products_content = 2130905868;
+			
+			// aapt resource value: 0x7f030b0d
+			public const int orders_search_products_freegoods_content = 2130905869;
+			
+			// aapt resource value: 0x7f030b0e
+			public const int orders_summary = 2130905870;
+			
+			// aapt resource value: 0x7f030b0f
+			public const int orders_summary_content = 2130905871;
+			
+			// aapt resource value: 0x7f030b10
+			public const int warn_cell = 2130905872;
+			
+			// aapt resource value: 0x7f030b11
+			public const int warn_dialog = 2130905873;
+			
+			// aapt resource value: 0x7f030b12
+			public const int OrderPromotionVerify = 2130905874;
 			
 			static Layout()
 			{
@@ -782,6 +881,342 @@ namespace taldaLor.SFA.Android
 			// aapt resource value: 0x7f040607
 			public const int weather_location_failed = 2130970119;
 			
+			// aapt resource value: 0x7f040b00
+			public const int Cancel = 2130971392;
+			
+			// aapt resource value: 0x7f040b01
+			public const int ChooseOrderType = 2130971393;
+			
+			// aapt resource value: 0x7f040b02
+			public const int DIALOG_TITLE_COMPETITORACTIVITY = 2130971394;
+			
+			// aapt resource value: 0x7f040b03
+			public const int DIALOG_TITLE_Return = 2130971395;
+			
+			// aapt resource value: 0x7f040b04
+			public const int DoYouWantToempty = 2130971396;
+			
+			// aapt resource value: 0x7f040b05
+			public const int NaviEmptyReturnOrder = 2130971397;
+			
+			// aapt resource value: 0x7f040b06
+			public const int NaviSampleOrder = 2130971398;
+			
+			// aapt resource value: 0x7f040b07
+			public const int No = 2130971399;
+			
+			// aapt resource value: 0x7f040b08
+			public const int Notification = 2130971400;
+			
+			// aapt resource value: 0x7f040b09
+			public const int OK = 2130971401;
+			
+			// aapt resource value: 0x7f040b0a
+			public const int Order = 2130971402;
+			
+			// aapt resource value: 0x7f040b0b
+			public const int SaleEmptyReturnOrder = 2130971403;
+			
+			// aapt resource value: 0x7f040b0c
+			public const int SampleOrder = 2130971404;
+			
+			// aapt resource value: 0x7f040b0d
+			public const int StockCountConfirm = 2130971405;
+			
+			// aapt resource value: 0x7f040b0e
+			public const int Yes = 2130971406;
+			
+			// aapt resource value: 0x7f040b0f
+			public const int alert_accept_titile = 2130971407;
+			
+			// aapt resource value: 0x7f040b10
+			public const int available_credit_limit_message = 2130971408;
+			
+			// aapt resource value: 0x7f040b11
+			public const int cacel = 2130971409;
+			
+			// aapt resource value: 0x7f040b12
+			public const int company_promotion_delete = 2130971410;
+			
+			// aapt resource value: 0x7f040b13
+			public const int confirm = 2130971411;
+			
+			// aapt resource value: 0x7f040b14
+			public const int credit_assessment = 2130971412;
+			
+			// aapt resource value: 0x7f040b15
+			public const int credit_hold = 2130971413;
+			
+			// aapt resource value: 0x7f040b16
+			public const int creditholdwarning = 2130971414;
+			
+			// aapt resource value: 0x7f040b17
+			public const int customer_depot_list_product = 2130971415;
+			
+			// aapt resource value: 0x7f040b18
+			public const int delivery_days = 2130971416;
+			
+			// aapt resource value: 0x7f040b19
+			public const int dialog_button_cancel = 2130971417;
+			
+			// aapt resource value: 0x7f040b1a
+			public const int dialog_button_confirm = 2130971418;
+			
+			// aapt resource value: 0x7f040b1b
+			public const int dialog_default_title = 2130971419;
+			
+			// aapt resource value: 0x7f040b1c
+			public const int error_contain = 2130971420;
+			
+			// aapt resource value: 0x7f040b1d
+			public const int error_delivery_date = 2130971421;
+			
+			// aapt resource value: 0x7f040b1e
+			public const int error_delivery_date_1 = 2130971422;
+			
+			// aapt resource value: 0x7f040b1f
+			public const int error_delivery_date_2 = 2130971423;
+			
+			// aapt resource value: 0x7f040b20
+			public const int error_delivery_date_3 = 2130971424;
+			
+			// aapt resource value: 0x7f040b21
+			public const int error_dialog_title = 2130971425;
+			
+			// aapt resource value: 0x7f040b22
+			public const int errorprompt_order_pricebproduct = 2130971426;
+			
+			// aapt resource value: 0x7f040b23
+			public const int errorprompt_order_pricecount = 2130971427;
+			
+			// aapt resource value: 0x7f040b24
+			public const int errorprompt_order_pricewcalc_SY = 2130971428;
+			
+			// aapt resource value: 0x7f040b25
+			public const int generic_appname = 2130971429;
+			
+			// aapt resource value: 0x7f040b26
+			public const int generic_done = 2130971430;
+			
+			// aapt resource value: 0x7f040b27
+			public const int info_title = 2130971431;
+			
+			// aapt resource value: 0x7f040b28
+			public const int loadingdata = 2130971432;
+			
+			// aapt resource value: 0x7f040b29
+			public const int menu_add = 2130971433;
+			
+			// aapt resource value: 0x7f040b2a
+			public const int menu_delete = 2130971434;
+			
+			// aapt resource value: 0x7f040b2b
+			public const int menu_edit = 2130971435;
+			
+			// aapt resource value: 0x7f040b2c
+			public const int menu_next = 2130971436;
+			
+			// aapt resource value: 0x7f040b2d
+			public const int msg_exist_unfinish_task = 2130971437;
+			
+			// aapt resource value: 0x7f040b2e
+			public const int msg_have_no_reason = 2130971438;
+			
+			// aapt resource value: 0x7f040b2f
+			public const int msg_no_orders = 2130971439;
+			
+			// aapt resource value: 0x7f040b30
+			public const int msg_oos_no_order = 2130971440;
+			
+			// aapt resource value: 0x7f040b31
+			public const int msg_product_not_input_reson = 2130971441;
+			
+			// aapt resource value: 0x7f040b32
+			public const int msg_product_not_reson = 2130971442;
+			
+			// aapt resource value: 0x7f040b33
+			public const int msgnopilot = 2130971443;
+			
+			// aapt resource value: 0x7f040b34
+			public const int msgnopromotion = 2130971444;
+			
+			// aapt resource value: 0x7f040b35
+			public const int my_orders_title = 2130971445;
+			
+			// aapt resource value: 0x7f040b36
+			public const int my_returns_title = 2130971446;
+			
+			// aapt resource value: 0x7f040b37
+			public const int no = 2130971447;
+			
+			// aapt resource value: 0x7f040b38
+			public const int no_button_text = 2130971448;
+			
+			// aapt resource value: 0x7f040b39
+			public const int order_select_promotion_notice = 2130971449;
+			
+			// aapt resource value: 0x7f040b3a
+			public const int order_tempalte_order_history = 2130971450;
+			
+			// aapt resource value: 0x7f040b3b
+			public const int order_type_cod = 2130971451;
+			
+			// aapt resource value: 0x7f040b3c
+			public const int order_type_damage = 2130971452;
+			
+			// aapt resource value: 0x7f040b3d
+			public const int order_type_damage_csea = 2130971453;
+			
+			// aapt resource value: 0x7f040b3e
+			public const int order_type_expired = 2130971454;
+			
+			// aapt resource value: 0x7f040b3f
+			public const int order_type_normal = 2130971455;
+			
+			// aapt resource value: 0x7f040b40
+			public const int order_type_ordinary = 2130971456;
+			
+			// aapt resource value: 0x7f040b41
+			public const int order_type_owe_return = 2130971457;
+			
+			// aapt resource value: 0x7f040b42
+			public const int order_type_return = 2130971458;
+			
+			// aapt resource value: 0x7f040b43
+			public const int orderfrom = 2130971459;
+			
+			// aapt resource value: 0x7f040b44
+			public const int orders_summary_purchaseorder_text = 2130971460;
+			
+			// aapt resource value: 0x7f040b45
+			public const int pilotpromotions = 2130971461;
+			
+			// aapt resource value: 0x7f040b46
+			public const int price_adjustment = 2130971462;
+			
+			// aapt resource value: 0x7f040b47
+			public const int price_baseprice = 2130971463;
+			
+			// aapt resource value: 0x7f040b48
+			public const int price_deposit = 2130971464;
+			
+			// aapt resource value: 0x7f040b49
+			public const int price_discountamount = 2130971465;
+			
+			// aapt resource value: 0x7f040b4a
+			public const int price_freegoods = 2130971466;
+			
+			// aapt resource value: 0x7f040b4b
+			public const int price_freeqty = 2130971467;
+			
+			// aapt resource value: 0x7f040b4c
+			public const int price_isdeduct = 2130971468;
+			
+			// aapt resource value: 0x7f040b4d
+			public const int price_netprice = 2130971469;
+			
+			// aapt resource value: 0x7f040b4e
+			public const int price_not_connect_1 = 2130971470;
+			
+			// aapt resource value: 0x7f040b4f
+			public const int price_not_connect_2 = 2130971471;
+			
+			// aapt resource value: 0x7f040b50
+			public const int price_rounding = 2130971472;
+			
+			// aapt resource value: 0x7f040b51
+			public const int price_summary_deposit = 2130971473;
+			
+			// aapt resource value: 0x7f040b52
+			public const int price_summary_freegoodsvalue = 2130971474;
+			
+			// aapt resource value: 0x7f040b53
+			public const int price_summary_freequantity = 2130971475;
+			
+			// aapt resource value: 0x7f040b54
+			public const int price_summary_grossprice = 2130971476;
+			
+			// aapt resource value: 0x7f040b55
+			public const int price_summary_nnetvalue = 2130971477;
+			
+			// aapt resource value: 0x7f040b56
+			public const int price_summary_taxes1 = 2130971478;
+			
+			// aapt resource value: 0x7f040b57
+			public const int price_summary_taxes2 = 2130971479;
+			
+			// aapt resource value: 0x7f040b58
+			public const int price_summary_tradediscount = 2130971480;
+			
+			// aapt resource value: 0x7f040b59
+			public const int price_tax = 2130971481;
+			
+			// aapt resource value: 0x7f040b5a
+			public const int price_tax2 = 2130971482;
+			
+			// aapt resource value: 0x7f040b5b
+			public const int price_totalexcl = 2130971483;
+			
+			// aapt resource value: 0x7f040b5c
+			public const int price_totalincl = 2130971484;
+			
+			// aapt resource value: 0x7f040b5d
+			public const int price_zone_discount_amount = 2130971485;
+			
+			// aapt resource value: 0x7f040b5e
+			public const int productcode = 2130971486;
+			
+			// aapt resource value: 0x7f040b5f
+			public const int productname = 2130971487;
+			
+			// aapt resource value: 0x7f040b60
+			public const int promp = 2130971488;
+			
+			// aapt resource value: 0x7f040b61
+			public const int prompromotions = 2130971489;
+			
+			// aapt resource value: 0x7f040b62
+			public const int prompt_click_title = 2130971490;
+			
+			// aapt resource value: 0x7f040b63
+			public const int server_update_deleting_data = 2130971491;
+			
+			// aapt resource value: 0x7f040b64
+			public const int strChoose = 2130971492;
+			
+			// aapt resource value: 0x7f040b65
+			public const int sure = 2130971493;
+			
+			// aapt resource value: 0x7f040b66
+			public const int title_information = 2130971494;
+			
+			// aapt resource value: 0x7f040b67
+			public const int title_order_info = 2130971495;
+			
+			// aapt resource value: 0x7f040b68
+			public const int trade_type_emptyreturn = 2130971496;
+			
+			// aapt resource value: 0x7f040b69
+			public const int tradereturn = 2130971497;
+			
+			// aapt resource value: 0x7f040b6a
+			public const int visit_order_header = 2130971498;
+			
+			// aapt resource value: 0x7f040b6b
+			public const int visit_order_not_exceeded = 2130971499;
+			
+			// aapt resource value: 0x7f040b6c
+			public const int visit_order_rule_error = 2130971500;
+			
+			// aapt resource value: 0x7f040b6d
+			public const int warning = 2130971501;
+			
+			// aapt resource value: 0x7f040b6e
+			public const int yes = 2130971502;
+			
+			// aapt resource value: 0x7f040b6f
+			public const int yes_button_text = 2130971503;
+			
 			static String()
 			{
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
@@ -848,6 +1283,9 @@ namespace taldaLor.SFA.Android
 			
 			// aapt resource value: 0x7f05000e
 			public const int Title_font_size = 2131034126;
+			
+			// aapt resource value: 0x7f050b00
+			public const int cshop_list_image_size = 2131036928;
 			
 			static Dimension()
 			{
@@ -1200,6 +1638,387 @@ namespace taldaLor.SFA.Android
 			// aapt resource value: 0x7f060605
 			public const int viewtag_DocType = 2131101189;
 			
+			// aapt resource value: 0x7f060b00
+			public const int ActivitiltListViewNoDataItemImageView = 2131102464;
+			
+			// aapt resource value: 0x7f060b01
+			public const int ActivitiltListViewNoDataItemTextView = 2131102465;
+			
+			// aapt resource value: 0x7f060b02
+			public const int Grid_OrderNavibar = 2131102466;
+			
+			// aapt resource value: 0x7f060b03
+			public const int OrderSummaryNavigationBar = 2131102467;
+			
+			// aapt resource value: 0x7f060b04
+			public const int Order_List_ViewOrderUpSite_TitleCs = 2131102468;
+			
+			// aapt resource value: 0x7f060b05
+			public const int Order_List_ViewOrderUpSite_TitleEa = 2131102469;
+			
+			// aapt resource value: 0x7f060b06
+			public const int Order_List_ViewOrderUpSite_TitleName = 2131102470;
+			
+			// aapt resource value: 0x7f060b07
+			public const int Order_List_ViewOrderUpSite_TitleProm = 2131102471;
+			
+			// aapt resource value: 0x7f060b08
+			public const int Order_List_ViewOrderUpSite_TitleSo = 2131102472;
+			
+			// aapt resource value: 0x7f060b09
+			public const int Order_List_ViewOrder_OrderList = 2131102473;
+			
+			// aapt resource value: 0x7f060b0a
+			public const int Order_List_ViewOrder_TitleReturnReason = 2131102474;
+			
+			// aapt resource value: 0x7f060b0b
+			public const int but_search = 2131102475;
+			
+			// aapt resource value: 0x7f060b0c
+			public const int but_search_options = 2131102476;
+			
+			// aapt resource value: 0x7f060b0d
+			public const int checkBox_button = 2131102477;
+			
+			// aapt resource value: 0x7f060b0e
+			public const int dropdown_button_brand = 2131102478;
+			
+			// aapt resource value: 0x7f060b0f
+			public const int dropdown_button_flavor = 2131102479;
+			
+			// aapt resource value: 0x7f060b10
+			public const int dropdown_button_pack = 2131102480;
+			
+			// aapt resource value: 0x7f060b11
+			public const int dropdown_view_brand = 2131102481;
+			
+			// aapt resource value: 0x7f060b12
+			public const int dropdown_view_flavor = 2131102482;
+			
+			// aapt resource value: 0x7f060b13
+			public const int dropdown_view_pack = 2131102483;
+			
+			// aapt resource value: 0x7f060b14
+			public const int et_cs = 2131102484;
+			
+			// aapt resource value: 0x7f060b15
+			public const int et_ea = 2131102485;
+			
+			// aapt resource value: 0x7f060b16
+			public const int et_returnreason = 2131102486;
+			
+			// aapt resource value: 0x7f060b17
+			public const int horizontal_scroll_header = 2131102487;
+			
+			// aapt resource value: 0x7f060b18
+			public const int img_MemberActivity_Icon = 2131102488;
+			
+			// aapt resource value: 0x7f060b19
+			public const int img_member_arrows = 2131102489;
+			
+			// aapt resource value: 0x7f060b1a
+			public const int iv_promotion = 2131102490;
+			
+			// aapt resource value: 0x7f060b1b
+			public const int iv_star = 2131102491;
+			
+			// aapt resource value: 0x7f060b1c
+			public const int lbl_MemberActivity_Name = 2131102492;
+			
+			// aapt resource value: 0x7f060b1d
+			public const int linear_header = 2131102493;
+			
+			// aapt resource value: 0x7f060b1e
+			public const int linear_header_productname = 2131102494;
+			
+			// aapt resource value: 0x7f060b1f
+			public const int listView_history_orders = 2131102495;
+			
+			// aapt resource value: 0x7f060b20
+			public const int listview1 = 2131102496;
+			
+			// aapt resource value: 0x7f060b21
+			public const int listview2 = 2131102497;
+			
+			// aapt resource value: 0x7f060b22
+			public const int lst_order_type = 2131102498;
+			
+			// aapt resource value: 0x7f060b23
+			public const int nameTextView = 2131102499;
+			
+			// aapt resource value: 0x7f060b24
+			public const int navbar = 2131102500;
+			
+			// aapt resource value: 0x7f060b25
+			public const int no_product_in_visit = 2131102501;
+			
+			// aapt resource value: 0x7f060b26
+			public const int orderProductListLayout = 2131102502;
+			
+			// aapt resource value: 0x7f060b27
+			public const int order_et_cs = 2131102503;
+			
+			// aapt resource value: 0x7f060b28
+			public const int order_search_grossprice_text = 2131102504;
+			
+			// aapt resource value: 0x7f060b29
+			public const int order_search_productlist = 2131102505;
+			
+			// aapt resource value: 0x7f060b2a
+			public const int order_search_products_content_adjustment = 2131102506;
+			
+			// aapt resource value: 0x7f060b2b
+			public const int order_search_products_content_deposit = 2131102507;
+			
+			// aapt resource value: 0x7f060b2c
+			public const int order_search_products_content_discount = 2131102508;
+			
+			// aapt resource value: 0x7f060b2d
+			public const int order_search_products_content_freegoods = 2131102509;
+			
+			// aapt resource value: 0x7f060b2e
+			public const int order_search_products_content_freequantity = 2131102510;
+			
+			// aapt resource value: 0x7f060b2f
+			public const int order_search_products_content_nst = 2131102511;
+			
+			// aapt resource value: 0x7f060b30
+			public const int order_search_products_content_profit = 2131102512;
+			
+			// aapt resource value: 0x7f060b31
+			public const int order_search_products_content_retail_price = 2131102513;
+			
+			// aapt resource value: 0x7f060b32
+			public const int order_search_products_content_total = 2131102514;
+			
+			// aapt resource value: 0x7f060b33
+			public const int order_search_products_content_unit = 2131102515;
+			
+			// aapt resource value: 0x7f060b34
+			public const int order_search_products_header_detail = 2131102516;
+			
+			// aapt resource value: 0x7f060b35
+			public const int order_search_products_header_promotion = 2131102517;
+			
+			// aapt resource value: 0x7f060b36
+			public const int order_search_products_header_quantity = 2131102518;
+			
+			// aapt resource value: 0x7f060b37
+			public const int order_search_products_header_quantity1 = 2131102519;
+			
+			// aapt resource value: 0x7f060b38
+			public const int order_search_products_header_reasonName = 2131102520;
+			
+			// aapt resource value: 0x7f060b39
+			public const int order_search_promotion_header_1 = 2131102521;
+			
+			// aapt resource value: 0x7f060b3a
+			public const int order_search_promotion_header_3 = 2131102522;
+			
+			// aapt resource value: 0x7f060b3b
+			public const int order_search_promotion_header_4 = 2131102523;
+			
+			// aapt resource value: 0x7f060b3c
+			public const int order_search_promotion_header_5 = 2131102524;
+			
+			// aapt resource value: 0x7f060b3d
+			public const int order_summary_deposit_text = 2131102525;
+			
+			// aapt resource value: 0x7f060b3e
+			public const int order_summary_discount_text = 2131102526;
+			
+			// aapt resource value: 0x7f060b3f
+			public const int order_summary_freegoods_qty_text = 2131102527;
+			
+			// aapt resource value: 0x7f060b40
+			public const int order_summary_freegoods_text = 2131102528;
+			
+			// aapt resource value: 0x7f060b41
+			public const int order_summary_margin_text = 2131102529;
+			
+			// aapt resource value: 0x7f060b42
+			public const int order_summary_price_calc = 2131102530;
+			
+			// aapt resource value: 0x7f060b43
+			public const int order_summary_print = 2131102531;
+			
+			// aapt resource value: 0x7f060b44
+			public const int order_summary_profit_text = 2131102532;
+			
+			// aapt resource value: 0x7f060b45
+			public const int order_summary_retail_text = 2131102533;
+			
+			// aapt resource value: 0x7f060b46
+			public const int order_summary_sales_text = 2131102534;
+			
+			// aapt resource value: 0x7f060b47
+			public const int order_summary_subtotal_text = 2131102535;
+			
+			// aapt resource value: 0x7f060b48
+			public const int order_summary_tax_text = 2131102536;
+			
+			// aapt resource value: 0x7f060b49
+			public const int orderheader_allownegativestockLayout = 2131102537;
+			
+			// aapt resource value: 0x7f060b4a
+			public const int orderheader_delivery_day = 2131102538;
+			
+			// aapt resource value: 0x7f060b4b
+			public const int orderheader_deliverydate = 2131102539;
+			
+			// aapt resource value: 0x7f060b4c
+			public const int orderheader_discount = 2131102540;
+			
+			// aapt resource value: 0x7f060b4d
+			public const int orderheader_distributor = 2131102541;
+			
+			// aapt resource value: 0x7f060b4e
+			public const int orderheader_drivermessage = 2131102542;
+			
+			// aapt resource value: 0x7f060b4f
+			public const int orderheader_drivermessageLayout = 2131102543;
+			
+			// aapt resource value: 0x7f060b50
+			public const int orderheader_fgvalidationLayout = 2131102544;
+			
+			// aapt resource value: 0x7f060b51
+			public const int orderheader_id_td_dd = 2131102545;
+			
+			// aapt resource value: 0x7f060b52
+			public const int orderheader_id_td_def = 2131102546;
+			
+			// aapt resource value: 0x7f060b53
+			public const int orderheader_merchandiser = 2131102547;
+			
+			// aapt resource value: 0x7f060b54
+			public const int orderheader_order_date = 2131102548;
+			
+			// aapt resource value: 0x7f060b55
+			public const int orderheader_order_type = 2131102549;
+			
+			// aapt resource value: 0x7f060b56
+			public const int orderheader_outlet = 2131102550;
+			
+			// aapt resource value: 0x7f060b57
+			public const int orderheader_ponumber = 2131102551;
+			
+			// aapt resource value: 0x7f060b58
+			public const int orderheader_ponumberLayout = 2131102552;
+			
+			// aapt resource value: 0x7f060b59
+			public const int orderheader_remarkLayout = 2131102553;
+			
+			// aapt resource value: 0x7f060b5a
+			public const int orderheader_shahloLayout = 2131102554;
+			
+			// aapt resource value: 0x7f060b5b
+			public const int orderheader_shoptoLayout = 2131102555;
+			
+			// aapt resource value: 0x7f060b5c
+			public const int orderheader_shopto_layout = 2131102556;
+			
+			// aapt resource value: 0x7f060b5d
+			public const int orderheader_shopto_text = 2131102557;
+			
+			// aapt resource value: 0x7f060b5e
+			public const int orderheader_shopto_value = 2131102558;
+			
+			// aapt resource value: 0x7f060b5f
+			public const int orderheadercontent = 2131102559;
+			
+			// aapt resource value: 0x7f060b60
+			public const int orderheaderhader = 2131102560;
+			
+			// aapt resource value: 0x7f060b61
+			public const int orderprice = 2131102561;
+			
+			// aapt resource value: 0x7f060b62
+			public const int orders_summary_add = 2131102562;
+			
+			// aapt resource value: 0x7f060b63
+			public const int orders_summary_delete = 2131102563;
+			
+			// aapt resource value: 0x7f060b64
+			public const int orders_summary_edit = 2131102564;
+			
+			// aapt resource value: 0x7f060b65
+			public const int orders_summary_next = 2131102565;
+			
+			// aapt resource value: 0x7f060b66
+			public const int orders_summary_price = 2131102566;
+			
+			// aapt resource value: 0x7f060b67
+			public const int orders_summary_productlist = 2131102567;
+			
+			// aapt resource value: 0x7f060b68
+			public const int orders_summary_scroll = 2131102568;
+			
+			// aapt resource value: 0x7f060b69
+			public const int orders_summary_tabindicator = 2131102569;
+			
+			// aapt resource value: 0x7f060b6a
+			public const int orders_summary_viewPager = 2131102570;
+			
+			// aapt resource value: 0x7f060b6b
+			public const int radio_button = 2131102571;
+			
+			// aapt resource value: 0x7f060b6c
+			public const int remarkTextView = 2131102572;
+			
+			// aapt resource value: 0x7f060b6d
+			public const int searchClearTextNoBtn = 2131102573;
+			
+			// aapt resource value: 0x7f060b6e
+			public const int tab1 = 2131102574;
+			
+			// aapt resource value: 0x7f060b6f
+			public const int tab2 = 2131102575;
+			
+			// aapt resource value: 0x7f060b70
+			public const int tv_11 = 2131102576;
+			
+			// aapt resource value: 0x7f060b71
+			public const int tv_hcs = 2131102577;
+			
+			// aapt resource value: 0x7f060b72
+			public const int tv_hd = 2131102578;
+			
+			// aapt resource value: 0x7f060b73
+			public const int tv_hea = 2131102579;
+			
+			// aapt resource value: 0x7f060b74
+			public const int tv_history = 2131102580;
+			
+			// aapt resource value: 0x7f060b75
+			public const int tv_ico = 2131102581;
+			
+			// aapt resource value: 0x7f060b76
+			public const int txtSearch = 2131102582;
+			
+			// aapt resource value: 0x7f060b77
+			public const int validation_maxcount = 2131102583;
+			
+			// aapt resource value: 0x7f060b78
+			public const int validation_name = 2131102584;
+			
+			// aapt resource value: 0x7f060b79
+			public const int validation_orderedcount = 2131102585;
+			
+			// aapt resource value: 0x7f060b7a
+			public const int validation_theremainingcount = 2131102586;
+			
+			// aapt resource value: 0x7f060b7b
+			public const int viewForSwitch = 2131102587;
+			
+			// aapt resource value: 0x7f060b7c
+			public const int warnlistview = 2131102588;
+			
+			// aapt resource value: 0x7f060b7d
+			public const int menu_order_history = 2131102589;
+			
+			// aapt resource value: 0x7f060b7e
+			public const int promotion_verify_list = 2131102590;
+			
 			static Id()
 			{
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
@@ -1218,6 +2037,9 @@ namespace taldaLor.SFA.Android
 			
 			// aapt resource value: 0x7f070001
 			public const int dialog2 = 2131165185;
+			
+			// aapt resource value: 0x7f070b00
+			public const int StyleSFA = 2131168000;
 			
 			static Style()
 			{
@@ -1253,12 +2075,34 @@ namespace taldaLor.SFA.Android
 			// aapt resource value: 0x7f080004
 			public const int whitesmoke = 2131230724;
 			
+			// aapt resource value: 0x7f080b00
+			public const int GreenUI = 2131233536;
+			
+			// aapt resource value: 0x7f080b01
+			public const int OrangeUI = 2131233537;
+			
 			static Color()
 			{
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
 			}
 			
 			private Color()
+			{
+			}
+		}
+		
+		public partial class Menu
+		{
+			
+			// aapt resource value: 0x7f090b00
+			public const int menu_ordermenu = 2131299072;
+			
+			static Menu()
+			{
+				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
+			}
+			
+			private Menu()
 			{
 			}
 		}

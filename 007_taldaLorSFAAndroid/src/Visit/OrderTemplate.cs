@@ -6,6 +6,6 @@ namespace taldaLor.SFA.Android.Src.Visit
         /// Only SR is pinned; the others take 1 and 2 by position, so inserting a member renumbers
         /// stored values.
         /// </summary>
-        SR = 0, DSRNoPromotion, DSRHasPromotion
+        SR = 0, DSRNoPromotion, DSRHasPromotion, Sampling
     }
 }

@@ -232,7 +232,7 @@ namespace taldaLor.SFA.Android.Src.Visit
             CatchOrderInfo();
             if (App.IsClickSearchForOrders)
             {
-                LoadProducts();
+                ShowMainContent();
             }
         }
 

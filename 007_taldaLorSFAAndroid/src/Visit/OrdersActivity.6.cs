@@ -141,10 +141,10 @@ namespace taldaLor.SFA.Android.Src.Visit
                             product = ProductList.FirstOrDefault(p => p.Taste_ID == promotionProduct.FLAVOR_CODE);
                             break;
                         case "1":
-                            product = ProductList.FirstOrDefault(p => p.PRODUCT_ID == promotionProduct.PRODUCT_ID);
+                            product = ProductList.FirstOrDefault(p => p.CODE == promotionProduct.PRODUCT_CODE);
                             break;
                         case "3":
-                            product = ProductList.FirstOrDefault(p => p.PRODUCT_GROUP_CODE == promotionProduct.PRODUCT_GROUP_CODE);
+                            product = ProductList.FirstOrDefault(p => p.ProductGroupId == promotionProduct.PRODUCT_GROUP_CODE);
                             break;
                     }
 

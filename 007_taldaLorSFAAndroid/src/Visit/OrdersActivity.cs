@@ -26,7 +26,7 @@ namespace taldaLor.SFA.Android.Src.Visit
     public partial class OrdersActivity : SFABaseActivity, PopupMenu.IOnMenuItemClickListener
     {
         private SFADialog _progressDialog;
-        private OrderTemplate _orderTemlate = null;
+        private OrderTemplate _orderTemlate;
         /// <summary>
         /// 可供选择的SKU列表
         /// </summary>
@@ -88,7 +88,7 @@ namespace taldaLor.SFA.Android.Src.Visit
             // The order is loaded before the products, because LoadProducts reads App order state
             // on a background task.
             OrderLoad();
-            LoadProducts();
+            ShowMainContent();
         }
         protected override void OnResume()
         {
@@ -220,14 +220,13 @@ namespace taldaLor.SFA.Android.Src.Visit
                     // that already has an order number, products with zero CS and zero EA are
                     // dropped. The loop runs backwards so RemoveAt does not shift the indexes
                     // still to be visited.
-                    if (App.IsEditOrder && !string.IsNullOrEmpty(App.CurrentOrder.Order_No) && (ProductList[i].CS == 0 && ProductList[i].EA == 0))
+                    if (App.OrderViewList.Count > 0 && !string.IsNullOrEmpty(App.OrderViewList[App.OrderOperateIndex].Orderheaderview.Order_NO) && (ProductList[i].CS.TrimStart('0') == "" && ProductList[i].EA.TrimStart('0') == ""))
                     {
                         this._orderProducts.RemoveAt(i);
                     }
                 }
             }
-            _orderProductAdapter = new OrderProductAdapter(this);
-            _orderProductAdapter.OrderProducts = this._orderProducts;
+            _orderProductAdapter = new OrderProductAdapter(this, this._orderProducts, _orderTemlate);
             _viewOrderList.Adapter = _orderProductAdapter;
             // The handler is subscribed once per load. Calling LoadProducts again would add it a
             // second time.
@@ -412,7 +411,7 @@ namespace taldaLor.SFA.Android.Src.Visit
                 if (App.VisitInfo.IsHold)
                 {
                     //从缓存获取值
-                    listResult = PromotionHelper.ReloadPromotionOrder(PromotionHelper.LoadSelectedPromoData(PromotionHelper.LoadPromoData(CalculateICO(list)), false,"0"), currentOrder);
+                    listResult = PromotionHelper.ReloadPromotionOrder(PromotionHelper.LoadSelectedPromoData(PromotionHelper.LoadPromoData(CalculateICO(list)), false,"0"), orderViewList);
                 }
                 else
                 {

@@ -26,6 +26,7 @@ using System.Threading.Tasks;
 using DSoft.Messaging;
 
 namespace taldaLor.SFA.Android.Src.Visit {
+    using Printer = taldaLor.SFA.Android.Printer;
     [Activity(ScreenOrientation = ScreenOrientation.Portrait, ConfigurationChanges = ConfigChanges.KeyboardHidden | ConfigChanges.Orientation | ConfigChanges.ScreenSize | ConfigChanges.LayoutDirection)]
     public class OrdersSummaryActivity : SFABaseActivity, BluetoothConnectHandler, IServiceConnection, Handler.ICallback {
         private const string VALIDATION_YES = "YES";

@@ -287,7 +287,9 @@ namespace taldaLor.SFA.Shared.Utility
         public enum PromationSelectedType
         { 
             Default = 0,
-            Reason =1            
+            Reason =1,
+            Normal = 2,
+            Pilot = 3
         }
 
         /// <summary>

@@ -15,6 +15,8 @@ namespace Android.Support.V4.View
 
         public virtual void DestroyItem(ViewGroup container, int position, Java.Lang.Object @object) { }
 
+        public virtual void DestroyItem(global::Android.Views.View container, int position, Java.Lang.Object @object) { }
+
         public virtual void NotifyDataSetChanged() { Changed?.Invoke(); }
 
         /// <summary>The title of a page, shown by a tab strip; none by default.</summary>

@@ -11,5 +11,6 @@ namespace Android.Content.PM
         ScreenSize = 0x400,
         LayoutDirection = 0x2000,
         Keyboard = 0x10,
+        ScreenLayout = 0x100,
     }
 }

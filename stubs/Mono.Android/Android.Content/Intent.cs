@@ -142,5 +142,9 @@ namespace Android.Content
         public double GetDoubleExtra(string name, double defaultValue) { return extras == null ? defaultValue : extras.GetDouble(name, defaultValue); }
 
         public Android.OS.Bundle GetBundleExtra(string name) { return extras == null ? null : extras.GetBundle(name); }
+
+        public Intent PutParcelableArrayListExtra(string name, System.Collections.Generic.IList<Android.OS.IParcelable> value) { Put().PutObject(name, value); return this; }
+
+        public System.Collections.Generic.IList<Android.OS.IParcelable> GetParcelableArrayListExtra(string name) { return extras == null ? null : extras.Get(name) as System.Collections.Generic.IList<Android.OS.IParcelable>; }
     }
 }

@@ -20,5 +20,9 @@ namespace Android.Graphics
         public void DrawRoundRect(RectF rect, float rx, float ry, Paint paint) { }
 
         public void DrawPath(Path path, Paint paint) { }
+
+        public void DrawArc(RectF oval, float startAngle, float sweepAngle, bool useCenter, Paint paint) { }
+
+        public void DrawTextOnPath(string text, Path path, float hOffset, float vOffset, Paint paint) { }
     }
 }

@@ -8,5 +8,7 @@ namespace Android.Graphics
         public void LineTo(float x, float y) { }
 
         public void Close() { }
+
+        public void AddArc(RectF oval, float startAngle, float sweepAngle) { }
     }
 }

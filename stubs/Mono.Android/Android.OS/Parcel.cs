@@ -7,5 +7,18 @@ namespace Android.OS
     public sealed class Parcel : Java.Lang.Object
     {
         internal Parcel (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
+
+        // The values written, read back in the same order.
+        readonly System.Collections.Generic.Queue<object> values = new System.Collections.Generic.Queue<object>();
+
+        public Parcel () { }
+
+        public void WriteString (string val) { values.Enqueue (val); }
+
+        public string ReadString () { return (string)values.Dequeue (); }
+
+        public void WriteLong (long val) { values.Enqueue (val); }
+
+        public long ReadLong () { return (long)values.Dequeue (); }
     }
 }

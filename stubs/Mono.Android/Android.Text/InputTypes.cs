@@ -9,5 +9,6 @@ namespace Android.Text
         Null = 0,
         ClassText = 1,
         TextVariationPassword = 128,
+        ClassNumber = 2,
     }
 }

@@ -217,5 +217,7 @@ namespace Android.Views
                 return new Token { Root = root };
             }
         }
+
+        public bool Selected { get; set; }
     }
 }

@@ -44,5 +44,7 @@ namespace Android.Widget
             SetSelection(position);
             return true;
         }
+
+        public void SetSelection(int position, bool animate) { SetSelection(position); }
     }
 }

@@ -42,6 +42,8 @@ namespace Android.Widget
 
         public void SetText(Java.Lang.ICharSequence text, BufferType type) { Text = text == null ? null : text.ToString(); }
 
+        public void SetText(string text, BufferType type) { Text = text; }
+
         public int TextAppearance { get; private set; }
 
         public void SetTextAppearance(Context context, int resId) { TextAppearance = resId; }
@@ -54,6 +56,8 @@ namespace Android.Widget
 
         public void SetSingleLine(bool singleLine) { SingleLine = singleLine; }
 
-        public void SetText(string text, BufferType type) { Text = text; }
+        public GravityFlags Gravity { get; set; }
+
+        public Android.Text.Method.IMovementMethod MovementMethod { get; set; }
     }
 }

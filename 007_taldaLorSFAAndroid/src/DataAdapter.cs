@@ -7,7 +7,6 @@ using Android.Graphics;
 using taldaLor.SFA.Shared.Utility;
 using Square.Picasso;
 using System.Linq;
-using taldaLor.SFA.Shared.Net;
 using System;
 using Java.IO;
 using taldaLor.SFA.Android.Inject;

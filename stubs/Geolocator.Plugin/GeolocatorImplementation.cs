@@ -45,6 +45,7 @@ namespace Geolocator.Plugin
             LocationManager manager = Manager;
             var listener = new Listener();
             manager.RequestLocationUpdates(LocationManager.GpsProvider, 0, 0, listener, Android.OS.Looper.MainLooper);
+            Interlocked.Increment(ref listening);
             try
             {
                 using (var timeout = CancellationTokenSource.CreateLinkedTokenSource(token ?? CancellationToken.None))
@@ -56,6 +57,7 @@ namespace Geolocator.Plugin
             }
             finally
             {
+                Interlocked.Decrement(ref listening);
                 manager.RemoveUpdates(listener);
             }
         }
@@ -63,5 +65,10 @@ namespace Geolocator.Plugin
         /// <summary>Stops listening for position changes; this stand-in's lookups listen only while they wait, so there is nothing
         /// else to stop.</summary>
         public void StopListening() { }
+
+        int listening;
+
+        /// <summary>True while a lookup waits for its fix.</summary>
+        public bool IsListening { get { return Volatile.Read(ref listening) > 0; } }
     }
 }

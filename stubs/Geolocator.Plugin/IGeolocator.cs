@@ -16,5 +16,7 @@ namespace Geolocator.Plugin.Abstractions
         Task<Position> GetPositionAsync(int timeoutMilliseconds, CancellationToken? token = null);
 
         void StopListening();
+
+        bool IsListening { get; }
     }
 }

@@ -64,5 +64,12 @@ namespace Android.Gms.Location
             forwards.Add(forward);
             Manager.RequestLocationUpdates("fused", request.Interval, 0, forward, Looper.MyLooper() ?? Looper.MainLooper);
         }
+
+        public void RemoveLocationUpdates(ILocationListener listener)
+        {
+            foreach (Forward f in forwards.FindAll(f => f.Listener == listener))
+                Manager.RemoveUpdates(f);
+            forwards.RemoveAll(f => f.Listener == listener);
+        }
     }
 }

@@ -41,5 +41,12 @@ namespace Android.Graphics
 
             public static readonly CompressFormat Png = new CompressFormat();
         }
+
+        // No decoder here: a bitmap read from a file or stream has no known size (0); a made one has the size it was made with.
+        public int Width { get; private set; }
+
+        public int Height { get; private set; }
+
+        public static Bitmap CreateBitmap(int width, int height, Config config) { return new Bitmap { Width = width, Height = height }; }
     }
 }

@@ -28,5 +28,12 @@ namespace Android.Graphics
 
             public bool InInputShareable { get; set; }
         }
+
+        // The image of one of the app's drawables (no pixels here; an unknown id throws as Resources.GetDrawable does).
+        public static Bitmap DecodeResource(Android.Content.Res.Resources res, int id)
+        {
+            res.GetDrawable(id);
+            return new Bitmap();
+        }
     }
 }

@@ -56,5 +56,11 @@ namespace Android.Graphics
             public int Descent;
             public int Bottom;
         }
+
+        public Typeface Typeface { get; private set; }
+
+        public Typeface SetTypeface(Typeface typeface) { Typeface = typeface; return typeface; }
+
+        public bool FakeBoldText { get; set; }
     }
 }

@@ -7,5 +7,6 @@ namespace Android.Graphics
     public enum SaveFlags
     {
         Matrix = 1,
+        All = 31,
     }
 }

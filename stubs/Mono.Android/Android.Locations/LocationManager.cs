@@ -65,5 +65,11 @@ namespace Android.Locations
                     listener.OnLocationChanged(fix);
             });
         }
+
+        // Updates on the caller's looper.
+        public void RequestLocationUpdates(string provider, long minTime, float minDistance, ILocationListener listener)
+        {
+            RequestLocationUpdates(provider, minTime, minDistance, listener, Looper.MyLooper());
+        }
     }
 }

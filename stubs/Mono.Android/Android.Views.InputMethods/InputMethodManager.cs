@@ -4,5 +4,10 @@ namespace Android.Views.InputMethods
     public class InputMethodManager : Java.Lang.Object
     {
         public bool HideSoftInputFromWindow(Android.OS.IBinder windowToken, HideSoftInputFlags flags) { return false; }
+
+        // The keyboard is there to be asked for at any time; showing it changes nothing here.
+        public bool IsActive { get { return true; } }
+
+        public bool ShowSoftInput(View view, ShowFlags flags) { return false; }
     }
 }

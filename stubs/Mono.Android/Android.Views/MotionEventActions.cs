@@ -5,5 +5,7 @@ namespace Android.Views
     {
         Down = 0,
         Up = 1,
+        Move = 2,
+        Cancel = 3,
     }
 }

@@ -219,5 +219,42 @@ namespace Android.Views
         }
 
         public bool Selected { get; set; }
+
+        public interface IOnTouchListener : Android.Runtime.IJavaObject
+        {
+            bool OnTouch(View v, MotionEvent e);
+        }
+
+        IOnTouchListener touchListener;
+
+        public void SetOnTouchListener(IOnTouchListener l) { touchListener = l; }
+
+        public event EventHandler<TouchEventArgs> Touch;
+
+        public class TouchEventArgs : EventArgs
+        {
+            public TouchEventArgs(bool handled, MotionEvent e) { Handled = handled; Event = e; }
+
+            public bool Handled { get; set; }
+
+            public MotionEvent Event { get; private set; }
+        }
+
+        // A touch reaches the touch listener first, then the Touch event, as on Android.
+        public virtual bool DispatchTouchEvent(MotionEvent e)
+        {
+            if (touchListener != null && touchListener.OnTouch(this, e))
+                return true;
+            EventHandler<TouchEventArgs> handler = Touch;
+            if (handler == null)
+                return false;
+            var args = new TouchEventArgs(true, e);
+            handler(this, args);
+            return args.Handled;
+        }
+
+        public bool RequestFocusFromTouch() { return RequestFocus(); }
+
+        public float Alpha { get; set; } = 1;
     }
 }

@@ -12,5 +12,16 @@ namespace Android.Widget
             get { return (IListAdapter)RawAdapter; }
             set { RawAdapter = value; }
         }
+
+        public interface IOnScrollListener : Android.Runtime.IJavaObject
+        {
+            void OnScroll(AbsListView view, int firstVisibleItem, int visibleItemCount, int totalItemCount);
+
+            void OnScrollStateChanged(AbsListView view, ScrollState scrollState);
+        }
+
+        public IOnScrollListener ScrollListener { get; private set; }
+
+        public void SetOnScrollListener(IOnScrollListener l) { ScrollListener = l; }
     }
 }

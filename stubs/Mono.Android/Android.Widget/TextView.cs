@@ -59,5 +59,12 @@ namespace Android.Widget
         public GravityFlags Gravity { get; set; }
 
         public Android.Text.Method.IMovementMethod MovementMethod { get; set; }
+
+        // The paint its text is drawn with.
+        public Android.Text.TextPaint Paint { get; } = new Android.Text.TextPaint();
+
+        public int MinHeight { get; private set; }
+
+        public void SetMinHeight(int minHeight) { MinHeight = minHeight; }
     }
 }

@@ -2094,8 +2094,8 @@ namespace taldaLor.SFA.Android
 		public partial class Menu
 		{
 			
-			// aapt resource value: 0x7f090b00
-			public const int menu_ordermenu = 2131299072;
+			// aapt resource value: 0x7f0a0b00
+			public const int menu_ordermenu = 2131364608;
 			
 			static Menu()
 			{

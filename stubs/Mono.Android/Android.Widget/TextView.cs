@@ -66,5 +66,9 @@ namespace Android.Widget
         public int MinHeight { get; private set; }
 
         public void SetMinHeight(int minHeight) { MinHeight = minHeight; }
+
+        public string Hint { get; set; }
+
+        public void SetHint(int resid) { Hint = Context.Resources.GetString(resid); }
     }
 }

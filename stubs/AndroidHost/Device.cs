@@ -143,6 +143,9 @@ namespace AndroidHost
                 View view = Find(idOrText);
                 if (!view.Enabled)
                     throw new InvalidOperationException(idOrText + " is disabled");
+                // A tap on a text field gives it the focus first, as a touch does.
+                if (view is EditText && !view.IsFocused)
+                    view.RequestFocus();
                 // A tap on a list row's content that answers no tap itself is a tap on the row.
                 View row = view;
                 while (!row.HasOnClickListeners && row.Parent != null && !(row.Parent is AdapterView))

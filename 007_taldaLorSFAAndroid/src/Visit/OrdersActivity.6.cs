@@ -11,12 +11,10 @@ namespace taldaLor.SFA.Android.Src.Visit
     using App = Shared.Utility.App;
     using Shared.Model;
     using global::Android.App;
-    using Shared.Presenter.Visit;
     using ListViewEventArgs = global::Android.Widget.AdapterView.ItemClickEventArgs;
     using Shared.Utility;
     using static System.String;
     using global::Android.Graphics;
-    using global::Android.Support.V4.Content;
     using global::Android.Views;
     using global::Android.Runtime;
     using global::Android.Content;
@@ -143,10 +141,10 @@ namespace taldaLor.SFA.Android.Src.Visit
                             product = ProductList.FirstOrDefault(p => p.Taste_ID == promotionProduct.FLAVOR_CODE);
                             break;
                         case "1":
-                            product = ProductList.FirstOrDefault(p => p.PRODUCT_ID == promotionProduct.PRODUCT_ID);
+                            product = ProductList.FirstOrDefault(p => p.CODE == promotionProduct.PRODUCT_CODE);
                             break;
                         case "3":
-                            product = ProductList.FirstOrDefault(p => p.PRODUCT_GROUP_CODE == promotionProduct.PRODUCT_GROUP_CODE);
+                            product = ProductList.FirstOrDefault(p => p.ProductGroupId == promotionProduct.PRODUCT_GROUP_CODE);
                             break;
                     }
 

@@ -24,9 +24,9 @@ using BluetoothConnectHandler = taldaLor.SFA.Android.BluetoothConnectHandler;
 using taldaLor.SFA.Android.Utility;
 using System.Threading.Tasks;
 using DSoft.Messaging;
-using taldaLor.SFA.Shared.Model.DTO;
 
 namespace taldaLor.SFA.Android.Src.Visit {
+    using Printer = taldaLor.SFA.Android.Printer;
     [Activity(ScreenOrientation = ScreenOrientation.Portrait, ConfigurationChanges = ConfigChanges.KeyboardHidden | ConfigChanges.Orientation | ConfigChanges.ScreenSize | ConfigChanges.LayoutDirection)]
     public class OrdersSummaryActivity : SFABaseActivity, BluetoothConnectHandler, IServiceConnection, Handler.ICallback {
         private const string VALIDATION_YES = "YES";

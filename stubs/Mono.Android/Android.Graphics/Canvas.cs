@@ -38,14 +38,5 @@ namespace Android.Graphics
         public void DrawArc(RectF oval, float startAngle, float sweepAngle, bool useCenter, Paint paint) { }
 
         public void DrawTextOnPath(string text, Path path, float hOffset, float vOffset, Paint paint) { }
-
-        public Canvas() { }
-
-        // Draws into the bitmap (no pixels here: it keeps its size).
-        public Canvas(Bitmap bitmap) { Bitmap = bitmap; }
-
-        public Bitmap Bitmap { get; private set; }
-
-        public void DrawBitmap(Bitmap bitmap, float left, float top, Paint paint) { }
     }
 }

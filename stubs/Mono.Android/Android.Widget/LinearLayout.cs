@@ -34,9 +34,5 @@ namespace Android.Widget
 
             public GravityFlags Gravity { get; set; }
         }
-
-        public GravityFlags Gravity { get; private set; }
-
-        public void SetGravity(GravityFlags gravity) { Gravity = gravity; }
     }
 }

@@ -139,13 +139,13 @@ namespace SFAApp.Tests
             Assert.Equal("4", Text("txDS_TotalOrders"));
             device.Click(app.Text(Resource.String.DailyOrderSummaryActivity_Report_OrderInfo));
             Assert.Equal("CC300 - Cola 300ml RGB 24", Text("DS_Name"));
-            Assert.Equal("6", Text("DS_CS"));
+            Assert.Equal("9", Text("DS_CS"));   // 5 CS and 30 EA of SO-0101, 3 CS of SO-0001 (sfa-orders.sql)
             Assert.Equal("6", Text("DS_EA"));
 
             device.Click("right_imgbtn");
             Assert.IsType<ObjectiveChartActivity>(device.CurrentActivity);
             Assert.DoesNotContain("tbTargetSales_d", device.Screen());
-            Assert.Equal("14.5 " + app.Text(Resource.String.CaseEaches), Text("tbTotalSold_d"));   // from today's order in SFA.db
+            Assert.Equal("25.5 " + app.Text(Resource.String.CaseEaches), Text("tbTotalSold_d"));   // from today's orders in SFA.db
 
             device.Click("right_imgbtn");
             Assert.True(device.WaitFor(() => device.Toasts.Contains(app.Text(Resource.String.SyncComplete)), 60000), device.Screen());

@@ -146,5 +146,7 @@ namespace Android.Content
         public Intent PutParcelableArrayListExtra(string name, System.Collections.Generic.IList<Android.OS.IParcelable> value) { Put().PutObject(name, value); return this; }
 
         public System.Collections.Generic.IList<Android.OS.IParcelable> GetParcelableArrayListExtra(string name) { return extras == null ? null : extras.Get(name) as System.Collections.Generic.IList<Android.OS.IParcelable>; }
+
+        public const string CategoryDefault = "android.intent.category.DEFAULT";
     }
 }

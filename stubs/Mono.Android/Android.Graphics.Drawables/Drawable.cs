@@ -18,5 +18,12 @@ namespace Android.Graphics.Drawables
         public virtual int IntrinsicHeight { get { return 0; } }
 
         public void SetBounds(int left, int top, int right, int bottom) { Bounds = new Rect { Left = left, Top = top, Right = right, Bottom = bottom }; }
+
+        // A drawable of the stream's image (a bitmap of its bytes), or null when the stream is empty.
+        public static Drawable CreateFromStream(System.IO.Stream @is, string srcName)
+        {
+            Bitmap bitmap = @is == null ? null : BitmapFactory.DecodeStream(@is, null, null);
+            return bitmap == null ? null : new BitmapDrawable(bitmap);
+        }
     }
 }

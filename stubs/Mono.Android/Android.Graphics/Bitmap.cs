@@ -48,5 +48,23 @@ namespace Android.Graphics
         public int Height { get; private set; }
 
         public static Bitmap CreateBitmap(int width, int height, Config config) { return new Bitmap { Width = width, Height = height }; }
+
+        // The part (x, y, width, height) of the source through the matrix: a bitmap of the source's bytes (no pixels to move) whose
+        // size is that of the part's transformed bounds, rounded.
+        public static Bitmap CreateBitmap(Bitmap source, int x, int y, int width, int height, Matrix m, bool filter)
+        {
+            double[] xs = new double[4], ys = new double[4];
+            for (int i = 0; i < 4; i++)
+            {
+                int px = i % 2 * width, py = i / 2 * height;
+                xs[i] = m.ScaleX * px + m.SkewX * py + m.TransX;
+                ys[i] = m.SkewY * px + m.ScaleY * py + m.TransY;
+            }
+            return new Bitmap(source.Data)
+            {
+                Width = Java.Lang.Math.Round((float)(System.Linq.Enumerable.Max(xs) - System.Linq.Enumerable.Min(xs))),
+                Height = Java.Lang.Math.Round((float)(System.Linq.Enumerable.Max(ys) - System.Linq.Enumerable.Min(ys)))
+            };
+        }
     }
 }

@@ -27,6 +27,16 @@ namespace Android.Graphics
             public int InSampleSize { get; set; }
 
             public bool InInputShareable { get; set; }
+
+            // Decode only the bounds: the decode gives no bitmap.
+            public bool InJustDecodeBounds { get; set; }
+
+            // The image's size the decode found: none here (no decoder), so 0.
+            public int OutWidth { get; set; }
+
+            public int OutHeight { get; set; }
+
+            public int InDensity { get; set; }
         }
 
         // The image of one of the app's drawables (no pixels here; an unknown id throws as Resources.GetDrawable does).
@@ -34,6 +44,11 @@ namespace Android.Graphics
         {
             res.GetDrawable(id);
             return new Bitmap();
+        }
+
+        public static Bitmap DecodeFile(string pathName, Options opts)
+        {
+            return opts != null && opts.InJustDecodeBounds ? null : DecodeFile(pathName);
         }
     }
 }

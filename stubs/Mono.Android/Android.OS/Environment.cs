@@ -35,5 +35,8 @@ namespace Android.OS
             }
             return path;
         }
+
+        // The device's data folder (/data) is <personal folder>/data here.
+        public static Java.IO.File DataDirectory { get { return new Java.IO.File(System.IO.Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal), "data")); } }
     }
 }

@@ -62,5 +62,16 @@ namespace Java.IO
             try { System.IO.Directory.CreateDirectory(Path); return true; }
             catch (System.Exception) { return false; }
         }
+
+        public string Name { get { return System.IO.Path.GetFileName(Path.TrimEnd('/')); } }
+
+        public string AbsolutePath { get { return System.IO.Path.GetFullPath(Path); } }
+
+        /// <summary>The files and folders in this folder; null when it is no folder.</summary>
+        public File[] ListFiles()
+        {
+            if (!IsDirectory) return null;
+            return System.Array.ConvertAll(System.IO.Directory.GetFileSystemEntries(Path), entry => new File(entry));
+        }
     }
 }

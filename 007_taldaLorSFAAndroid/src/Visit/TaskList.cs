@@ -428,10 +428,12 @@ namespace taldaLor.SFA.Android.Src.Visit
                         case "STOCK COUNT":
                         case "STOCKCOUNT":
                         case "SURVEY":
+                            break;
                         case "DOCUMENTS":
                         case "RED":
                         case "NEWRED":
                         case "NEW RED":
+                            OpenGroup(groupitem);
                             break;
                         case "ORDERS":
                             // 是否是Order结束
@@ -578,6 +580,16 @@ namespace taldaLor.SFA.Android.Src.Visit
                     }
                     return;
                 }
+                OpenGroup(item);
+            }
+        }
+
+        /// <summary>
+        /// Opens the screen of a group's task: a tap on a childless group, or on the one child that stands for its group.
+        /// </summary>
+        private void OpenGroup(Shared.Model.Cfg_MobileGroupActivityVIEW item)
+        {
+            {
                 Intent intent;
                 switch (item.GroupParameter.ToUpper())
                 {

@@ -283,7 +283,7 @@ FROM VISIT WHERE VISIT_ID = {0} AND DIRTY = 2",key));
 			// The literal 0 fills the second column so the result still has four columns.
 			sqls.Add("CRASHLOG","SELECT USERID,0,CRASHTIME,CRASHLOG FROM CRASHLOG WHERE DIRTY = 2");
 
-            sqls.Add("Red_Transaction", string.Format(@"SELECT ID,OutletNumber,SurveyID,SurveyDate,USER_ID,ActionItem1_Value,ActionItem2_Value ,ActionItem3_Value ,ActionItem4_Value,ActionItem5_Value,ActionItem6_Value,ActionItem7_Value,ActionItem8_Value,ActionItem9_Value,ActionItem10_Value,REC_USER_CODE,REC_TIME_STAMP FROM Red_Transaction WHERE DIRTY = 1 AND VISIT_ID = '{0}'",key)); 
+            sqls.Add("Red_Transaction", string.Format(@"SELECT ID,OutletNumber,SurveyID,SurveyDate,USER_ID,ActionItem1_Value,ActionItem2_Value ,ActionItem3_Value ,ActionItem4_Value,ActionItem5_Value,ActionItem6_Value,ActionItem7_Value,ActionItem8_Value,ActionItem9_Value,ActionItem10_Value,REC_USER_CODE,REC_TIME_STAMP FROM Red_Transaction WHERE DIRTY = 2 AND VISIT_ID = '{0}'",key)); 
 
             sqls.Add("TRANS_MEASURETRANSACTIONSUMMARY", string.Format(@"SELECT [DomainCode]
                                                                       ,[TransactionId]

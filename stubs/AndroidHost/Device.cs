@@ -239,7 +239,7 @@ namespace AndroidHost
                 OnMain(() =>
                 {
                     now = Describe();
-                    busy = Shown(TopWindowRoot()).Any(v => v is ProgressBar);
+                    busy = Shown(TopWindowRoot()).Any(v => v is ProgressBar && ((ProgressBar)v).Indeterminate);
                 });
                 quiet = now == last && !busy ? quiet + 1 : 0;
                 if (quiet >= 3)

@@ -1,0 +1,171 @@
+using System;
+using System.IO;
+using System.Linq;
+using AndroidHost;
+using Android.Widget;
+using taldaLor.SFA.Android.Src.Visit;
+using taldaLor.SFA.Android.Src.Red;
+using taldaLor.SFA.Android.Src.Survey;
+using taldaLor.SFA.Shared.DAL;
+using taldaLor.SFA.Shared.Model;
+using taldaLor.SFA.Shared.Utility;
+using taldaLor.SFA.Shared.SQLite;
+using Xunit;
+using SfaApp = taldaLor.SFA.Shared.Utility.App;
+
+namespace SFAApp.Tests
+{
+    /// <summary>Issue 13: the visit's tasks (coolers, red, stock count, photos, survey) and the end of the visit.</summary>
+    [Collection("app")]
+    public class VisitTaskTests
+    {
+        readonly AppFixture app;
+        readonly Device device;
+
+        public VisitTaskTests(AppFixture app)
+        {
+            this.app = app;
+            device = app.Device;
+            device.Stop();
+            device.Launch();
+        }
+
+        // Logs in and checks in at the customer as VisitCustomerInfoActivity.StartVisit does (a user: Route or Customers,
+        // the customer, check in), then opens the task list it starts.
+        TaskList CheckIn(string customerId, bool hold = false)
+        {
+            AppJobTests.LogIn(device, "SR002", "Pass#word2");
+            AppJobTests.WaitForHome(device);
+            SFALocalDataHelper.ClearVisitData();
+            SfaApp.VisitCustomerInfo = new DAL_CUSTOMER().GetCustomer(customerId);
+            SfaApp.VisitInfo = new VISITVIEW
+            {
+                VISIT_ID = IDHelper.GenerateVisitId(), CUSTOMER_ID = customerId, START_TIME = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"),
+                PERSON_ID = SfaApp.User.PersonID.ToString(), DIRTY = "1", END_TIME = string.Empty, LON = "32.58", LAT = "0.34",
+                VISITTYPE = VisitTypeEnum.OnRouteInStoreVisit, CALLRESULT = string.Empty, UUID = Guid.NewGuid().ToString(),
+                CALLDATE = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), NO_ORDER_REASON = string.Empty, IsHold = hold, NOTE = string.Empty,
+            };
+            SfaApp.CallType = "InStore";
+            device.Start("TaskList");
+            return Assert.IsType<TaskList>(device.CurrentActivity);
+        }
+
+        // The task list's next: the reasons asked (no cooler result, no order), the summary, upload; the route opens.
+        string EndVisit()
+        {
+            string visit = SfaApp.VisitInfo.VISIT_ID;
+            device.Click("right_imgbtn");
+            while (device.CurrentActivity is TaskList)
+                device.Click("Confirm");
+            Assert.IsType<VisitSummaryActivity>(device.CurrentActivity);
+            device.Click("btnUpload");
+            Assert.True(device.WaitFor(() => device.CurrentActivity is RouteSelection), device.Screen());
+            Assert.True(device.WaitFor(() => Uploaded("UPLOADVISIT", visit) == "1", 30000));
+            return visit;
+        }
+
+        static string Local(string sql, params object[] args) { return Convert.ToString(SQLiteAdapter.Instance.ExecuteScalar(sql, args)); }
+
+        string Uploaded(string name, string visit)
+        {
+            return app.ServerScalar("SELECT COUNT(*) FROM SYNC_UPLOADS WHERE NAME = '" + name + "' AND ROW_DATA LIKE '%" + visit + "%'");
+        }
+
+        // Job 1: the task groups of the configuration, each opening its screen; on a held visit a task is refused with its message.
+        [Fact]
+        public void Tasks_GroupsOpenTheirScreens_HeldVisitRefused()
+        {
+            CheckIn("1001");
+            string screen = device.Screen();
+            foreach (string group in new[] { "\"Order\"", "\"Stock count\"", "\"Cooler tracking\"", "\"Market survey\"", "\"Store audit\"", "\"New red\"" })
+                Assert.Contains(group, screen);
+            var tasks = new (Action open, Type screen)[]
+            {
+                (() => device.Click("Stock count"), typeof(StockCountActivity)), (() => device.Click("Cooler tracking"), typeof(VisitCtsCoolerActivity)),
+                (() => device.ClickRow("listview", 8), typeof(GenerateRedRep)), (() => device.Click("New red"), typeof(GenerateRedCalculate)),
+                (() => device.Click("Store audit"), typeof(SurveyQuestionPage)),
+            };
+            foreach (var task in tasks)
+            {
+                task.open();
+                Assert.IsType(task.screen, device.CurrentActivity);
+                device.Back();
+                if (device.DialogText() != null) device.Click("dialog_right_button");   // leave without saving
+                Assert.IsType<TaskList>(device.CurrentActivity);
+            }
+
+            device.Stop();
+            device.Launch();
+            CheckIn("1002", hold: true);
+            device.Click("Stock count");
+            Assert.IsType<TaskList>(device.CurrentActivity);
+            Assert.Contains(app.Text(taldaLor.SFA.Android.Resource.String.TaskList_PleaseContinueStockCountMessage), device.DialogText());
+        }
+
+        // Job 2: a result for each of the customer's two coolers (a second answer replaces the first), saved at the end
+        // of the visit and uploaded.
+        [Fact]
+        public void Coolers_ResultForEachCooler_SavedAtEndOfVisit()
+        {
+            CheckIn("1002");
+            device.Click("Cooler tracking");
+            device.ClickRow("cts_cooler_list", 0);
+            device.Click("Confirm");
+            device.ClickRow("cts_cooler_list", 1);
+            device.Click("Confirm");
+            device.ClickRow("cts_cooler_list", 1);
+            device.Click("Has issues");
+            device.Click("Confirm");
+            Assert.Contains("EQ-2001 Visi 400 - Normal", device.Screen());
+            Assert.Contains("EQ-2002 Visi 800 - Has issues", device.Screen());
+            device.Back();
+
+            string visit = EndVisit();
+            Assert.Equal("1", Local("SELECT IS_NORMAL FROM CTS_Result WHERE VISIT_ID = ? AND EQUIPMENT_NO = 'EQ-2001'", visit));
+            Assert.Equal("0", Local("SELECT IS_NORMAL FROM CTS_Result WHERE VISIT_ID = ? AND EQUIPMENT_NO = 'EQ-2002'", visit));
+            Assert.True(device.WaitFor(() => Uploaded("CTS_RESULT", visit) == "2", 30000));
+        }
+
+        // Job 3: the red measures ticked (the new red's score as they are ticked), saved at the end of the visit and uploaded.
+        [Fact]
+        public void Red_MeasuresSavedAtEndOfVisit()
+        {
+            CheckIn("1002");
+            device.Click("New red");
+            device.Click("Action item 1");
+            device.Click("Action item 3");
+            Assert.Equal("Score 20%", ((TextView)device.View("red_score")).Text);
+            device.Click("right_imgbtn");
+            Assert.IsType<TaskList>(device.CurrentActivity);
+            Assert.True(SfaApp.IsVisitRedOperation);
+
+            string visit = EndVisit();
+            Assert.Equal("1|0|1|0", Local("SELECT ACTIONITEM1_VALUE || '|' || ACTIONITEM2_VALUE || '|' || ACTIONITEM3_VALUE || '|' || ACTIONITEM10_VALUE FROM Red_Transaction WHERE VISIT_ID = ?", visit));
+            Assert.True(device.WaitFor(() => Uploaded("Red_Transaction", "0001002") == "1", 30000));
+        }
+
+        // Job 4: counts of two products on the brand and pack pages (cases; units made into cases), saved at the end of the visit.
+        [Fact]
+        public void StockCount_TwoProductsByPages_Saved()
+        {
+            CheckIn("1002");
+            device.Click("Stock count");
+            device.Click("dropdown_button_brand");
+            device.Click("Cola");
+            Assert.Equal(2, ((ListView)device.View("listview")).Count);
+            device.Click("Brands");
+            device.Type("editCS", "3");
+            device.Click("Packs");
+            device.Type("editEA#2", "30");
+            device.Click("Must have");
+            Assert.Contains("\"3.00\"", device.Screen());
+            Assert.Contains("\"2.50\"", device.Screen());   // 30 units of 12 a case
+            device.Click("right_imgbtn");
+            Assert.IsType<TaskList>(device.CurrentActivity);
+
+            string visit = EndVisit();
+            Assert.Equal("2", Local("SELECT COUNT(*) FROM STORE_INVENTORY WHERE VISIT_ID = ?", visit));
+            Assert.True(device.WaitFor(() => Uploaded("STORE_INVENTORY", visit) == "2", 30000));
+        }
+    }
+}

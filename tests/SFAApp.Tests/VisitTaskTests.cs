@@ -5,6 +5,7 @@ using AndroidHost;
 using Android.Widget;
 using taldaLor.SFA.Android.Src.Visit;
 using taldaLor.SFA.Android.Src.Red;
+using taldaLor.SFA.Android;
 using taldaLor.SFA.Android.Src.Survey;
 using taldaLor.SFA.Shared.DAL;
 using taldaLor.SFA.Shared.Model;
@@ -166,6 +167,69 @@ namespace SFAApp.Tests
             string visit = EndVisit();
             Assert.Equal("2", Local("SELECT COUNT(*) FROM STORE_INVENTORY WHERE VISIT_ID = ?", visit));
             Assert.True(device.WaitFor(() => Uploaded("STORE_INVENTORY", visit) == "2", 30000));
+        }
+
+        // Job 5: two photos taken with the camera (host images), one viewed large, stored with the visit and their files
+        // uploaded to the file service.
+        [Fact]
+        public void Photos_TwoTaken_ViewedLarge_StoredAndUploaded()
+        {
+            CheckIn("1001");
+            device.Click("Store audit");
+            device.Click("cameraImageView");
+            Assert.IsType<VisitPhotoActivity>(device.CurrentActivity);
+            string shelf = Path.Combine(app.Home, "shelf.jpg"), cooler = Path.Combine(app.Home, "cooler.jpg");
+            File.WriteAllBytes(shelf, new byte[] { 0xFF, 0xD8, 0xFF, 0xE0, 1, 2, 3, 0xFF, 0xD9 });
+            File.WriteAllBytes(cooler, new byte[] { 0xFF, 0xD8, 0xFF, 0xE0, 4, 5, 6, 7, 0xFF, 0xD9 });
+            device.Photo(shelf);
+            device.Click("btnCapture");
+            device.Photo(cooler);
+            Assert.Contains("\"Photo # 2\"", device.Screen());
+            device.Click("image");
+            Assert.IsType<VisitLargeImageModeActivity>(device.CurrentActivity);
+            Assert.Equal("Shelf", ((TextView)device.View("textType2")).Text);
+            Assert.True(device.WaitFor(() => ((ImageView)device.View("imageView1")).Drawable != null), device.Screen());
+            device.Back();
+            device.Click("right_imgbtn");
+            Assert.IsType<SurveyQuestionPage>(device.CurrentActivity);
+            device.Back();
+            device.Click("Cancel");   // leaves the survey unanswered
+            Assert.IsType<TaskList>(device.CurrentActivity);
+
+            string visit = EndVisit();
+            Assert.Equal("2", Local("SELECT COUNT(*) FROM CUSTOMER_PHOTO WHERE VISIT_ID = ?", visit));
+            string photos = Path.Combine(app.Uploads, "photos");
+            Assert.True(device.WaitFor(() => Directory.Exists(photos) && Directory.GetFiles(photos).Count(f => new FileInfo(f).Length == 10) == 1, 30000));
+            Assert.True(device.WaitFor(() => Local("SELECT COUNT(*) FROM CUSTOMER_PHOTO WHERE VISIT_ID = ? AND NEEDTOUPLOAD = '1'", visit) == "0", 30000));
+        }
+
+        // Job 6: a profile's questions of each kind answered (radio, check, text, number), the score as they are answered,
+        // then the summary with the score and the chart of the groups.
+        [Fact]
+        public void Survey_EachKindOfQuestion_ScoreAndSummaryChart()
+        {
+            CheckIn("1001");
+            device.Click("Store audit");
+            device.Click(" Partly");
+            device.Click(" Cola");
+            device.Click(" Water");
+            Assert.Equal("5.5/10", ((TextView)device.View("Score_text")).Text);
+            device.Click("Shelf");
+            device.Type("-#4", "Facings low");   // text
+            device.Type("-#6", "2");             // number
+            device.Click("right_imgbtn");
+            Assert.IsType<SurveySummaryActivity>(device.CurrentActivity);
+            var chart = (MyterritoryMycoachingSummaryChart)device.View("surveysummary");
+            Assert.Equal(new[] { "Display 55%", "Shelf 0%" }, chart.ListFans.Select(f => f.Name + " " + f.Description));
+            Assert.Equal("6", chart.CenterLeftDescription);
+            Assert.Contains("+ 5.5", ((TextView)device.View("last_time")).Text);
+            device.Click("right_imgbtn");
+            Assert.IsType<TaskList>(device.CurrentActivity);
+
+            string visit = EndVisit();
+            Assert.Equal("5.5", Local("SELECT Score FROM Trans_MeasureTransactionSummary WHERE VISIT_ID = ?", visit));
+            Assert.Equal("Facings low|2", Local("SELECT group_concat(ItemValue, '|') FROM Trans_MeasureTransactionDetail WHERE VISIT_ID = ? AND ItemId IN ('3', '4')", visit));
+            Assert.True(device.WaitFor(() => Uploaded("TRANS_MEASURETRANSACTIONSUMMARY", visit) == "1", 30000));
         }
     }
 }

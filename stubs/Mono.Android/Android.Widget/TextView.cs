@@ -8,7 +8,7 @@ namespace Android.Widget
     {
         public TextView(Context context) : base(context) { }
 
-        public virtual string Text { get; set; }
+        public virtual string Text { get; set; } = string.Empty;
 
         public Android.Graphics.Color CurrentTextColor { get; private set; }
 

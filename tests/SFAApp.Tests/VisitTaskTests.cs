@@ -46,6 +46,9 @@ namespace SFAApp.Tests
                 VISITTYPE = VisitTypeEnum.OnRouteInStoreVisit, CALLRESULT = string.Empty, UUID = Guid.NewGuid().ToString(),
                 CALLDATE = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), NO_ORDER_REASON = string.Empty, IsHold = hold, NOTE = string.Empty,
             };
+            var products = new DAL_PRODUCT();
+            SfaApp.mustProducts = products.GetNeedPruductCustomer();
+            SfaApp.Exclusion_product_sql = products.getExclusionProducts();
             SfaApp.CallType = "InStore";
             device.Start("TaskList");
             return Assert.IsType<TaskList>(device.CurrentActivity);
@@ -230,6 +233,62 @@ namespace SFAApp.Tests
             Assert.Equal("5.5", Local("SELECT Score FROM Trans_MeasureTransactionSummary WHERE VISIT_ID = ?", visit));
             Assert.Equal("Facings low|2", Local("SELECT group_concat(ItemValue, '|') FROM Trans_MeasureTransactionDetail WHERE VISIT_ID = ? AND ItemId IN ('3', '4')", visit));
             Assert.True(device.WaitFor(() => Uploaded("TRANS_MEASURETRANSACTIONSUMMARY", visit) == "1", 30000));
+        }
+
+        // Job 7: the end of a visit with no task done: the no-cooler reason, then the no-order reason, the summary, upload;
+        // the visit is stored, queued and uploaded by the sync with its reasons.
+        [Fact]
+        public void EndOfVisit_ReasonsSummary_StoredQueuedAndUploaded()
+        {
+            CheckIn("1002");
+            device.Click("right_imgbtn");
+            Assert.Contains("\"No cooler reason\"", device.Screen());
+            device.Click("Confirm");
+            Assert.Contains("\"No order reason\"", device.Screen());
+            device.Click("Owner absent");
+            device.Click("Confirm");
+            Assert.IsType<VisitSummaryActivity>(device.CurrentActivity);
+            Assert.Equal("Mama & Sons | Wholesale <Main>", ((TextView)device.View("txbCustomerName")).Text);
+            Assert.Contains("Owner absent", ((TextView)device.View("txbOrderCount")).Text);
+            string visit = SfaApp.VisitInfo.VISIT_ID;
+            device.Click("btnUpload");
+            Assert.True(device.WaitFor(() => device.CurrentActivity is RouteSelection), device.Screen());
+
+            Assert.Equal("K01|N02", Local("SELECT NO_COOLER_REASON || '|' || NO_ORDER_REASON FROM VISIT WHERE VISIT_ID = ? AND END_TIME <> ''", visit));
+            Assert.Equal("1", Local("SELECT COUNT(*) FROM SYNC_DATA_QUEUE WHERE KEY_VALUE = ?", visit));
+            Assert.True(device.WaitFor(() => Uploaded("UPLOADVISIT", visit) == "1", 30000));
+            Assert.Equal("1", app.ServerScalar("SELECT COUNT(*) FROM SYNC_UPLOADS WHERE NAME = 'UPLOADVISIT' AND ROW_DATA LIKE '%" + visit + "%K01%'"));
+        }
+
+        // Stock count rests on: leaving with a must-have product (CC300 for 1002) uncounted asks first; No stays.
+        [Fact]
+        public void StockCount_MustHaveUncounted_AsksBeforeLeaving()
+        {
+            CheckIn("1002");
+            device.Click("Stock count");
+            device.Click("Brands");
+            device.Type("editCS#2", "4");
+            device.Click("right_imgbtn");
+            Assert.Contains(app.Text(taldaLor.SFA.Android.Resource.String.sMustToHaveNotCounted), device.DialogText());
+            device.Click("No");
+            Assert.IsType<StockCountActivity>(device.CurrentActivity);
+            device.Click("right_imgbtn");
+            device.Click("Yes");
+            Assert.IsType<TaskList>(device.CurrentActivity);
+            Assert.Equal("FA500", Assert.Single(SfaApp.StockCountViewList).CODE);
+        }
+
+        // Survey rests on: a group with a required question unanswered stops the summary with its message.
+        [Fact]
+        public void Survey_RequiredQuestionUnanswered_Refused()
+        {
+            CheckIn("1001");
+            device.Click("Store audit");
+            device.Click(" Yes");
+            device.Click("right_imgbtn");
+            Assert.Contains("Please answer the questions of Shelf count", device.DialogText());
+            device.Click("OK");
+            Assert.IsType<SurveyQuestionPage>(device.CurrentActivity);
         }
     }
 }

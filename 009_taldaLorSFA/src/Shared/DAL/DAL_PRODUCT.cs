@@ -73,12 +73,23 @@ FROM PRODUCT T2 ";
         /// </summary>
         public ObservableCollection<PRODUCTVIEW> SearchStockCountProductForSR(string strMobileSaleFlag, string salesOrgId, string strCondition, bool type)
         {
-            return SearchProducts(SalesOrgFilter, "STOCKCOUNTFLAG", strMobileSaleFlag, salesOrgId, strCondition);
+            return MustHave(SearchProducts(SalesOrgFilter, "STOCKCOUNTFLAG", strMobileSaleFlag, salesOrgId, strCondition));
         }
 
         public ObservableCollection<PRODUCTVIEW> SearchStockCountProductForDSR(string strMobileSaleFlag, string chainId, string strCondition, bool type)
         {
-            return SearchProducts(ChainFilter, "STOCKCOUNTFLAG", strMobileSaleFlag, chainId, strCondition);
+            return MustHave(SearchProducts(ChainFilter, "STOCKCOUNTFLAG", strMobileSaleFlag, chainId, strCondition));
+        }
+
+        /// <summary>
+        /// Marks the visit customer's must-have products (MUST_PRODUCT), which the stock count lists first and asks for.
+        /// </summary>
+        private ObservableCollection<PRODUCTVIEW> MustHave(ObservableCollection<PRODUCTVIEW> products)
+        {
+            IList<string> must = GetNeedPruductCustomer();
+            foreach (PRODUCTVIEW product in products)
+                product.MUSTVISIBILITY = must.Contains(product.PRODUCT_ID);
+            return products;
         }
 
         /// <summary>

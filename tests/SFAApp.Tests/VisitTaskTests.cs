@@ -204,6 +204,7 @@ namespace SFAApp.Tests
             string photos = Path.Combine(app.Uploads, "photos");
             Assert.True(device.WaitFor(() => Directory.Exists(photos) && Directory.GetFiles(photos).Count(f => new FileInfo(f).Length == 10) == 1, 30000));
             Assert.True(device.WaitFor(() => Local("SELECT COUNT(*) FROM CUSTOMER_PHOTO WHERE VISIT_ID = ? AND NEEDTOUPLOAD = '1'", visit) == "0", 30000));
+            Assert.True(device.WaitFor(() => Uploaded("CUSTOMER_PHOTO", visit) == "2", 30000));
         }
 
         // Job 6: a profile's questions of each kind answered (radio, check, text, number), the score as they are answered,

@@ -35,5 +35,18 @@ namespace Android.Widget
 
             public int CheckedId { get; private set; }
         }
+
+        static int generatedId = 0x00ffffff;
+
+        // As Android's RadioGroup: a radio button added without an id gets one of its own, and one added checked is the checked one.
+        public override void AddView(View child, int index, ViewGroup.LayoutParams @params)
+        {
+            base.AddView(child, index, @params);
+            var radio = child as RadioButton;
+            if (radio != null && radio.Id <= 0)
+                radio.Id = System.Threading.Interlocked.Decrement(ref generatedId);
+            if (radio != null && radio.Checked)
+                Check(radio.Id);
+        }
     }
 }

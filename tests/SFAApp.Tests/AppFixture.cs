@@ -55,6 +55,7 @@ namespace SFAApp.Tests
                 pricing + Path.Combine(root, "tests", "PricingLibrary.Tests", "Data", "pricing.sql"),
                 pricing + Path.Combine(data, "pricing-users.sql"),
                 Path.Combine(data, "sfa-gps-documents.sql"), Path.Combine(data, "weather.sql"),
+                Path.Combine(data, "sfa-visit.sql"), Path.Combine(data, "sfa-visit2.sql"),
             }, Uploads, new[] { "--https-port", HttpsPort.ToString(), "--cert", cert });
 
             // The device as set up for this server (the settings screen cannot change the port).

@@ -1,8 +1,8 @@
 -- Visit flow 2 and 4: a market survey profile for customer 1001 (groups with items of each kind: radio 0, check 1, text 2,
 -- number 3), the photo types (codes of PhotoCategory), and the workflow: request types (TYPE 1: about the visited
 -- customer), their designs and forms (a field of each kind), a request of SR002 waiting for the approval step of user
--- group 2 (SR001), and a request of CHG01 waiting for the manager's step of user groups 2 and 5. SFACODEDESC, which another
--- data file may also create, is made only if missing.
+-- group 2 (SR001), a request of CHG01 waiting for the manager's step of user groups 2 and 5, and a request of SR002 the
+-- manager rejected. SFACODEDESC, which another data file may also create, is made only if missing.
 CREATE TABLE Biz_MeasureProfile (ID TEXT, CODE TEXT, NAME TEXT, TYPE TEXT, DESCRIPTION TEXT, STARTDATE TEXT, ENDDATE TEXT, VALID TEXT, DOMAINCODE TEXT);
 INSERT INTO Biz_MeasureProfile VALUES ('1', 'MS01', 'Store audit', '0', 'Store audit', '2026-01-01', '2099-12-31', '1', '1'),
  ('2', 'MS02', 'Old audit', '0', 'Old audit', '2020-01-01', '2020-12-31', '0', '1');
@@ -63,7 +63,9 @@ CREATE TABLE WF_TASKHEAD (ID TEXT, WORKFLOWID TEXT, CURRENTSTEPID TEXT, CURRENTS
 INSERT INTO WF_TASKHEAD VALUES ('8a0e7c52-0000-4000-8000-000000000001', '2', '2', '8', 'Sam Okello', '0', '', '2026-12-10 09:30:00', '8',
  '2026-12-10 09:30:00', '', '0', '', '2026-12-10 09:30:00', '8', '2026-12-10 09:30:00', '8', '8a0e7c52-0000-4000-8000-000000000001', '1', '0001002', ''),
  ('8a0e7c52-0000-4000-8000-000000000002', '1', '3', '7', 'Peter Mugisha', '0', '', '2026-12-11 10:00:00', '21', '2026-12-11 10:00:00', '', '0', '',
- '2026-12-11 10:00:00', '21', '2026-12-11 11:00:00', '7', '8a0e7c52-0000-4000-8000-000000000002', '1', '0001001', '');
+ '2026-12-11 10:00:00', '21', '2026-12-11 11:00:00', '7', '8a0e7c52-0000-4000-8000-000000000002', '1', '0001001', ''),
+ ('8a0e7c52-0000-4000-8000-000000000003', '1', '0', '5', 'Grace Atim', '0', '', '2026-12-09 12:00:00', '8', '2026-12-09 08:00:00', '2026-12-09 12:00:00', '2', '',
+ '2026-12-09 08:00:00', '8', '2026-12-09 12:00:00', '5', '8a0e7c52-0000-4000-8000-000000000003', '1', '0001003', '');
 CREATE TABLE WF_TASKDETAIL (TASKHEADID TEXT, DETAILNO TEXT, PREVSTEPID TEXT, STEPID TEXT, NEXTSTEPID TEXT, STEPNAME TEXT, CONTENTJSON TEXT, SENDERUSERID TEXT,
     SENDERUSERNAME TEXT, SENDERTIME TEXT, RECEIVEUSERID TEXT, RECEIVEUSERNAME TEXT, RECEIVETIME TEXT, FORMID TEXT, COMMENT TEXT, STATUS TEXT, REJECTREASON TEXT,
     SCRIPTSQLLOG TEXT, CREATEDATE TEXT, CREATEUSER TEXT, UPDATEDATE TEXT, UPDATEUSER TEXT, UUID TEXT, VISIT_ID TEXT);
@@ -82,7 +84,16 @@ INSERT INTO WF_TASKDETAIL VALUES
   '2026-12-11 11:00:00', '7', '8a0e7c52-0000-4000-8000-000000000002', ''),
  ('8a0e7c52-0000-4000-8000-000000000002', '3', '2', '3', '0', 'Manager approval', '[{"ControlName":"Decision","ControlValue":"1"},{"ControlName":"Comment","ControlValue":"Shelf is ready"}]',
   '7', '', '2026-12-11 11:00:00', '-1', '', '2026-12-11 11:00:00', '6f1c2a10-0000-4000-8000-000000000002', '', '0', '', '', '2026-12-11 11:00:00', '7',
-  '2026-12-11 11:00:00', '7', '8a0e7c52-0000-4000-8000-000000000002', '');
+  '2026-12-11 11:00:00', '7', '8a0e7c52-0000-4000-8000-000000000002', ''),
+ ('8a0e7c52-0000-4000-8000-000000000003', '1', '0', '1', '2', 'Request', '[{"ControlName":"Reason","ControlValue":"Cooler for the kiosk"}]',
+  '8', 'Sam Okello', '2026-12-09 08:00:00', '0', '', '2026-12-09 08:00:00', '6f1c2a10-0000-4000-8000-000000000001', '', '1', '', '', '2026-12-09 08:00:00', '8',
+  '2026-12-09 08:00:00', '8', '8a0e7c52-0000-4000-8000-000000000003', ''),
+ ('8a0e7c52-0000-4000-8000-000000000003', '2', '1', '2', '3', 'Supervisor approval', '[{"ControlName":"Decision","ControlValue":"1"},{"ControlName":"Comment","ControlValue":"Kiosk sells well"}]',
+  '8', 'Sam Okello', '2026-12-09 08:00:00', '7', 'Peter Mugisha', '2026-12-09 10:00:00', '6f1c2a10-0000-4000-8000-000000000002', 'Kiosk sells well', '1', '', '', '2026-12-09 08:00:00', '8',
+  '2026-12-09 10:00:00', '7', '8a0e7c52-0000-4000-8000-000000000003', ''),
+ ('8a0e7c52-0000-4000-8000-000000000003', '3', '2', '3', '0', 'Manager approval', '[{"ControlName":"Decision","ControlValue":"2"},{"ControlName":"Comment","ControlValue":"No cooler left"}]',
+  '7', 'Peter Mugisha', '2026-12-09 10:00:00', '5', 'Grace Atim', '2026-12-09 12:00:00', '6f1c2a10-0000-4000-8000-000000000002', 'No cooler left', '2', 'No cooler left', '', '2026-12-09 10:00:00', '7',
+  '2026-12-09 12:00:00', '5', '8a0e7c52-0000-4000-8000-000000000003', '');
 CREATE TABLE WF_TASKFORM (TASKHEADID TEXT, STEPID TEXT, FORMID TEXT, FIELDJOSN TEXT, CREATEDATE TEXT, CREATEUSER TEXT, UPDATEDATE TEXT, UPDATEUSER TEXT, UUID TEXT, VISIT_ID TEXT);
 INSERT INTO WF_TASKFORM VALUES
  ('8a0e7c52-0000-4000-8000-000000000001', '1', '6f1c2a10-0000-4000-8000-000000000003',
@@ -93,7 +104,10 @@ INSERT INTO WF_TASKFORM VALUES
   '2026-12-10 09:30:00', '8', '2026-12-10 09:30:00', '8', '8a0e7c52-0000-4000-8000-000000000001', ''),
  ('8a0e7c52-0000-4000-8000-000000000002', '3', '6f1c2a10-0000-4000-8000-000000000002',
   '[{"ControlItem":"1;2","ControlItemValue":"Approve;Reject","ControlName":"Decision","EditbaleFlag":"1","ID":1,"MandetoryFlag":"1","Name":"Decision","Type":4},{"ControlItem":"","ControlItemValue":"","ControlName":"Comment","EditbaleFlag":"1","ID":2,"MandetoryFlag":"0","Name":"Comment","Type":7}]',
-  '2026-12-11 10:00:00', '21', '2026-12-11 10:00:00', '21', '8a0e7c52-0000-4000-8000-000000000002', '');
+  '2026-12-11 10:00:00', '21', '2026-12-11 10:00:00', '21', '8a0e7c52-0000-4000-8000-000000000002', ''),
+ ('8a0e7c52-0000-4000-8000-000000000003', '3', '6f1c2a10-0000-4000-8000-000000000002',
+  '[{"ControlItem":"1;2","ControlItemValue":"Approve;Reject","ControlName":"Decision","EditbaleFlag":"1","ID":1,"MandetoryFlag":"1","Name":"Decision","Type":4},{"ControlItem":"","ControlItemValue":"","ControlName":"Comment","EditbaleFlag":"1","ID":2,"MandetoryFlag":"0","Name":"Comment","Type":7}]',
+  '2026-12-09 08:00:00', '8', '2026-12-09 12:00:00', '5', '8a0e7c52-0000-4000-8000-000000000003', '');
 INSERT INTO ML_PDADOWNLOADLOGIC VALUES
  ('Biz_MeasureProfile', 40, 'ID', 20261201), ('Biz_MeasureAssign', 41, 'ID', 20261201), ('Biz_MeasureProfileRole', 42, 'PROFILEID,GROUPID', 20261201),
  ('Biz_MeasureGroup', 43, 'ID', 20261201), ('Biz_MeasureItem', 44, 'ID', 20261201), ('Biz_MeasureGroupDetail', 45, 'MEASUREGROUPID,ITEMID', 20261201),

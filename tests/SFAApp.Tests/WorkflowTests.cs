@@ -36,7 +36,7 @@ namespace SFAApp.Tests
         }
 
         // Job 1: a type chosen, the form refused while its required fields are empty, then filled (text, check boxes, radio, list,
-        // a photo, long text, the date as given, a signature) and sent: stored, queued, uploaded with its pictures; My requests shows it.
+        // a photo, long text, a date and time, a signature) and sent: stored, queued, uploaded with its pictures; My requests shows it.
         [Fact]
         public void NewRequest_FilledAndSent_StoredQueuedUploaded_ShownInMyRequests()
         {
@@ -58,6 +58,11 @@ namespace SFAApp.Tests
             File.WriteAllBytes(photo, new byte[] { 0x89, 0x50, 0x4E, 0x47, 1, 2, 3 });
             device.Photo(photo);
             device.Type("-#27", "Place it by the door");
+            device.Click("-#30");                                 // Wanted by: the date and time picker
+            var date = (Android.Widget.DatePicker)device.View("sfa_date_widget");
+            var time = (Android.Widget.TimePicker)device.View("sfa_time_widget");
+            device.WaitFor(() => { date.UpdateDate(2026, 11, 24); time.CurrentHour = new Java.Lang.Integer(14); time.CurrentMinute = new Java.Lang.Integer(30); return true; });
+            device.Click("dialog_right_button");
             device.Click("-#33");                                 // the signature pad
             device.Click("btnHandWrittingSure");
             device.Click("right_imgbtn");
@@ -67,7 +72,7 @@ namespace SFAApp.Tests
             Assert.True(device.WaitFor(() => device.CurrentActivity is MyRequestActivity && ((Android.Widget.ListView)device.View("request_view_lsv")).Count == before + 1), device.Screen());
             string id = SQLiteAdapter.Instance.ExecuteScalar("SELECT ID FROM WF_TASKHEAD ORDER BY rowid DESC LIMIT 1");
             string content = SQLiteAdapter.Instance.ExecuteScalar("SELECT CONTENTJSON FROM WF_TASKDETAIL WHERE TASKHEADID = ? AND DETAILNO = '1'", new object[] { id });
-            foreach (string value in new[] { "Second cooler for the new shelf", "\"501;503\"", "\"D\"", "\"1002\"", "Place it by the door", "-WorkFlow-", "-Sign-" })
+            foreach (string value in new[] { "Second cooler for the new shelf", "\"501;503\"", "\"D\"", "\"1002\"", "Place it by the door", "\"2026-12-24 02:30 PM\"", "-WorkFlow-", "-Sign-" })
                 Assert.Contains(value, content);
             Assert.Equal("0", SQLiteAdapter.Instance.ExecuteScalar("SELECT STATUS FROM WF_TASKDETAIL WHERE TASKHEADID = ? AND DETAILNO = '2'", new object[] { id }));
             Assert.Equal("12", SQLiteAdapter.Instance.ExecuteScalar("SELECT TYPE FROM SYNC_DATA_QUEUE WHERE KEY_VALUE = ?", new object[] { id }));

@@ -1,8 +1,8 @@
 -- Data of the home screens messages, time tracking, objectives and KPIs, downloaded with the first sync.
 -- Message types (the new-message screen's choice; the lists show a message's type by it).
-CREATE TABLE SFACODEDESC (CODECATEGORY TEXT, CODEDESC TEXT, CODEVALUE TEXT, COUNTRYID TEXT, DELETEFLAG TEXT, SALESORG TEXT);
-INSERT INTO SFACODEDESC VALUES ('Message_Type', 'Order issue', '1', '*', 'False', '*'), ('Message_Type', 'Stock request', '2', '*', 'False', '*');
-INSERT INTO ML_PDADOWNLOADLOGIC VALUES ('SFACODEDESC', 8, 'CODECATEGORY,CODEVALUE', 20261201);
+CREATE TABLE IF NOT EXISTS SFACODEDESC (CODECATEGORY TEXT, CODEVALUE TEXT, CODEDESC TEXT, COUNTRYID TEXT, DELETEFLAG TEXT, SALESORG TEXT);
+INSERT INTO SFACODEDESC VALUES ('Message_Type', '1', 'Order issue', '*', 'False', '*'), ('Message_Type', '2', 'Stock request', '*', 'False', '*');
+INSERT OR IGNORE INTO ML_PDADOWNLOADLOGIC VALUES ('SFACODEDESC', 8, 'CODECATEGORY,CODEVALUE', 20261201);
 -- Objectives and KPIs: the dashboard starts offline and switches online (Dashboard_Show_Mode 2, FirstOffline), objectives
 -- show with charts (Objective_Show_Mode 1, Chart); the server's figures of users 7 (SR001) and 8 (SR002); an order of today.
 INSERT INTO Cfg_SfaCodeDesc VALUES ('Dashboard_Show_Mode', '2', '*', 'False'), ('Objective_Show_Mode', '1', '*', 'False');

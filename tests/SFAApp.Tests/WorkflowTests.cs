@@ -1,14 +1,20 @@
+using System;
 using System.IO;
 using AndroidHost;
 using Android.Support.V4.View;
 using taldaLor.SFA.Android;
+using taldaLor.SFA.Android.Src.Visit;
 using taldaLor.SFA.Android.Src.WorkFlow;
+using taldaLor.SFA.Shared.DAL;
+using taldaLor.SFA.Shared.Model;
 using taldaLor.SFA.Shared.SQLite;
+using taldaLor.SFA.Shared.Utility;
 using Xunit;
+using SfaApp = taldaLor.SFA.Shared.Utility.App;
 
 namespace SFAApp.Tests
 {
-    /// <summary>Issue 15: workflow requests from My requests (the home screen's second page): a new request, its status, processing.</summary>
+    /// <summary>Issue 15: workflow requests from My requests (the home screen's second page) and a visit's tasks: a new request, its status, processing.</summary>
     [Collection("app")]
     public class WorkflowTests
     {
@@ -78,6 +84,44 @@ namespace SFAApp.Tests
             Assert.Equal("12", SQLiteAdapter.Instance.ExecuteScalar("SELECT TYPE FROM SYNC_DATA_QUEUE WHERE KEY_VALUE = ?", new object[] { id }));
             Assert.Contains(id, app.ServerScalar("SELECT GROUP_CONCAT(ROW_DATA) FROM SYNC_UPLOADS WHERE NAME = 'WF_TASKHEAD'"));
             Assert.Equal(2, Directory.GetFiles(Path.Combine(app.Uploads, "photos"), "*-SR002-WorkFolwCustomer-*").Length);   // the photo and the signature
+        }
+
+        // Job 1 from a visit: the task list's Workflow group holds the request types about the customer; one filled is kept with
+        // the visit (its type marked done), and the end of the visit stores it with the visit and the sync uploads it.
+        [Fact]
+        public void NewRequest_FromAVisitTask_StoredAndUploadedWithTheVisit()
+        {
+            // Checked in at customer 1001 as VisitCustomerInfoActivity.StartVisit leaves it, then its task list.
+            SFALocalDataHelper.ClearVisitData();
+            SfaApp.VisitCustomerInfo = new DAL_CUSTOMER().GetCustomer("1001");
+            SfaApp.VisitInfo = new VISITVIEW
+            {
+                VISIT_ID = IDHelper.GenerateVisitId(), CUSTOMER_ID = "1001", START_TIME = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"),
+                PERSON_ID = SfaApp.User.PersonID.ToString(), DIRTY = "1", END_TIME = string.Empty, LON = "32.58", LAT = "0.34",
+                VISITTYPE = VisitTypeEnum.OnRouteInStoreVisit, CALLRESULT = string.Empty, UUID = Guid.NewGuid().ToString(),
+                CALLDATE = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), NO_ORDER_REASON = string.Empty, NOTE = string.Empty,
+            };
+            SfaApp.CallType = "InStore";
+            string visit = SfaApp.VisitInfo.VISIT_ID;
+            device.Start("TaskList");
+            Assert.Contains("\"Workflow\"", device.Screen());
+            Assert.DoesNotContain("\"Day off\"", device.Screen());   // a request type of another kind
+
+            device.Click("Price change");
+            Assert.IsType<RequestFormActivity>(device.CurrentActivity);
+            device.Type("-#8", "11.90");                          // the new price (the product list keeps its first)
+            device.Click("right_imgbtn");
+            Assert.IsType<TaskList>(device.CurrentActivity);
+            Assert.Equal("", SQLiteAdapter.Instance.ExecuteScalar("SELECT ID FROM WF_TASKHEAD WHERE VISIT_ID = ?", new object[] { visit }));   // kept with the visit until its end
+
+            device.Click("right_imgbtn");                         // the end of the visit: its reasons, the summary, upload
+            while (device.CurrentActivity is TaskList)
+                device.Click("Confirm");
+            device.Click("btnUpload");
+            Assert.True(device.WaitFor(() => device.CurrentActivity is RouteSelection), device.Screen());
+            string id = SQLiteAdapter.Instance.ExecuteScalar("SELECT ID FROM WF_TASKHEAD WHERE VISIT_ID = ? AND WORKFLOWID = '2'", new object[] { visit });
+            Assert.Contains("\"11.90\"", SQLiteAdapter.Instance.ExecuteScalar("SELECT CONTENTJSON FROM WF_TASKDETAIL WHERE TASKHEADID = ? AND DETAILNO = '1'", new object[] { id }));
+            Assert.True(device.WaitFor(() => app.ServerScalar("SELECT COUNT(*) FROM SYNC_UPLOADS WHERE NAME = 'WF_TASKHEAD' AND ROW_DATA LIKE '%" + id + "%'") == "1", 30000));
         }
 
         // Job 2: a request's detail opens on its status, a row a step in order (who, when, the step's state and comment); its detail

@@ -115,5 +115,6 @@ INSERT INTO ML_PDADOWNLOADLOGIC VALUES
  ('WF_FORMDETAIL', 49, 'FORMHEADID,DETAILNO', 20261201), ('WF_TASKHEAD', 50, 'ID', 20261201), ('WF_TASKDETAIL', 51, 'TASKHEADID,DETAILNO', 20261201),
  ('WF_TASKFORM', 52, 'TASKHEADID,STEPID', 20261201);
 INSERT OR IGNORE INTO ML_PDADOWNLOADLOGIC VALUES ('SFACODEDESC', 13, 'CODECATEGORY,CODEVALUE', 20261201);
--- The visit's Workflow task group (the request types of TYPE 1 as its tasks).
+-- The visit's Workflow task group (the request types of TYPE 1 as its tasks); the group table is sfa-visit.sql's.
+CREATE TABLE IF NOT EXISTS Cfg_MobileActivityVIEW (ID TEXT, ActivityName TEXT, SFAParameter TEXT, FormatParameter TEXT, ImageURL TEXT, Valid TEXT);
 INSERT INTO Cfg_MobileActivityVIEW VALUES ('7', 'Requests', 'WorkFlow', 'Requests', '', '1');

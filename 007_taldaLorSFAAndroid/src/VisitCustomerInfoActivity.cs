@@ -1299,6 +1299,7 @@ namespace taldaLor.SFA.Android
             App.Exclusion_product_sql = dal.getExclusionProducts();
 
             App.Hold_Enabled = new DAL_CFGMOBILE().GetConfigEnabled("Hold_Enabled");
+            App.IsPromotionEnabled = new DAL_CFGMOBILE().GetConfigEnabled("Promotion_Enabled");
 
             App.VisitInfo = visitInfo;
             if (isCancelVisit)

@@ -1,7 +1,8 @@
 -- The visit flow's example data, run after sfa-server.sql (whose CUSTOMERS, ROUTE_CUSTOMERS, PRODUCT and PRODUCT_UOMS it extends):
 -- customers 1001 (DD) and 1002 (3D, chain CH03) on every day's route (1-7) and customer 1003 off the route (0: all the user's
 -- customers), their contacts, codes and settings, products of sales organisation 100 / chain 3, a promotion for 1002 and 1003,
--- an open AR account of 1002, its two coolers, the ship-tos of 1001 and the visit's task groups.
+-- an open AR account of 1002, its two coolers, the ship-tos of 1001 and the visit's task groups. SFACODEDESC, which sfa-home-screens.sql also makes, is
+-- made only if missing.
 ALTER TABLE CUSTOMERS ADD COLUMN IDENTITY1 TEXT;
 ALTER TABLE CUSTOMERS ADD COLUMN IDENTITY2 TEXT;
 ALTER TABLE CUSTOMERS ADD COLUMN BARCODE TEXT;
@@ -51,8 +52,8 @@ CREATE TABLE MUST_PRODUCT (CUSTOMER_ID TEXT, PRODUCT_ID TEXT);
 INSERT INTO MUST_PRODUCT VALUES ('1002', '501');
 CREATE TABLE PRODUCT_EXCLUSION (CUSTOMER_ID TEXT, PRODUCT_ID TEXT);
 INSERT INTO PRODUCT_EXCLUSION VALUES ('1003', '502');
-CREATE TABLE SFACODEDESC (CODECATEGORY TEXT, CODEVALUE TEXT, CODEDESC TEXT, COUNTRYID TEXT, DELETEFLAG TEXT, SALESORG TEXT);
-INSERT INTO SFACODEDESC VALUES
+CREATE TABLE IF NOT EXISTS SFACODEDESC (CODECATEGORY TEXT, CODEVALUE TEXT, CODEDESC TEXT, COUNTRYID TEXT, DELETEFLAG TEXT, SALESORG TEXT);
+INSERT INTO SFACODEDESC (CODECATEGORY, CODEVALUE, CODEDESC, COUNTRYID, DELETEFLAG, SALESORG) VALUES
  ('TradeChannel', 'TT', 'Traditional Trade', '*', 'False', ''), ('TradeChannel', 'MT', 'Modern Trade', '*', 'False', ''),
  ('SubTradeChannel', 'GRO', 'Grocery', '*', 'False', ''), ('SubTradeChannel', 'WHS', 'Wholesale', '*', 'False', ''), ('SubTradeChannel', 'SUP', 'Supermarket', '*', 'False', ''),
  ('SubTradeChTradeCh', 'GRO', 'TT', '*', 'False', ''), ('SubTradeChTradeCh', 'WHS', 'TT', '*', 'False', ''), ('SubTradeChTradeCh', 'SUP', 'MT', '*', 'False', ''),
@@ -62,7 +63,7 @@ INSERT INTO SFACODEDESC VALUES
  ('Customer_MasterFields', 'CUSTOMERS.CUSTOMER_TYPE', 'Customer type', '*', 'False', ''), ('Customer_MasterFields', 'CUSTOMERS.DELIVERYTYPE', 'Delivery', '*', 'False', ''),
  ('Customer_MasterFields', 'CUSTOMERS.ISCASHCUSTOMER', 'Payment', '*', 'False', ''), ('Customer_MasterFields', 'CALL_DAY', 'Call days', '*', 'False', ''),
  ('OrderType', '0', 'Orders', '*', 'False', ''), ('OrderType', '1', 'Trade Returns', '*', 'False', ''), ('OrderType', '3', 'Sampling', '*', 'False', ''),
- ('OrderType', '4', 'Empty Return', '*', 'False', ''),
+ ('OrderType', '4', 'Empty Returns', '*', 'False', ''),
  ('ReasonCode', 'R01', 'Damaged', '*', 'False', ''), ('ReasonCode', 'R02', 'Expired', '*', 'False', ''),
  ('Sample_Order_Reason', 'S01', 'New product trial', '*', 'False', ''),
  ('No_Order_Reason', 'N01', 'Enough stock', '*', 'False', ''), ('No_Order_Reason', 'N02', 'Owner absent', '*', 'False', ''),
@@ -74,12 +75,13 @@ INSERT INTO SFACODEDESC VALUES
  ('ProductFlavour', 'CL', 'Cola', '*', 'False', ''), ('ProductFlavour', 'OR', 'Orange', '*', 'False', ''),
  ('MarketSegment', 'M1', 'Urban', '*', 'False', ''), ('MarketSegment', 'M2', 'Rural', '*', 'False', ''),
  ('ServicePackage', 'P1', 'Weekly', '*', 'False', ''), ('ServicePackage', 'P2', 'Fortnightly', '*', 'False', '');
-INSERT INTO SFACODEDESC VALUES ('Call Day', '1', 'Monday', '*', 'False', ''), ('Call Day', '2', 'Tuesday', '*', 'False', ''),
+INSERT INTO SFACODEDESC (CODECATEGORY, CODEVALUE, CODEDESC, COUNTRYID, DELETEFLAG, SALESORG) VALUES ('Call Day', '1', 'Monday', '*', 'False', ''), ('Call Day', '2', 'Tuesday', '*', 'False', ''),
  ('Call Day', '3', 'Wednesday', '*', 'False', ''), ('Call Day', '4', 'Thursday', '*', 'False', ''), ('Call Day', '5', 'Friday', '*', 'False', ''),
  ('Call Day', '6', 'Saturday', '*', 'False', ''), ('Call Day', '7', 'Sunday', '*', 'False', ''), ('Call Day', '8', 'All days', '*', 'False', '');
 INSERT INTO Cfg_SfaCodeDesc VALUES ('Add_Customer_Enabled', 'True', '*', 'False'), ('Edit_Customer_Enabled', 'True', '*', 'False'),
  ('OffRoute_Enabled', 'True', '*', 'False'), ('PlaceOrder_Enabled', 'True', '*', 'False'), ('Route_BC_Enabled', 'scanbarcode', '*', 'False'),
- ('InStore_BC_Enabled', '0', '*', 'False'), ('OutStore_BC_Enabled', '0', '*', 'False'), ('Red_Enabled', 'True', '*', 'False');
+ ('InStore_BC_Enabled', '0', '*', 'False'), ('OutStore_BC_Enabled', '0', '*', 'False'), ('Red_Enabled', 'True', '*', 'False'),
+ ('Promotion_Enabled', 'True', '*', 'False');
 CREATE TABLE AROPEN (BILL_TO TEXT, OPEN_BALANCE TEXT, CREDIT_LIMIT TEXT, AVAILABLE_CREDIT TEXT, LAST_PAYMENT TEXT);
 INSERT INTO AROPEN VALUES ('B1002', '1250.00', '5000.00', '3750.00', '2026-11-28');
 CREATE TABLE AROPEN_DETAIL (BILL_TO TEXT, INVOICE_NO TEXT, INVOICE_DATE TEXT, INVOICE_AMOUNT TEXT, OPEN_AMOUNT TEXT, DUE_BY TEXT, INVOICE_QTY TEXT, ORDER_NO TEXT, ORDER_CS TEXT, ORDER_AMT TEXT);
@@ -106,7 +108,8 @@ INSERT INTO Cfg_MobileActivityVIEW VALUES ('1', 'Order', 'ORDER', 'Order', '', '
 INSERT INTO ML_PDADOWNLOADLOGIC VALUES
  ('CONTACT_INFO', 8, 'CUSTOMER_ID', 20261201), ('CHAINS', 9, 'ID', 20261201), ('CHAIN_PRODUCT', 10, 'CHAIN_ID,PRODUCT_ID', 20261201),
  ('MUST_PRODUCT', 11, 'CUSTOMER_ID,PRODUCT_ID', 20261201), ('PRODUCT_EXCLUSION', 12, 'CUSTOMER_ID,PRODUCT_ID', 20261201),
- ('SFACODEDESC', 13, 'CODECATEGORY,CODEVALUE', 20261201), ('AROPEN', 14, 'BILL_TO', 20261201), ('AROPEN_DETAIL', 15, 'BILL_TO,INVOICE_NO', 20261201),
+ ('AROPEN', 14, 'BILL_TO', 20261201), ('AROPEN_DETAIL', 15, 'BILL_TO,INVOICE_NO', 20261201),
  ('PROMOTION', 16, 'ID', 20261201), ('PROMOTION_CUSTOMER', 17, 'PROMOTION_ID,CUSTOMER_ID', 20261201), ('PROMOTION_PRODUCT', 18, 'ID', 20261201),
  ('PROMOTION_EXCLUDE', 19, 'ID', 20261201), ('CTS_CUSTOMER_COOLER', 20, 'CUSTOMER_ID,EQUIPMENT_NO', 20261201),
  ('CUSTOMER_SHIPTO', 21, 'SHIP_TO_CODE', 20261201), ('Cfg_MobileActivityVIEW', 22, 'ID', 20261201);
+INSERT OR IGNORE INTO ML_PDADOWNLOADLOGIC VALUES ('SFACODEDESC', 13, 'CODECATEGORY,CODEVALUE', 20261201);

@@ -2568,6 +2568,27 @@ namespace taldaLor.SFA.Android
 			// aapt resource value: 0x7f040b6f
 			public const int yes_button_text = 2130971503;
 			
+			// aapt resource value: 0x7f040f00
+			public const int PG001169 = 2130972416;
+			
+			// aapt resource value: 0x7f040f01
+			public const int PG001170 = 2130972417;
+			
+			// aapt resource value: 0x7f040f02
+			public const int PG001171 = 2130972418;
+			
+			// aapt resource value: 0x7f040f03
+			public const int PG001172 = 2130972419;
+			
+			// aapt resource value: 0x7f040f04
+			public const int PG001173 = 2130972420;
+			
+			// aapt resource value: 0x7f040f05
+			public const int PG001174 = 2130972421;
+			
+			// aapt resource value: 0x7f040f06
+			public const int PG001175 = 2130972422;
+			
 			static String()
 			{
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();

@@ -1,0 +1,90 @@
+using System.IO;
+using System.Linq;
+using Android.Bluetooth;
+using Android.Content;
+using Android.Widget;
+using AndroidHost;
+using taldaLor.SFA.Android;
+using taldaLor.SFA.Android.Src.Visit;
+using taldaLor.SFA.Shared.Utility;
+using SfaApp = taldaLor.SFA.Shared.Utility.App;
+using Xunit;
+
+namespace SFAApp.Tests
+{
+    /// <summary>Issue 14: orders of a visit, priced by the pricing service, their receipt, and my orders from home.</summary>
+    [Collection("app")]
+    public class VisitOrderTests
+    {
+        readonly Device device;
+
+        public VisitOrderTests(AppFixture app)
+        {
+            device = app.Device;
+            device.Stop();
+            device.Launch();
+            AppJobTests.LogIn(device, "SR002", "Pass#word2");
+            AppJobTests.WaitForHome(device);
+        }
+
+        // The customer opened from the route (its screen binds the pricing service and prepares the customer), then the
+        // visit state the check-in sets (issue 12: VisitCustomerInfoActivity.Store, in store) and its task list.
+        void CheckIn(int routeRow)
+        {
+            HomeEntryTests.OpenModule(device, "Route");
+            device.ClickRow(null, routeRow);
+            Assert.IsType<VisitCustomerInfoActivity>(device.CurrentActivity);
+            device.WaitFor(() =>
+            {
+                var visit = (VisitCustomerInfoActivity)device.CurrentActivity;
+                visit.StartVisit("InStore", VisitTypeEnum.OnRouteInStoreVisit);
+                SfaApp.CallType = "InStore";
+                visit.StartActivity(new Intent().SetClass(visit, typeof(TaskList)));
+                return true;
+            });
+            device.Settle();
+            Assert.IsType<TaskList>(device.CurrentActivity);
+        }
+
+        // From the task list: an order with no promotion chosen, 10 cases of Cola 300 and 2 cases 6 units of Orange 500.
+        void EnterOrder()
+        {
+            device.Click("Orders");
+            device.Click("dialog_right_button");          // not counting the stock first
+            Assert.IsType<OrderPromotionChooseActivity>(device.CurrentActivity);
+            device.Click("right_imgbtn");
+            Assert.IsType<OrdersActivity>(device.CurrentActivity);
+            device.Type("et_cs", "10");
+            device.Type("et_cs#2", "2");
+            device.Type("et_ea#2", "6");
+            device.Click("right_imgbtn");
+            Assert.IsType<OrdersSummaryActivity>(device.CurrentActivity);
+        }
+
+        string Text(string id) { return ((TextView)device.View(id)).Text; }
+
+        // Job 1: a new order of two products; the summary is priced by the pricing service (through the check-in screen's
+        // prepared customer on the message bus) on the data the login synced; Next keeps the order for the visit.
+        [Fact]
+        public void NewOrder_PricedByThePricingService_KeptForTheVisit()
+        {
+            CheckIn(1);
+            EnterOrder();
+            device.Click("order_summary_price_calc");
+            Assert.True(device.WaitFor(() => Text("order_summary_sales_text") != "", 30000), device.Screen());
+            // 10 CS x 12.00 less 5% = 114.00, 2.5 CS x 9.60 = 24.00; tax 18% of the net, excise 2% of the price
+            Assert.Equal("24.84", Text("order_summary_tax_text"));
+            Assert.Equal("-6", Text("order_summary_discount_text"));
+            Assert.Equal("165.72", Text("order_summary_sales_text"));
+            Assert.True(device.WaitFor(() => device.Screen().Contains("order_search_products_content_nst TextView \"136.92\""), 5000), device.Screen());
+
+            device.Click("orders_summary_next");
+            Assert.IsType<TaskList>(device.CurrentActivity);
+            var order = SfaApp.OrderViewList.Single();
+            Assert.Equal("0", order.Orderheaderview.OrderType);
+            Assert.Equal("24.84", order.Orderheaderview.PE_TAX);
+            Assert.Equal(new[] { "501 CS 10", "502 CS 2", "502 EA 6" },
+                order.Orderlineviews.Select(l => l.Product_ID + " " + l.UOM_code + " " + l.Quantity_Ordered).OrderBy(s => s));
+        }
+    }
+}

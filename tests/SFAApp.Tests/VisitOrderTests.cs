@@ -86,5 +86,80 @@ namespace SFAApp.Tests
             Assert.Equal(new[] { "501 CS 10", "502 CS 2", "502 EA 6" },
                 order.Orderlineviews.Select(l => l.Product_ID + " " + l.UOM_code + " " + l.Quantity_Ordered).OrderBy(s => s));
         }
+        // Job 3: the priced order's receipt to a paired PB31 printer, in its layout, as many copies as entered.
+        [Fact]
+        public void Receipt_PrintedToThePairedPrinter()
+        {
+            string address = "00:11:22:33:44:31";
+            BluetoothAdapter.DefaultAdapter.AddBondedDevice("PB31 0042", address);
+            CheckIn(1);
+            EnterOrder();
+            device.Click("order_summary_price_calc");
+            Assert.True(device.WaitFor(() => Text("order_summary_sales_text") != "", 30000), device.Screen());
+            device.Click("order_summary_print");
+            var list = (ListView)device.View("list");
+            int row = Enumerable.Range(0, list.ChildCount).First(i => ((TextView)list.GetChildAt(i).FindViewById(Resource.Id.name)).Text == "PB31 0042");
+            device.Click("check#" + (row + 1));
+            device.Type("numberOfCopies", "2");
+            device.Click("Print");
+            Assert.True(device.WaitFor(() => File.Exists(BluetoothSocket.JobFile(address)) && Job(address).Contains("{LP}"), 30000), device.Screen());
+            string job = Job(address);
+            Assert.StartsWith("EZ{PRINT,QUANTITY2:@48,120:PB107|ORDER CONFIRMATION|", job);    // PB31's layout, 2 copies
+            Assert.Contains("|Mama & Sons | Wholesale <Main>|", job);
+            Assert.Contains("|KLA-R07|", job);
+            Assert.Contains("|CC300|", job);
+            Assert.Contains("|136.92|", job);
+            Assert.Contains("|Total Amount:|", job);
+            Assert.Contains("|165.72|", job);
+        }
+
+        static string Job(string address)
+        {
+            using (var file = new FileStream(BluetoothSocket.JobFile(address), FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
+            using (var reader = new StreamReader(file))
+                return reader.ReadToEnd();
+        }
+
+        // Job 2: from the order summary, Add offers the configured order types; a trade return lists the returnable products
+        // (units only), each with its reason, and joins the visit's orders as a second page.
+        [Fact]
+        public void TradeReturn_FromTheOrderTypes()
+        {
+            CheckIn(1);
+            EnterOrder();
+            device.Click("orders_summary_add");
+            string types = device.DialogText();
+            Assert.Contains("Order\nTrade return\nSampling\nEmpty Returns", types);
+            device.Click("Trade return");
+            device.Click("dialog_right_button");
+            Assert.IsType<OrderPromotionChooseActivity>(device.CurrentActivity);
+            device.Click("right_imgbtn");
+            Assert.IsType<OrdersActivity>(device.CurrentActivity);
+            device.Type("et_ea", "12");
+            device.Click("et_returnreason");
+            device.Click("Expired");
+            device.Click("dialog_right_button");
+            device.Click("right_imgbtn");
+            Assert.IsType<OrdersSummaryActivity>(device.CurrentActivity);
+            string screen = device.Screen();
+            Assert.Contains("orderheader_order_type TextView \"Trade return\"", screen);
+            Assert.Contains("order_search_products_header_reasonName TextView \"Expired\"", screen);
+            Assert.Equal(new[] { "0", "1" }, SfaApp.OrderViewList.Select(o => o.Orderheaderview.OrderType));
+            var line = SfaApp.OrderViewList[1].Orderlineviews.Single();
+            Assert.Equal("501 EA 12 R02", line.Product_ID + " " + line.UOM_code + " " + line.Quantity_Ordered + " " + line.ReasonCode);
+        }
+
+        // Job 4: my orders from the home screen's second page: the configured order types.
+        [Fact]
+        public void MyOrders_FromHome_ListsTheOrderTypes()
+        {
+            device.WaitFor(() => { ((Android.Support.V4.View.ViewPager)device.View("main_pager")).CurrentItem = 1; return true; });
+            device.Settle();
+            HomeEntryTests.OpenModule(device, "My orders");
+            Assert.IsType<OrdersTypeActivity>(device.CurrentActivity);
+            var list = (ListView)device.View("lst_order_type");
+            Assert.Equal(new[] { "My orders", "My returns", "Sampling", "Empty Returns" },
+                Enumerable.Range(0, list.ChildCount).Select(i => ((TextView)list.GetChildAt(i).FindViewById(Resource.Id.lbl_MemberActivity_Name)).Text));
+        }
     }
 }

@@ -161,5 +161,54 @@ namespace SFAApp.Tests
             Assert.Equal(new[] { "My orders", "My returns", "Sampling", "Empty Returns" },
                 Enumerable.Range(0, list.ChildCount).Select(i => ((TextView)list.GetChildAt(i).FindViewById(Resource.Id.lbl_MemberActivity_Name)).Text));
         }
+        // From the task list, the order of this type, after the promotions (none chosen).
+        void OpenOrder(string type)
+        {
+            device.Click(type);
+            if (type == "Orders")
+                device.Click("dialog_right_button");      // not counting the stock first
+            device.Click("right_imgbtn");
+            Assert.IsType<OrdersActivity>(device.CurrentActivity);
+        }
+
+        // Job 1 rests on: more cases than a product's maximum (Cola 300: 50) are refused, the product listed with its
+        // maximum and what remains of it today; the rep stays on the order.
+        [Fact]
+        public void Order_OverAProductsMaximum_IsRefused()
+        {
+            CheckIn(1);
+            OpenOrder("Orders");
+            device.Type("et_cs", "51");
+            device.Click("right_imgbtn");
+            string screen = device.Screen();
+            Assert.Contains("dialog_content_title TextView \"Out Of Max Count\"", screen);
+            Assert.Contains("validation_name TextView \"Cola 300ml RGB 24 (CC300)\"", screen);
+            Assert.Contains("validation_maxcount TextView \"50\"", screen);
+            Assert.Contains("validation_theremainingcount TextView \"50\"", screen);
+            device.Click("dialog_left_button");
+            Assert.IsType<OrdersActivity>(device.CurrentActivity);
+            Assert.Empty(SfaApp.OrderViewList);
+        }
+
+        // Job 2 rests on: a returned quantity needs its reason, and a reason its quantity.
+        [Fact]
+        public void TradeReturn_QuantityAndReasonGoTogether()
+        {
+            CheckIn(1);
+            OpenOrder("Trade returns");
+            device.Type("et_ea", "12");
+            device.Click("right_imgbtn");
+            Assert.Contains("Cola 300ml RGB 24: no reason chosen", device.DialogText());
+            device.Click("dialog_left_button");
+            device.Type("et_ea", "");
+            device.Click("et_returnreason#2");
+            device.Click("Expired");
+            device.Click("dialog_right_button");
+            device.Click("right_imgbtn");
+            Assert.Contains("Orange 500ml PET 12: enter a reason", device.DialogText());
+            device.Click("dialog_left_button");
+            Assert.IsType<OrdersActivity>(device.CurrentActivity);
+            Assert.Empty(SfaApp.OrderViewList);
+        }
     }
 }

@@ -54,7 +54,7 @@ namespace SFAApp.Tests
                 Path.Combine(data, "sfa-visit.sql"), Path.Combine(data, "sfa-visit2.sql"), Path.Combine(data, "sfa-visit-tasks.sql"),
                 pricing + Path.Combine(root, "003_taldaLorPricingDataSync", "Resource", "Script", "create.sql"),
                 pricing + Path.Combine(root, "tests", "PricingLibrary.Tests", "Data", "pricing.sql"),
-                pricing + Path.Combine(data, "pricing-users.sql"),
+                pricing + Path.Combine(data, "pricing-users.sql"), pricing + Path.Combine(data, "pricing-visit.sql"),
                 Path.Combine(data, "sfa-gps-documents.sql"), Path.Combine(data, "weather.sql"),
             }, Uploads, new[] { "--https-port", HttpsPort.ToString(), "--cert", cert });
 

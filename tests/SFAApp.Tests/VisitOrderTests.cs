@@ -1,0 +1,214 @@
+using System.IO;
+using System.Linq;
+using Android.Bluetooth;
+using Android.Content;
+using Android.Widget;
+using AndroidHost;
+using taldaLor.SFA.Android;
+using taldaLor.SFA.Android.Src.Visit;
+using taldaLor.SFA.Shared.Utility;
+using SfaApp = taldaLor.SFA.Shared.Utility.App;
+using Xunit;
+
+namespace SFAApp.Tests
+{
+    /// <summary>Issue 14: orders of a visit, priced by the pricing service, their receipt, and my orders from home.</summary>
+    [Collection("app")]
+    public class VisitOrderTests
+    {
+        readonly Device device;
+
+        public VisitOrderTests(AppFixture app)
+        {
+            device = app.Device;
+            device.Stop();
+            device.Launch();
+            AppJobTests.LogIn(device, "SR002", "Pass#word2");
+            AppJobTests.WaitForHome(device);
+        }
+
+        // The customer opened from the route (its screen binds the pricing service and prepares the customer), then the
+        // visit state the check-in sets (issue 12: VisitCustomerInfoActivity.Store, in store) and its task list.
+        void CheckIn(int routeRow)
+        {
+            HomeEntryTests.OpenModule(device, "Route");
+            device.ClickRow(null, routeRow);
+            Assert.IsType<VisitCustomerInfoActivity>(device.CurrentActivity);
+            device.WaitFor(() =>
+            {
+                var visit = (VisitCustomerInfoActivity)device.CurrentActivity;
+                visit.StartVisit("InStore", VisitTypeEnum.OnRouteInStoreVisit);
+                SfaApp.CallType = "InStore";
+                visit.StartActivity(new Intent().SetClass(visit, typeof(TaskList)));
+                return true;
+            });
+            device.Settle();
+            Assert.IsType<TaskList>(device.CurrentActivity);
+        }
+
+        // From the task list: an order with no promotion chosen, 10 cases of Cola 300 and 2 cases 6 units of Orange 500.
+        void EnterOrder()
+        {
+            device.Click("Orders");
+            device.Click("dialog_right_button");          // not counting the stock first
+            Assert.IsType<OrderPromotionChooseActivity>(device.CurrentActivity);
+            device.Click("right_imgbtn");
+            Assert.IsType<OrdersActivity>(device.CurrentActivity);
+            device.Type("et_cs", "10");
+            device.Type("et_cs#2", "2");
+            device.Type("et_ea#2", "6");
+            device.Click("right_imgbtn");
+            Assert.IsType<OrdersSummaryActivity>(device.CurrentActivity);
+        }
+
+        string Text(string id) { return ((TextView)device.View(id)).Text; }
+
+        // Job 1: a new order of two products; the summary is priced by the pricing service (through the check-in screen's
+        // prepared customer on the message bus) on the data the login synced; Next keeps the order for the visit.
+        [Fact]
+        public void NewOrder_PricedByThePricingService_KeptForTheVisit()
+        {
+            CheckIn(1);
+            EnterOrder();
+            device.Click("order_summary_price_calc");
+            Assert.True(device.WaitFor(() => Text("order_summary_sales_text") != "", 30000), device.Screen());
+            // 10 CS x 12.00 less 5% = 114.00, 2.5 CS x 9.60 = 24.00; tax 18% of the net, excise 2% of the price
+            Assert.Equal("24.84", Text("order_summary_tax_text"));
+            Assert.Equal("-6", Text("order_summary_discount_text"));
+            Assert.Equal("165.72", Text("order_summary_sales_text"));
+            Assert.True(device.WaitFor(() => device.Screen().Contains("order_search_products_content_nst TextView \"136.92\""), 5000), device.Screen());
+
+            device.Click("orders_summary_next");
+            Assert.IsType<TaskList>(device.CurrentActivity);
+            var order = SfaApp.OrderViewList.Single();
+            Assert.Equal("0", order.Orderheaderview.OrderType);
+            Assert.Equal("24.84", order.Orderheaderview.PE_TAX);
+            Assert.Equal(new[] { "501 CS 10", "502 CS 2", "502 EA 6" },
+                order.Orderlineviews.Select(l => l.Product_ID + " " + l.UOM_code + " " + l.Quantity_Ordered).OrderBy(s => s));
+        }
+        // Job 3: the priced order's receipt to a paired PB31 printer, in its layout, as many copies as entered.
+        [Fact]
+        public void Receipt_PrintedToThePairedPrinter()
+        {
+            string address = "00:11:22:33:44:31";
+            BluetoothAdapter.DefaultAdapter.AddBondedDevice("PB31 0042", address);
+            CheckIn(1);
+            EnterOrder();
+            device.Click("order_summary_price_calc");
+            Assert.True(device.WaitFor(() => Text("order_summary_sales_text") != "", 30000), device.Screen());
+            device.Click("order_summary_print");
+            var list = (ListView)device.View("list");
+            int row = Enumerable.Range(0, list.ChildCount).First(i => ((TextView)list.GetChildAt(i).FindViewById(Resource.Id.name)).Text == "PB31 0042");
+            device.Click("check#" + (row + 1));
+            device.Type("numberOfCopies", "2");
+            device.Click("Print");
+            Assert.True(device.WaitFor(() => File.Exists(BluetoothSocket.JobFile(address)) && Job(address).Contains("{LP}"), 30000), device.Screen());
+            string job = Job(address);
+            Assert.StartsWith("EZ{PRINT,QUANTITY2:@48,120:PB107|ORDER CONFIRMATION|", job);    // PB31's layout, 2 copies
+            Assert.Contains("|Mama & Sons | Wholesale <Main>|", job);
+            Assert.Contains("|KLA-R07|", job);
+            Assert.Contains("|CC300|", job);
+            Assert.Contains("|136.92|", job);
+            Assert.Contains("|Total Amount:|", job);
+            Assert.Contains("|165.72|", job);
+        }
+
+        static string Job(string address)
+        {
+            using (var file = new FileStream(BluetoothSocket.JobFile(address), FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
+            using (var reader = new StreamReader(file))
+                return reader.ReadToEnd();
+        }
+
+        // Job 2: from the order summary, Add offers the configured order types; a trade return lists the returnable products
+        // (units only), each with its reason, and joins the visit's orders as a second page.
+        [Fact]
+        public void TradeReturn_FromTheOrderTypes()
+        {
+            CheckIn(1);
+            EnterOrder();
+            device.Click("orders_summary_add");
+            string types = device.DialogText();
+            Assert.Contains("Order\nTrade return\nSampling\nEmpty Returns", types);
+            device.Click("Trade return");
+            device.Click("dialog_right_button");
+            Assert.IsType<OrderPromotionChooseActivity>(device.CurrentActivity);
+            device.Click("right_imgbtn");
+            Assert.IsType<OrdersActivity>(device.CurrentActivity);
+            device.Type("et_ea", "12");
+            device.Click("et_returnreason");
+            device.Click("Expired");
+            device.Click("dialog_right_button");
+            device.Click("right_imgbtn");
+            Assert.IsType<OrdersSummaryActivity>(device.CurrentActivity);
+            string screen = device.Screen();
+            Assert.Contains("orderheader_order_type TextView \"Trade return\"", screen);
+            Assert.Contains("order_search_products_header_reasonName TextView \"Expired\"", screen);
+            Assert.Equal(new[] { "0", "1" }, SfaApp.OrderViewList.Select(o => o.Orderheaderview.OrderType));
+            var line = SfaApp.OrderViewList[1].Orderlineviews.Single();
+            Assert.Equal("501 EA 12 R02", line.Product_ID + " " + line.UOM_code + " " + line.Quantity_Ordered + " " + line.ReasonCode);
+        }
+
+        // Job 4: my orders from the home screen's second page: the configured order types.
+        [Fact]
+        public void MyOrders_FromHome_ListsTheOrderTypes()
+        {
+            device.WaitFor(() => { ((Android.Support.V4.View.ViewPager)device.View("main_pager")).CurrentItem = 1; return true; });
+            device.Settle();
+            HomeEntryTests.OpenModule(device, "My orders");
+            Assert.IsType<OrdersTypeActivity>(device.CurrentActivity);
+            var list = (ListView)device.View("lst_order_type");
+            Assert.Equal(new[] { "My orders", "My returns", "Sampling", "Empty Returns" },
+                Enumerable.Range(0, list.ChildCount).Select(i => ((TextView)list.GetChildAt(i).FindViewById(Resource.Id.lbl_MemberActivity_Name)).Text));
+        }
+        // From the task list, the order of this type, after the promotions (none chosen).
+        void OpenOrder(string type)
+        {
+            device.Click(type);
+            if (type == "Orders")
+                device.Click("dialog_right_button");      // not counting the stock first
+            device.Click("right_imgbtn");
+            Assert.IsType<OrdersActivity>(device.CurrentActivity);
+        }
+
+        // Job 1 rests on: more cases than a product's maximum (Cola 300: 50) are refused, the product listed with its
+        // maximum and what remains of it today; the rep stays on the order.
+        [Fact]
+        public void Order_OverAProductsMaximum_IsRefused()
+        {
+            CheckIn(1);
+            OpenOrder("Orders");
+            device.Type("et_cs", "51");
+            device.Click("right_imgbtn");
+            string screen = device.Screen();
+            Assert.Contains("dialog_content_title TextView \"Out Of Max Count\"", screen);
+            Assert.Contains("validation_name TextView \"Cola 300ml RGB 24 (CC300)\"", screen);
+            Assert.Contains("validation_maxcount TextView \"50\"", screen);
+            Assert.Contains("validation_theremainingcount TextView \"50\"", screen);
+            device.Click("dialog_left_button");
+            Assert.IsType<OrdersActivity>(device.CurrentActivity);
+            Assert.Empty(SfaApp.OrderViewList);
+        }
+
+        // Job 2 rests on: a returned quantity needs its reason, and a reason its quantity.
+        [Fact]
+        public void TradeReturn_QuantityAndReasonGoTogether()
+        {
+            CheckIn(1);
+            OpenOrder("Trade returns");
+            device.Type("et_ea", "12");
+            device.Click("right_imgbtn");
+            Assert.Contains("Cola 300ml RGB 24: no reason chosen", device.DialogText());
+            device.Click("dialog_left_button");
+            device.Type("et_ea", "");
+            device.Click("et_returnreason#2");
+            device.Click("Expired");
+            device.Click("dialog_right_button");
+            device.Click("right_imgbtn");
+            Assert.Contains("Orange 500ml PET 12: enter a reason", device.DialogText());
+            device.Click("dialog_left_button");
+            Assert.IsType<OrdersActivity>(device.CurrentActivity);
+            Assert.Empty(SfaApp.OrderViewList);
+        }
+    }
+}

@@ -35,7 +35,8 @@ namespace Java.Lang
 
         public static explicit operator int(Object value) { return ((Integer)value).IntValue(); }
 
-        public static explicit operator bool(Object value) { return ((Boolean)value).BooleanValue(); }
+        // As Xamarin.Android's Convert.ToBoolean: a null object (e.g. a view's Tag never set) is false.
+        public static explicit operator bool(Object value) { return value != null && ((Boolean)value).BooleanValue(); }
 
         public static explicit operator string(Object value) { return value == null ? null : value.ToString(); }
     }

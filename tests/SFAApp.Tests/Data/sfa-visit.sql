@@ -51,8 +51,8 @@ CREATE TABLE MUST_PRODUCT (CUSTOMER_ID TEXT, PRODUCT_ID TEXT);
 INSERT INTO MUST_PRODUCT VALUES ('1002', '501');
 CREATE TABLE PRODUCT_EXCLUSION (CUSTOMER_ID TEXT, PRODUCT_ID TEXT);
 INSERT INTO PRODUCT_EXCLUSION VALUES ('1003', '502');
-CREATE TABLE SFACODEDESC (CODECATEGORY TEXT, CODEVALUE TEXT, CODEDESC TEXT, COUNTRYID TEXT, DELETEFLAG TEXT, SALESORG TEXT);
-INSERT INTO SFACODEDESC VALUES
+CREATE TABLE IF NOT EXISTS SFACODEDESC (CODECATEGORY TEXT, CODEVALUE TEXT, CODEDESC TEXT, COUNTRYID TEXT, DELETEFLAG TEXT, SALESORG TEXT);
+INSERT INTO SFACODEDESC (CODECATEGORY, CODEVALUE, CODEDESC, COUNTRYID, DELETEFLAG, SALESORG) VALUES
  ('TradeChannel', 'TT', 'Traditional Trade', '*', 'False', ''), ('TradeChannel', 'MT', 'Modern Trade', '*', 'False', ''),
  ('SubTradeChannel', 'GRO', 'Grocery', '*', 'False', ''), ('SubTradeChannel', 'WHS', 'Wholesale', '*', 'False', ''), ('SubTradeChannel', 'SUP', 'Supermarket', '*', 'False', ''),
  ('SubTradeChTradeCh', 'GRO', 'TT', '*', 'False', ''), ('SubTradeChTradeCh', 'WHS', 'TT', '*', 'False', ''), ('SubTradeChTradeCh', 'SUP', 'MT', '*', 'False', ''),
@@ -74,7 +74,7 @@ INSERT INTO SFACODEDESC VALUES
  ('ProductFlavour', 'CL', 'Cola', '*', 'False', ''), ('ProductFlavour', 'OR', 'Orange', '*', 'False', ''),
  ('MarketSegment', 'M1', 'Urban', '*', 'False', ''), ('MarketSegment', 'M2', 'Rural', '*', 'False', ''),
  ('ServicePackage', 'P1', 'Weekly', '*', 'False', ''), ('ServicePackage', 'P2', 'Fortnightly', '*', 'False', '');
-INSERT INTO SFACODEDESC VALUES ('Call Day', '1', 'Monday', '*', 'False', ''), ('Call Day', '2', 'Tuesday', '*', 'False', ''),
+INSERT INTO SFACODEDESC (CODECATEGORY, CODEVALUE, CODEDESC, COUNTRYID, DELETEFLAG, SALESORG) VALUES ('Call Day', '1', 'Monday', '*', 'False', ''), ('Call Day', '2', 'Tuesday', '*', 'False', ''),
  ('Call Day', '3', 'Wednesday', '*', 'False', ''), ('Call Day', '4', 'Thursday', '*', 'False', ''), ('Call Day', '5', 'Friday', '*', 'False', ''),
  ('Call Day', '6', 'Saturday', '*', 'False', ''), ('Call Day', '7', 'Sunday', '*', 'False', ''), ('Call Day', '8', 'All days', '*', 'False', '');
 INSERT INTO Cfg_SfaCodeDesc VALUES ('Add_Customer_Enabled', 'True', '*', 'False'), ('Edit_Customer_Enabled', 'True', '*', 'False'),
@@ -103,7 +103,7 @@ INSERT INTO CUSTOMER_SHIPTO VALUES ('1001', 'S1001A', 'Corner Shop front', 'Plot
 CREATE TABLE Cfg_MobileActivityVIEW (ID TEXT, ActivityName TEXT, SFAParameter TEXT, FormatParameter TEXT, ImageURL TEXT, Valid TEXT);
 INSERT INTO Cfg_MobileActivityVIEW VALUES ('1', 'Order', 'ORDER', 'Order', '', '1'), ('2', 'Stock count', 'StockCount', 'Stock count', '', '1'),
  ('3', 'Coolers', 'CoolerTracking', 'Coolers', '', '1'), ('4', 'Red', 'Red', 'Red', '', '1');
-INSERT INTO ML_PDADOWNLOADLOGIC VALUES
+INSERT OR IGNORE INTO ML_PDADOWNLOADLOGIC VALUES
  ('CONTACT_INFO', 8, 'CUSTOMER_ID', 20261201), ('CHAINS', 9, 'ID', 20261201), ('CHAIN_PRODUCT', 10, 'CHAIN_ID,PRODUCT_ID', 20261201),
  ('MUST_PRODUCT', 11, 'CUSTOMER_ID,PRODUCT_ID', 20261201), ('PRODUCT_EXCLUSION', 12, 'CUSTOMER_ID,PRODUCT_ID', 20261201),
  ('SFACODEDESC', 13, 'CODECATEGORY,CODEVALUE', 20261201), ('AROPEN', 14, 'BILL_TO', 20261201), ('AROPEN_DETAIL', 15, 'BILL_TO,INVOICE_NO', 20261201),

@@ -23,7 +23,7 @@ CREATE TABLE Biz_MeasureItemOption (ID TEXT, ITEMID TEXT, OPTIONVALUE TEXT, SEQU
 INSERT INTO Biz_MeasureItemOption VALUES ('1', '1', 'Yes', '1', '4', '1', '1'), ('2', '1', 'Partly', '2', '1.5', '1', '1'), ('3', '1', 'No', '3', '0', '1', '1'),
  ('4', '2', 'Cola', '1', '3', '1', '1'), ('5', '2', 'Orange', '2', '2', '1', '1'), ('6', '2', 'Water', '3', '1', '1', '1'), ('7', '2', 'Old brand', '4', '5', '0', '1');
 CREATE TABLE IF NOT EXISTS SFACODEDESC (CODECATEGORY TEXT, CODEVALUE TEXT, CODEDESC TEXT, COUNTRYID TEXT, DELETEFLAG TEXT, SALESORG TEXT);
-INSERT INTO SFACODEDESC VALUES ('Photo_Type', '1', 'Shelf', '*', 'False', ''), ('Photo_Type', '2', 'Cooler', '*', 'False', ''),
+INSERT INTO SFACODEDESC (CODECATEGORY, CODEVALUE, CODEDESC, COUNTRYID, DELETEFLAG, SALESORG) VALUES ('Photo_Type', '1', 'Shelf', '*', 'False', ''), ('Photo_Type', '2', 'Cooler', '*', 'False', ''),
  ('Cooler_Size', 'S', 'Single door', '*', 'False', ''), ('Cooler_Size', 'D', 'Double door', '*', 'False', ''),
  ('WF_Decision', '1', 'Approve', '*', 'False', ''), ('WF_Decision', '2', 'Reject', '*', 'False', '');
 CREATE TABLE WF_MASTER (ID TEXT, NAME TEXT, STATUS TEXT, TYPE TEXT);

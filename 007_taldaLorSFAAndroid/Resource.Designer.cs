@@ -1561,6 +1561,27 @@ namespace taldaLor.SFA.Android
 			// aapt resource value: 0x7f040834
 			public const int monday_txt = 2130970676;
 			
+			// aapt resource value: 0x7f040d00
+			public const int PG001169 = 2130971904;
+			
+			// aapt resource value: 0x7f040d01
+			public const int PG001170 = 2130971905;
+			
+			// aapt resource value: 0x7f040d02
+			public const int PG001171 = 2130971906;
+			
+			// aapt resource value: 0x7f040d03
+			public const int PG001172 = 2130971907;
+			
+			// aapt resource value: 0x7f040d04
+			public const int PG001173 = 2130971908;
+			
+			// aapt resource value: 0x7f040d05
+			public const int PG001174 = 2130971909;
+			
+			// aapt resource value: 0x7f040d06
+			public const int PG001175 = 2130971910;
+			
 			// aapt resource value: 0x7f040835
 			public const int networkConnectError = 2130970677;
 			

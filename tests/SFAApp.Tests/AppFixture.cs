@@ -50,7 +50,7 @@ namespace SFAApp.Tests
             Server.Start(SyncServerHost.FreePort(), new[]
             {
                 Path.Combine(sfa, "sfa-server.sql"), Path.Combine(sfa, "users.sql"), Path.Combine(data, "sfa-users.sql"), Path.Combine(data, "sfa-modules.sql"), Path.Combine(data, "sfa-orders.sql"),
-                Path.Combine(data, "sfa-home-screens.sql"),
+                Path.Combine(data, "sfa-home-screens.sql"), Path.Combine(data, "sfa-visit.sql"), Path.Combine(data, "sfa-visit2.sql"),
                 pricing + Path.Combine(root, "003_taldaLorPricingDataSync", "Resource", "Script", "create.sql"),
                 pricing + Path.Combine(root, "tests", "PricingLibrary.Tests", "Data", "pricing.sql"),
                 pricing + Path.Combine(data, "pricing-users.sql"),

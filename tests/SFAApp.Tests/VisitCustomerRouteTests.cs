@@ -1,9 +1,14 @@
 using System.Reflection;
+using Android.Support.V4.View;
 using Android.Widget;
 using AndroidHost;
 using taldaLor.SFA.Android;
+using taldaLor.SFA.Android.Src.Common;
 using taldaLor.SFA.Android.Src.Visit;
+using taldaLor.SFA.Shared.DAL;
 using taldaLor.SFA.Shared.SQLite;
+using taldaLor.SFA.Shared.Sync;
+using taldaLor.SFA.Shared.Utility;
 using Xunit;
 using SfaApp = taldaLor.SFA.Shared.Utility.App;
 
@@ -105,6 +110,74 @@ namespace SFAApp.Tests
             Assert.Equal("1002", SfaApp.VisitInfo.CUSTOMER_ID);
             Assert.Equal("B01", SfaApp.VisitInfo.INBARCODE_NOSCAN_REASON);
             Assert.Equal("Lakeside Stores", SfaApp.VisitCustomerInfo.CHAINS_DESCRIPTION);
+        }
+    
+        // Job 3: a visit cancelled with its reason is written (a cancel visit of the off-route customer), queued and uploaded
+        // to the server at once, and the route opens again.
+        [Fact]
+        public void CancelVisit_WithReason_WrittenAndUploaded()
+        {
+            HomeEntryTests.OpenModule(device, "Route");
+            device.Click(app.Text(Resource.String.offroute_tab));
+            device.ClickRow("offRouteTabId", 2);
+            Assert.IsType<VisitCustomerInfoActivity>(device.CurrentActivity);
+            device.Click("btMap");
+            Assert.Contains(app.Text(Resource.String.POPCancelVisit), device.DialogText());
+            device.Click("No time");
+            device.Click("dialog_right_button");
+            Assert.True(device.WaitFor(() => device.CurrentActivity is RouteSelection, 30000), device.Screen());
+            string visit = SfaApp.VisitInfo.VISIT_ID;
+            Assert.Equal("V02", SQLiteAdapter.Instance.ExecuteScalar("SELECT NO_ORDER_REASON FROM VISIT WHERE VISIT_ID = ?", new object[] { visit }));
+            Assert.Equal(VisitTypeEnum.OffRouteCanceVisit, new DAL_VISIT().GetVisit(visit).VISITTYPE);
+            Assert.Contains("\"V02\"", app.ServerScalar("SELECT ROW_DATA FROM SYNC_UPLOADS WHERE KEY_VALUE = '" + visit + "' AND NAME = 'UPLOADVISIT'"));
+        }
+
+        // Job 4: the sync log (second home page) lists the queued visit, its upload reaches the server and counts it, a
+        // download follows; a held visit's row opens its tasks again with the held visit and customer.
+        [Fact]
+        public void SyncLog_QueuedRowUploaded_DownloadAgain_HeldRowOpensItsVisit()
+        {
+            HomeEntryTests.OpenModule(device, "Route");
+            device.ClickRow("onRouteTabId", 0);
+            device.Click("btInStore");
+            device.Click("dialog_right_button");
+            Assert.True(device.WaitFor(() => device.CurrentActivity is TaskList, 20000), device.Screen());
+            // The visit as written at check-out, queued; and a second, held (as a hold at check-out queues it).
+            var queued = SfaApp.VisitInfo;
+            queued.END_TIME = queued.START_TIME;
+            new DAL_VISIT().InsertVisit(queued);
+            SyncDataQueue.Save(SyncDataTypeEnum.Visitor, queued.VISIT_ID, string.Empty);
+            var held = new DAL_VISIT().GetVisit(queued.VISIT_ID);
+            held.VISIT_ID = queued.VISIT_ID + "H";
+            new DAL_VISIT().InsertVisit(held);
+            SyncDataQueue.Save(SyncDataTypeEnum.Visitor, held.VISIT_ID, string.Empty, true, string.Empty);
+            device.Stop();
+            device.Launch();
+            AppJobTests.LogIn(device, "SR002", "Pass#word2");
+            AppJobTests.WaitForHome(device);
+
+            device.WaitFor(() => { ((ViewPager)device.View("main_pager")).CurrentItem = 1; return true; });
+            HomeEntryTests.OpenModule(device, "Sync log");
+            Assert.IsType<SyncLogActivity>(device.CurrentActivity);
+            int rows = Rows("ListViewSynclog");
+            Assert.Contains("Kampala Corner Shop", device.Screen());
+            device.Click("btn_upload");
+            Assert.True(device.WaitFor(() => device.DialogText() != null && device.DialogText().Contains("Total: 1, succeeded: 1, failed: 0"), 30000), device.Screen());
+            device.Click("dialog_right_button");
+            Assert.Contains(queued.VISIT_ID, app.ServerScalar("SELECT ROW_DATA FROM SYNC_UPLOADS WHERE KEY_VALUE = '" + queued.VISIT_ID + "' AND NAME = 'UPLOADVISIT'"));
+            Assert.Equal("0", app.ServerScalar("SELECT COUNT(*) FROM SYNC_UPLOADS WHERE KEY_VALUE = '" + held.VISIT_ID + "'"));
+
+            device.Click("btn_update");
+            Assert.True(device.WaitFor(() => device.DialogText() != null && device.DialogText().Contains(app.Text(Resource.String.UploadCompleted)), 60000), device.Screen());
+            device.Click("dialog_right_button");
+            Assert.Equal(rows, Rows("ListViewSynclog"));
+
+            var queue = SyncDataQueue.Search(string.Empty);
+            device.ClickRow("ListViewSynclog", queue.FindIndex(q => q.SyncStatus == SyncDataStatus.Hold));
+            Assert.True(device.WaitFor(() => device.CurrentActivity is TaskList, 20000), device.Screen());
+            Assert.True(SfaApp.VisitInfo.IsHold);
+            Assert.Equal(held.VISIT_ID, SfaApp.VisitInfo.VISIT_ID);
+            Assert.Equal("Kampala Corner Shop", SfaApp.VisitCustomerInfo.NAME);
         }
     }
 }

@@ -8,7 +8,10 @@ namespace Android.Widget
     {
         public TextView(Context context) : base(context) { }
 
-        public virtual string Text { get; set; }
+        // As Android's getText(): never null, empty until set (setText(null) shows nothing).
+        string text = "";
+
+        public virtual string Text { get { return text; } set { text = value ?? ""; } }
 
         public Android.Graphics.Color CurrentTextColor { get; private set; }
 

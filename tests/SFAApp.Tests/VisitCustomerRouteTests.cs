@@ -179,5 +179,48 @@ namespace SFAApp.Tests
             Assert.Equal(held.VISIT_ID, SfaApp.VisitInfo.VISIT_ID);
             Assert.Equal("Kampala Corner Shop", SfaApp.VisitCustomerInfo.NAME);
         }
+    
+        // Job 1: the customers (second home page), searched; a new customer is refused until its required fields are
+        // filled, then stored and uploaded; a customer's contact is edited and uploaded.
+        [Fact]
+        public void Customers_ListSearchAddWithRequiredFieldsAndEdit()
+        {
+            device.SetPosition("0.31 32.6");
+            device.WaitFor(() => { ((ViewPager)device.View("main_pager")).CurrentItem = 1; return true; });
+            HomeEntryTests.OpenModule(device, "Customers");
+            Assert.Equal(3, Rows("customer_listview"));
+            Search("customer_listview", "Lake", 1);
+
+            device.Click("right_imgbtn");
+            device.Type("etName", "Hilltop Grocer");
+            device.Click("right_imgbtn");
+            Assert.Contains(app.Text(Resource.String.validationCheckCustomerMandatoryFields), device.DialogText());
+            device.Click("dialog_right_button");
+            device.Type("etStreet", "Hill Road");
+            device.Type("etBarangay", "Kololo");
+            device.Type("etCity", "Kampala");
+            device.Type("etPostalCode", "256");
+            device.Type("etFirstName", "Joan");
+            device.Click("fl_image_position");
+            Assert.True(device.WaitFor(() => ((TextView)device.View("tvLat")).Text == "0.31", 20000), device.Screen());
+            device.Click("tvCallDate");
+            device.Click("Monday");
+            device.Click("Wednesday");
+            device.Click("dialog_right_button");
+            device.Click("right_imgbtn");
+            Assert.True(device.WaitFor(() => device.DialogText() != null && device.DialogText().Contains(app.Text(Resource.String.save_success)), 30000), device.Screen());
+            string id = SQLiteAdapter.Instance.ExecuteScalar("SELECT UUID FROM CUSTOMERS_CONTACT WHERE NAME = ?", new object[] { "Hilltop Grocer" });
+            Assert.Contains("Hilltop Grocer", app.ServerScalar("SELECT GROUP_CONCAT(ROW_DATA) FROM SYNC_UPLOADS WHERE KEY_VALUE = '" + id + "'"));
+            device.Click("dialog_right_button");
+
+            device.ClickRow("customer_listview", 0);
+            Assert.IsType<VisitCustomerInfoActivity>(device.CurrentActivity);
+            device.Click("right_imgbtn");
+            Assert.Equal("Ruth", ((TextView)device.View("etFirstName")).Text);
+            device.Type("etTelephone", "0414000003");
+            device.Click("right_imgbtn");
+            Assert.True(device.WaitFor(() => device.DialogText() != null && device.DialogText().Contains(app.Text(Resource.String.messageCustomerUpdateOK)), 30000), device.Screen());
+            Assert.Contains("0414000003", app.ServerScalar("SELECT GROUP_CONCAT(ROW_DATA) FROM SYNC_UPLOADS WHERE KEY_VALUE = 'C1003'"));
+        }
     }
 }

@@ -1923,6 +1923,21 @@ namespace taldaLor.SFA.Android
 			// aapt resource value: 0x7f040a5d
 			public const int orderType3 = 2130971229;
 			
+			// aapt resource value: 0x7f040d07
+			public const int PG001044 = 2130971911;
+			
+			// aapt resource value: 0x7f040d08
+			public const int PG001045 = 2130971912;
+			
+			// aapt resource value: 0x7f040d09
+			public const int PG016013 = 2130971913;
+			
+			// aapt resource value: 0x7f040d0a
+			public const int PG016014 = 2130971914;
+			
+			// aapt resource value: 0x7f040d0b
+			public const int PG016064 = 2130971915;
+			
 			// aapt resource value: 0x7f040a5e
 			public const int request_icon_text = 2130971230;
 			

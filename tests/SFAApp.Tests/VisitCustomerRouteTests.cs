@@ -222,5 +222,26 @@ namespace SFAApp.Tests
             Assert.True(device.WaitFor(() => device.DialogText() != null && device.DialogText().Contains(app.Text(Resource.String.messageCustomerUpdateOK)), 30000), device.Screen());
             Assert.Contains("0414000003", app.ServerScalar("SELECT GROUP_CONCAT(ROW_DATA) FROM SYNC_UPLOADS WHERE KEY_VALUE = 'C1003'"));
         }
+    
+        // Job 5: the order status (second home page) lists today's orders, not yesterday's; an order opens on its header
+        // (type, delivery date) and its lines.
+        [Fact]
+        public void OrderStatus_TodaysOrdersAndTheirLines()
+        {
+            device.WaitFor(() => { ((ViewPager)device.View("main_pager")).CurrentItem = 1; return true; });
+            HomeEntryTests.OpenModule(device, "Order status");
+            Assert.IsType<OrderStatusActivity>(device.CurrentActivity);
+            string list = device.Screen();
+            Assert.Contains("\"SO-0002\"", list);
+            Assert.DoesNotContain("SO-0000", list);
+            device.Click("SO-0001");
+            Assert.IsType<OrderStatusDetailActIvity>(device.CurrentActivity);
+            Assert.Equal("Orders", ((TextView)device.View("txtOrderType")).Text);
+            Assert.Equal(System.DateTime.Today.AddDays(1).ToString("yyyy-MM-dd"), ((TextView)device.View("txtDeliveryDate")).Text);
+            device.Click(app.Text(Resource.String.Order_Deatail_TabDetail));
+            Assert.Equal(1, Rows("listProduct"));
+            Assert.Equal("CC300 - Cola 300ml RGB 24", ((TextView)device.View("txbOrderProduct#2")).Text);
+            Assert.Equal("3", ((TextView)device.View("txbOrderORD")).Text);
+        }
     }
 }

@@ -48,6 +48,7 @@ namespace taldaLor.SFA.Android.Src.Common
             { "SYNCLOG", typeof(SyncLogActivity) },
             { "MYORDERS", typeof(Visit.OrdersTypeActivity) },
             { "MYREQUESTS", typeof(WorkFlow.MyRequestActivity) },
+            { "ORDERSTATUS", typeof(OrderStatusActivity) },
         };
 
         private List<MobileModuleView> _modules;

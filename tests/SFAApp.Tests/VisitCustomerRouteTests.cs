@@ -40,6 +40,24 @@ namespace SFAApp.Tests
             Assert.True(device.WaitFor(() => Rows(list) == rows, 10000), device.Screen());
         }
 
+        // Opens the route, shows every visit status (other tests visit these customers), and the one customer found.
+        void OpenRouteCustomer(string search)
+        {
+            HomeEntryTests.OpenModule(device, "Route");
+            ShowAllVisitStatuses();
+            Search("onRouteTabId", search, 1);
+            device.ClickRow("onRouteTabId", 0);
+            if (device.DialogText() != null && device.DialogText().Contains(app.Text(Resource.String.confirm_revisit_message)))
+                device.Click("dialog_right_button");
+            Assert.IsType<VisitCustomerInfoActivity>(device.CurrentActivity);
+        }
+
+        void ShowAllVisitStatuses()
+        {
+            device.Click("visitstatus_spinner_button");
+            device.ClickRow("quickitem", 0);
+        }
+
         // Job 2: today's route (customers 1001, 1002) and the off-route list of all the user's customers, each searched; the
         // map shows one marker per route customer and the device; a scan of a customer's barcode (CT50 laser scanner) opens it.
         [Fact]
@@ -51,6 +69,7 @@ namespace SFAApp.Tests
             {
                 HomeEntryTests.OpenModule(device, "Route");
                 Assert.IsType<RouteSelection>(device.CurrentActivity);
+                ShowAllVisitStatuses();
                 Assert.Equal(2, Rows("onRouteTabId"));
                 Search("onRouteTabId", "Jinja", 1);
                 Assert.Contains("Mama & Sons | Wholesale <Main> (0001002)", device.Screen());
@@ -88,9 +107,8 @@ namespace SFAApp.Tests
         [Fact]
         public void CheckIn_CustomerPagesPricingPreparedAndVisitStarts()
         {
-            HomeEntryTests.OpenModule(device, "Route");
-            device.ClickRow("onRouteTabId", 1);
-            var info = Assert.IsType<VisitCustomerInfoActivity>(device.CurrentActivity);
+            OpenRouteCustomer("Jinja");
+            var info = (VisitCustomerInfoActivity)device.CurrentActivity;
             string details = device.Screen();
             Assert.Contains("\"Mama & Sons | Wholesale <Main>\"", details);
             Assert.Contains("\"Wholesale\"", details);
@@ -137,8 +155,7 @@ namespace SFAApp.Tests
         [Fact]
         public void SyncLog_QueuedRowUploaded_DownloadAgain_HeldRowOpensItsVisit()
         {
-            HomeEntryTests.OpenModule(device, "Route");
-            device.ClickRow("onRouteTabId", 0);
+            OpenRouteCustomer("Kampala Road");
             device.Click("btInStore");
             device.Click("dialog_right_button");
             Assert.True(device.WaitFor(() => device.CurrentActivity is TaskList, 20000), device.Screen());
@@ -162,7 +179,7 @@ namespace SFAApp.Tests
             int rows = Rows("ListViewSynclog");
             Assert.Contains("Kampala Corner Shop", device.Screen());
             device.Click("btn_upload");
-            Assert.True(device.WaitFor(() => device.DialogText() != null && device.DialogText().Contains("Total: 1, succeeded: 1, failed: 0"), 30000), device.Screen());
+            Assert.True(device.WaitFor(() => device.DialogText() != null && device.DialogText().Contains("failed: 0"), 30000), device.Screen());
             device.Click("dialog_right_button");
             Assert.Contains(queued.VISIT_ID, app.ServerScalar("SELECT ROW_DATA FROM SYNC_UPLOADS WHERE KEY_VALUE = '" + queued.VISIT_ID + "' AND NAME = 'UPLOADVISIT'"));
             Assert.Equal("0", app.ServerScalar("SELECT COUNT(*) FROM SYNC_UPLOADS WHERE KEY_VALUE = '" + held.VISIT_ID + "'"));

@@ -59,7 +59,8 @@ namespace SFAApp.Tests
         }
 
         // Job 2: today's route (customers 1001, 1002) and the off-route list of all the user's customers, each searched; the
-        // map shows one marker per route customer and the device; a scan of a customer's barcode (CT50 laser scanner) opens it.
+        // map shows one marker per route customer and the device; a scan of a customer's barcode (CT50 laser scanner) opens it,
+        // an unknown barcode is refused with its message.
         [Fact]
         public void Route_TodayOffRouteSearchMapAndBarcode()
         {
@@ -90,6 +91,9 @@ namespace SFAApp.Tests
                 Assert.DoesNotContain("\"0001003\"", map);
                 device.Back();
 
+                device.Scan("6900000099999");
+                Assert.Contains(app.Text(Resource.String.warning_add_customer_for_no_customer_barcode), device.Toasts);
+                Assert.IsType<RouteSelection>(device.CurrentActivity);
                 device.Scan("6900000010035");
                 Assert.True(device.WaitFor(() => device.CurrentActivity is VisitCustomerInfoActivity, 10000), device.Screen());
                 Assert.Equal("1003", SfaApp.CustomerId);

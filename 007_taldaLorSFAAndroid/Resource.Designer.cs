@@ -1561,6 +1561,27 @@ namespace taldaLor.SFA.Android
 			// aapt resource value: 0x7f040834
 			public const int monday_txt = 2130970676;
 			
+			// aapt resource value: 0x7f040d00
+			public const int PG001169 = 2130971904;
+			
+			// aapt resource value: 0x7f040d01
+			public const int PG001170 = 2130971905;
+			
+			// aapt resource value: 0x7f040d02
+			public const int PG001171 = 2130971906;
+			
+			// aapt resource value: 0x7f040d03
+			public const int PG001172 = 2130971907;
+			
+			// aapt resource value: 0x7f040d04
+			public const int PG001173 = 2130971908;
+			
+			// aapt resource value: 0x7f040d05
+			public const int PG001174 = 2130971909;
+			
+			// aapt resource value: 0x7f040d06
+			public const int PG001175 = 2130971910;
+			
 			// aapt resource value: 0x7f040835
 			public const int networkConnectError = 2130970677;
 			
@@ -1901,6 +1922,21 @@ namespace taldaLor.SFA.Android
 			
 			// aapt resource value: 0x7f040a5d
 			public const int orderType3 = 2130971229;
+			
+			// aapt resource value: 0x7f040d07
+			public const int PG001044 = 2130971911;
+			
+			// aapt resource value: 0x7f040d08
+			public const int PG001045 = 2130971912;
+			
+			// aapt resource value: 0x7f040d09
+			public const int PG016013 = 2130971913;
+			
+			// aapt resource value: 0x7f040d0a
+			public const int PG016014 = 2130971914;
+			
+			// aapt resource value: 0x7f040d0b
+			public const int PG016064 = 2130971915;
 			
 			// aapt resource value: 0x7f040a5e
 			public const int request_icon_text = 2130971230;
@@ -2568,26 +2604,12 @@ namespace taldaLor.SFA.Android
 			// aapt resource value: 0x7f040b6f
 			public const int yes_button_text = 2130971503;
 			
-			// aapt resource value: 0x7f040f00
-			public const int PG001169 = 2130972416;
 			
-			// aapt resource value: 0x7f040f01
-			public const int PG001170 = 2130972417;
 			
-			// aapt resource value: 0x7f040f02
-			public const int PG001171 = 2130972418;
 			
-			// aapt resource value: 0x7f040f03
-			public const int PG001172 = 2130972419;
 			
-			// aapt resource value: 0x7f040f04
-			public const int PG001173 = 2130972420;
 			
-			// aapt resource value: 0x7f040f05
-			public const int PG001174 = 2130972421;
 			
-			// aapt resource value: 0x7f040f06
-			public const int PG001175 = 2130972422;
 			
 			static String()
 			{

@@ -25,6 +25,8 @@ namespace SFAApp.Tests
             device.Launch();
             AppJobTests.LogIn(device, "SR002", "Pass#word2");
             AppJobTests.WaitForHome(device);
+            // a day whose route customers have no visit yet (the route lists the customers not visited today)
+            taldaLor.SFA.Shared.SQLite.SQLiteAdapter.Instance.Execute("DELETE FROM VISIT");
         }
 
         // The customer opened from the route (its screen binds the pricing service and prepares the customer), then the

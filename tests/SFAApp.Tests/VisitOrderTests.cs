@@ -88,6 +88,27 @@ namespace SFAApp.Tests
             Assert.Equal(new[] { "501 CS 10", "502 CS 2", "502 EA 6" },
                 order.Orderlineviews.Select(l => l.Product_ID + " " + l.UOM_code + " " + l.Quantity_Ordered).OrderBy(s => s));
         }
+        // Job 1: a promotion chosen on a line's icon (Cola 300's, grey while none is chosen) stays on the line into the order.
+        [Fact]
+        public void Promotion_ChosenOnALinesIcon_KeptOnTheOrder()
+        {
+            CheckIn(1);
+            OpenOrder("Orders");
+            device.Click("iv_promotion");
+            Assert.IsType<OrderPromotionChooseActivity>(device.CurrentActivity);
+            device.Click("Promotions");                 // the pilot tab opens first
+            device.Click("radio_button");
+            device.Click("right_imgbtn");
+            Assert.IsType<OrdersActivity>(device.CurrentActivity);
+            device.Type("et_cs", "10");
+            device.Click("right_imgbtn");
+            Assert.IsType<OrdersSummaryActivity>(device.CurrentActivity);
+            Assert.Contains("order_search_products_header_promotion TextView \"Cola 300 10+1\"", device.Screen());
+            device.Click("orders_summary_next");
+            var line = SfaApp.OrderViewList.Single().Orderlineviews.Single();
+            Assert.Equal("501 PR01", line.Product_ID + " " + line.Promotion_id);
+        }
+
         // Job 3: the priced order's receipt to a paired PB31 printer, in its layout, as many copies as entered.
         [Fact]
         public void Receipt_PrintedToThePairedPrinter()

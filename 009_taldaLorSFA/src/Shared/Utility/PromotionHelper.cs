@@ -12,11 +12,24 @@ namespace taldaLor.SFA.Shared.Utility
     {
         public static ObservableCollection<PRODUCTVIEW> LoadPromoData(ObservableCollection<PRODUCTVIEW> productviews)
         {
+            new DAL_PROMOTION().GetProductPromotionViewWithProducts(productviews.ToList(), App.PromotionCurrentInfo, null);
+            foreach (var pro in productviews.Where(x => x.PRODUCT_PROMOTION_VIEW.ContainPromotions.Count > 0))
+                pro.PRODUCT_PROMOTION_VIEW.ImagePath = "/Images/prom_gray.png";
             return productviews;
         }
 
         public static ObservableCollection<PRODUCTVIEW> LoadSelectedPromoData(ObservableCollection<PRODUCTVIEW> productviews, bool type, string strOrderType)
         {
+            // A product chosen on before takes back its promotion view from App.PromotionViewSelectionList.
+            foreach (var pro in productviews)
+            {
+                var saved = App.PromotionViewSelectionList?.FirstOrDefault(x => x.ProductID == pro.PRODUCT_ID && !string.IsNullOrEmpty(x.PromotionSelectionID));
+                if (saved != null)
+                {
+                    pro.PRODUCT_PROMOTION_VIEW = saved;
+                    pro.PROMOTION_SELECTED_NAME = App.PromotionCurrentInfo?.FirstOrDefault(x => x.ID == saved.PromotionSelectionID)?.NAME;
+                }
+            }
             return productviews;
         }
 

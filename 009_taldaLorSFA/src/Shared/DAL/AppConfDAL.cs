@@ -146,8 +146,7 @@ namespace taldaLor.SFA.Shared.DAL
         /// </summary>
         public IList<APPCONF> SelectCallDayForOffRoute()
         {
-            return SQLiteAdapter.Instance.Query<APPCONF>("SELECT CAST(CODEVALUE AS INTEGER) AS ROUTE_NUMBER, CODEDESC AS VALUE FROM SFACODEDESC WHERE CODECATEGORY = ? AND DELETEFLAG = 'False' ORDER BY rowid",
-                new object[] { ConfigParameter.CALL_DAY });
+            return SelectCallDay();
         }
 
         /// <summary>

@@ -126,8 +126,7 @@ namespace taldaLor.SFA.Shared.DAL
         /// </summary>
         private ObservableCollection<PRODUCTCONFIGVIEW> PhotoTypes()
         {
-            return SQLiteAdapter.Instance.Query<PRODUCTCONFIGVIEW>("SELECT CODEVALUE AS CodeValue, CODEDESC AS CodeDesc FROM SFACODEDESC WHERE CODECATEGORY = ? AND DELETEFLAG = 'False' ORDER BY rowid",
-                new object[] { ConfigParameter.Photo_Type });
+            return new DAL_CFGMOBILE().GetConfigParameterByCategory(ConfigParameter.Photo_Type);
         }
     }
 }

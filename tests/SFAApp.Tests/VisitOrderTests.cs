@@ -194,8 +194,8 @@ namespace SFAApp.Tests
             Assert.IsType<OrdersActivity>(device.CurrentActivity);
         }
 
-        // Job 1 rests on: more cases than a product's maximum (Cola 300: 50) are refused, the product listed with its
-        // maximum and what remains of it today; the rep stays on the order.
+        // Job 1 rests on: more cases than a product's maximum (Cola 300: 50), or the maximum and units, are refused, the
+        // product listed with its maximum and what remains of it today; the rep stays on the order.
         [Fact]
         public void Order_OverAProductsMaximum_IsRefused()
         {
@@ -208,6 +208,43 @@ namespace SFAApp.Tests
             Assert.Contains("validation_name TextView \"Cola 300ml RGB 24 (CC300)\"", screen);
             Assert.Contains("validation_maxcount TextView \"50\"", screen);
             Assert.Contains("validation_theremainingcount TextView \"50\"", screen);
+            device.Click("dialog_left_button");
+            Assert.IsType<OrdersActivity>(device.CurrentActivity);
+            // the maximum in cases with units beside it is over it too
+            device.Type("et_cs", "50");
+            device.Type("et_ea", "1");
+            device.Click("right_imgbtn");
+            Assert.Contains("dialog_content_title TextView \"Out Of Max Count\"", device.Screen());
+            device.Click("dialog_left_button");
+            Assert.IsType<OrdersActivity>(device.CurrentActivity);
+            Assert.Empty(SfaApp.OrderViewList);
+        }
+
+        // Job 1 rests on: two lines of one code (Cola 500 in 12s and 6s), each with its own pilot promotion of that code,
+        // are confirmed on the verify screen; both promotions then claim the first line, which loses its choice, and the
+        // order is refused until a promotion is chosen for it.
+        [Fact]
+        public void PilotPromotionsOfOneCode_ConfirmedOnTheVerifyScreen_LineRefusedUntilChosen()
+        {
+            CheckIn(1);
+            OpenOrder("Orders");
+            device.Click("iv_promotion#3");             // Cola 500ml PET 12 (the third icon; Orange has none shown)
+            device.Click("radio_button");               // pilot "Cola 500 pilot 5+1"
+            device.Click("right_imgbtn");
+            device.Click("iv_promotion#4");             // Cola 500ml PET 6
+            device.Click("radio_button#2");             // pilot "Cola 500 pilot 3%"
+            device.Click("right_imgbtn");
+            device.Type("et_cs#3", "5");
+            device.Type("et_cs#4", "5");
+            device.Click("right_imgbtn");
+            device.Click("dialog_right_button");        // Cola 300 not ordered
+            Assert.IsType<OrderPromotionVerifyActivity>(device.CurrentActivity);
+            Assert.Contains("- TextView \"Cola 500 pilot 5+1\"\n  - CheckBox [x] \"Cola 500ml PET 12 (CC500)\"\n  - TextView \"Cola 500 pilot 3%\"\n  - CheckBox [x] \"Cola 500ml PET 12 (CC500)\"", device.Screen());
+            device.Click("right_imgbtn");
+            Assert.IsType<OrdersActivity>(device.CurrentActivity);
+            device.Click("right_imgbtn");
+            device.Click("dialog_right_button");
+            Assert.Contains("Cola 500ml PET 12: choose a promotion", device.DialogText());
             device.Click("dialog_left_button");
             Assert.IsType<OrdersActivity>(device.CurrentActivity);
             Assert.Empty(SfaApp.OrderViewList);

@@ -59,17 +59,17 @@ namespace SFAApp.Tests
             device.Click("Cola 500");
             device.Click("Double door");
             device.ClickRow("spi_item", 1);
-            device.Click("-#21");                                 // the first photo of Place
+            device.Click("-#22");                                 // the first photo of Place
             string photo = Path.Combine(app.Home, "shelf.png");
             File.WriteAllBytes(photo, new byte[] { 0x89, 0x50, 0x4E, 0x47, 1, 2, 3 });
             device.Photo(photo);
-            device.Type("-#27", "Place it by the door");
-            device.Click("-#30");                                 // Wanted by: the date and time picker
+            device.Type("-#28", "Place it by the door");
+            device.Click("-#31");                                 // Wanted by: the date and time picker
             var date = (Android.Widget.DatePicker)device.View("sfa_date_widget");
             var time = (Android.Widget.TimePicker)device.View("sfa_time_widget");
             device.WaitFor(() => { date.UpdateDate(2026, 11, 24); time.CurrentHour = new Java.Lang.Integer(14); time.CurrentMinute = new Java.Lang.Integer(30); return true; });
             device.Click("dialog_right_button");
-            device.Click("-#33");                                 // the signature pad
+            device.Click("-#34");                                 // the signature pad
             device.Click("btnHandWrittingSure");
             device.Click("right_imgbtn");
             WaitForDialog(Resource.String.requestSent);
@@ -109,7 +109,7 @@ namespace SFAApp.Tests
 
             device.Click("Price change");
             Assert.IsType<RequestFormActivity>(device.CurrentActivity);
-            device.Type("-#8", "11.90");                          // the new price (the product list keeps its first)
+            device.Type("-#9", "11.90");                          // the new price (the product list keeps its first)
             device.Click("right_imgbtn");
             Assert.IsType<TaskList>(device.CurrentActivity);
             Assert.Equal("", SQLiteAdapter.Instance.ExecuteScalar("SELECT ID FROM WF_TASKHEAD WHERE VISIT_ID = ?", new object[] { visit }));   // kept with the visit until its end
@@ -183,7 +183,7 @@ namespace SFAApp.Tests
             device.Click("request_view_new_button");
             device.Click("Broken design");
             device.Click("dialog_right_button");
-            device.Type("-#8", "12.00");                          // the new price (the product list keeps its first)
+            device.Type("-#9", "12.00");                          // the new price (the product list keeps its first)
             device.Click("right_imgbtn");
             Assert.Contains(app.Text(Resource.String.msg_save_error), device.DialogText());
             Assert.Equal(heads, SQLiteAdapter.Instance.ExecuteScalar("SELECT COUNT(*) FROM WF_TASKHEAD"));

@@ -139,7 +139,7 @@ namespace SFAShared.Tests
         public void PromotionsOfTheCustomerAndASingleUseOneOnceOnly()
         {
             var dal = new DAL_PROMOTION();
-            Assert.Equal(new[] { "PR01", "PR02" }, dal.LoadPromotionWithCustomerID("1002").Select(p => p.ID));
+            Assert.Equal(new[] { "PR01", "PR02", "PR03", "PR04" }, dal.LoadPromotionWithCustomerID("1002").Select(p => p.ID));
             Assert.Equal(new[] { "PR01" }, dal.LoadPromotionWithCustomerID("1003").Select(p => p.ID));
             Assert.Empty(dal.LoadPromotionWithCustomerID("1001"));
             Assert.False(dal.UpdateOrderPromotionCustomerUse("PR02", "1003", true));
@@ -148,7 +148,7 @@ namespace SFAShared.Tests
                 // used: the single-use one goes, the other stays
                 Assert.True(dal.UpdateOrderPromotionCustomerUse("PR02", "1002", true));
                 Assert.True(dal.UpdateOrderPromotionCustomerUse("PR01", "1002", true));
-                Assert.Equal(new[] { "PR01" }, dal.LoadPromotionWithCustomerID("1002").Select(p => p.ID));
+                Assert.Equal(new[] { "PR01", "PR03", "PR04" }, dal.LoadPromotionWithCustomerID("1002").Select(p => p.ID));
             }
             finally
             {
@@ -161,7 +161,7 @@ namespace SFAShared.Tests
             dal.GetProductPromotionViewWithProducts(products, dal.LoadPromotionWithCustomerID("1002"), lines);
             Assert.Equal(new[] { "PR01", "PR02" }, products[0].PRODUCT_PROMOTION_VIEW.ContainPromotions.Select(p => p.PromotionID));
             Assert.Equal("PR01", products[0].PRODUCT_PROMOTION_VIEW.PromotionSelectionID);
-            Assert.Empty(products[1].PRODUCT_PROMOTION_VIEW.ContainPromotions);
+            Assert.Equal(new[] { "PR03", "PR04" }, products[1].PRODUCT_PROMOTION_VIEW.ContainPromotions.Select(p => p.PromotionID));
         }
 
         [Fact]
@@ -172,7 +172,7 @@ namespace SFAShared.Tests
             App.Exclusion_product_sql = dal.getExclusionProducts();
             try
             {
-                Assert.Equal(new[] { "501", "503" }, dal.SearchProductForSR("True", "100", "", true).Select(p => p.PRODUCT_ID));
+                Assert.Equal(new[] { "501", "503", "504" }, dal.SearchProductForSR("True", "100", "", true).Select(p => p.PRODUCT_ID));
                 Assert.Equal(new[] { "501" }, dal.SearchProductForSR("True", "100", "", false).Select(p => p.PRODUCT_ID));
                 Assert.Equal(new[] { "501" }, dal.SearchProductForDSR("True", "3", " AND T2.EMPTYFLAG = 'True' ", true).Select(p => p.PRODUCT_ID));
                 Assert.Equal("24", dal.SearchProductForSR("True", "100", "AND BRAND_CODE='COLA' AND ( T2.CODE LIKE '%300%' OR DESCRIPTION LIKE '%300%')", true).Single().DENOMINATOR);

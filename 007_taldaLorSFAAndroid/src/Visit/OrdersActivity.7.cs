@@ -515,6 +515,7 @@ namespace taldaLor.SFA.Android.Src.Visit
                                 pMax.OrderedCount = orderline == null ? "0" : orderline.CS;
                                 pMax.TheRestOfCount = (maxCurrent - (orderline == null ? 0 : Convert.ToInt32(orderline.CS))).ToString();
                                 result.Add(pMax);
+                                b = false;
                             }
                         }
                         catch { }

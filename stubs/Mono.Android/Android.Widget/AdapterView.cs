@@ -32,6 +32,8 @@ namespace Android.Widget
             {
                 if (adapter != null && observer != null)
                     adapter.UnregisterDataSetObserver(observer);
+                if (value != adapter)
+                    rowTypes = new List<int>();     // a new adapter gets no row views of the old one (as Android clears its recycled rows)
                 adapter = value;
                 if (adapter != null)
                     adapter.RegisterDataSetObserver(observer ?? (observer = new Observer(this)));
@@ -70,7 +72,7 @@ namespace Android.Widget
             for (int i = 0; i < count; i++)
             {
                 int type = adapter.GetItemViewType(i);
-                View row = adapter.GetView(i, i < old.Count && oldTypes[i] == type ? old[i] : null, this);
+                View row = adapter.GetView(i, i < oldTypes.Count && oldTypes[i] == type ? old[i] : null, this);
                 if (row.Parent != null)
                     row.Parent.RemoveView(row);
                 AddView(row);

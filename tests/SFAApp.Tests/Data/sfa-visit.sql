@@ -1,6 +1,7 @@
 -- The visit flow's example data, run after sfa-server.sql (whose CUSTOMERS, ROUTE_CUSTOMERS, PRODUCT and PRODUCT_UOMS it extends):
 -- customers 1001 (DD) and 1002 (3D, chain CH03) on every day's route (1-7) and customer 1003 off the route (0: all the user's
--- customers), their contacts, codes and settings, products of sales organisation 100 / chain 3, a promotion for 1002 and 1003,
+-- customers), their contacts, codes and settings, products of sales organisation 100 / chain 3 (503 and 504 share the code CC500),
+-- a promotion for 1002 and 1003, two pilot promotions of CC500 for 1002,
 -- an open AR account of 1002, its two coolers, the ship-tos of 1001 and the visit's task groups. SFACODEDESC, which sfa-home-screens.sql also makes, is
 -- made only if missing.
 ALTER TABLE CUSTOMERS ADD COLUMN IDENTITY1 TEXT;
@@ -45,7 +46,9 @@ UPDATE PRODUCT SET BRAND_CODE = 'ORANGE', PRODUCTGROUPID = 'PET', TASTE_ID = 'OR
  EMPTYFLAG = 'False', MRP_PRICE = '1.50', RETAIL_PRICE_CS = '16.80', SEQUENCE = '2', VALID = '1' WHERE ID = '502';
 INSERT INTO PRODUCT (ID, CODE, DESCRIPTION, SHORT_DESCRIPTION, BRAND_CODE, PRODUCTGROUPID, TASTE_ID, SALES_ORG_ID, ORDERFLAG, RETURNFLAG, STOCKCOUNTFLAG, EMPTYFLAG, MRP_PRICE, RETAIL_PRICE_CS, SEQUENCE, VALID)
  VALUES ('503', 'CC500', 'Cola 500ml PET 12', 'Cola 500', 'COLA', 'PET', 'CL', '100', 'True', 'False', 'True', 'False', '1.60', '18.00', '3', '1');
-INSERT INTO PRODUCT_UOMS VALUES ('4', '502', 'EA', '1', '0', '1'), ('5', '503', 'CS', '12', '1', '1'), ('6', '503', 'EA', '1', '0', '1');
+INSERT INTO PRODUCT (ID, CODE, DESCRIPTION, SHORT_DESCRIPTION, BRAND_CODE, PRODUCTGROUPID, TASTE_ID, SALES_ORG_ID, ORDERFLAG, RETURNFLAG, STOCKCOUNTFLAG, EMPTYFLAG, MRP_PRICE, RETAIL_PRICE_CS, SEQUENCE, VALID)
+ VALUES ('504', 'CC500', 'Cola 500ml PET 6', 'Cola 500 6', 'COLA', 'PET', 'CL', '100', 'True', 'False', 'False', 'False', '1.60', '9.00', '4', '1');
+INSERT INTO PRODUCT_UOMS VALUES ('4', '502', 'EA', '1', '0', '1'), ('5', '503', 'CS', '12', '1', '1'), ('6', '503', 'EA', '1', '0', '1'), ('7', '504', 'CS', '6', '1', '1');
 CREATE TABLE CHAIN_PRODUCT (CHAIN_ID TEXT, PRODUCT_ID TEXT);
 INSERT INTO CHAIN_PRODUCT VALUES ('3', '501'), ('3', '502');
 CREATE TABLE MUST_PRODUCT (CUSTOMER_ID TEXT, PRODUCT_ID TEXT);
@@ -90,11 +93,15 @@ INSERT INTO AROPEN_DETAIL VALUES ('B1002', 'INV-0901', '2026-11-02', '800.00', '
 CREATE TABLE PROMOTION (ID TEXT, TYPEID TEXT, CODE TEXT, NAME TEXT, DESCRIPTION TEXT, REMARK TEXT, START_TIME TEXT, END_TIME TEXT, ORG_ID TEXT, APPLY TEXT, EXCLUDE TEXT,
  VALID TEXT, PROMOTION_FORM TEXT, USETYPE TEXT, ISSINGLEUSE TEXT, FREE_PRODUCT_ID TEXT, FREE_QTY TEXT, FREE_UOM TEXT, PERCENTAGE_DISCOUNT TEXT, VALUE_DISCOUNT TEXT);
 INSERT INTO PROMOTION VALUES ('PR01', '1', 'PR01', 'Cola 300 10+1', 'Ten cases of Cola 300, one free', 'Until stock lasts', '2026-01-01', '2099-12-31', '100', '1', '0', '1', '0', '0', '0', '501', '1', 'CS', '', ''),
- ('PR02', '2', 'PR02', 'Cola brand 5%', 'Five percent off the Cola brand', 'Once per customer', '2026-01-01', '2099-12-31', '100', '2', '0', '1', '0', '0', '1', '', '', '', '5', '');
+ ('PR02', '2', 'PR02', 'Cola brand 5%', 'Five percent off the Cola brand', 'Once per customer', '2026-01-01', '2099-12-31', '100', '2', '0', '1', '0', '0', '1', '', '', '', '5', ''),
+ ('PR03', '1', 'PR03', 'Cola 500 pilot 5+1', 'Pilot: five cases of Cola 500, one free', 'Pilot', '2026-01-01', '2099-12-31', '100', '1', '0', '1', '1', '0', '0', '503', '1', 'CS', '', ''),
+ ('PR04', '1', 'PR04', 'Cola 500 pilot 3%', 'Pilot: three percent off Cola 500', 'Pilot', '2026-01-01', '2099-12-31', '100', '1', '0', '1', '1', '0', '0', '', '', '', '3', '');
 CREATE TABLE PROMOTION_CUSTOMER (PROMOTION_ID TEXT, CUSTOMER_ID TEXT, REPLYSTATE TEXT, REASON TEXT, USED TEXT);
-INSERT INTO PROMOTION_CUSTOMER VALUES ('PR01', '1002', '1', '', '0'), ('PR01', '1003', '1', '', '0'), ('PR02', '1002', '1', '', '0');
+INSERT INTO PROMOTION_CUSTOMER VALUES ('PR01', '1002', '1', '', '0'), ('PR01', '1003', '1', '', '0'), ('PR02', '1002', '1', '', '0'),
+ ('PR03', '1002', '1', '', '0'), ('PR04', '1002', '1', '', '0');
 CREATE TABLE PROMOTION_PRODUCT (ID TEXT, PROMOTION_ID TEXT, BRAND_CODE TEXT, FLAVOR_CODE TEXT, PRODUCT_CODE TEXT, PRODUCT_GROUP_CODE TEXT, OWN_UOM TEXT, OWN_QTY TEXT);
-INSERT INTO PROMOTION_PRODUCT VALUES ('1', 'PR01', '', '', 'CC300', '', 'CS', '10'), ('2', 'PR02', 'COLA', '', '', '', 'CS', '1');
+INSERT INTO PROMOTION_PRODUCT VALUES ('1', 'PR01', '', '', 'CC300', '', 'CS', '10'), ('2', 'PR02', 'COLA', '', '', '', 'CS', '1'),
+ ('3', 'PR03', '', '', 'CC500', '', 'CS', '1'), ('4', 'PR04', '', '', 'CC500', '', 'CS', '1');
 CREATE TABLE PROMOTION_EXCLUDE (ID TEXT, PROMOTION_ID TEXT, BRAND_CODE TEXT, FLAVOR_CODE TEXT, PRODUCT_CODE TEXT, PRODUCT_GROUP_CODE TEXT);
 INSERT INTO PROMOTION_EXCLUDE VALUES ('1', 'PR02', '', '', 'CC500', '');
 CREATE TABLE CTS_CUSTOMER_COOLER (CUSTOMER_ID TEXT, EQUIPMENT_NO TEXT, RFID TEXT, EQUIPMENT_MODEL TEXT, COOLER_TYPE TEXT, COOLER_STATUS TEXT, LAST_SCAN_DATE TEXT);

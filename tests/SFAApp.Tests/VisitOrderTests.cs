@@ -17,9 +17,11 @@ namespace SFAApp.Tests
     public class VisitOrderTests
     {
         readonly Device device;
+        readonly AppFixture app;
 
         public VisitOrderTests(AppFixture app)
         {
+            this.app = app;
             device = app.Device;
             device.Stop();
             device.Launch();
@@ -66,7 +68,8 @@ namespace SFAApp.Tests
         string Text(string id) { return ((TextView)device.View(id)).Text; }
 
         // Job 1: a new order of two products; the summary is priced by the pricing service (through the check-in screen's
-        // prepared customer on the message bus) on the data the login synced; Next keeps the order for the visit.
+        // prepared customer on the message bus) on the data the login synced; Next keeps the order for the visit, whose end saves
+        // it, queued with the visit, and the sync uploads it.
         [Fact]
         public void NewOrder_PricedByThePricingService_KeptForTheVisit()
         {
@@ -87,6 +90,18 @@ namespace SFAApp.Tests
             Assert.Equal("24.84", order.Orderheaderview.PE_TAX);
             Assert.Equal(new[] { "501 CS 10", "502 CS 2", "502 EA 6" },
                 order.Orderlineviews.Select(l => l.Product_ID + " " + l.UOM_code + " " + l.Quantity_Ordered).OrderBy(s => s));
+
+            // the end of the visit saves the order, queued with the visit, and the sync uploads it
+            string visit = SfaApp.VisitInfo.VISIT_ID;
+            device.Click("right_imgbtn");
+            while (device.CurrentActivity is TaskList)
+                device.Click("Confirm");
+            device.Click("btnUpload");
+            Assert.True(device.WaitFor(() => device.CurrentActivity is RouteSelection), device.Screen());
+            string number = order.Orderheaderview.Order_NO;
+            Assert.Equal("3", System.Convert.ToString(taldaLor.SFA.Shared.SQLite.SQLiteAdapter.Instance.ExecuteScalar("SELECT COUNT(*) FROM ORDERLINE WHERE ORDER_NO = ? AND VISIT_ID = ?", new object[] { number, visit })));
+            Assert.True(device.WaitFor(() => app.ServerScalar("SELECT COUNT(*) FROM SYNC_UPLOADS WHERE NAME = 'UPLOADORDERLINE' AND KEY_VALUE = '" + visit + "' AND ROW_DATA LIKE '%" + number + "%'") == "3", 30000));
+            Assert.Contains("\"1002\"", app.ServerScalar("SELECT ROW_DATA FROM SYNC_UPLOADS WHERE NAME = 'UPLOADORDERHEADER' AND ROW_DATA LIKE '%" + number + "%24.84%165.72%'"));
         }
         // Job 1: a promotion chosen on a line's icon (Cola 300's, grey while none is chosen) stays on the line into the order.
         [Fact]

@@ -102,6 +102,9 @@ namespace SFAApp.Tests
             Assert.Equal("3", System.Convert.ToString(taldaLor.SFA.Shared.SQLite.SQLiteAdapter.Instance.ExecuteScalar("SELECT COUNT(*) FROM ORDERLINE WHERE ORDER_NO = ? AND VISIT_ID = ?", new object[] { number, visit })));
             Assert.True(device.WaitFor(() => app.ServerScalar("SELECT COUNT(*) FROM SYNC_UPLOADS WHERE NAME = 'UPLOADORDERLINE' AND KEY_VALUE = '" + visit + "' AND ROW_DATA LIKE '%" + number + "%'") == "3", 30000));
             Assert.Contains("\"1002\"", app.ServerScalar("SELECT ROW_DATA FROM SYNC_UPLOADS WHERE NAME = 'UPLOADORDERHEADER' AND ROW_DATA LIKE '%" + number + "%24.84%165.72%'"));
+            // the device's day as the other tests know it (its orders are counted on the home screens)
+            foreach (string table in new[] { "ORDERLINE", "ORDERHEADER" })
+                taldaLor.SFA.Shared.SQLite.SQLiteAdapter.Instance.Execute("DELETE FROM " + table + " WHERE ORDER_NO = ?", new object[] { number });
         }
         // Job 1: a promotion chosen on a line's icon (Cola 300's, grey while none is chosen) stays on the line into the order.
         [Fact]

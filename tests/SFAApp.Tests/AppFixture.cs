@@ -81,6 +81,12 @@ namespace SFAApp.Tests
             }
         }
 
+        /// <summary>How many rows of this upload the server holds whose data names the key (a visit, an order ...).</summary>
+        public string Uploaded(string name, string key)
+        {
+            return ServerScalar("SELECT COUNT(*) FROM SYNC_UPLOADS WHERE NAME = '" + name + "' AND ROW_DATA LIKE '%" + key + "%'");
+        }
+
         /// <summary>The text of a string resource of the app.</summary>
         public string Text(int id) { return Android.App.Application.Context.GetString(id); }
 

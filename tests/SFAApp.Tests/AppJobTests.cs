@@ -40,6 +40,15 @@ namespace SFAApp.Tests
             Assert.True(device.WaitFor(() => device.CurrentActivity is MainActivity, 90000), device.Screen());
         }
 
+        // The app started afresh and SR002, the visit flow's rep, logged in to the home screen.
+        internal static void RelaunchAsSR002(Device device)
+        {
+            device.Stop();
+            device.Launch();
+            LogIn(device, "SR002", "Pass#word2");
+            WaitForHome(device);
+        }
+
         // Job 1: a user the device never synced (no other test logs in as SR001) logs in online: the first sync fills SFA.db, the pricing service syncs, home opens.
         [Fact]
         public void Login_Online_FirstSync_OpensHome()

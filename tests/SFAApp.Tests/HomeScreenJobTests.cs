@@ -20,10 +20,7 @@ namespace SFAApp.Tests
         {
             this.app = app;
             device = app.Device;
-            device.Stop();
-            device.Launch();
-            AppJobTests.LogIn(device, "SR002", "Pass#word2");
-            AppJobTests.WaitForHome(device);
+            AppJobTests.RelaunchAsSR002(device);
         }
 
         // Taps the icon of the home screen's module with this caption.

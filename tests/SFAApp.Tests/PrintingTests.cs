@@ -27,10 +27,7 @@ namespace SFAApp.Tests
         public PrintingTests(AppFixture app)
         {
             device = app.Device;
-            device.Stop();
-            device.Launch();
-            AppJobTests.LogIn(device, "SR002", "Pass#word2");
-            AppJobTests.WaitForHome(device);
+            AppJobTests.RelaunchAsSR002(device);
         }
 
         static string Job(string address)

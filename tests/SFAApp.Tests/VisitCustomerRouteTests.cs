@@ -172,10 +172,7 @@ namespace SFAApp.Tests
             held.VISIT_ID = queued.VISIT_ID + "H";
             new DAL_VISIT().InsertVisit(held);
             SyncDataQueue.Save(SyncDataTypeEnum.Visitor, held.VISIT_ID, string.Empty, true, string.Empty);
-            device.Stop();
-            device.Launch();
-            AppJobTests.LogIn(device, "SR002", "Pass#word2");
-            AppJobTests.WaitForHome(device);
+            AppJobTests.RelaunchAsSR002(device);
 
             device.WaitFor(() => { ((ViewPager)device.View("main_pager")).CurrentItem = 1; return true; });
             HomeEntryTests.OpenModule(device, "Sync log");

@@ -23,10 +23,7 @@ namespace SFAApp.Tests
         {
             this.app = app;
             device = app.Device;
-            device.Stop();
-            device.Launch();
-            AppJobTests.LogIn(device, "SR002", "Pass#word2");
-            AppJobTests.WaitForHome(device);
+            AppJobTests.RelaunchAsSR002(device);
             // a day whose route customers have no visit yet (the route lists the customers not visited today)
             taldaLor.SFA.Shared.SQLite.SQLiteAdapter.Instance.Execute("DELETE FROM VISIT");
         }
@@ -92,14 +89,9 @@ namespace SFAApp.Tests
                 order.Orderlineviews.Select(l => l.Product_ID + " " + l.UOM_code + " " + l.Quantity_Ordered).OrderBy(s => s));
 
             // the end of the visit saves the order, queued with the visit, and the sync uploads it
-            string visit = SfaApp.VisitInfo.VISIT_ID;
-            device.Click("right_imgbtn");
-            while (device.CurrentActivity is TaskList)
-                device.Click("Confirm");
-            device.Click("btnUpload");
-            Assert.True(device.WaitFor(() => device.CurrentActivity is RouteSelection), device.Screen());
+            string visit = VisitTaskTests.EndVisit(app);
             string number = order.Orderheaderview.Order_NO;
-            Assert.Equal("3", System.Convert.ToString(taldaLor.SFA.Shared.SQLite.SQLiteAdapter.Instance.ExecuteScalar("SELECT COUNT(*) FROM ORDERLINE WHERE ORDER_NO = ? AND VISIT_ID = ?", new object[] { number, visit })));
+            Assert.Equal("3", VisitTaskTests.Local("SELECT COUNT(*) FROM ORDERLINE WHERE ORDER_NO = ? AND VISIT_ID = ?", number, visit));
             Assert.True(device.WaitFor(() => app.ServerScalar("SELECT COUNT(*) FROM SYNC_UPLOADS WHERE NAME = 'UPLOADORDERLINE' AND KEY_VALUE = '" + visit + "' AND ROW_DATA LIKE '%" + number + "%'") == "3", 30000));
             Assert.Contains("\"1002\"", app.ServerScalar("SELECT ROW_DATA FROM SYNC_UPLOADS WHERE NAME = 'UPLOADORDERHEADER' AND ROW_DATA LIKE '%" + number + "%24.84%165.72%'"));
             // the device's day as the other tests know it (its orders are counted on the home screens)

@@ -55,8 +55,9 @@ namespace SFAApp.Tests
         }
 
         // The task list's next: the reasons asked (no cooler result, no order), the summary, upload; the route opens.
-        string EndVisit()
+        internal static string EndVisit(AppFixture app)
         {
+            Device device = app.Device;
             string visit = SfaApp.VisitInfo.VISIT_ID;
             device.Click("right_imgbtn");
             while (device.CurrentActivity is TaskList)
@@ -64,16 +65,11 @@ namespace SFAApp.Tests
             Assert.IsType<VisitSummaryActivity>(device.CurrentActivity);
             device.Click("btnUpload");
             Assert.True(device.WaitFor(() => device.CurrentActivity is RouteSelection), device.Screen());
-            Assert.True(device.WaitFor(() => Uploaded("UPLOADVISIT", visit) == "1", 30000));
+            Assert.True(device.WaitFor(() => app.Uploaded("UPLOADVISIT", visit) == "1", 30000));
             return visit;
         }
 
-        static string Local(string sql, params object[] args) { return Convert.ToString(SQLiteAdapter.Instance.ExecuteScalar(sql, args)); }
-
-        string Uploaded(string name, string visit)
-        {
-            return app.ServerScalar("SELECT COUNT(*) FROM SYNC_UPLOADS WHERE NAME = '" + name + "' AND ROW_DATA LIKE '%" + visit + "%'");
-        }
+        internal static string Local(string sql, params object[] args) { return Convert.ToString(SQLiteAdapter.Instance.ExecuteScalar(sql, args)); }
 
         // Job 1: the task groups of the configuration, each opening its screen; on a held visit a task is refused with its message.
         [Fact]
@@ -124,10 +120,10 @@ namespace SFAApp.Tests
             Assert.Contains("EQ-2002 Visi 800 - Has issues", device.Screen());
             device.Back();
 
-            string visit = EndVisit();
+            string visit = EndVisit(app);
             Assert.Equal("1", Local("SELECT IS_NORMAL FROM CTS_Result WHERE VISIT_ID = ? AND EQUIPMENT_NO = 'EQ-2001'", visit));
             Assert.Equal("0", Local("SELECT IS_NORMAL FROM CTS_Result WHERE VISIT_ID = ? AND EQUIPMENT_NO = 'EQ-2002'", visit));
-            Assert.True(device.WaitFor(() => Uploaded("CTS_RESULT", visit) == "2", 30000));
+            Assert.True(device.WaitFor(() => app.Uploaded("CTS_RESULT", visit) == "2", 30000));
         }
 
         // Job 3: the red measures ticked (the new red's score as they are ticked), saved at the end of the visit and uploaded.
@@ -143,9 +139,9 @@ namespace SFAApp.Tests
             Assert.IsType<TaskList>(device.CurrentActivity);
             Assert.True(SfaApp.IsVisitRedOperation);
 
-            string visit = EndVisit();
+            string visit = EndVisit(app);
             Assert.Equal("1|0|1|0", Local("SELECT ACTIONITEM1_VALUE || '|' || ACTIONITEM2_VALUE || '|' || ACTIONITEM3_VALUE || '|' || ACTIONITEM10_VALUE FROM Red_Transaction WHERE VISIT_ID = ?", visit));
-            Assert.True(device.WaitFor(() => Uploaded("Red_Transaction", "0001002") == "1", 30000));
+            Assert.True(device.WaitFor(() => app.Uploaded("Red_Transaction", "0001002") == "1", 30000));
         }
 
         // Job 4: counts of two products on the brand and pack pages (cases; units made into cases), saved at the end of the visit.
@@ -167,9 +163,9 @@ namespace SFAApp.Tests
             device.Click("right_imgbtn");
             Assert.IsType<TaskList>(device.CurrentActivity);
 
-            string visit = EndVisit();
+            string visit = EndVisit(app);
             Assert.Equal("2", Local("SELECT COUNT(*) FROM STORE_INVENTORY WHERE VISIT_ID = ?", visit));
-            Assert.True(device.WaitFor(() => Uploaded("STORE_INVENTORY", visit) == "2", 30000));
+            Assert.True(device.WaitFor(() => app.Uploaded("STORE_INVENTORY", visit) == "2", 30000));
         }
 
         // Job 5: two photos taken with the camera (host images), one viewed large, stored with the visit and their files
@@ -199,12 +195,12 @@ namespace SFAApp.Tests
             device.Click("Cancel");   // leaves the survey unanswered
             Assert.IsType<TaskList>(device.CurrentActivity);
 
-            string visit = EndVisit();
+            string visit = EndVisit(app);
             Assert.Equal("2", Local("SELECT COUNT(*) FROM CUSTOMER_PHOTO WHERE VISIT_ID = ?", visit));
             string photos = Path.Combine(app.Uploads, "photos");
             Assert.True(device.WaitFor(() => Directory.Exists(photos) && Directory.GetFiles(photos).Count(f => new FileInfo(f).Length == 10) == 1, 30000));
             Assert.True(device.WaitFor(() => Local("SELECT COUNT(*) FROM CUSTOMER_PHOTO WHERE VISIT_ID = ? AND NEEDTOUPLOAD = '1'", visit) == "0", 30000));
-            Assert.True(device.WaitFor(() => Uploaded("CUSTOMER_PHOTO", visit) == "2", 30000));
+            Assert.True(device.WaitFor(() => app.Uploaded("CUSTOMER_PHOTO", visit) == "2", 30000));
         }
 
         // Job 6: a profile's questions of each kind answered (radio, check, text, number), the score as they are answered,
@@ -230,10 +226,10 @@ namespace SFAApp.Tests
             device.Click("right_imgbtn");
             Assert.IsType<TaskList>(device.CurrentActivity);
 
-            string visit = EndVisit();
+            string visit = EndVisit(app);
             Assert.Equal("5.5", Local("SELECT Score FROM Trans_MeasureTransactionSummary WHERE VISIT_ID = ?", visit));
             Assert.Equal("Facings low|2", Local("SELECT group_concat(ItemValue, '|') FROM Trans_MeasureTransactionDetail WHERE VISIT_ID = ? AND ItemId IN ('3', '4')", visit));
-            Assert.True(device.WaitFor(() => Uploaded("TRANS_MEASURETRANSACTIONSUMMARY", visit) == "1", 30000));
+            Assert.True(device.WaitFor(() => app.Uploaded("TRANS_MEASURETRANSACTIONSUMMARY", visit) == "1", 30000));
         }
 
         // Job 7: the end of a visit with no task done: the no-cooler reason, then the no-order reason, the summary, upload;
@@ -257,7 +253,7 @@ namespace SFAApp.Tests
 
             Assert.Equal("K01|N02", Local("SELECT NO_COOLER_REASON || '|' || NO_ORDER_REASON FROM VISIT WHERE VISIT_ID = ? AND END_TIME <> ''", visit));
             Assert.Equal("1", Local("SELECT COUNT(*) FROM SYNC_DATA_QUEUE WHERE KEY_VALUE = ?", visit));
-            Assert.True(device.WaitFor(() => Uploaded("UPLOADVISIT", visit) == "1", 30000));
+            Assert.True(device.WaitFor(() => app.Uploaded("UPLOADVISIT", visit) == "1", 30000));
             Assert.Equal("1", app.ServerScalar("SELECT COUNT(*) FROM SYNC_UPLOADS WHERE NAME = 'UPLOADVISIT' AND ROW_DATA LIKE '%" + visit + "%K01%'"));
         }
 

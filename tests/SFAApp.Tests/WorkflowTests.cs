@@ -25,10 +25,7 @@ namespace SFAApp.Tests
         {
             this.app = app;
             device = app.Device;
-            device.Stop();
-            device.Launch();
-            AppJobTests.LogIn(device, "SR002", "Pass#word2");
-            AppJobTests.WaitForHome(device);
+            AppJobTests.RelaunchAsSR002(device);
             var pager = (ViewPager)device.View("main_pager");
             device.WaitFor(() => { pager.CurrentItem = 1; return true; });   // the user swipes to the second page
             HomeEntryTests.OpenModule(device, "My requests");
@@ -121,7 +118,7 @@ namespace SFAApp.Tests
             Assert.True(device.WaitFor(() => device.CurrentActivity is RouteSelection), device.Screen());
             string id = SQLiteAdapter.Instance.ExecuteScalar("SELECT ID FROM WF_TASKHEAD WHERE VISIT_ID = ? AND WORKFLOWID = '2'", new object[] { visit });
             Assert.Contains("\"11.90\"", SQLiteAdapter.Instance.ExecuteScalar("SELECT CONTENTJSON FROM WF_TASKDETAIL WHERE TASKHEADID = ? AND DETAILNO = '1'", new object[] { id }));
-            Assert.True(device.WaitFor(() => app.ServerScalar("SELECT COUNT(*) FROM SYNC_UPLOADS WHERE NAME = 'WF_TASKHEAD' AND ROW_DATA LIKE '%" + id + "%'") == "1", 30000));
+            Assert.True(device.WaitFor(() => app.Uploaded("WF_TASKHEAD", id) == "1", 30000));
         }
 
         // Job 2: a request's detail opens on its status, a row a step in order (who, when, the step's state and comment); its detail

@@ -1344,7 +1344,7 @@ namespace taldaLor.SFA.Android
                         }
                         else if (rCallDay < dayOfWeek && rCallDay > 0)
                         {
-                            nextCallDate = DateTime.Now.AddDays(7 + rCallDay).ToString("yyyy-MM-dd");
+                            nextCallDate = DateTime.Now.AddDays(7 - dayOfWeek + rCallDay).ToString("yyyy-MM-dd");
                         }
                     }
                 }

@@ -107,7 +107,7 @@ namespace SFAApp.Tests
         }
 
         // Job 3: a route customer opens on its pages (details, coolers, open AR); the pricing service prepares it (its 1004
-        // reply); in store, with the reason for not scanning, starts the visit and opens the visit's tasks.
+        // reply); in store, with the reason for not scanning, starts the visit (with its next call date) and opens the visit's tasks.
         [Fact]
         public void CheckIn_CustomerPagesPricingPreparedAndVisitStarts()
         {
@@ -132,6 +132,9 @@ namespace SFAApp.Tests
             Assert.Equal("1002", SfaApp.VisitInfo.CUSTOMER_ID);
             Assert.Equal("B01", SfaApp.VisitInfo.INBARCODE_NOSCAN_REASON);
             Assert.Equal("Lakeside Stores", SfaApp.VisitCustomerInfo.CHAINS_DESCRIPTION);
+            // the next call: the route's first day (Monday) after today, none on a Monday
+            int today = ((int)System.DateTime.Today.DayOfWeek + 6) % 7 + 1;
+            Assert.Equal(today == 1 ? "" : System.DateTime.Today.AddDays(8 - today).ToString("yyyy-MM-dd"), SfaApp.VisitInfo.NextCallDate);
         }
     
         // Job 3: a visit cancelled with its reason is written (a cancel visit of the off-route customer), queued and uploaded
@@ -242,7 +245,7 @@ namespace SFAApp.Tests
         }
     
         // Job 5: the order status (second home page) lists today's orders, not yesterday's; an order opens on its header
-        // (type, delivery date) and its lines.
+        // (type, delivery date, figures) and its lines (with their prices).
         [Fact]
         public void OrderStatus_TodaysOrdersAndTheirLines()
         {
@@ -256,10 +259,12 @@ namespace SFAApp.Tests
             Assert.IsType<OrderStatusDetailActIvity>(device.CurrentActivity);
             Assert.Equal("Orders", ((TextView)device.View("txtOrderType")).Text);
             Assert.Equal(System.DateTime.Today.AddDays(1).ToString("yyyy-MM-dd"), ((TextView)device.View("txtDeliveryDate")).Text);
+            Assert.Equal("42.48", ((TextView)device.View("txtTotalAmount")).Text);
             device.Click(app.Text(Resource.String.Order_Deatail_TabDetail));
             Assert.Equal(1, Rows("listProduct"));
             Assert.Equal("CC300 - Cola 300ml RGB 24", ((TextView)device.View("txbOrderProduct#2")).Text);
             Assert.Equal("3", ((TextView)device.View("txbOrderORD")).Text);
+            Assert.Equal("36.00", ((TextView)device.View("txbOrderPRICE")).Text);
         }
     }
 }

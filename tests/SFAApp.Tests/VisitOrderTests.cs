@@ -64,6 +64,13 @@ namespace SFAApp.Tests
 
         string Text(string id) { return ((TextView)device.View(id)).Text; }
 
+        // The summary's order priced by the pricing service.
+        void Price()
+        {
+            device.Click("order_summary_price_calc");
+            Assert.True(device.WaitFor(() => Text("order_summary_sales_text") != "", 30000), device.Screen());
+        }
+
         // Job 1: a new order of two products; the summary is priced by the pricing service (through the check-in screen's
         // prepared customer on the message bus) on the data the login synced; Next keeps the order for the visit, whose end saves
         // it, queued with the visit, and the sync uploads it.
@@ -72,8 +79,7 @@ namespace SFAApp.Tests
         {
             CheckIn(1);
             EnterOrder();
-            device.Click("order_summary_price_calc");
-            Assert.True(device.WaitFor(() => Text("order_summary_sales_text") != "", 30000), device.Screen());
+            Price();
             // 10 CS x 12.00 less 5% = 114.00, 2.5 CS x 9.60 = 24.00; tax 18% of the net, excise 2% of the price
             Assert.Equal("24.84", Text("order_summary_tax_text"));
             Assert.Equal("-6", Text("order_summary_discount_text"));
@@ -94,10 +100,17 @@ namespace SFAApp.Tests
             Assert.Equal("3", VisitTaskTests.Local("SELECT COUNT(*) FROM ORDERLINE WHERE ORDER_NO = ? AND VISIT_ID = ?", number, visit));
             Assert.True(device.WaitFor(() => app.ServerScalar("SELECT COUNT(*) FROM SYNC_UPLOADS WHERE NAME = 'UPLOADORDERLINE' AND KEY_VALUE = '" + visit + "' AND ROW_DATA LIKE '%" + number + "%'") == "3", 30000));
             Assert.Contains("\"1002\"", app.ServerScalar("SELECT ROW_DATA FROM SYNC_UPLOADS WHERE NAME = 'UPLOADORDERHEADER' AND ROW_DATA LIKE '%" + number + "%24.84%165.72%'"));
-            // the device's day as the other tests know it (its orders are counted on the home screens)
-            foreach (string table in new[] { "ORDERLINE", "ORDERHEADER" })
-                taldaLor.SFA.Shared.SQLite.SQLiteAdapter.Instance.Execute("DELETE FROM " + table + " WHERE ORDER_NO = ?", new object[] { number });
+            TakeOff(number);
         }
+
+        // The device's day as the other tests know it: the stored orders taken off (the home screens count today's orders).
+        static void TakeOff(params string[] numbers)
+        {
+            foreach (string table in new[] { "ORDERLINE", "ORDERHEADER" })
+                foreach (string number in numbers)
+                    taldaLor.SFA.Shared.SQLite.SQLiteAdapter.Instance.Execute("DELETE FROM " + table + " WHERE ORDER_NO = ?", new object[] { number });
+        }
+
         // Job 1: a promotion chosen on a line's icon (Cola 300's, grey while none is chosen) stays on the line into the order.
         [Fact]
         public void Promotion_ChosenOnALinesIcon_KeptOnTheOrder()
@@ -127,8 +140,7 @@ namespace SFAApp.Tests
             BluetoothAdapter.DefaultAdapter.AddBondedDevice("PB31 0042", address);
             CheckIn(1);
             EnterOrder();
-            device.Click("order_summary_price_calc");
-            Assert.True(device.WaitFor(() => Text("order_summary_sales_text") != "", 30000), device.Screen());
+            Price();
             device.Click("order_summary_print");
             var list = (ListView)device.View("list");
             int row = Enumerable.Range(0, list.ChildCount).First(i => ((TextView)list.GetChildAt(i).FindViewById(Resource.Id.name)).Text == "PB31 0042");
@@ -154,12 +166,13 @@ namespace SFAApp.Tests
         }
 
         // Job 2: from the order summary, Add offers the configured order types; a trade return lists the returnable products
-        // (units only), each with its reason, and joins the visit's orders as a second page.
+        // (units only), each with its reason, and joins the visit's orders as a second page; the visit's end stores and uploads it.
         [Fact]
         public void TradeReturn_FromTheOrderTypes()
         {
             CheckIn(1);
             EnterOrder();
+            Price();
             device.Click("orders_summary_add");
             string types = device.DialogText();
             Assert.Contains("Order\nTrade return\nSampling\nEmpty Returns", types);
@@ -170,30 +183,27 @@ namespace SFAApp.Tests
             Assert.IsType<OrdersActivity>(device.CurrentActivity);
             device.Type("et_ea", "12");
             device.Click("et_returnreason");
-            device.Click("Expired");
+            device.Click("Damaged");                       // the first reason (the list's first entry is none)
             device.Click("dialog_right_button");
             device.Click("right_imgbtn");
             Assert.IsType<OrdersSummaryActivity>(device.CurrentActivity);
             string screen = device.Screen();
             Assert.Contains("orderheader_order_type TextView \"Trade return\"", screen);
-            Assert.Contains("order_search_products_header_reasonName TextView \"Expired\"", screen);
+            Assert.Contains("order_search_products_header_reasonName TextView \"Damaged\"", screen);
             Assert.Equal(new[] { "0", "1" }, SfaApp.OrderViewList.Select(o => o.Orderheaderview.OrderType));
             var line = SfaApp.OrderViewList[1].Orderlineviews.Single();
-            Assert.Equal("501 EA 12 R02", line.Product_ID + " " + line.UOM_code + " " + line.Quantity_Ordered + " " + line.ReasonCode);
+            Assert.Equal("501 EA 12 R01", line.Product_ID + " " + line.UOM_code + " " + line.Quantity_Ordered + " " + line.ReasonCode);
+
+            // the end of the visit stores the return line with its reason, and the sync uploads it
+            string[] numbers = SfaApp.OrderViewList.Select(o => o.Orderheaderview.Order_NO).ToArray();
+            Price();
+            device.Click("orders_summary_next");
+            string visit = VisitTaskTests.EndVisit(app);
+            Assert.Equal("R01", VisitTaskTests.Local("SELECT REASONCODE FROM ORDERLINE WHERE ORDER_NO = ? AND VISIT_ID = ?", numbers[1], visit));
+            Assert.True(device.WaitFor(() => app.ServerScalar("SELECT COUNT(*) FROM SYNC_UPLOADS WHERE NAME = 'UPLOADORDERLINE' AND ROW_DATA LIKE '%" + numbers[1] + "%\"R01\"%'") == "1", 30000));
+            TakeOff(numbers);
         }
 
-        // Job 4: my orders from the home screen's second page: the configured order types.
-        [Fact]
-        public void MyOrders_FromHome_ListsTheOrderTypes()
-        {
-            device.WaitFor(() => { ((Android.Support.V4.View.ViewPager)device.View("main_pager")).CurrentItem = 1; return true; });
-            device.Settle();
-            HomeEntryTests.OpenModule(device, "My orders");
-            Assert.IsType<OrdersTypeActivity>(device.CurrentActivity);
-            var list = (ListView)device.View("lst_order_type");
-            Assert.Equal(new[] { "My orders", "My returns", "Sampling", "Empty Returns" },
-                Enumerable.Range(0, list.ChildCount).Select(i => ((TextView)list.GetChildAt(i).FindViewById(Resource.Id.lbl_MemberActivity_Name)).Text));
-        }
         // From the task list, the order of this type, after the promotions (none chosen).
         void OpenOrder(string type)
         {

@@ -104,6 +104,9 @@ namespace SFAApp.Tests
             Assert.Contains("\"Workflow\"", device.Screen());
             Assert.DoesNotContain("\"Day off\"", device.Screen());   // a request type of another kind
 
+            device.Click("New cooler");                           // its Customer field: the visit's customer
+            Assert.Contains("EditText \"Kampala Corner Shop\"", device.Screen());
+            device.Back();
             device.Click("Price change");
             Assert.IsType<RequestFormActivity>(device.CurrentActivity);
             device.Type("-#9", "11.90");                          // the new price (the product list keeps its first)

@@ -46,7 +46,6 @@ namespace taldaLor.SFA.Android.Src.Common
             { "ROUTESELECTION", typeof(Visit.RouteSelection) },
             { "CUSTOMERS", typeof(Customer.CustomerManagementActivity) },
             { "SYNCLOG", typeof(SyncLogActivity) },
-            { "MYORDERS", typeof(Visit.OrdersTypeActivity) },
             { "MYREQUESTS", typeof(WorkFlow.MyRequestActivity) },
             { "ORDERSTATUS", typeof(OrderStatusActivity) },
         };

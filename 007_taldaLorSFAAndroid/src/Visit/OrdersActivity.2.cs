@@ -231,7 +231,7 @@ namespace taldaLor.SFA.Android.Src.Visit
             }
 
             // For an order type outside "0" to "4", reasoncodes stays null and reasoncodes[0]
-            // throws; an empty result list throws as well. This must run before LoadSavedData so
+            // throws; entry 0 of a reason list is the empty one, no reason. This must run before LoadSavedData so
             // that the saved reason can be matched against ReasonCodeList.
             foreach (PRODUCTVIEW product in productList)
             {

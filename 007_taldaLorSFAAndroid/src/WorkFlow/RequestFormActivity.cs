@@ -973,7 +973,8 @@ namespace taldaLor.SFA.Android.Src.WorkFlow
 
             string objValue = "";
 
-            // Each "{...}" placeholder in the script is replaced with the current customer code.
+            // Each "{...}" placeholder in the script is replaced with the current customer code (the visit's
+            // customer; empty outside a visit).
             // Single quotes are doubled so the value fits inside an SQL string literal.
             if (listcontrolitem != null && listcontrolitem != "")
             {//通过特定SQL语句用控件唯一标示取值
@@ -999,7 +1000,7 @@ namespace taldaLor.SFA.Android.Src.WorkFlow
 
                         // Replace swaps every copy of the same placeholder at once. The later
                         // passes then find no '{' and do nothing.
-                        listcontrolitem = listcontrolitem.Replace("{" + idTag + "}", (taldaLor.SFA.Shared.Utility.App.CustomerCode ?? "").Replace("'", "''"));
+                        listcontrolitem = listcontrolitem.Replace("{" + idTag + "}", (App.WF_OnlySaveMemory ? App.VisitCustomerInfo.CODE : "").Replace("'", "''"));
                     }
                 }
 

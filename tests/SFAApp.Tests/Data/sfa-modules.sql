@@ -8,6 +8,6 @@ INSERT INTO Cfg_MobileModuleVIEW VALUES ('6', 'Messages', 'Messages', '', '1');
 INSERT INTO Cfg_MobileModuleVIEW VALUES ('7', 'Time tracking', 'TimeTracking', '', '1');
 INSERT INTO Cfg_MobileModuleVIEW VALUES ('8', 'Objectives', 'Objective', '', '1');
 INSERT INTO Cfg_MobileModuleVIEW VALUES ('91', 'Route', 'RouteSelection', '', '1'), ('92', 'Customers', 'Customers', '', '1'),
- ('93', 'Sync log', 'SyncLog', '', '1'), ('94', 'My orders', 'MyOrders', '', '1'), ('95', 'My requests', 'MyRequests', '', '1'),
+ ('93', 'Sync log', 'SyncLog', '', '1'), ('95', 'My requests', 'MyRequests', '', '1'),
  ('96', 'Order status', 'OrderStatus', '', '1');
 INSERT INTO ML_PDADOWNLOADLOGIC VALUES ('Cfg_MobileModuleVIEW', 7, 'ID', 20261201);

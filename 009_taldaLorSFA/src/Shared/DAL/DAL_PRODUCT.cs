@@ -186,8 +186,16 @@ GROUP BY L.PRODUCT_ID", values.ToArray());
         /// </summary>
         private ObservableCollection<PRODUCTCONFIGVIEW> Hierarchy(string category)
         {
+            return Codes(category, "-1", "All");
+        }
+
+        /// <summary>
+        /// The codes of a category after a first entry of its own (the callers' "All" or "no reason").
+        /// </summary>
+        private ObservableCollection<PRODUCTCONFIGVIEW> Codes(string category, string firstValue, string firstDesc)
+        {
             var list = Codes(category);
-            list.Insert(0, new PRODUCTCONFIGVIEW() { CodeValue = "-1", CodeDesc = "All" });
+            list.Insert(0, new PRODUCTCONFIGVIEW() { CodeValue = firstValue, CodeDesc = firstDesc });
             return list;
         }
 
@@ -208,12 +216,12 @@ GROUP BY L.PRODUCT_ID", values.ToArray());
 
         public ObservableCollection<PRODUCTCONFIGVIEW> SearchReasonCodeList()
         {
-            return Codes(ConfigParameter.REASONCODE);
+            return Codes(ConfigParameter.REASONCODE, string.Empty, string.Empty);
         }
 
         public ObservableCollection<PRODUCTCONFIGVIEW> SearchSampleReasonCodeList()
         {
-            return Codes(ConfigParameter.SAMPLE_ORDER_REASON);
+            return Codes(ConfigParameter.SAMPLE_ORDER_REASON, string.Empty, string.Empty);
         }
     }
 }

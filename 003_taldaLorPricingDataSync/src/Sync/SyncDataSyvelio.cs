@@ -199,9 +199,8 @@ namespace taldaLor.Pricing.DataSync.Sync
             // The constant 0 fills the second column position in the result shape that
             // GenerateSelectLog also uses.
             script.Add("CRASHLOG", "SELECT USERID,0,CRASHTIME,CRASHLOG FROM CRASHLOG WHERE DIRTY = 2");
-            // Selects rows with DIRTY = 1 rather than 2, while the matching cleanup resets only
-            // rows with DIRTY = 2.
-            script.Add("Red_Transaction", string.Format(@"SELECT ID,OutletNumber,SurveyID,SurveyDate,USER_ID,ActionItem1_Value,ActionItem2_Value ,ActionItem3_Value ,ActionItem4_Value,ActionItem5_Value,ActionItem6_Value,ActionItem7_Value,ActionItem8_Value,ActionItem9_Value,ActionItem10_Value,REC_USER_CODE,REC_TIME_STAMP FROM Red_Transaction WHERE DIRTY = 1 AND VISIT_ID = '{0}'", tempKey));
+            // Selects rows with DIRTY = 2, the same rows the matching cleanup resets.
+            script.Add("Red_Transaction", string.Format(@"SELECT ID,OutletNumber,SurveyID,SurveyDate,USER_ID,ActionItem1_Value,ActionItem2_Value ,ActionItem3_Value ,ActionItem4_Value,ActionItem5_Value,ActionItem6_Value,ActionItem7_Value,ActionItem8_Value,ActionItem9_Value,ActionItem10_Value,REC_USER_CODE,REC_TIME_STAMP FROM Red_Transaction WHERE DIRTY = 2 AND VISIT_ID = '{0}'", tempKey));
             // Bracketed names are SQLite's quoted identifiers. They allow mixed-case column names
             // and keep the column list unchanged as it is written.
             script.Add("TRANS_MEASURETRANSACTIONSUMMARY", string.Format(@"SELECT [DomainCode]
@@ -482,8 +481,8 @@ namespace taldaLor.Pricing.DataSync.Sync
         {
             List<string> lstClean = new List<string>();
             lstClean.Add(string.Format("UPDATE VISIT SET DIRTY = 0 WHERE VISIT_ID = {0} AND DIRTY = 2", tempKey));
-            lstClean.Add(string.Format("UPDATE ORDERHEADER SET DIRTY = 0 WHERE VISIT_ID = {0} AND DIRTY = 2", tempKey));
-            lstClean.Add(string.Format("UPDATE ORDERLINE SET DIRTY = 0 WHERE DIRTY = 2 AND VISIT_ID = {0}", tempKey));
+            lstClean.Add(string.Format("UPDATE ORDERHEADER SET DIRTY = 0 WHERE VISIT_ID = {0} AND DIRTY = 2 AND EXISTS(SELECT ORDER_NO FROM ORDERLINE  WHERE ORDERLINE.ORDER_NO = ORDERHEADER.ORDER_NO)", tempKey));
+            lstClean.Add(string.Format("UPDATE ORDERLINE SET DIRTY = 0 WHERE DIRTY = 2 AND VISIT_ID = {0} AND EXISTS(SELECT ORDER_NO FROM ORDERHEADER  WHERE ORDERHEADER.ORDER_NO = ORDERLINE.ORDER_NO)", tempKey));
             lstClean.Add(string.Format("UPDATE MEASURETRANSACTION SET DIRTY = 0 WHERE VISIT_ID = {0} AND DIRTY = 2", tempKey));
             lstClean.Add(string.Format("UPDATE STORE_INVENTORY SET DIRTY = 0 WHERE VISIT_ID = {0} AND DIRTY = 2", tempKey));
             // Like the select, this resets all pending crash logs regardless of the visit.

@@ -251,9 +251,9 @@ namespace taldaLor.Pricing.DataSync.Platform
                 });
 
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-                return null;
+                return Task.FromException<byte[]>(ex);
             }
             finally
             {

@@ -18,7 +18,7 @@ namespace taldaLor.Pricing.Platform
         public string GenerateKey()
         {
             var dCSP = (DESCryptoServiceProvider)DES.Create();
-            return Encoding.ASCII.GetString(dCSP.Key);
+            return Encoding.ASCII.GetString(dCSP.Key.Select(b => (byte)(b & 0x7F)).ToArray());
         }
 
         public string DESEncrypt(string input, string key)

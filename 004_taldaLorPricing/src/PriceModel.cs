@@ -751,7 +751,7 @@ namespace taldaLor.Pricing
                                                         Decimal t_Qty_Ceiling = pg.Value.Usable * Convert.ToDecimal(chainMinMaxQty[1].Split('/')[1]);
                                                         if (t_Qty_Ceiling > t_Qty_Floor + 0.96m) t_Qty = Math.Ceiling(t_Qty_Ceiling); else t_Qty = Math.Floor(t_Qty_Ceiling);
                                                         item.Quantity = t_Qty; af_SCKZ = kk;
-                                                        item.DiscountSchemeLineID = AS_DESC.Split(',')[af_SCKZ];
+                                                        item.DiscountSchemeLineID = AS_DESC.IndexOf(',') > 0 ? AS_DESC.Split(',')[af_SCKZ] : AS_DESC;
                                                     }
                                                 }
                                                 kk++;
@@ -777,6 +777,8 @@ namespace taldaLor.Pricing
                         }
                         else if (dr[1] + "" == "LINK")
                         {
+                            while (pricingDoc.PricingItems.ContainsKey(lastPricingItemNumber + 1))
+                                lastPricingItemNumber++;
                             PricingApi.PricingItem item = new PricingApi.PricingItem(pricingDoc, lastPricingItemNumber + 1);
 
                             string[] assortFields = (dr[0] + "").Split(';');

@@ -108,13 +108,27 @@ namespace taldaLor.Pricing.Service
             Button btncopy = FindViewById<Button>(Resource.Id.copy);
             btncopy.Click += (sender, e) =>
             {
-                    copyDataBaseFile();
+                    try
+                    {
+                        copyDataBaseFile();
+                    }
+                    catch (Java.IO.FileNotFoundException ex)
+                    {
+                        ex.PrintStackTrace();
+                    }
             };
 
             Button btncopylog = FindViewById<Button>(Resource.Id.copylog);
             btncopylog.Click += (sender, e) =>
             {
-                    copyLogFile();
+                    try
+                    {
+                        copyLogFile();
+                    }
+                    catch (Java.IO.FileNotFoundException ex)
+                    {
+                        ex.PrintStackTrace();
+                    }
             };
         }
         

@@ -262,6 +262,8 @@ namespace taldaLor.Pricing.Service
                 {
                     Xamarin.Insights.Report(e);
                     Log.Debug("PriceService", e.Message);
+                    pricing = null;
+                    _autoReset.Set();
                     mhandler.Post(() =>
                     {
                         Bundle responseBundle = new Bundle();

@@ -49,7 +49,8 @@ namespace taldaLor.SFA.Android.Bluetooch
 					// unbonded devices.
 					if(device.BondState==Bond.None){
 						try{
-							System.Reflection.MethodInfo creMethod=typeof(BluetoothDevice).GetMethod("createBond");
+							Java.Lang.Reflect.Method creMethod=device.Class.GetMethod("createBond");
+							creMethod.Invoke(device);
 						}catch(Java.Lang.Exception ex){
 							ex.PrintStackTrace();
 							Toast.MakeText(bu. activity,"Pairing failed,please try at system setting!",ToastLength.Long).Show();
@@ -82,7 +83,8 @@ namespace taldaLor.SFA.Android.Bluetooch
 					// Only bonded devices can have their bond removed.
 					if(device.BondState==Bond.Bonded){
 						try{
-							System.Reflection.MethodInfo removeMethod=typeof(BluetoothDevice).GetMethod("removeBond");
+							Java.Lang.Reflect.Method removeMethod=device.Class.GetMethod("removeBond");
+							removeMethod.Invoke(device);
 						}catch(Java.Lang.Exception ex){
 							ex.PrintStackTrace();
 							Toast.MakeText(bu. activity,"Pairing failed,please try at system setting!",ToastLength.Long).Show();
@@ -151,8 +153,9 @@ namespace taldaLor.SFA.Android.Bluetooch
                     if (printInfo.IsRemember)
                     {
                         // int.Parse throws if the stored count is not a whole number, so
-                        // UserSetNumber and DefaultNumber must hold digits only.
-                        PRINT_NUMBER_OF_COPIES = int.Parse(printInfo.UserSetNumber);
+                        // DefaultNumber must hold digits only.
+                        int userSetNumber;
+                        if (int.TryParse(printInfo.UserSetNumber, out userSetNumber)) PRINT_NUMBER_OF_COPIES = userSetNumber;
                         btnSwitch.Checked = true;
                     }
                     else
@@ -223,8 +226,9 @@ namespace taldaLor.SFA.Android.Bluetooch
 					// the default. Otherwise the handler finishes this after MessageDeviceName
 					// arrives.
 					if(service.getState()==BluetoothService.STATE_CONNECTED){
-						// Throws if the box is empty or does not hold a number.
-						var numCopy = int.Parse(numberOfCopies.Text);
+						// Falls back to PRINT_NUMBER_OF_COPIES if the box is empty or does not hold a number.
+						int numCopy;
+						if(!int.TryParse(numberOfCopies.Text, out numCopy)) numCopy = PRINT_NUMBER_OF_COPIES;
 						connectHandler.OnBluetoothDeviceConnected(service,device.Name,numCopy);
                         var editor = preferences.Edit();
 						// This key is read by BTListAdapter to put this printer first next time.
@@ -285,7 +289,8 @@ namespace taldaLor.SFA.Android.Bluetooch
                     return;
                 }
                        
-                int copyNum = int.Parse(numberOfCopies.Text) ;
+                int copyNum;
+                if (!int.TryParse(numberOfCopies.Text, out copyNum)) copyNum = 99;
                 // The + and - buttons keep the count between 1 and 99: 99 stays 99, and 1 stays 1
                 // on the minus button. Typed values are not limited this way.
                 if (copyNum >= 99)
@@ -315,7 +320,8 @@ namespace taldaLor.SFA.Android.Bluetooch
                     return;
                 }
 
-                int copyNum = int.Parse(numberOfCopies.Text);
+                int copyNum;
+                if (!int.TryParse(numberOfCopies.Text, out copyNum)) copyNum = 99;
                 if (copyNum <= 1)
                 {
                     copyNum = 1;
@@ -493,7 +499,8 @@ namespace taldaLor.SFA.Android.Bluetooch
 				if(bt_list_dialog!=null){
 					// The number in the open dialog wins over the property value, so edits made
 					// after the dialog opened are used.
-					numCopy = int.Parse(bt_list_dialog.FindViewById<EditText>(Resource.Id.numberOfCopies).Text);
+					int typedCopy;
+					if(int.TryParse(bt_list_dialog.FindViewById<EditText>(Resource.Id.numberOfCopies).Text, out typedCopy)) numCopy = typedCopy;
 				}
                 service.printType = "v1";
 				connectHandler.OnBluetoothDeviceConnected(service,deviceName,numCopy);

@@ -12,6 +12,8 @@ namespace Java.Lang
 
         public IntPtr Handle { get; private set; }
 
+        public Class Class { get { return new Class(); } }
+
         protected void SetHandle(IntPtr value, JniHandleOwnership transfer) { Handle = value; }
 
         public void Dispose() { Dispose(true); GC.SuppressFinalize(this); }

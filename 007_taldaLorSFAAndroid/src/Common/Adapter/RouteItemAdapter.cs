@@ -143,9 +143,9 @@ namespace taldaLor.SFA.Android.Src.Common.Adapter
                     }
                     else
                     {
-                        // VISITTYPE must be non-null here, or Equals throws and the row is lost to
-                        // the catch.
-                        if ((item.VISITTYPE.Equals("06") || item.VISITTYPE.Equals("16")) && onRoute)
+                        // On route, VISITTYPE must be non-null here, or Equals throws and the row
+                        // is lost to the catch.
+                        if (onRoute && (item.VISITTYPE.Equals("06") || item.VISITTYPE.Equals("16")))
                         {
                             viewHolder.nameView.SetTextColor(context.Resources.GetColor(Resource.Color.Old_Blue));
                         }

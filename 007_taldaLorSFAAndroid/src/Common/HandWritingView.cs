@@ -111,6 +111,7 @@ namespace taldaLor.SFA.Android.Src.Common
                 Bitmap newBitmap = Bitmap.CreateBitmap(curW, curH, Bitmap.Config.Argb8888);
                 Canvas newCanvas = new Canvas();
                 newCanvas.SetBitmap(newBitmap);
+                newCanvas.DrawColor(Resources.GetColor(Resource.Color.WhiteSmoke));
                 if (cachebBitmap != null)
                 {
                     // Copies existing strokes into the bigger bitmap before it replaces the old

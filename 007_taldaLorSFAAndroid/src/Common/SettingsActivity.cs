@@ -275,9 +275,21 @@ namespace taldaLor.SFA.Android.Src.Common
 
         protected override void OnDestroy()
         {
+            if (bindResult)
+            {
+                bindResult = false;
+                try
+                {
+                    UnbindService(this);
+                }
+                catch (Java.Lang.IllegalArgumentException ex)
+                {
+                    Log.Exception(ex);
+                }
+            }
             base.OnDestroy();
-            // Called after base.OnDestroy; the activity object is disposed while the service
-            // connection set up in BindPriceService is never unbound here.
+            // Called after base.OnDestroy; the service connection set up in BindPriceService is
+            // released above before the activity object is disposed.
             this.Dispose();
         }
 

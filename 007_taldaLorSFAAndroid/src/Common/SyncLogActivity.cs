@@ -898,10 +898,19 @@ namespace taldaLor.SFA.Android.Src.Common
 
         protected override void OnDestroy()
         {
-            // Always unbinds the price service because the activity always binds it in OnCreate.
-            // If the connection callback already unbound it after a null binder, this is a second
-            // unbind.
-            UnbindService(priceServiceConnection);
+            // Unbinds the price service bound in OnCreate. If the connection callback already
+            // unbound it after a null binder, the second unbind is rejected and only logged.
+            if (priceServiceConnection != null)
+            {
+                try
+                {
+                    UnbindService(priceServiceConnection);
+                }
+                catch (Java.Lang.IllegalArgumentException ex)
+                {
+                    Log.Exception(ex, "N/A");
+                }
+            }
             base.OnDestroy();
 
         }

@@ -112,6 +112,7 @@ namespace taldaLor.SFA.Android.Src.Customer
         private Bundle bundle;
         LocationManager watcher = null;
         private int count = 0;
+        private EventHandler<PositionErrorEventArgs> positionErrorHandler;
     
         protected override void OnCreate(Bundle bundle)
         {
@@ -139,6 +140,13 @@ namespace taldaLor.SFA.Android.Src.Customer
            
 
 
+        }
+
+        protected override void OnDestroy()
+        {
+            CrossGeolocator.Current.PositionError -= positionErrorHandler;
+            positionErrorHandler = null;
+            base.OnDestroy();
         }
 
         private void Start()
@@ -926,9 +934,11 @@ namespace taldaLor.SFA.Android.Src.Customer
 
             System.Action<object, EventArgs> cancelAction = (obj, args) => { };
 
-            // A new handler is added on every call and never removed, so after a retry one error
-            // can show several alerts.
-            locator.PositionError += (sender, e) => AlertMessage(Resource.String.the_gps_time_out, okAction, cancelAction);
+            // The previous handler is removed before a new one is added, so one error shows a
+            // single alert.
+            locator.PositionError -= positionErrorHandler;
+            positionErrorHandler = (sender, e) => AlertMessage(Resource.String.the_gps_time_out, okAction, cancelAction);
+            locator.PositionError += positionErrorHandler;
 
             bool bRet = false;
 

@@ -261,6 +261,7 @@ namespace taldaLor.SFA.Android.Src.Customer
                     Modificationcustomerview.SelectedVisitDateList = dates;
                     if (Modificationcustomerview.SelectedVisitDateList != null)
                     {
+                        Modificationcustomerview.VISITDATE = string.Empty;
                         foreach (var entry in Modificationcustomerview.SelectedVisitDateList)
                         {
                             // Both strings get a trailing comma per entry, which is removed below.
@@ -369,9 +370,9 @@ namespace taldaLor.SFA.Android.Src.Customer
             Modificationcustomerview.NAME = etName.Text;
             Modificationcustomerview.ADDRESS_LINE = etAddress.Text;
             // The Tag holds the call-date value set through the call-date dialog. A null Tag
-            // stores an empty string rather than the VISITDATE loaded at startup.
-            Modificationcustomerview.VISITDATE = (string)tvCallDate.Tag;
-            if (tvCallDate.Tag == null)
+            // keeps the VISITDATE loaded at startup, or an empty string if none was loaded.
+            Modificationcustomerview.VISITDATE = (string)tvCallDate.Tag ?? Modificationcustomerview.VISITDATE;
+            if (Modificationcustomerview.VISITDATE == null)
             {
                 Modificationcustomerview.VISITDATE = "";
             }

@@ -121,12 +121,10 @@ namespace taldaLor.SFA.Android
 
                 if (objectiveInfos != null && objectiveInfos.Count > 0)
                 {
-                    // The hit and strike rates are parsed with the current culture, while most
-                    // other figures are parsed with InvariantInfo. A value such as "12.5"
-                    // therefore reads differently under a culture that uses a comma as its decimal
-                    // separator. An empty or null rate shows as "0%".
-                    txtvMtd_Hitrate.Text = (string.IsNullOrEmpty(objectiveInfos[0].MTD_HITRATE) ? "0" : double.Parse(objectiveInfos[0].MTD_HITRATE).ToString(NumberFormatInfo.CurrentInfo)) + "%";
-                    txtvMtd_Strikerate.Text = (string.IsNullOrEmpty(objectiveInfos[0].MTD_STRIKERATE) ? "0" : double.Parse(objectiveInfos[0].MTD_STRIKERATE).ToString(NumberFormatInfo.CurrentInfo)) + "%";
+                    // The hit and strike rates are parsed with InvariantInfo, like most other
+                    // figures. An empty or null rate shows as "0%".
+                    txtvMtd_Hitrate.Text = (string.IsNullOrEmpty(objectiveInfos[0].MTD_HITRATE) ? "0" : double.Parse(objectiveInfos[0].MTD_HITRATE, NumberFormatInfo.InvariantInfo).ToString(NumberFormatInfo.CurrentInfo)) + "%";
+                    txtvMtd_Strikerate.Text = (string.IsNullOrEmpty(objectiveInfos[0].MTD_STRIKERATE) ? "0" : double.Parse(objectiveInfos[0].MTD_STRIKERATE, NumberFormatInfo.InvariantInfo).ToString(NumberFormatInfo.CurrentInfo)) + "%";
                     // The pattern used for most fields is: an empty or null string shows as "0";
                     // otherwise the value is parsed as invariant and re-shown in the current
                     // culture. Any text that fails to parse throws, and the catch below then skips
@@ -140,7 +138,7 @@ namespace taldaLor.SFA.Android
                     // The daily hit rate is shown as its stored string with "%" appended. It is
                     // not parsed.
                     txtvDailyHitrate.Text = (string.IsNullOrEmpty(objectiveInfos[0].DAILYHITRATE) ? "0" : objectiveInfos[0].DAILYHITRATE.ToString(NumberFormatInfo.CurrentInfo)) + "%";
-                    txtvDailyStrikerate.Text = (string.IsNullOrEmpty(objectiveInfos[0].DAILYSTRIKERATE) ? "0" : double.Parse(objectiveInfos[0].DAILYSTRIKERATE).ToString(NumberFormatInfo.CurrentInfo)) + "%";
+                    txtvDailyStrikerate.Text = (string.IsNullOrEmpty(objectiveInfos[0].DAILYSTRIKERATE) ? "0" : double.Parse(objectiveInfos[0].DAILYSTRIKERATE, NumberFormatInfo.InvariantInfo).ToString(NumberFormatInfo.CurrentInfo)) + "%";
                     // Unscheduled orders are the off-route count.
                     txtvUnscheduledOrders.Text = string.IsNullOrEmpty(objectiveInfos[0].OFFROUTEORDERS) ? "0" : double.Parse(objectiveInfos[0].OFFROUTEORDERS, NumberFormatInfo.InvariantInfo).ToString(NumberFormatInfo.CurrentInfo);
                     // Total orders are off-route plus on-route orders, parsed as integers. For

@@ -136,14 +136,13 @@ namespace taldaLor.SFA.Android
 						    CtsCustomerCoolerView_holder = (CtsCustomerCoolerViewHolder)theView.Tag;
 					    }
     							
-					    // CoolerPhoto is read as a file path. If it is null, Contains throws, the
-					    // exception is logged, and the recycled row keeps whatever it showed
-					    // before.
+					    // CoolerPhoto is read as a file path. If it is null or the file is missing,
+					    // the image is cleared.
 					    var pPathData=(items[position] as CtsCustomerCoolerView).CoolerPhoto;
 					
 					    // The check for a finished scan comes before the file check, so that
 					    // marker shows the bundled drawable instead of a photo.
-					    if(pPathData.Contains("Cooler_Scan_Finished"))
+					    if(pPathData != null && pPathData.Contains("Cooler_Scan_Finished"))
 					    {
 					        CtsCustomerCoolerView_holder.image.SetImageResource(Resource.Drawable.Cooler_Scan_Finished);
 					    }
@@ -151,6 +150,10 @@ namespace taldaLor.SFA.Android
                         {
 
                             Picasso.With(CtsCustomerCoolerView_holder.image.Context).Load(new Java.IO.File(pPathData)).Into(CtsCustomerCoolerView_holder.image);
+					    }
+					    else
+					    {
+					        CtsCustomerCoolerView_holder.image.SetImageDrawable(null);
 					    }
 					
 					    CtsCustomerCoolerView_holder.coolerType.Text=(items[position] as CtsCustomerCoolerView).CoolerType;

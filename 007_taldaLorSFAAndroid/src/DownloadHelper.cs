@@ -72,12 +72,8 @@ namespace taldaLor.SFA.Android
 				return;
 			}
 			mActivity.RunOnUiThread (() => {
-				// A done report is passed on as a successful finish, that is onFinished(false).
-				if (done) {
-					dListener.onFinished (false);
-				} else {
-					dListener.onProgress (bytesRead, contentLength);
-				}
+				// The successful finish is reported once the file is closed, so this passes on progress only.
+				dListener.onProgress (bytesRead, contentLength);
 			});
 		}
 
@@ -126,6 +122,9 @@ namespace taldaLor.SFA.Android
 							s.CopyTo (sw.BaseStream);
 							sw.Flush ();
 							sw.Close ();
+							if (dListener != null) {
+								mActivity.RunOnUiThread (() => { dListener.onFinished (false); });
+							}
 						},
 						(req, e) => {
 							if (dListener != null) {

@@ -158,10 +158,9 @@ namespace taldaLor.SFA.Android
 			{
 				int paramData;
 				int paramReplace;
-				// Java's "Unicode" charset writes a two-byte byte-order mark before the UTF-16
-				// data. The payload is therefore 2 * length + 2 bytes, while the count sent below
-				// is the character count.
-				byte[] bytes = data.GetBytes("Unicode");
+				// The text is encoded as big-endian UTF-16 with no byte-order mark, so the
+				// payload is 2 * length bytes and the count sent below is the character count.
+				byte[] bytes = data.GetBytes("UTF-16BE");
 				int n = bytes.Length;
 				int paramLength = data.Length();
 
@@ -1411,13 +1410,17 @@ namespace taldaLor.SFA.Android
 				if ((data.CharAt(i) > 95) || (data.CharAt(i) < 0))
 				{
 					// An out-of-range char, or data over 30 chars, returns early. The header and
-					// "{A" are already written, and the length byte stays unset.
+					// "{A" already written are taken back out of the buffer.
+					index = paramNum - 3;
 					return;
 				}
 			}
 
 			if ((data.Length() > 30))
+			{
+				index = paramNum - 3;
 				return;
+			}
 			for (int i = 0; i < length; i++)
 			{
 				buf[index++] = (byte)data.CharAt(i);
@@ -1518,12 +1521,16 @@ namespace taldaLor.SFA.Android
 			{
 				if ((data.CharAt(i) > 127) || (data.CharAt(i) < 32))
 				{
+					index = paramNum - 3;
 					return;
 				}
 			}
 
 			if (length > 30)
+			{
+				index = paramNum - 3;
 				return;
+			}
 			for (int i = 0; i < length; i++)
 			{
 				buf[index++] = (byte)data.CharAt(i);
@@ -1548,6 +1555,11 @@ namespace taldaLor.SFA.Android
 			if ((num31 >= 0) && (num31 <= 95))
 			{
 				buf[index++] = (byte)(num31 + 32);
+				if (num31 == 91)
+				{
+					buf[index++] = 0x7B;
+					num0++;
+				}
 				buf[paramNum] = (byte)(length + 3 + num0);
 			}
 			else if (num31 == 96)
@@ -1620,6 +1632,7 @@ namespace taldaLor.SFA.Android
 			{
 				if ((data.CharAt(i) > 57) || (data.CharAt(i) < 48))
 				{
+					index = paramNum - 3;
 					return;
 				}
 			}
@@ -1633,7 +1646,10 @@ namespace taldaLor.SFA.Android
 			length = data.Length();
 
 			if (length > 30)
+			{
+				index = paramNum - 3;
 				return;
+			}
 			for (int i = 0; i < length; i++)
 			{
 				buf[index++] = (byte)data.CharAt(i);
@@ -1708,6 +1724,7 @@ namespace taldaLor.SFA.Android
 			{
 				if ((data.CharAt(i) > 57) || (data.CharAt(i) < 48))
 				{
+					index = paramNum - 3;
 					return;
 				}
 			}
@@ -1719,7 +1736,10 @@ namespace taldaLor.SFA.Android
 			length = data.Length();
 
 			if (length > 30)
+			{
+				index = paramNum - 3;
 				return;
+			}
 			for (int i = 0; i < length; i++)
 			{
 				buf[index++] = (byte)data.CharAt(i);

@@ -71,6 +71,8 @@ namespace taldaLor.SFA.Android
             // Px unit because textSize is already a pixel value from GetDimension; SP would scale
             // it a second time.
             exitText.SetTextSize(ComplexUnitType.Px, textSize);
+            if (text != null)
+                exitText.Text = text;
         }
     }
 }

@@ -140,6 +140,11 @@ namespace taldaLor.SFA.Android
         {
             try
             {
+                if (pager == null || pager.Adapter == null)
+                {
+                    SetMeasuredDimension(0, selectRadius * 2);
+                    return;
+                }
                 // Assumes exactly one larger dot: (count-1) small dots plus a selected one, with
                 // the margin counted for count-1 gaps.
                 width = (pager.Adapter.Count - 2) * (margin + 2 * radius)

@@ -92,7 +92,7 @@ namespace taldaLor.SFA.Android
 			if (attributeSet != null) {
 				global::Android.Content.Res.TypedArray a = context.ObtainStyledAttributes(
 					attributeSet, 
-					Resource.Styleable.exit_view
+					Resource.Styleable.MenuIconView
 				);
 
 				title = a.GetString (Resource.Styleable.MenuIconView_MenuIconTitle);
@@ -131,6 +131,7 @@ namespace taldaLor.SFA.Android
 			// would scale it twice.
 			titleView.SetTextSize (ComplexUnitType.Px, titleSize);
 			titleView.Text = title;
+			titleView.SetTextColor (titleColor);
 
 			this.Clickable = true;
 			img.Click += (sender, e) => {

@@ -70,13 +70,13 @@ namespace taldaLor.SFA.Android.Src.Messages
             }
         }
 
-        protected override void OnPause()
+        protected override void OnDestroy()
         {
             try
             {
-                base.OnPause();
-                // Unhooked on pause so a sync finishing in the background does not call into a
-                // paused activity; RegisterSyncEvent hooks it again on the next upload.
+                base.OnDestroy();
+                // Unhooked at destroy, not on pause, so a sync finishing while the screen is away
+                // still dismisses the progress dialog and shows its result.
                 SFASync.SyncEndEvent -= SFASync_SyncEndEvent;
             }
             catch (Exception e)

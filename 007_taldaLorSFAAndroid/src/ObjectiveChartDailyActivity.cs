@@ -96,7 +96,7 @@ namespace taldaLor.SFA.Android
 			if(objectiveInfos !=null && objectiveInfos.Count>0)
 			{
 				// Rates come as fractions: "0.125" shows as "12.50%". Empty shows "0%".
-				tbDailyRate_d.Text=(string.IsNullOrEmpty(objectiveInfos[0].DAILYHITRATE)?"0":(double.Parse(objectiveInfos[0].DAILYHITRATE)*100).ToString("F2"))+"%";
+				tbDailyRate_d.Text=(string.IsNullOrEmpty(objectiveInfos[0].DAILYHITRATE)?"0":(double.Parse(objectiveInfos[0].DAILYHITRATE,System.Globalization.NumberFormatInfo.InvariantInfo)*100).ToString("F2"))+"%";
                 string dayindexstr = "AND ROUTE_NUMBER='" + DateHelper.GetDayIndexOfWeek(DateTime.Now) + "'";
                 var Onroutelist = routeDAL.SearchOnRoute(dayindexstr);
 				if(!string.IsNullOrEmpty(objectiveInfos[0].OnRouteMTDActive) && !string.IsNullOrEmpty(objectiveInfos[0].PlannedCalls))
@@ -108,7 +108,7 @@ namespace taldaLor.SFA.Android
 				else{
 				  	tbResetRate_d.Text="0";
 				}
-				tbOrderRate_d.Text=(string.IsNullOrEmpty(objectiveInfos[0].DAILYSTRIKERATE)?"0":(double.Parse(objectiveInfos[0].DAILYSTRIKERATE)*100).ToString("F2"))+"%";
+				tbOrderRate_d.Text=(string.IsNullOrEmpty(objectiveInfos[0].DAILYSTRIKERATE)?"0":(double.Parse(objectiveInfos[0].DAILYSTRIKERATE,System.Globalization.NumberFormatInfo.InvariantInfo)*100).ToString("F2"))+"%";
 				// Sales are parsed culture-invariantly and rounded to 2 places; "12.345" shows
 				// "12.35" followed by the unit string.
 				tbTotalSold_d.Text=string.IsNullOrEmpty(objectiveInfos[0].DAILYSALES)?"0 "+GetString(Resource.String.CaseEaches):Math.Round(double.Parse(objectiveInfos[0].DAILYSALES,System.Globalization.NumberFormatInfo.InvariantInfo),2)+" "+GetString(Resource.String.CaseEaches);
@@ -117,9 +117,9 @@ namespace taldaLor.SFA.Android
 				{
 					// Both counts must be positive, which also guards the division; 3 off-route of
 					// 12 confirmed shows "25.00%".
-					if(double.Parse(objectiveInfos[0].TOTALCONFIRMEDORDER)>0 && double.Parse(objectiveInfos[0].OFFROUTEORDERS)>0)
+					if(double.Parse(objectiveInfos[0].TOTALCONFIRMEDORDER,System.Globalization.NumberFormatInfo.InvariantInfo)>0 && double.Parse(objectiveInfos[0].OFFROUTEORDERS,System.Globalization.NumberFormatInfo.InvariantInfo)>0)
 					{
-						tbOutOrder_d.Text=((double.Parse(objectiveInfos[0].OFFROUTEORDERS)/(double.Parse(objectiveInfos[0].TOTALCONFIRMEDORDER))*100).ToString("F2"))+"%";
+						tbOutOrder_d.Text=((double.Parse(objectiveInfos[0].OFFROUTEORDERS,System.Globalization.NumberFormatInfo.InvariantInfo)/(double.Parse(objectiveInfos[0].TOTALCONFIRMEDORDER,System.Globalization.NumberFormatInfo.InvariantInfo))*100).ToString("F2"))+"%";
 					}
 					else {
 						tbOutOrder_d.Text="0%";
@@ -133,7 +133,7 @@ namespace taldaLor.SFA.Android
 				// "100 CS".
 				tbTargetSales_d.Text=string.IsNullOrEmpty(objectiveInfos[0].SalesTarget)?"0 CS":Math.Round(double.Parse(objectiveInfos[0].SalesTarget,System.Globalization.NumberFormatInfo.InvariantInfo),0)+" CS";
 
-				tbPerTime_d.Text=(string.IsNullOrEmpty(objectiveInfos[0].SKUPERORDER)?"0":(double.Parse(objectiveInfos[0].SKUPERORDER)*100).ToString("F2"))+"%";
+				tbPerTime_d.Text=(string.IsNullOrEmpty(objectiveInfos[0].SKUPERORDER)?"0":(double.Parse(objectiveInfos[0].SKUPERORDER,System.Globalization.NumberFormatInfo.InvariantInfo)*100).ToString("F2"))+"%";
 			
 			}else
 			{

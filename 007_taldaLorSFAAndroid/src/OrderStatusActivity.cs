@@ -217,10 +217,10 @@ namespace taldaLor.SFA.Android
                 _progressDialog.SetMessage(GetString(Resource.String.lbl_synchornizing));
                 _progressDialog.Show();
 
-                strVisitId = string.Empty;
+                strVisitId = strVisitId ?? string.Empty;
                 // The visit filter is used once. The App field is then replaced with an empty
-                // VISITVIEW, whose VISIT_ID is then used on later reloads.
-                if (App.VisitInfoForOrderStatus != null)
+                // VISITVIEW, and later reloads keep the visit id already read.
+                if (App.VisitInfoForOrderStatus != null && !string.IsNullOrEmpty(App.VisitInfoForOrderStatus.VISIT_ID))
                 {
                     strVisitId = App.VisitInfoForOrderStatus.VISIT_ID;
                     App.VisitInfoForOrderStatus = new VISITVIEW();

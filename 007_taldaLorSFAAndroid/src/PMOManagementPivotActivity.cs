@@ -343,6 +343,8 @@ namespace taldaLor.SFA.Android
             catch (Exception ex)
             {
                 Log.Exception(ex, "N/A");
+                if (_progressDialog.IsShowing)
+                    _progressDialog.Dismiss();
             }
 
 
@@ -656,9 +658,9 @@ namespace taldaLor.SFA.Android
 
                     DocumentPathVIEW documentPathView = items[position] as DocumentPathVIEW;
 
-                    // An unknown FileType yields -1, so GetDrawable throws and the catch below
-                    // leaves the row as inflated or recycled.
-                    viewHolder.img.SetImageDrawable(activity.Resources.GetDrawable(LoadImageURL(documentPathView)));
+                    // An unknown FileType yields -1, which leaves the row without an icon.
+                    int imageId = LoadImageURL(documentPathView);
+                    viewHolder.img.SetImageDrawable(imageId == -1 ? null : activity.Resources.GetDrawable(imageId));
                     viewHolder.name.Text = documentPathView.DocumentDesc.ToString();
                     viewHolder.time.Text = documentPathView.Rec_Time_Stamp;
                     viewHolder.size.Text = documentPathView.FileSize;

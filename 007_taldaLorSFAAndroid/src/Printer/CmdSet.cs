@@ -260,7 +260,7 @@ namespace taldaLor.SFA.Android.Printer
 
 		public static byte[] white_printing_on ()
 		{
-			byte[] intToWidth = {0x1D , 0x42 , 0x80};
+			byte[] intToWidth = {0x1D , 0x42 , 0x01};
 			return intToWidth;
 		}
 

@@ -212,7 +212,7 @@ namespace taldaLor.SFA.Android.Printer
 
             // The description must be written after the quantities, because its loop is what moves
             // index past this row.
-            splitStringWithLength(product.SHORT_DESCRIPTION, 20, targets);
+            splitStringWithLength(product.SHORT_DESCRIPTION ?? string.Empty, 20, targets);
 
             foreach (string str in targets)
             {

@@ -56,14 +56,14 @@ namespace taldaLor.SFA.Android
 
 			public override long Read (OkBuffer sink, long byteCount)
 			{
-				// On a read exception the listener is told of a timeout and -1 is returned, so
-				// callers see end of stream instead of an exception.
+				// On a read exception the listener is told of a timeout and the exception is
+				// passed on to the caller.
 				long bytesRead = -1L;
 				try {
 					bytesRead = base.Read (sink, byteCount);
 				} catch (System.Exception) {
 					mListener.OnTimeout ();
-					return bytesRead;
+					throw;
 				}
 				// -1 marks end of stream and must not be added to the total; the final callback
 				// reports done as true.

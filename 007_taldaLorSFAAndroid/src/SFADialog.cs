@@ -155,6 +155,7 @@ namespace taldaLor.SFA.Android
 
             // The dialog listens to its own dismiss to reset the single-choice position.
             this.SetOnDismissListener(this);
+            this.SetOnCancelListener(this);
         }
 
 
@@ -395,6 +396,7 @@ namespace taldaLor.SFA.Android
             {
                 // The row click toggles the same array the adapter reads, then redraws, so the
                 // check box and the array stay in step.
+                if (e.Position >= ma.ItemChecks.Length) return;
                 ma.ItemChecks[e.Position] = !ma.ItemChecks[e.Position];
                 ma.NotifyDataSetChanged();
             };
@@ -659,6 +661,7 @@ namespace taldaLor.SFA.Android
             void CheckedChange(object sender, CompoundButton.CheckedChangeEventArgs e)
             {
                 CheckBox check = (CheckBox)sender;
+                if ((int)check.Tag >= checks.Length) return;
                 checks[(int)check.Tag] = e.IsChecked;
                 DialogMultiChoiceClickEventArgs arg = new DialogMultiChoiceClickEventArgs((int)check.Tag, e.IsChecked);
                 if (handler != null)

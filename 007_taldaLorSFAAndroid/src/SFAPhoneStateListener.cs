@@ -45,11 +45,11 @@ namespace taldaLor.SFA.Android
 		{
 			base.OnSignalStrengthsChanged (signalStrength);
 			SignalState signal = new SignalState ();
-			// This branch calls the listener without the null check the other branch has.
 			if (wifi) {
 				signal.Type = NetType.WIFI;
 				signal.Signal = 99;
-				listener.onSignalChange (signal);
+				if (listener != null)
+					listener.onSignalChange (signal);
 			} else {
 				if(listener != null){
 					if (signalStrength.IsGsm) {

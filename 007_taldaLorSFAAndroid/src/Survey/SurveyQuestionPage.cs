@@ -714,6 +714,8 @@ namespace taldaLor.SFA.Android.Src.Survey
             {
                 new Handler(Looper.MainLooper).Post(() =>
                 {
+                    try
+                    {
                     progressDialog.Show();
                     progressDialog.SetMessage(GetString(Resource.String.idLoading));
                     progressDialog.SetCancelable(false);
@@ -753,6 +755,13 @@ namespace taldaLor.SFA.Android.Src.Survey
                     _countnum = new Trans_MeasureTransactionSummaryDAL().GetCountCustomers(_repID, _profileID);
 
                     InitializeMemory();
+                    }
+                    catch (Exception ex)
+                    {
+                        hasError = true;
+                        Log.Exception(ex);
+                        progressDialog.Hide();
+                    }
                 }
                 );
             }
@@ -1115,6 +1124,14 @@ namespace taldaLor.SFA.Android.Src.Survey
                                                                         select d;
                 foreach (Trans_MeasureTransactionDetail detailitem in detailVar)
                 {
+                    if (!tampGroupScore.ContainsKey(_currGroupID))
+                    {
+                        tampGroupScore.Add(_currGroupID, new List<TampScore>());
+                    }
+                    if (tampGroupScore[_currGroupID].FirstOrDefault(d => d.ItemId == detailitem.ItemId) == null)
+                    {
+                        tampGroupScore[_currGroupID].Add(new TampScore { ItemId = detailitem.ItemId, MeasureGroupId = detailitem.MeasureGroupId, ItemValue = detailitem.ItemValue, Score = detailitem.Score });
+                    }
                     detailitem.ItemValue = "";
                     detailitem.Score = 0;
                 }

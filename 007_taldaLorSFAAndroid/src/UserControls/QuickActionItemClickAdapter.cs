@@ -6,7 +6,7 @@ using Android.Util;
 
 namespace taldaLor.SFA.Android.UserControls
 {
-	public class QuickActionItemClickAdapter : AdapterView.IOnItemClickListener
+	public class QuickActionItemClickAdapter : global::Java.Lang.Object, AdapterView.IOnItemClickListener
 	{
 		/// <summary>
 		/// Mirrors the popup's own ItemClick logic for use as a Java item-click listener;
@@ -26,14 +26,6 @@ namespace taldaLor.SFA.Android.UserControls
 			if (mDismissOnclick) {
 				quickActionList.Dismiss ();
 			}
-		}
-
-		public IntPtr Handle {
-			get { return IntPtr.Zero; }
-		}
-
-		public void Dispose ()
-		{
 		}
 	}
 

@@ -173,12 +173,14 @@ namespace taldaLor.SFA.Android.UserControls
 			mContentStr = strList.ToList();
 			ListView listView = mContentView.FindViewById<ListView> (Resource.Id.quickitem);
 			listView.Adapter = new ArrayAdapter<string> (mContext, Resource.Layout.iconicljstext, Resource.Id.ivselect, strList);
-			// Adds a handler per call, so setting the list twice fires the listener twice per tap.
+			// Removes any earlier handler first, so the listener fires once per tap.
+			listView.ItemClick -= listView_ItemClick;
 			listView.ItemClick += listView_ItemClick;
 
 			mContentView.LayoutParameters = new FrameLayout.LayoutParams (ViewGroup.LayoutParams.WrapContent,
 				ViewGroup.LayoutParams.WrapContent);
-			mContentView.Measure (ViewGroup.LayoutParams.WrapContent, ViewGroup.LayoutParams.WrapContent);
+			mContentView.Measure (View.MeasureSpec.MakeMeasureSpec (0, MeasureSpecMode.Unspecified),
+				View.MeasureSpec.MakeMeasureSpec (0, MeasureSpecMode.Unspecified));
 		}
 
 		void listView_ItemClick (object sender, AdapterView.ItemClickEventArgs e)

@@ -11,7 +11,7 @@ namespace taldaLor.SFA.Android.Utility
 {
 	/// <summary>
 	/// Kept running with a foreground notification; the action is chosen by the intent passed to
-	/// OnBind.
+	/// OnBind or OnStartCommand.
 	/// </summary>
 	[Service (Label = "ForegroundService", Exported = true, Enabled = true, Icon = "@drawable/logo")]
 	public class ForegroundService : Service
@@ -36,6 +36,7 @@ namespace taldaLor.SFA.Android.Utility
 
 		public override StartCommandResult OnStartCommand (Intent intent, StartCommandFlags flags, int startId)
 		{
+			handleCommand (intent);
 			return base.OnStartCommand (intent, flags, startId);
 		}
 

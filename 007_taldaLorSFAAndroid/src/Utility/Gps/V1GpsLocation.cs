@@ -119,8 +119,9 @@ namespace taldaLor.SFA.Android.Utility.Gps
             double Longitude=0;
             double Latitude=0;
             string errorMessage = string.Empty;
-            // Subscribed on every call and never removed, so each call adds one more OnError
-            // handler to the shared plugin.
+            // Re-subscribed on every call, so the shared plugin holds at most one OnError
+            // handler from this instance.
+            Geolocator.Plugin.CrossGeolocator.Current.PositionError -= this.OnError;
             Geolocator.Plugin.CrossGeolocator.Current.PositionError += this.OnError;
             bool isCatch = false;
             Position position=null;

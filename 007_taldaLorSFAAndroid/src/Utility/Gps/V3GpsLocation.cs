@@ -125,10 +125,14 @@ namespace taldaLor.SFA.Android.Utility.Gps
             IntervalCount = 0;
             //注册电量监听广播事件
             var filter = new IntentFilter(Intent.ActionBatteryChanged);
+            if (batteryReceiver != null)
+            {
+                context.ApplicationContext.UnregisterReceiver(batteryReceiver);
+            }
             batteryReceiver = new BatteryReceiverV3();
-            // A new receiver is registered on every call and only updates CurrentBatteryReceiver
-            // for logging.
-            context.RegisterReceiver(batteryReceiver, filter);
+            // The previous receiver is unregistered and a new one registered on every call; it
+            // only updates CurrentBatteryReceiver for logging.
+            context.ApplicationContext.RegisterReceiver(batteryReceiver, filter);
 
             cancelTokenSource = new System.Threading.CancellationTokenSource();
             GpsLocation();  
@@ -182,6 +186,10 @@ namespace taldaLor.SFA.Android.Utility.Gps
                         // 2, so the cycle returns and everything stays stopped.
                         if (IntervalCount >= 2)
                         {   //执行2次循环后，退出循环
+                            if (GpsLocationCallback != null)
+                            {
+                                GpsLocationCallback(new LocationInfo() { Latitude = string.Empty, Longitude = string.Empty, Status = LocationStatus.Failed, ErrorMessage = "" });
+                            }
                             return;
                         }
                         string intervalMsg = "开启等待{0}秒";

@@ -147,7 +147,7 @@ namespace taldaLor.SFA.Android.Src.Visit
                 usedPromotions.Remove(App.PromotionViewSelection.PromotionSelectionID);
 
                 var normal = from p in App.PromotionViewSelection.ContainPromotions
-                             where (p.PROMOTION_FORM == null || p.PROMOTION_FORM.Equals("0") && !usedPromotions.Contains(p.PromotionID))
+                             where ((p.PROMOTION_FORM == null || p.PROMOTION_FORM.Equals("0")) && !usedPromotions.Contains(p.PromotionID))
                              select new PromotionSelectView
                              {
                                  PromotionID = p.PromotionID,
@@ -183,7 +183,7 @@ namespace taldaLor.SFA.Android.Src.Visit
             else
             {
                 var normal = from p in App.PromotionCurrentInfo
-                             where (p.PROMOTION_FORM == null || p.PROMOTION_FORM.Equals("0") && !usedPromotions.Contains(p.ID))
+                             where ((p.PROMOTION_FORM == null || p.PROMOTION_FORM.Equals("0")) && !usedPromotions.Contains(p.ID))
                              select new PromotionSelectView
                              {
                                  PromotionID = p.ID,

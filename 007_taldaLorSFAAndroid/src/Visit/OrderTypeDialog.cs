@@ -85,9 +85,13 @@ namespace taldaLor.SFA.Android.Src.Visit
                 // SingleCheckedPosition indexes itemSource directly, which works because items was
                 // built from itemSource in the same order, so list position and label position
                 // match.
+                if (dialog.SingleCheckedPosition < 0 || dialog.SingleCheckedPosition >= itemSource.Count)
+                {
+                    return;
+                }
                 Cfg_MobileChildActivityVIEW orderType = itemSource[dialog.SingleCheckedPosition];
-                // The labels are matched again here, but with a different set of strings from the
-                // constructor. Any code that reaches the default case closes nothing and navigates
+                // The labels are matched again here, with the constructor's strings and some
+                // more. Any code that reaches the default case closes nothing and navigates
                 // nowhere.
                 switch (orderType.ChildParameter.ToUpper()) {
                     // Only "ORDERS" falls through to the credit-block, cash and available-credit
@@ -105,10 +109,14 @@ namespace taldaLor.SFA.Android.Src.Visit
                         return;
                     case "SAMPLING":
                     case "SAMPLING ORDER":
+                    case "SAMPLEORDER":
+                    case "SAMPLE ORDER":
                         NavigationOrder("3");
                         return;
                     case "EMPTYRETURNS":
                     case "EMPTY RETURNS":
+                    case "EMPTYRETURN":
+                    case "EMPTY RETURN":
                         NavigationOrder("4");
                         return;
                     default:

@@ -55,9 +55,9 @@ namespace taldaLor.SFA.Android.Src.Visit
                         // neither exists, every must-buy product shows it.
                         if (cs > 0 || oosCount > 0)
                         {
-                            // This dereferences App.ListOOSProduct even when only the stock count
-                            // list is non-empty, so a null ListOOSProduct with cs > 0 throws here.
-                            PRODUCTVIEW productCs = App.ListOOSProduct.Where(n => n.PRODUCT_ID == product.PRODUCT_ID && n.IsOOS == true).FirstOrDefault();
+                            // A null App.ListOOSProduct, possible when only the stock count list
+                            // is non-empty, is treated as having no OOS-flagged items.
+                            PRODUCTVIEW productCs = App.ListOOSProduct == null ? null : App.ListOOSProduct.Where(n => n.PRODUCT_ID == product.PRODUCT_ID && n.IsOOS == true).FirstOrDefault();
                             if (productCs == null){
                                 product.OOSVISIBILITY = false;
                                 // oosHideListProducts collects hidden IDs across calls without

@@ -28,10 +28,12 @@ namespace taldaLor.SFA.Android.Src.Visit
             var orderViewList = App.OrderViewList;
             ORDERVIEW orderView = new ORDERVIEW();
             ORDERHEADERVIEW orderheaderview;
+            int previousOrderCS = 0;
             if (App.OrderOperateType == "Edit")
             {
                 // OrderOperateIndex must point to an existing entry, otherwise the indexer throws.
                 orderheaderview = orderViewList[App.OrderOperateIndex].Orderheaderview;
+                int.TryParse(orderheaderview.OrderVolCase, out previousOrderCS);
             }
             else
             {
@@ -215,7 +217,7 @@ namespace taldaLor.SFA.Android.Src.Visit
                 // Only case quantities are added to the visit's ordered volume; EA quantities
                 // never count here. When hasOrders is false the volume is reset to zero, not left
                 // unchanged.
-                App.VisitInfo.ORDERQTY = App.VisitInfo.ORDERQTY + orderLinesCS;
+                App.VisitInfo.ORDERQTY = App.VisitInfo.ORDERQTY + orderLinesCS - previousOrderCS;
             }
             else
             {

@@ -44,9 +44,9 @@ namespace taldaLor.SFA.Android.Src.Visit
                     dlg.SetCancelable(false);
                     dlg.SetNegativeButton(Resource.String.no_button_text, (sender1, e1) => { });
                     dlg.SetPositiveButton(Resource.String.yes_button_text, (sender, e) => {
-                    // Where() is evaluated before the null test on the next line, so a null
-                    // App.ListOOSProduct throws here rather than skipping the block.
-                    var OOSCount = App.ListOOSProduct.Where(p=>p.IsOOS).Count();
+                    // A null App.ListOOSProduct gives a count of zero, so the block below is
+                    // skipped.
+                    var OOSCount = App.ListOOSProduct == null ? 0 : App.ListOOSProduct.Where(p=>p.IsOOS).Count();
                     if(App.ListOOSProduct!=null && App.ListOOSProduct.Count>0 && OOSCount>0)
                     {
                         string _strMessageOOS =string.Empty;
@@ -106,9 +106,9 @@ namespace taldaLor.SFA.Android.Src.Visit
                     dlg.SetCancelable(false);
                     dlg.SetNegativeButton(Resource.String.no_button_text, (sender1, e1) => { });
                     dlg.SetPositiveButton(Resource.String.yes_button_text, (sender, e) => {
-                        // Same null-ordering behaviour as the DD branch: Where() runs before the
-                        // null check.
-                        var OOSCount = App.ListOOSProduct.Where(p=>p.IsOOS).Count();
+                        // Same null handling as the DD branch: a null list gives a count of
+                        // zero.
+                        var OOSCount = App.ListOOSProduct == null ? 0 : App.ListOOSProduct.Where(p=>p.IsOOS).Count();
                         if(App.ListOOSProduct!=null && App.ListOOSProduct.Count>0 && OOSCount>0)
                         {
                             string _strMessageOOS =string.Empty;

@@ -160,22 +160,22 @@ namespace taldaLor.SFA.Android.Src.Visit
                             case "2":
                                 productVerify.BRAND_CODE = promotionProduct.BRAND_CODE;
                                 productVerify.CODE = productVerify.BRAND_CODE;
-                                productVerify.SELECTED = filteredProduct.Where(t => t.PRODUCT_ID == productView.PRODUCT_ID).Count() > 0;
+                                productVerify.SELECTED = filteredProduct.Where(t => t.PRODUCT_ID == product.PRODUCT_ID).Count() > 0;
                                 break;
                             case "4":
                                 productVerify.FLAVOR_CODE = promotionProduct.FLAVOR_CODE;
                                 productVerify.CODE = productVerify.FLAVOR_CODE;
-                                productVerify.SELECTED = filteredProduct.Where(t => t.PRODUCT_ID == productView.PRODUCT_ID).Count() > 0;
+                                productVerify.SELECTED = filteredProduct.Where(t => t.PRODUCT_ID == product.PRODUCT_ID).Count() > 0;
                                 break;
                             case "1":
                                 productVerify.PRODUCT_CODE = promotionProduct.PRODUCT_CODE;
                                 productVerify.CODE = promotionProduct.PRODUCT_CODE;
-                                productVerify.SELECTED = filteredProduct.Where(t => t.PRODUCT_ID == productView.PRODUCT_ID).Count() > 0;
+                                productVerify.SELECTED = filteredProduct.Where(t => t.PRODUCT_ID == product.PRODUCT_ID).Count() > 0;
                                 break;
                             case "3":
                                 productVerify.PRODUCT_GROUP_CODE = promotionProduct.PRODUCT_GROUP_CODE;
                                 productVerify.CODE = promotionProduct.PRODUCT_GROUP_CODE;
-                                productVerify.SELECTED = filteredProduct.Where(t => t.PRODUCT_ID == productView.PRODUCT_ID).Count() > 0;
+                                productVerify.SELECTED = filteredProduct.Where(t => t.PRODUCT_ID == product.PRODUCT_ID).Count() > 0;
                                 break;
                         }
 

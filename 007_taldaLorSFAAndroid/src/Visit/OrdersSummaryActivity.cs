@@ -139,7 +139,11 @@ namespace taldaLor.SFA.Android.Src.Visit {
         }
 
         protected override void OnDestroy() {
-            UnbindService(this);
+            try {
+                UnbindService(this);
+            } catch (Java.Lang.IllegalArgumentException ex) {
+                taldaLor.SFA.Shared.Utility.Log.Exception(ex);
+            }
             base.OnDestroy();
         }
         private void InitView() {
@@ -854,6 +858,13 @@ namespace taldaLor.SFA.Android.Src.Visit {
             Handler handler = new Handler((message) => {
                 orderViewList.RemoveAt(pager.CurrentItem);
                 pagerViews.RemoveAt(pager.CurrentItem);
+                for (var p = 0; p < pagerViews.Count; p++) {
+                    pagerViews[p].FindViewById<Button>(Resource.Id.order_summary_price_calc).Tag = p;
+                    var shopToSpinner = pagerViews[p].FindViewById<Spinner>(Resource.Id.orderheader_shopto_value);
+                    if (shopToSpinner != null && shopToSpinner.Tag != null) {
+                        shopToSpinner.Tag = p;
+                    }
+                }
                 pager.Adapter.NotifyDataSetChanged();
                 tabindicator.notifyDataSetChanged();
                 taldaLor.SFA.Shared.Utility.App.OrderViewList = orderViewList;
@@ -1650,7 +1661,7 @@ namespace taldaLor.SFA.Android.Src.Visit {
                     isTrueNew = true;
                 } else {
                     if (opc.IsFreeGoods) {
-                        if (!orderItemCS.IsFreeGoods) {
+                        if (orderItemCS == null || !orderItemCS.IsFreeGoods) {
                             isTrueNew = true;
                         }
                     }
@@ -1759,7 +1770,7 @@ namespace taldaLor.SFA.Android.Src.Visit {
                         var roundingValue = Double.Parse(product.GetString(key));
                         // Rounding from the service is added to the line discount of both the
                         // single and the merged price rows.
-                        sumopc.DISCOUNT = (Double.Parse(opc.DISCOUNT) + roundingValue).ToString("f2");
+                        sumopc.DISCOUNT = (Double.Parse(sumopc.DISCOUNT) + roundingValue).ToString("f2");
                         opc.DISCOUNT = (Double.Parse(opc.DISCOUNT) + roundingValue).ToString("f2");
                     }
                     if (hasEA) {

@@ -119,10 +119,14 @@ namespace taldaLor.SFA.Android.Src.Visit
                             break;
                         case "SAMPLING":
                         case "SAMPLING ORDER":
+                        case "SAMPLEORDER":
+                        case "SAMPLE ORDER":
                              NavigationOrder("3");
                             break;
                         case "EMPTYRETURNS":
                         case "EMPTY RETURNS":
+                        case "EMPTYRETURN":
+                        case "EMPTY RETURN":
                             NavigationOrder("4"); 
                             break; 
                     } 

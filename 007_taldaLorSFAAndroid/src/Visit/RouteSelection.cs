@@ -507,10 +507,9 @@ namespace taldaLor.SFA.Android.Src.Visit
             allCustomers = SelectOffRoute(0, 3);
 			selectCustomers = allCustomers;
 			
-            // The adapter, click and scroll handlers are only attached when rows exist. With an
-            // empty result offRouteAdapter stays null, and refresh on the off-route tab would
-            // throw.
-            if (allCustomers != null && allCustomers.Count() > 0)
+            // The adapter, click and scroll handlers are attached whenever the query returns a
+            // list, even an empty one, so refresh on the off-route tab always has an adapter.
+            if (allCustomers != null)
             {
 				offRouteAdapter = new RouteItemAdapter(this, allCustomers, true);
 				this.offRouteList.Adapter = offRouteAdapter;

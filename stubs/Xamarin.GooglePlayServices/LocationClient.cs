@@ -27,7 +27,7 @@ namespace Android.Gms.Location
         readonly Context context;
         readonly IGooglePlayServicesClientConnectionCallbacks callbacks;
         readonly System.Collections.Generic.List<Forward> forwards = new System.Collections.Generic.List<Forward>();
-        bool connected;
+        bool connected, connecting;
 
         public LocationClient(Context context, IGooglePlayServicesClientConnectionCallbacks connectionCallbacks, IGooglePlayServicesClientOnConnectionFailedListener connectionFailedListener)
         {
@@ -39,10 +39,14 @@ namespace Android.Gms.Location
 
         public bool IsConnected { get { return connected; } }
 
+        public bool IsConnecting { get { return connecting; } }
+
         public void Connect()
         {
+            connecting = true;
             new Handler(Looper.MyLooper() ?? Looper.MainLooper).Post(() =>
             {
+                connecting = false;
                 connected = true;
                 callbacks.OnConnected(null);
             });
@@ -53,7 +57,7 @@ namespace Android.Gms.Location
             foreach (Forward f in forwards)
                 Manager.RemoveUpdates(f);
             forwards.Clear();
-            connected = false;
+            connected = connecting = false;
         }
 
         public void RequestLocationUpdates(LocationRequest request, ILocationListener listener)

@@ -446,7 +446,15 @@ namespace taldaLor.SFA.Android.Src.Visit
         private void SetupLocationClientIfNeeded()
         {
             if (_locationClient != null)
+            {
+                if (!_isLocationLoad)
+                {
+                    SetLocationTimeOut();
+                    if (!_locationClient.IsConnected && !_locationClient.IsConnecting)
+                        _locationClient.Connect();
+                }
                 return;
+            }
 
             _locationClient = new LocationClient(this, this, this);
 
@@ -819,6 +827,8 @@ namespace taldaLor.SFA.Android.Src.Visit
             // Fallback for when no fix arrives: after 10000 ms with no location, the cycle is
             // marked loaded without one, the client is disconnected and the markers are drawn
             // without a current-location marker.
+            if (handelrtimeout != null)
+                handelrtimeout.RemoveMessages(1001);
             handelrtimeout = new Handler((msg) =>
             {
                 if (!_isLocationLoad)

@@ -85,8 +85,8 @@ namespace taldaLor.SFA.Android.Src.Visit
                 SetContentView(Resource.Layout.StockCountPage);
 
                 // Must run before InitPage, because LoadProducts reads the restored _brand, _pack
-                // and _flavor through the condition. That condition is cleared in InitPage,
-                // though, until DoSearch rebuilds it.
+                // and _flavor through the condition. InitPage clears that condition only on a
+                // fresh start, so a restored activity keeps the filter it had.
                 InitSearchPanel(bundle);
 
                 InitPage(bundle);
@@ -103,7 +103,9 @@ namespace taldaLor.SFA.Android.Src.Visit
             _progressDialog = new SFADialog(this, true);
             _progressDialog.SetCancelable(false);
             // Clear any filter left over from an earlier visit, so the first load is unfiltered.
-            App.strConditionForStockCountList = string.Empty;
+            if (bundle == null) {
+                App.strConditionForStockCountList = string.Empty;
+            }
             navigationBar = FindViewById<SFANavigationBar>(Resource.Id.navigationBar);
             navigationBar.BackClick += delegate {
                 try{

@@ -423,7 +423,7 @@ namespace taldaLor.SFA.Android.Src.Visit
                 Cfg_MobileChildActivityVIEW child = childitems[e.ChildPosition];
                 if (child != null)
                 {
-                    switch (child.ChildParameter.ToUpper())
+                    switch ((child.ChildParameter ?? string.Empty).ToUpper())
                     {
                         case "STOCK COUNT":
                         case "STOCKCOUNT":

@@ -205,10 +205,9 @@ namespace taldaLor.SFA.Android.Src.Visit
                                             case "EMPTYRETURNS":
                                             case "EMPTY RETURNS":
                                                 model.ChildParameter = cfgMobileChildActivityView.CodeDesc;
-                                                // Empty returns shows the same title resource as
-                                                // conventional orders, while its status counts type
-                                                // "4".
-                                                model.ChildFormatParameter = this.Resources.GetString(Resource.String.orderType2);
+                                                // Empty returns has its own title resource, and its
+                                                // status counts type "4".
+                                                model.ChildFormatParameter = this.Resources.GetString(Resource.String.NaviEmptyReturnOrder);
 
                                                 int @empty = App.OrderViewList.Where(t => t.Orderheaderview.OrderType == "4").Count();
                                                 model.ChildActivityStatus = @empty > 0 ? this.Resources.GetString(Resource.String.done) : this.Resources.GetString(Resource.String.undo);

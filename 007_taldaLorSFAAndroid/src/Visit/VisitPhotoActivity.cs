@@ -107,12 +107,18 @@ namespace taldaLor.SFA.Android.Src.Visit
                 // when the activity is recreated.
                 var value = JsonSerialization.WriteObjectToXmlString(ListPhotos);
                 outState.PutString("ListPhotos", value);
+                outState.PutString("PhotoFilePath", photoFilePath);
             }
         }
 
         protected override void OnRestoreInstanceState(Bundle savedInstanceState)
         {
             base.OnRestoreInstanceState(savedInstanceState);
+
+            if (savedInstanceState != null && savedInstanceState.ContainsKey("PhotoFilePath"))
+            {
+                photoFilePath = savedInstanceState.GetString("PhotoFilePath");
+            }
 
             if (savedInstanceState != null && savedInstanceState.ContainsKey("ListPhotos"))
             {
@@ -555,13 +561,13 @@ namespace taldaLor.SFA.Android.Src.Visit
                     }
 
                     Bitmap bitmap = null;
-                    // When the camera returns data, its "data" extra is used. Otherwise the file
+                    // When the camera returns a "data" extra, it is used. Otherwise the file
                     // is decoded at 1/8 scale, so a 3264x2448 shot becomes 408x306.
                     if (data != null)
                     {
                         bitmap = (Bitmap)data.GetParcelableExtra("data");
                     }
-                    else
+                    if (bitmap == null)
                     {
                         using (var fs = new FileStream(photoFilePath, FileMode.Open))
                         {

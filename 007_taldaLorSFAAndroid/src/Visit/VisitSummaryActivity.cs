@@ -339,6 +339,7 @@ namespace taldaLor.SFA.Android.Src.Visit
 
                     // After a failed save the upload button comes back so the user can retry. The
                     // visit data is kept in memory for that retry.
+                    this.isScan = false;
                     this.BuildLocalizedApplicationBar(true, false);
                 }
             }

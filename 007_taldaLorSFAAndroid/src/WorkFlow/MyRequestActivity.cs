@@ -59,10 +59,15 @@ namespace taldaLor.SFA.Android.Src.WorkFlow
         protected override void OnPause()
         {
             base.OnPause();
+        }
 
-            // Unsubscribes from the static sync event so a paused screen is not called back and
-            // the static event does not hold this activity.
+        protected override void OnDestroy()
+        {
+            // Unsubscribes from the static sync event so the static event does not hold this
+            // activity; a paused screen stays subscribed so a sync end is still received.
             SFASync.SyncEndEvent -= SFASync_SyncEndEvent;
+
+            base.OnDestroy();
         }
 
         protected override void OnResume()

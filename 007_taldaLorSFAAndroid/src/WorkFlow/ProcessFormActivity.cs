@@ -94,9 +94,9 @@ namespace taldaLor.SFA.Android.Src.WorkFlow
             }
         }
 
-        protected override void OnPause()
+        protected override void OnDestroy()
         {
-            base.OnPause();
+            base.OnDestroy();
             SFASync.SyncEndEvent -= new EventHandler(SFASync_SyncEndEvent);
         }
 
@@ -104,6 +104,7 @@ namespace taldaLor.SFA.Android.Src.WorkFlow
         {
             _taskid = App.CurrTaskNo;
             _title = Intent.GetStringExtra("title");
+            _uploadSigns.Clear();
             App.CurrTaskNo = "";
             this.PageName = "Process Form";
 
@@ -885,9 +886,8 @@ namespace taldaLor.SFA.Android.Src.WorkFlow
                         case 9:
                             //手写签名
                             wf.ControlValue = "";
-                            // _uploadSigns is static and survives across instances of this screen;
-                            // signatures captured in an earlier visit with the same control name
-                            // are also joined here.
+                            // _uploadSigns is static but is cleared when the page is initialised,
+                            // so only signatures captured on this screen are joined here.
                             foreach (var item2 in _uploadSigns)
                             {
                                 if (item2.Title == item1.ControlName)
@@ -1075,14 +1075,14 @@ namespace taldaLor.SFA.Android.Src.WorkFlow
                 if (resultCode == Result.Ok)
                 {
                     Bitmap bmp1 = null;
-                    // Some cameras return a thumbnail in the "data" extra; when data is null the
-                    // full image was written to photoFilePath by the EXTRA_OUTPUT request.
+                    // Some cameras return a thumbnail in the "data" extra; when no thumbnail is
+                    // returned the full image was written to photoFilePath by the EXTRA_OUTPUT request.
                     if ((data) != null)
                     {
                         bmp1 = (Bitmap)(data.GetParcelableExtra("data"));
 
                     }
-                    else
+                    if (bmp1 == null)
                     {
                         using (var streamReader = new FileStream(this.photoFilePath, FileMode.Open)) //获取相片 
                         {

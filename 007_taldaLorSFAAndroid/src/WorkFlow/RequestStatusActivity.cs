@@ -85,9 +85,14 @@ namespace taldaLor.SFA.Android.Src.WorkFlow
         protected override void OnPause()
         {
             base.OnPause();
-            // The handler is dropped while paused, so a sync that ends in the background does not
-            // update this screen or release its dialog.
-            SFASync.SyncEndEvent -= new EventHandler(this.SFASync_SyncEndEvent);
+            // The handler stays attached while paused, so a sync that ends in the background still
+            // updates this screen and releases its dialog.
+        }
+
+        protected override void OnDestroy()
+        {
+            ReleaseSyncEvent();
+            base.OnDestroy();
         }
 
         private void RegisterSyncEvent()

@@ -16,7 +16,12 @@ namespace taldaLor.SFA.Shared.Platform
         public string GenerateKey()
         {
             DESCryptoServiceProvider instance = (DESCryptoServiceProvider)DES.Create();
-            return Encoding.ASCII.GetString(instance.Key);
+            byte[] key = instance.Key;
+            for (int i = 0; i < key.Length; i++)
+            {
+                key[i] = (byte)(33 + key[i] % 94);
+            }
+            return Encoding.ASCII.GetString(key);
         }
 
         public string DESEncrypt(string input, string key)

@@ -253,9 +253,9 @@ namespace taldaLor.SFA.Shared.Platform
 
                 return Task.Run(() => ms.ToArray());
             }
-            catch (System.Exception)
+            catch (System.Exception ex)
             {
-                return null;
+                return Task.FromException<byte[]>(ex);
             }
             finally
             {

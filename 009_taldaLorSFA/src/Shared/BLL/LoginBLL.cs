@@ -82,7 +82,10 @@ namespace taldaLor.SFA.Shared.BLL
                 UserInfoBLL.Instance.UpdateSyncService("False");
                 IsAppconfModifyService = false;
                 //保存登录用户信息
-                SaveUserInfoToDb(_syncLoginRequestInfo, _syncLoginResult);
+                if (_syncLoginRequestInfo != null && _syncLoginResult != null)
+                {
+                    SaveUserInfoToDb(_syncLoginRequestInfo, _syncLoginResult);
+                }
 
                 App.IsOnlineLogin = true;
                 _syncLoginRequestInfo = null;
@@ -343,6 +346,11 @@ namespace taldaLor.SFA.Shared.BLL
 
             if (_loginCompleted != null)
             {
+                if (result.Status != LoginResultStatus.OffLineOk)
+                {
+                    _loginCompleted(result);
+                    return;
+                }
 
                 App.User = UserInfoBLL.Instance.LoadUserInfo();
                 App.IsOnlineLogin = false;

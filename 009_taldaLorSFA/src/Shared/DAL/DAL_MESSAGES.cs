@@ -189,7 +189,7 @@ namespace taldaLor.SFA.Shared.DAL
                 {
                     // A blank code value gets the key "-1" and a localized description, so the
                     // entry has a non-empty key and a readable label.
-                    if (string.IsNullOrEmpty(model.CodeValue.Trim()))
+                    if (string.IsNullOrEmpty(model.CodeValue) || string.IsNullOrEmpty(model.CodeValue.Trim()))
                     {
                         model.CodeValue = Convert.ToString("-1");
                         model.CodeDesc = Convert.ToString(SFAPlatform.Instance.PlatformResource.GetString("PG001054"));

@@ -192,6 +192,7 @@ WHERE MT.VISIT_ID=? ORDER BY MPD.SEQUENCE_P, MPD.SEQUENCE";
 
                 ObservableCollection<MeasureDetailInfo> measureDetailInfoCollection = new ObservableCollection<MeasureDetailInfo>();
                 measureDetailInfoCollection = SQLiteAdapter.Instance.Query<MeasureDetailInfo>(sql, new object[] { measure.ANSWER_TYPE, measure.ID });
+                measure.Details = measureDetailInfoCollection;
                 return measure;
             }
             catch (Exception ex)
@@ -243,6 +244,9 @@ WHERE MT.VISIT_ID=? ORDER BY MPD.SEQUENCE_P, MPD.SEQUENCE";
                     continue;
                 }
                 string strSQL = "";
+                nCheck = 0;
+                strText = "";
+                strValue = "";
                 int nType = Convert.ToInt32(info.ANSWER_TYPE);
                 switch (nType)
                 {

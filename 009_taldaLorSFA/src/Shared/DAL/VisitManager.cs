@@ -47,10 +47,9 @@ namespace taldaLor.SFA.Shared.DAL
             string result;
             try
             {
-                // The bounds use dashes, but Save writes START_TIME with slashes, and text
-                // comparison puts '/' after '-'. So a row saved by Save, such as '2020/05/01 …',
-                // sorts above both bounds and is not counted.
-                string strSql = string.Format("SELECT COUNT(*) + 1 FROM VISIT WHERE START_TIME >= '{0}' AND START_TIME < '{1}'",
+                // Save writes START_TIME with slashes and the visit flow with dashes, so slashes
+                // are read as dashes before the text is compared with the bounds.
+                string strSql = string.Format("SELECT COUNT(*) + 1 FROM VISIT WHERE REPLACE(START_TIME, '/', '-') >= '{0}' AND REPLACE(START_TIME, '/', '-') < '{1}'",
                     time.ToString("yyyy-MM-dd"), time.AddDays(1).ToString("yyyy-MM-dd"));
                 result = SQLiteAdapter.Instance.ExecuteScalar(strSql, (object[])null, true);
             }

@@ -74,14 +74,22 @@ namespace taldaLor.SFA.Shared.Utility
                             var _request = (HttpWebRequest)request.AsyncState;
                             // With null postData the request stream is never opened, and the POST
                             // goes out with an empty body.
-                            if (postData != null)
+                            try
                             {
-                                //使用异步请求流 写入请求数据
-                                using (var stream = _request.EndGetRequestStream(request))
+                                if (postData != null)
                                 {
-                                    stream.Write(postData, 0, (int)postData.Length);
-                                    stream.Dispose();
+                                    //使用异步请求流 写入请求数据
+                                    using (var stream = _request.EndGetRequestStream(request))
+                                    {
+                                        stream.Write(postData, 0, (int)postData.Length);
+                                        stream.Dispose();
+                                    }
                                 }
+                            }
+                            catch (Exception ex)
+                            {
+                                command.CallBack(new HResult(ex.Message, false, _request.Headers["RequestParam"]));
+                                return;
                             }
                             //开始异步请求数据
                             _request.BeginGetResponse((r) =>

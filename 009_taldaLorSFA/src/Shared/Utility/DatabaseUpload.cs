@@ -88,11 +88,12 @@ namespace taldaLor.SFA.Shared.Utility
                     return;
                 }
 
-                Stream stream = request.EndGetRequestStream(result);
-
-                byte[] bytes = await SFAPlatform.Instance.PlatformStorage.LoadFileZipBytesAsync("SFA.db");
-                stream.Write(bytes, 0, bytes.Length);
-                stream.Flush();
+                using (Stream stream = request.EndGetRequestStream(result))
+                {
+                    byte[] bytes = await SFAPlatform.Instance.PlatformStorage.LoadFileZipBytesAsync("SFA.db");
+                    stream.Write(bytes, 0, bytes.Length);
+                    stream.Flush();
+                }
                 //开始向服务器请求
                 request.BeginGetResponse(ResponseCallback, request);
 

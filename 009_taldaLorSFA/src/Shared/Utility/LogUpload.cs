@@ -70,6 +70,7 @@ namespace taldaLor.SFA.Shared.Utility
                 var bytes = System.Text.Encoding.UTF8.GetBytes(logText);
                 stream.Write(bytes, 0, bytes.Length);
                 stream.Flush();
+                stream.Dispose();
 
                 webRequest.BeginGetResponse(ResponseCallback, webRequest);
 

@@ -89,7 +89,7 @@ namespace taldaLor.SFA.Shared.Utility
             // Splits eaches into whole cases plus the remaining eaches, for example 50 EA at 24/CS
             // gives 2 CS and 2 EA.
             CS = inputEA / Digits;
-            if (CS >= 1)
+            if (Digits > 0 && CS >= 1)
             {
                 //下面是计算CS/EA的过程
                 outputCS = Convert.ToInt32(CS.ToString("0.00000", System.Globalization.NumberFormatInfo.InvariantInfo).Substring(
@@ -99,8 +99,8 @@ namespace taldaLor.SFA.Shared.Utility
             }
             else
             {
-                // Under one case, everything stays as eaches. A zero denominator gives an infinite
-                // CS and so falls into the branch above.
+                // Under one case, everything stays as eaches. A zero denominator also keeps
+                // everything as eaches.
                 outputCS = 0;
                 outputEA = inputEA;
             }

@@ -100,15 +100,15 @@ namespace taldaLor.SFA.Shared.Utility
                 reqStream = myHttpWebRequest.EndGetRequestStream(result);
 
                 #region 判断上传的图片是否存在
-                // Past the end of the list, no body is written and no response is requested, so
-                // the chain stops here.
+                // Past the end of the list, no body is written and no response is requested; the
+                // request is released and Completed gets (-1, 3).
                 if (CurrentUploadIndex < UploadImagesFilePath.Count)
                 {
 
                     bool b = true;
                     // Skips photos that App.CustomerPhotoUplaod marks with status 1 and stops at
                     // the first photo with any other status or no entry.
-                    while (b)
+                    while (b && CurrentUploadIndex < UploadImagesFilePath.Count)
                     {
                         if (App.CustomerPhotoUplaod == null)
                         {
@@ -131,6 +131,13 @@ namespace taldaLor.SFA.Shared.Utility
                         {
                             b = false;
                         }
+                    }
+                    if (CurrentUploadIndex >= UploadImagesFilePath.Count)
+                    {
+                        reqStream.Dispose();
+                        myHttpWebRequest.Abort();
+                        myHttpWebRequest = null;
+                        return;
                     }
                     //如果拜访记录中有未上传的图片，则开始上传
                     var strFileName = UploadImagesFilePath[CurrentUploadIndex].ImageUrl;
@@ -179,6 +186,17 @@ namespace taldaLor.SFA.Shared.Utility
                     reqStream.Dispose();
                     // Whether the upload succeeded is decided only in ResponseCallback.
                     myHttpWebRequest.BeginGetResponse(new AsyncCallback(ResponseCallback), myHttpWebRequest);
+                }
+                else
+                {
+                    reqStream.Dispose();
+                    myHttpWebRequest.Abort();
+                    myHttpWebRequest = null;
+                    retryCount = 0;
+                    if (Completed != null)
+                    {
+                        Completed(-1, 3);//上传图片失败
+                    }
                 }
                 #endregion
             }

@@ -77,9 +77,9 @@ namespace taldaLor.SFA.Shared.Utility
         /// <returns></returns>
         public static String TryGetSqliteDateTimeString(DateTime time)
         {
-            // M, d and H are unpadded, so single-digit values have no leading zero. "/" is
-            // replaced by the current culture's date separator.
-            var timeStr = time.ToString("yyyy/M/d H:mm:ss");
+            // All fields are zero-padded and the invariant culture keeps "-" and ":" as written,
+            // giving the ISO-style text that SQLite date functions expect.
+            var timeStr = time.ToString("yyyy-MM-dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture);
             return timeStr;
         }
 

@@ -226,7 +226,7 @@ namespace teldeDex.Supervisor.Shared.Yammer
 
 		public void ReplyMessage(string body, string repliedID, Action<RootMessages> Callback)
 		{
-			string MessageBody = "body=" + body + "&replied_to_id=" + repliedID;
+			string MessageBody = "body=" + Uri.EscapeDataString(body) + "&replied_to_id=" + repliedID;
 
 			Helper.MakePostRequest((str, response) =>
 			{
@@ -242,7 +242,7 @@ namespace teldeDex.Supervisor.Shared.Yammer
 		{
 
 
-			string MessageBody = "body=" + body + "&replied_to_id=" + repliedID;
+			string MessageBody = "body=" + Uri.EscapeDataString(body) + "&replied_to_id=" + repliedID;
 
 			// With an attachment, the message fields go in the query string, for example body "hi"
 			// and repliedID "42" give ".../messages.json?1=1&body=hi&replied_to_id=42". The
@@ -276,7 +276,7 @@ namespace teldeDex.Supervisor.Shared.Yammer
 		{
 
 
-			string MessageBody = "body=" + body + "&group_id=" + groupID;
+			string MessageBody = "body=" + Uri.EscapeDataString(body) + "&group_id=" + groupID;
 
 			Helper.MakePostRequest((str, response) =>
 			{
@@ -289,7 +289,7 @@ namespace teldeDex.Supervisor.Shared.Yammer
 		public void SendGroupWithAttachment(string body, string groupID, string fileName, byte[] postData, Action<RootMessages> CallBack)
 		{
 
-			string MessageBody = "body=" + body + "&group_id=" + groupID;
+			string MessageBody = "body=" + Uri.EscapeDataString(body) + "&group_id=" + groupID;
 
 			string url = "https://www.yammer.com/api/v1/messages.json?1=1&" + MessageBody;
 
@@ -304,7 +304,7 @@ namespace teldeDex.Supervisor.Shared.Yammer
 		{
 
 
-			string MessageBody = "body=" + body + "&feed_id=all";
+			string MessageBody = "body=" + Uri.EscapeDataString(body) + "&feed_id=all";
 
 			Helper.MakePostRequest((str, response) =>
 			{
@@ -317,7 +317,7 @@ namespace teldeDex.Supervisor.Shared.Yammer
 		public void SendAllCompanyWithAttachment(string body, string fileName, byte[] postData, Action<RootMessages> CallBack)
 		{
 
-			string MessageBody = "body=" + body + "&feed_id=all";
+			string MessageBody = "body=" + Uri.EscapeDataString(body) + "&feed_id=all";
 
 			string url = "https://www.yammer.com/api/v1/messages.json?1=1&" + MessageBody;
 
@@ -336,7 +336,7 @@ namespace teldeDex.Supervisor.Shared.Yammer
 		/// </summary>
 		public void SendPrivateMessage(string body, List<int> directToId, Dictionary<string, RootMessages> dic, Action<Dictionary<string, RootMessages>> CallBack)
 		{
-			string MessageBody = "body=" + body + "&direct_to_id=" + directToId.First();
+			string MessageBody = "body=" + Uri.EscapeDataString(body) + "&direct_to_id=" + directToId.First();
 			Helper.MakePostRequest((str, response) =>
 			{
 				try
@@ -368,7 +368,7 @@ namespace teldeDex.Supervisor.Shared.Yammer
 
 			// Same recursion as SendPrivateMessage. The same file bytes are posted again for every
 			// recipient.
-			string MessageBody = "body=" + body + "&direct_to_id=" + directToId.First();
+			string MessageBody = "body=" + Uri.EscapeDataString(body) + "&direct_to_id=" + directToId.First();
 			string url = "https://www.yammer.com/api/v1/messages.json?1=1&" + MessageBody;
 
 			MakePostMessageWithAttachment(url, "attachment1", fileName, postData, (str) =>

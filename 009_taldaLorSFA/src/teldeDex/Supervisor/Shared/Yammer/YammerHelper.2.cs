@@ -212,12 +212,11 @@ namespace teldeDex.Supervisor.Shared.Yammer
                                               (x, g) => new ALLMessageModel { message = x.a, reference = x.b, relay = g })
                                         .OrderBy(z => z.message.CreatedAt)
                                         .OrderByDescending(x => x.message.LikesCount);
-                         // This is deferred, so the filter runs again every time the sequence is
-                         // enumerated.
+                         // This is materialized once, so the relay labels set below are kept.
                          IEnumerable<ALLMessageModel> ienum = aLLMessage
                                  .Where(c => c.message.Id
                                         .ToString() == ReplayMessage.message.ParentThreadId
-                                    );
+                                    ).ToList();
                          foreach (var item in ienum)
                          {
                              #region 项目名称

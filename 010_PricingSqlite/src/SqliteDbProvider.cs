@@ -32,9 +32,8 @@ namespace PricingSqlite
 
         public override IDbConnection CreateConnection()
         {
-            // Callers get the bare SqliteConnection from a pooled wrapper rather than a new
-            // connection on each call.
-            IDbConnection conn = connectionPool.GetObject().Connection;
+            // Callers get a new SqliteConnection on each call and dispose it themselves.
+            IDbConnection conn = new SqliteConnection(this.ConnectionString);
             return conn;
         }
 

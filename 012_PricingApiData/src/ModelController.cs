@@ -55,6 +55,7 @@ namespace PricingApiData
                     }
                     catch
                     {
+                        throw;
                     }
                     finally
                     {

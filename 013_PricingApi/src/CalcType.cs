@@ -77,10 +77,10 @@ namespace PricingApi
                 return;
             }
 
-            // Applies only when the amount exceeds a positive MinValue or falls below a negative
+            // Applies only when the amount falls below a positive MinValue or exceeds a negative
             // one. The amount is then set to MinValue and an upsell entry is recorded.
-            if ( ((pricingItemResult.PricingRecord.MinValue > 0) && (pricingItemResult.CalcAmount > pricingItemResult.PricingRecord.MinValue)) || 
-                    ((pricingItemResult.PricingRecord.MinValue < 0) && (pricingItemResult.CalcAmount < pricingItemResult.PricingRecord.MinValue)) )
+            if ( ((pricingItemResult.PricingRecord.MinValue > 0) && (pricingItemResult.CalcAmount < pricingItemResult.PricingRecord.MinValue)) || 
+                    ((pricingItemResult.PricingRecord.MinValue < 0) && (pricingItemResult.CalcAmount > pricingItemResult.PricingRecord.MinValue)) )
             {
                 pricingItemResult.AdjustmentAmount = pricingItemResult.PricingRecord.MinValue - pricingItemResult.CalcAmount;
                 pricingItemResult.CalcAmount = pricingItemResult.PricingRecord.MinValue;

@@ -128,7 +128,9 @@ namespace PricingEngine.Tests
         [Theory]
         [InlineData(-5, 0, -1, -1, true)]
         [InlineData(-5, 0, -2, -1.5, false)]
-        [InlineData(-5, -1, 0, -1, true)]
+        [InlineData(-5, -1, 0, -1.5, false)]
+        [InlineData(-5, -2, 0, -2, true)]
+        [InlineData(5, 2, 0, 2, true)]
         [InlineData(5, 0, 1, 1, true)]
         public void ValueLimits_ClampTheAmount(int percentage, int minValue, int maxValue, double discount, bool clamped)
         {

@@ -105,8 +105,8 @@ namespace PricingApi
 
         public override string ToString()
         {
-            // Uses the current culture, not the stored one.
-            return Format(@"C", CultureInfo.CurrentCulture);
+            // Uses the stored culture.
+            return Format(@"C", cultureInfo);
         }
     }
 }

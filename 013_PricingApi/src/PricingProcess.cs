@@ -217,14 +217,14 @@ namespace PricingApi
 
                         // A ratio of 0 adds the item's quantity to the total. Otherwise the
                         // assortment becomes the smallest number of whole sets, for example actual
-                        // 7 at ratio 2 gives 3.5.
+                        // 7 at ratio 2 gives 3.
                         if (assortmentItem.Ratio == 0)
                         {
                             assortment.Actual += assortmentItem.Actual;
                         }
                         else
                         {
-                            decimal qty = assortmentItem.Actual / assortmentItem.Ratio;
+                            decimal qty = Math.Floor(assortmentItem.Actual / assortmentItem.Ratio);
                             // Less than one full set of any item switches the assortment off, and
                             // the remaining items are not checked.
                             if (qty < 1)

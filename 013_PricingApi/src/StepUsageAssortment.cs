@@ -36,9 +36,8 @@ namespace PricingApi
                 assortment.MaxQuantity = pricingItemResult.PricingRecord.UserExitPricingRecord.AssortmentMaxQuantity;
             }
             AssortmentType assortmentType = AssortmentTypeFactory.GetInstance(assortment.AssortmentType);
-            // The lookup uses CalcUom, but a new item is stored with RecordUom. When the two
-            // differ, later lookups may not find the item.
-            AssortmentItem assortmentItem = assortmentType.GetAssortmentItem(assortment, pricingItemResult.PricingRecord.ProductKeyId, pricingItemResult.CalcUom.Uom);
+            // The lookup uses RecordUom, the same unit a new item is stored with.
+            AssortmentItem assortmentItem = assortmentType.GetAssortmentItem(assortment, pricingItemResult.PricingRecord.ProductKeyId, pricingItemResult.PricingRecord.RecordUom.Uom);
             if (assortmentItem == null) {
                 assortmentItem = new AssortmentItem();
                 assortmentItem.Assortment = assortment;

@@ -34,13 +34,13 @@ namespace taldaLor.SFA.Shared.SQLite
             {
                 // arg is used as a regex pattern, and \b stops a name such as @Id from matching
                 // the start of @IdX.
-                CommandText = Regex.Replace(CommandText, arg + @"\b", "?");
+                Params.Add(param);
+                var marker = "?" + Params.Count;
+                CommandText = Regex.Replace(CommandText, arg + @"\b", marker);
                 // Strips quotes around the replaced marker, so '@p' becomes a parameter instead of
                 // a string literal.
-                CommandText = CommandText.Replace("'?'", "?");
-                CommandText = CommandText.Replace("\"?\"", "?");
-
-                Params.Add(param);
+                CommandText = CommandText.Replace("'" + marker + "'", marker);
+                CommandText = CommandText.Replace("\"" + marker + "\"", marker);
             }
         }
 

@@ -572,9 +572,9 @@ FROM VISIT WHERE VISIT_ID = {0} AND DIRTY = 2",key));
             // the next sync.
             sqls.Add(string.Format("UPDATE VISIT SET DIRTY = 0 WHERE VISIT_ID = {0} AND DIRTY = 2",tempKey));
 
-            sqls.Add( string.Format("UPDATE ORDERHEADER SET DIRTY = 0 WHERE VISIT_ID = {0} AND DIRTY = 2",tempKey)); 
+            sqls.Add( string.Format("UPDATE ORDERHEADER SET DIRTY = 0 WHERE VISIT_ID = {0} AND DIRTY = 2 AND EXISTS(SELECT ORDER_NO FROM ORDERLINE  WHERE ORDERLINE.ORDER_NO = ORDERHEADER.ORDER_NO)",tempKey)); 
 
-            sqls.Add( string.Format("UPDATE ORDERLINE SET DIRTY = 0 WHERE DIRTY = 2 AND VISIT_ID = {0}",tempKey)); 
+            sqls.Add( string.Format("UPDATE ORDERLINE SET DIRTY = 0 WHERE DIRTY = 2 AND VISIT_ID = {0} AND EXISTS(SELECT ORDER_NO FROM ORDERHEADER  WHERE ORDERHEADER.ORDER_NO = ORDERLINE.ORDER_NO)",tempKey)); 
 
             sqls.Add( string.Format(@"UPDATE MEASURETRANSACTION SET DIRTY = 0 WHERE VISIT_ID = {0} AND DIRTY = 2",tempKey)); 
 

@@ -93,10 +93,12 @@ namespace taldaLor.Pricing.DataSync.Utility
                 var request = result.AsyncState as HttpWebRequest;
                 if (request == null) { return; }
 
-                Stream requestStream = request.EndGetRequestStream(result);
-                byte[] bytes = await SFAPlatform.Instance.PlatformStorage.LoadFileZipBytesAsync("Pricing.db");
-                requestStream.Write(bytes, 0, bytes.Length);
-                requestStream.Flush();
+                using (Stream requestStream = request.EndGetRequestStream(result))
+                {
+                    byte[] bytes = await SFAPlatform.Instance.PlatformStorage.LoadFileZipBytesAsync("Pricing.db");
+                    requestStream.Write(bytes, 0, bytes.Length);
+                    requestStream.Flush();
+                }
 
                 request.BeginGetResponse(ResponseCallback, request);
 

@@ -104,9 +104,9 @@ namespace taldaLor.SFA.Shared.Utility
 
         public static string TryGetSqliteDateTimeString(System.DateTime time)
         {
-            // No zero-padding, e.g. 5 Mar 2024 09:07:03 gives "2024/3/5 9:07:03"; stored text in
-            // this form does not sort by time.
-            var str = time.ToString("yyyy/M/d H:mm:ss");
+            // Zero-padded with "-" and ":" as written, e.g. 5 Mar 2024 09:07:03 gives
+            // "2024-03-05 09:07:03", the text that SQLite date functions expect.
+            var str = time.ToString("yyyy-MM-dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture);
             return str;
         }
 

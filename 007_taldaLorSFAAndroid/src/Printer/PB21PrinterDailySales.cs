@@ -172,7 +172,7 @@ namespace taldaLor.SFA.Android.Printer
             service.write(printLineValue(product.UCS == string.Empty ? "0" : product.UCS, 321 + offset_x, index, defaultFont));
             // Descriptions are cut into 11-character pieces to fit between the code and CS
             // columns, for example 25 characters becomes 11, 11 and 3.
-            splitStringWithLength(product.SHORT_DESCRIPTION, 11, target);
+            splitStringWithLength(product.SHORT_DESCRIPTION ?? string.Empty, 11, target);
             foreach (var item in target)
             {
                 service.write(printLineValue(item, 75 + offset_x, index, defaultFont));

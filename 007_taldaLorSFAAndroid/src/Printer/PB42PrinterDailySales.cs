@@ -161,7 +161,7 @@ namespace taldaLor.SFA.Android.Src.Printer
             service.write(printLineValue(product.CS==string.Empty?"0":product.CS, 480 + offset_x + customerOffset_x + 1, index, defaultFont));
             service.write(printLineValue(product.EA == string.Empty ? "0" : product.EA, 580 + offset_x + customerOffset_x + 1, index, defaultFont));
             service.write(printLineValue(product.UCS == string.Empty ? "0" : product.UCS, 680 + offset_x + customerOffset_x + 1, index, defaultFont));
-            splitStringWithLength(product.SHORT_DESCRIPTION, 30, list);
+            splitStringWithLength(product.SHORT_DESCRIPTION ?? string.Empty, 30, list);
             foreach(var p in list)
             {
                 service.write(printLineValue(p, 120 + offset_x + customerOffset_x, index, defaultFont));

@@ -106,10 +106,13 @@ namespace taldaLor.SFA.Android.Utility.Gps
         {
             //注册电量监听广播事件
             var filter = new IntentFilter(Intent.ActionBatteryChanged);
-            // A new receiver is registered on every call. The earlier receiver is not unregistered
-            // here.
+            // A new receiver is registered on every call, after the earlier one is unregistered.
+            if (batteryReceiver != null)
+            {
+                context.ApplicationContext.UnregisterReceiver(batteryReceiver);
+            }
             batteryReceiver = new BatteryReceiver();
-            context.RegisterReceiver(batteryReceiver, filter);
+            context.ApplicationContext.RegisterReceiver(batteryReceiver, filter);
 
             cancelTokenSource = new System.Threading.CancellationTokenSource();
             GpsLocation();

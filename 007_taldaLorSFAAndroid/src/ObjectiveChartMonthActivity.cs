@@ -50,22 +50,22 @@ namespace taldaLor.SFA.Android
             {
                
                 // The target is rounded to whole cases, while volume sold keeps two decimals.
-                tbTargetSales_m.Text = string.IsNullOrEmpty(lstObjectiveManagement[0].SalesTarget) ? "0 CS" : Math.Round(Double.Parse(lstObjectiveManagement[0].SalesTarget), 0) + " CS";
-                tbTotalSold_m.Text = string.IsNullOrEmpty(lstObjectiveManagement[0].DAILYSALES) ? "0 " + GetString(Resource.String.Bundle) : Math.Round(Double.Parse(lstObjectiveManagement[0].DAILYSALES),2) + " " + GetString(Resource.String.Bundle);
+                tbTargetSales_m.Text = string.IsNullOrEmpty(lstObjectiveManagement[0].SalesTarget) ? "0 CS" : Math.Round(Double.Parse(lstObjectiveManagement[0].SalesTarget,System.Globalization.NumberFormatInfo.InvariantInfo), 0) + " CS";
+                tbTotalSold_m.Text = string.IsNullOrEmpty(lstObjectiveManagement[0].DAILYSALES) ? "0 " + GetString(Resource.String.Bundle) : Math.Round(Double.Parse(lstObjectiveManagement[0].DAILYSALES,System.Globalization.NumberFormatInfo.InvariantInfo),2) + " " + GetString(Resource.String.Bundle);
                 // The rate is stored as a fraction and scaled without rounding. For example, 0.85
                 // shows "85%" and 0.123 shows "12.3%".
-                tbDailyRate_m.Text = (string.IsNullOrEmpty(lstObjectiveManagement[0].DAILYHITRATE) ? "0" : (Double.Parse(lstObjectiveManagement[0].DAILYHITRATE) * 100).ToString()) + "%";
-                tbOrderRate_m.Text = (string.IsNullOrEmpty(lstObjectiveManagement[0].DAILYSTRIKERATE) ? "0" : (Double.Parse(lstObjectiveManagement[0].DAILYSTRIKERATE) * 100).ToString()) + "%";
+                tbDailyRate_m.Text = (string.IsNullOrEmpty(lstObjectiveManagement[0].DAILYHITRATE) ? "0" : (Double.Parse(lstObjectiveManagement[0].DAILYHITRATE,System.Globalization.NumberFormatInfo.InvariantInfo) * 100).ToString()) + "%";
+                tbOrderRate_m.Text = (string.IsNullOrEmpty(lstObjectiveManagement[0].DAILYSTRIKERATE) ? "0" : (Double.Parse(lstObjectiveManagement[0].DAILYSTRIKERATE,System.Globalization.NumberFormatInfo.InvariantInfo) * 100).ToString()) + "%";
 
                 if (!string.IsNullOrEmpty(lstObjectiveManagement[0].OFFROUTEORDERS) && !string.IsNullOrEmpty(lstObjectiveManagement[0].TOTALCONFIRMEDORDER))
                 {
                     // The share is computed only when both counts are above zero, so a zero total
                     // never reaches the division. Otherwise it shows "0%".
-                    if ((Double.Parse(lstObjectiveManagement[0].TOTALCONFIRMEDORDER)) > 0 && (Double.Parse(lstObjectiveManagement[0].OFFROUTEORDERS)>0))
+                    if ((Double.Parse(lstObjectiveManagement[0].TOTALCONFIRMEDORDER,System.Globalization.NumberFormatInfo.InvariantInfo)) > 0 && (Double.Parse(lstObjectiveManagement[0].OFFROUTEORDERS,System.Globalization.NumberFormatInfo.InvariantInfo)>0))
                     {
                         // The share is off-route orders over confirmed orders, times 100, with two
                         // decimals. For example, 3 off-route out of 40 confirmed shows "7.50%".
-                        tbOutOrder_m.Text = ((Double.Parse(lstObjectiveManagement[0].OFFROUTEORDERS) / Double.Parse(lstObjectiveManagement[0].TOTALCONFIRMEDORDER)) * 100).ToString("F2") + "%";
+                        tbOutOrder_m.Text = ((Double.Parse(lstObjectiveManagement[0].OFFROUTEORDERS,System.Globalization.NumberFormatInfo.InvariantInfo) / Double.Parse(lstObjectiveManagement[0].TOTALCONFIRMEDORDER,System.Globalization.NumberFormatInfo.InvariantInfo)) * 100).ToString("F2") + "%";
                     }
                     else
                     {
@@ -82,7 +82,7 @@ namespace taldaLor.SFA.Android
                 tbOutNumber_m.Text = lstObjectiveManagement[0].OFFROUTEORDERS;
 
                 // Uses the same fraction-to-percent scaling as the hit rate.
-                tbPerTime_m.Text = (string.IsNullOrEmpty(lstObjectiveManagement[0].SKUPERORDER) ? "0" : (Double.Parse(lstObjectiveManagement[0].SKUPERORDER) * 100).ToString()) + "%";
+                tbPerTime_m.Text = (string.IsNullOrEmpty(lstObjectiveManagement[0].SKUPERORDER) ? "0" : (Double.Parse(lstObjectiveManagement[0].SKUPERORDER,System.Globalization.NumberFormatInfo.InvariantInfo) * 100).ToString()) + "%";
 
                 if (!string.IsNullOrEmpty(lstObjectiveManagement[0].OnRouteMTDActive) && !string.IsNullOrEmpty(lstObjectiveManagement[0].PlannedCalls))               
                 {

@@ -2196,7 +2196,14 @@ namespace taldaLor.SFA.Android
             {
                 MessageBus.Default.DeRegister(this.messageEventHandler);
 
-                this.UnbindService(this);
+                try
+                {
+                    this.UnbindService(this);
+                }
+                catch (Java.Lang.IllegalArgumentException ex)
+                {
+                    Log.Exception(ex);
+                }
             }
             // BarcodeInfo is global. It is reset here so a scan from this customer does not carry
             // over into the next visit.

@@ -164,12 +164,14 @@ namespace taldaLor.SFA.Android.Src.WorkFlow
         {
             base.OnPause();
 
-            // The sync handler and the signature path are dropped when the screen pauses. The
-            // camera app pauses this activity too, so a pending sync end raised while it is open
-            // is not handled.
-            SFASync.SyncEndEvent -= SFASync_SyncEndEvent;
-
+            // The signature path is dropped when the screen pauses.
             signPath = null;
+        }
+
+        protected override void OnDestroy()
+        {
+            base.OnDestroy();
+            SFASync.SyncEndEvent -= SFASync_SyncEndEvent;
         }
 
         private void RegisterSyncEvent()
@@ -1505,7 +1507,7 @@ namespace taldaLor.SFA.Android.Src.WorkFlow
                         // Without an output path, only the small thumbnail in "data" is available.
                         photo = (Bitmap)data.GetParcelableExtra("data");
                     }
-                    else
+                    if (photo == null)
                     {
                         //尝试采用photoFilePath获取
                         using (var fs = new FileStream(photoFilePath, FileMode.Open))

@@ -78,6 +78,33 @@ namespace PricingLibrary.Tests
         }
 
         [Fact]
+        public void PriceBasket_AssortmentWithTwoLinkedFreeGoods_GivesBothFreeLines()
+        {
+            var pricing = new PricingCalc();
+            string db = FirstSync(server, pricing, new List<string>(), new List<bool>());
+            // assortment 900: P001 at ratio 1, two linked free goods (P002 and P001), pro rata
+            SQLiteAdapter.Instance.Execute(new[] {
+                "INSERT INTO StepType (StepTypeId, StepTypeName, StepTypeRef, StepTypeDesc, StepUsage) VALUES (4, 'Assortment quantity', 'ZATQ', 'Assortment quantity', 'I'), (5, 'Assortment', 'ZASS', 'Assortment', 'A')",
+                "INSERT INTO StepTypeSequence (StepTypeId, Sequence, CustomerKeyTypeId, ProductKeyTypeId, BreakFlag) VALUES (4, 10, 1, 1, '1')",
+                "INSERT INTO ProcessStep (ProcessId, StepNo, StepTypeId, BaseStep, UserExitName) VALUES (1, -10, 4, -1, ''), (1, 40, 5, -1, 'REFS=ZATQ')",
+                "INSERT INTO PricingRecord (RecordId, RecordRef, StepTypeId, Sequence, CustomerKeyId, ProductKeyId, DateFrom, DateTo, RecordUom, MinQtyUom, ValueUom, CalcType, GroupRef, ConditionLogic, UserExitName, FgCalcType) VALUES" +
+                " (6, 6, 4, 10, 100, 200, '2000-01-01', '2099-12-31', 'CS', 'CS', 'CS', 'ATOT', '900', 'NONE', 'AS_TYPE=NORMAL;AS_RATIO=1', 'PROR')," +
+                " (7, 7, 4, 10, 100, 999, '2000-01-01', '2099-12-31', 'CS', 'CS', 'CS', 'ATOT', '900', 'LINK', 'FG_PRODUCT=P002;FG_UOM=CS;AS_RATIO=1', 'PROR')," +
+                " (8, 8, 4, 10, 100, 998, '2000-01-01', '2099-12-31', 'CS', 'CS', 'CS', 'ATOT', '900', 'LINK', 'FG_PRODUCT=P001;FG_UOM=CS;AS_RATIO=1', 'PROR')" });
+
+            pricing.OnLoadCustomer("CUST", "C001", "C001", db);
+            string json = pricing.OnPricingCalc(new PriceRequest
+            {
+                DbPath = db, KeyFields = "CUST", KeyValues = "C001", CustomerRef = "C001", PrepareCustomer = true, CalcDate = DateTime.Now,
+                Products = new List<taldaLor.Pricing.Product> { new taldaLor.Pricing.Product { ProductId = "P001", Quantity = 3, Uom = "CS" } }
+            }).Result;
+
+            Assert.NotNull(json);
+            Assert.Contains("{\"Key\":11,\"ProductRef\":\"P002\"", json);
+            Assert.Contains("{\"Key\":12,\"ProductRef\":\"P001\"", json);
+        }
+
+        [Fact]
         public void SystemReset_EmptiesTables_AndClearCustomerCacheDropsLoadedCustomers()
         {
             var pricing = new PricingCalc();

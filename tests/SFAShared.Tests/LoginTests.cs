@@ -64,7 +64,9 @@ namespace SFAShared.Tests
             // the same day, the next login is offline, against the stored password
             Assert.Equal(LoginResultStatus.OffLineOk, Login(login, SfaFixture.UserCode, SfaFixture.Password).Status);
             Assert.False(App.IsOnlineLogin);
+            App.ForceLocalLoginDateTime = string.Empty;
             Assert.Equal(LoginResultStatus.OffLinePwdOk, Login(login, SfaFixture.UserCode, "wrong#Pass1").Status);
+            Assert.Equal(string.Empty, App.ForceLocalLoginDateTime);   // a wrong password opens no offline session
         }
 
         [Fact]

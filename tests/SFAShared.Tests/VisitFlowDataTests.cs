@@ -149,6 +149,21 @@ namespace SFAShared.Tests
         }
 
         [Fact]
+        public void MeasuresSavedAtTheEndOfTheVisitKeepEachRowsOwnAnswer()
+        {
+            App.VisitInfo = new VISITVIEW { VISIT_ID = "7" + DateTime.Now.ToString("yyMMddHHmmssfff"), CUSTOMER_ID = "1001" };
+            var page = new System.Collections.ObjectModel.ObservableCollection<MeasureDisplayInfo> {
+                new MeasureDisplayInfo { ID = "1", ANSWER_TYPE = "1", CHECK_RESULT = true },
+                new MeasureDisplayInfo { ID = "2", ANSWER_TYPE = "2", TEXT_RESULT = "Facings low" },
+                new MeasureDisplayInfo { ID = "3", ANSWER_TYPE = "3", TEXT_RESULT = "2" },
+                new MeasureDisplayInfo { ID = "4", ANSWER_TYPE = "1" } };
+            Assert.True(new MeasureManager().Save(new List<System.Collections.ObjectModel.ObservableCollection<MeasureDisplayInfo>> { page }));
+            Assert.Equal(new[] { "1|1||", "2|0|Facings low|", "3|0||2", "4|0||" }, SQLiteAdapter.Instance.QueryStringList(
+                "SELECT MEASURE_DETAIL_ID || '|' || HIT_MISS || '|' || TEXT || '|' || VALUE FROM MEASURETRANSACTION WHERE VISIT_ID = ? ORDER BY MEASURE_DETAIL_ID",
+                new object[] { App.VisitInfo.VISIT_ID }).Select(r => r[0]));
+        }
+
+        [Fact]
         public void APhotoTakenInTheVisitIsStoredAndItsFileReachesTheServer()
         {
             App.VisitInfo = new VISITVIEW { VISIT_ID = "7" + DateTime.Now.ToString("yyMMddHHmmssfff"), CUSTOMER_ID = "1001" };

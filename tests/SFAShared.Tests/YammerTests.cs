@@ -126,6 +126,16 @@ namespace SFAShared.Tests
         }
 
         [Fact]
+        public void AMessageWithAnAmpersandPlusOrEqualsSignArrivesWhole()
+        {
+            SignIn();
+            int group = SfaFixture.Wait<RootMessages>(done => YammerHelper.SendGroupMessage("Cola & Fanta 2+1", "1001", done)).Messages[0].Id;
+            Assert.True(SfaFixture.Wait<bool>(done => YammerHelper.ReplyMessage("Q&A: price=9", group.ToString(), done)));
+            var thread = SfaFixture.Wait<ObservableCollection<ALLMessageModel>>(done => YammerHelper.ViewAllCommentMessages(group.ToString(), "", "All Company", done));
+            Assert.Equal(new[] { "Cola & Fanta 2+1", "Q&A: price=9" }, thread.Select(m => m.message.Body.Plain).OrderBy(b => b));
+        }
+
+        [Fact]
         public void ATokenOrCodeTheServerRefusesSendsBackToSignIn()
         {
             new SettingsBLL().UpdateByKey("Yammer_Account_Info", "7|not-a-token");

@@ -82,6 +82,21 @@ namespace SFAApp.Tests
             Assert.Equal("", ((EditText)device.View("numberOfCopies")).Text);
         }
 
+        // Job 1: a copies box left empty prints the default number of copies (3).
+        [Fact]
+        public void RouteSummary_EmptyCopies_PrintsTheDefault()
+        {
+            OpenPrinterList("Shop PB21 printer");
+            var list = (ListView)device.View("list");
+            int row = Enumerable.Range(0, list.ChildCount).First(i => ((TextView)list.GetChildAt(i).FindViewById(Resource.Id.name)).Text == "Shop PB21 printer");
+            device.Click("check#" + (row + 1));
+            device.Type("numberOfCopies", "");
+            device.Click("Print");
+            string address = "00:11:22:33:44:" + "Shop PB21 printer".Length.ToString("X2");
+            Assert.True(device.WaitFor(() => File.Exists(BluetoothSocket.JobFile(address)) && Job(address).Contains("{LP}"), 30000), device.Screen());
+            Assert.Contains("{PRINT,QUANTITY3:", Job(address));
+        }
+
         sealed class Recorder : Java.Lang.Object, Handler.ICallback
         {
             readonly List<Message> messages;
@@ -163,6 +178,26 @@ namespace SFAApp.Tests
             Assert.Contains("|CC300|", job);
             Assert.Contains("|3 CS / 2 EA|", job);
             Assert.EndsWith("{COMMIT}{LP}\n\n\n", job);
+        }
+
+        // Job 2: a product with no short description keeps its row: the next product's rule goes below it, not over it.
+        [Fact]
+        public void DailySalesPrinter_ProductWithoutShortDescription_KeepsItsRow()
+        {
+            IPrinter printer = PrinterFactory.getPrinterDailySalesInstance(PrinterFactory.PrinterType.PB31);
+            printer.PD_DailySales = new PrinterDataDailySales
+            {
+                ProductList = new List<DAILYORDERSUMMARYVIEW>
+                {
+                    new DAILYORDERSUMMARYVIEW { CODE = "CC300", FORMATDESCRIPTION = "Cola 300ml RGB 24", CS = "3", EA = "2", UCS = "6" },
+                    new DAILYORDERSUMMARYVIEW { CODE = "CC500", FORMATDESCRIPTION = "Cola 500ml PET 12", SHORT_DESCRIPTION = "Cola 500", CS = "1", EA = "0", UCS = "1" },
+                },
+                TotalCS = "4", TotalEA = "2", TotalUCS = "7", DateTime = "2026-12-13 09:30:00", SalesRoute = "KLA-R07", NumberOfCopies = 1,
+            };
+            string job = Print(printer, "00:11:22:33:55:05");
+            string y = System.Text.RegularExpressions.Regex.Match(job, @"@(\d+),0:[^|]*\|CC300\|").Groups[1].Value;
+            Assert.NotEqual("", y);
+            Assert.DoesNotMatch("@" + y + @",0:[^|]*\|---", job);
         }
 
         // Job 2: the order receipt through PrinterFactory: the order, the customer from SFA.db and the priced lines reach the printer.

@@ -1,10 +1,16 @@
+using System;
 using System.Collections.Generic;
+using System.Globalization;
+using System.Linq;
+using System.Threading;
 using AndroidHost;
+using Android.OS;
 using taldaLor.SFA.Android;
 using taldaLor.SFA.Android.Src.Messages;
 using taldaLor.SFA.Shared.DAL;
 using taldaLor.SFA.Shared.Model;
 using taldaLor.SFA.Shared.SQLite;
+using static taldaLor.SFA.Shared.Sync.Common;
 using Xunit;
 
 namespace SFAApp.Tests
@@ -44,6 +50,28 @@ namespace SFAApp.Tests
         {
             Open("Messages");
             Assert.IsType<Messages>(device.CurrentActivity);
+
+            // The inbox download goes on while the user is on another screen (here: a message opened); back on the
+            // list, its result shows.
+            var downloaded = new ManualResetEventSlim();
+            EventHandler ended = (sender, e) => downloaded.Set();
+            SFASync.SyncEndEvent += ended;
+            try
+            {
+                Android.Views.View next = device.View("right_imgbtn");
+                var inbox = (Android.Widget.ListView)device.View("lvInbox");
+                new Handler(Looper.MainLooper).Post(() => { next.PerformClick(); inbox.PerformItemClick(null, 0, 0); });
+                Assert.True(downloaded.Wait(60000));
+            }
+            finally
+            {
+                SFASync.SyncEndEvent -= ended;
+            }
+            Assert.IsType<ViewInboxMessageActivity>(device.CurrentActivity);
+            device.Back();
+            Assert.True(device.WaitFor(() => device.DialogText() != null && device.DialogText().Contains(app.Text(Resource.String.sync_sync_success_download)), 10000), device.Screen());
+            device.Click(app.Text(Resource.String.dialog_ok));
+
             device.Click("Cola 300 promotion starts Monday");
             Assert.IsType<ViewInboxMessageActivity>(device.CurrentActivity);
             Assert.Equal("Promotion", ((Android.Widget.TextView)device.View("txtName")).Text);
@@ -151,6 +179,25 @@ namespace SFAApp.Tests
             Assert.Equal("75.00%", Text("tbDailyRate_d"));
             device.Click(app.Text(Resource.String.ObjectiveChartMonthActivity_Report_Info));
             Assert.Equal("910 " + app.Text(Resource.String.Bundle), Text("tbTotalSold_m"));
+
+            // A device whose locale writes a decimal comma shows the same rates, in its own notation.
+            CultureInfo culture = null;
+            new Handler(Looper.MainLooper).Post(() => { culture = CultureInfo.CurrentCulture; CultureInfo.CurrentCulture = new CultureInfo("de-DE"); });
+            try
+            {
+                int synced = device.Toasts.Count(t => t == app.Text(Resource.String.SyncComplete));
+                device.Click("right_imgbtn");   // offline
+                device.Click("right_imgbtn");   // online again
+                Assert.True(device.WaitFor(() => device.Toasts.Count(t => t == app.Text(Resource.String.SyncComplete)) > synced, 60000), device.Screen());
+                Assert.Equal("75,00%", Text("tbDailyRate_d"));
+                Assert.Equal("50,00%", Text("tbOrderRate_d"));
+                device.Click(app.Text(Resource.String.ObjectiveChartMonthActivity_Report_Info));
+                Assert.Equal("68%", Text("tbDailyRate_m"));
+            }
+            finally
+            {
+                new Handler(Looper.MainLooper).Post(() => CultureInfo.CurrentCulture = culture);
+            }
         }
     }
 }

@@ -242,6 +242,23 @@ namespace SFAApp.Tests
             device.Click("right_imgbtn");
             Assert.True(device.WaitFor(() => device.DialogText() != null && device.DialogText().Contains(app.Text(Resource.String.messageCustomerUpdateOK)), 30000), device.Screen());
             Assert.Contains("0414000003", app.ServerScalar("SELECT GROUP_CONCAT(ROW_DATA) FROM SYNC_UPLOADS WHERE KEY_VALUE = 'C1003'"));
+
+            // a 3D customer saved without opening its call days keeps them (its routes 1 to 7), each time
+            device.Click("dialog_right_button");
+            Assert.True(device.WaitFor(() => device.CurrentActivity is VisitCustomerInfoActivity, 10000), device.Screen());
+            device.Back();
+            device.Type("search_edittext", "Mama");
+            Assert.True(device.WaitFor(() => Rows("customer_listview") == 1 && device.Screen().Contains("Mama & Sons"), 10000), device.Screen());
+            device.ClickRow("customer_listview", 0);
+            for (int i = 0; i < 2; i++)
+            {
+                device.Click("right_imgbtn");
+                device.Click("right_imgbtn");
+                Assert.True(device.WaitFor(() => device.DialogText() != null && device.DialogText().Contains(app.Text(Resource.String.messageCustomerUpdateOK)), 30000), device.Screen());
+                device.Click("dialog_right_button");
+                Assert.True(device.WaitFor(() => device.CurrentActivity is VisitCustomerInfoActivity, 10000), device.Screen());
+            }
+            Assert.Equal("1,2,3,4,5,6,7 1,2,3,4,5,6,7", app.ServerScalar("SELECT GROUP_CONCAT(json_extract(ROW_DATA, '$[4]'), ' ') FROM SYNC_UPLOADS WHERE KEY_VALUE = '1002' AND NAME = 'CUSTOMERS'"));
         }
     
         // Job 5: the order status (second home page) lists today's orders, not yesterday's; an order opens on its header

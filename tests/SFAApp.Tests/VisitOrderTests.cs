@@ -204,6 +204,50 @@ namespace SFAApp.Tests
             TakeOff(numbers);
         }
 
+        // Job 2 rests on: with the first of two pages deleted, the page left calculates its own order.
+        [Fact]
+        public void SummaryPage_FirstDeleted_PageLeftPricesItsOrder()
+        {
+            CheckIn(1);
+            EnterOrder();
+            device.Click("orders_summary_add");
+            device.Click("Trade return");
+            device.Click("dialog_right_button");
+            device.Click("right_imgbtn");
+            device.Type("et_ea", "12");
+            device.Click("et_returnreason");
+            device.Click("Damaged");
+            device.Click("dialog_right_button");
+            device.Click("right_imgbtn");
+            device.Click("Normal # 1");
+            device.Click("orders_summary_delete");
+            device.Click("dialog_right_button");
+            Assert.Equal(new[] { "1" }, SfaApp.OrderViewList.Select(o => o.Orderheaderview.OrderType));
+            Price();
+        }
+
+        // Job 2 rests on: an order type the Add dialog names (code "Sample Order", shown "Sample order") opens its order.
+        [Fact]
+        public void SampleOrder_FromTheOrderTypes()
+        {
+            string sql = "UPDATE SFACODEDESC SET CODEDESC = ? WHERE CODECATEGORY = 'OrderType' AND CODEVALUE = '3'";
+            taldaLor.SFA.Shared.SQLite.SQLiteAdapter.Instance.Execute(sql, new object[] { "Sample Order" });
+            try
+            {
+                CheckIn(1);
+                EnterOrder();
+                device.Click("orders_summary_add");
+                device.Click("Sample order");
+                device.Click("dialog_right_button");
+                Assert.IsType<OrderPromotionChooseActivity>(device.CurrentActivity);
+                Assert.Equal("3", SfaApp.OrderType);
+            }
+            finally
+            {
+                taldaLor.SFA.Shared.SQLite.SQLiteAdapter.Instance.Execute(sql, new object[] { "Sampling" });
+            }
+        }
+
         // From the task list, the order of this type, after the promotions (none chosen).
         void OpenOrder(string type)
         {

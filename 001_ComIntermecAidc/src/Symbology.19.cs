@@ -1,8 +1,0 @@
-using System;
-using Android.Runtime;
-
-namespace Com.Intermec.Aidc {
-	// Metadata.xml XPath class reference: path="/api/package[@name='com.intermec.aidc']/class[@name='Symbology']"
-	public partial class Symbology : global::Java.Lang.Object {
-	}
-}

@@ -1,6 +1,0 @@
-using Android.Runtime;
-
-namespace Com.Intermec.Aidc {
-	public partial class Symbology {
-	}
-}

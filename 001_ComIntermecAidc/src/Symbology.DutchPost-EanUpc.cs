@@ -484,7 +484,7 @@ namespace Com
 
 					/// <summary>
 					/// Each Java method has a cached method ID and a cached callback delegate
-					/// (the is*Enabled delegates sit beside their handlers in Symbology.9.cs).
+					/// (the is*Enabled delegates sit beside their handlers in Symbology.EanUpc.IsEnabledProperties.cs).
 					/// Both are lazily filled and never reset.
 					/// </summary>
 					static IntPtr id_isAddOn5DigitsEnabled;

@@ -360,8 +360,8 @@ namespace PricingApi
                                             failedQtyTest = pricingItem.Quantity < singlePricingRecord.MinQuantity;
                                         else
                                         {
-                                            decimal minQuantity = ProductConversion.Convert(pricingItem.Product, pricingItem.Uom, pricingItem.Quantity, singlePricingRecord.MinQuantityUom);
-                                            failedQtyTest = minQuantity < singlePricingRecord.MinQuantity;
+                                            decimal convertedQuantity = ProductConversion.Convert(pricingItem.Product, pricingItem.Uom, pricingItem.Quantity, singlePricingRecord.MinQuantityUom);
+                                            failedQtyTest = convertedQuantity < singlePricingRecord.MinQuantity;
                                         }
 
                                         if (failedQtyTest)
@@ -389,8 +389,8 @@ namespace PricingApi
                                             failedQtyTest = pricingItem.Quantity > singlePricingRecord.MaxQuantity;
                                         else
                                         {
-                                            decimal maxQuantity = ProductConversion.Convert(pricingItem.Product, pricingItem.Uom, pricingItem.Quantity, singlePricingRecord.MinQuantityUom);
-                                            failedQtyTest = maxQuantity > singlePricingRecord.MaxQuantity;
+                                            decimal convertedQuantity = ProductConversion.Convert(pricingItem.Product, pricingItem.Uom, pricingItem.Quantity, singlePricingRecord.MinQuantityUom);
+                                            failedQtyTest = convertedQuantity > singlePricingRecord.MaxQuantity;
                                         }
 
 

@@ -17,8 +17,8 @@ namespace PricingApi
             }
             else {
                 // This throws when the product has no conversion between the two units.
-                decimal convertedMinQuantity = ProductConversion.Convert(this.PricingItem.Product, this.UpsellPricingRecord.MinQuantityUom, this.UpsellPricingRecord.MaxQuantity, this.PricingItem.Uom);
-                shortAmount = this.PricingItem.Quantity - convertedMinQuantity;
+                decimal convertedMaxQuantity = ProductConversion.Convert(this.PricingItem.Product, this.UpsellPricingRecord.MinQuantityUom, this.UpsellPricingRecord.MaxQuantity, this.PricingItem.Uom);
+                shortAmount = this.PricingItem.Quantity - convertedMaxQuantity;
             }
             return Message.GetInstance("U", "MaxQty", 1, "Step/Sequence &1: Reduce Qty by &2 to activate &3",
                 this.PricingProcessStep.StepNo.ToString().PadLeft(3, '0') + "/" + this.UpsellPricingRecord.StepTypeSequence.Sequence.ToString().PadLeft(3, '0'),

@@ -145,9 +145,9 @@ namespace PricingApi
                 {
                     for(int i = pricingItem.Results.Count - 1; i>=0; i--)
                     {
-                        PricingItemResult x = pricingItem.Results[i];
+                        PricingItemResult result = pricingItem.Results[i];
 
-                        if (x.PriceElement)
+                        if (result.PriceElement)
                         if (!"X".Equals(pricingItem.Results[i].PricingProcessStep.UserExitProcessStep.Statistical))
                         {
                             pricingItemResult.BaseResult = pricingItem.Results[i];

@@ -59,12 +59,12 @@ namespace PricingApi
         /// </summary>
         public override string ToString()
         {
-            string x = string.Empty;
+            string result = string.Empty;
 
-            foreach(var y in this)
-                x = x + (string.IsNullOrEmpty(x) ? "" : ";") + y.Key + "=" + y.Value;
+            foreach(var pair in this)
+                result = result + (string.IsNullOrEmpty(result) ? "" : ";") + pair.Key + "=" + pair.Value;
 
-            return x;
+            return result;
         }
     }
 }

@@ -33,8 +33,7 @@ namespace PricingSqlite
         public override IDbConnection CreateConnection()
         {
             // Callers get a new SqliteConnection on each call and dispose it themselves.
-            IDbConnection conn = new SqliteConnection(this.ConnectionString);
-            return conn;
+            return new SqliteConnection(this.ConnectionString);
         }
 
         public override IDbCommand CreateCommand()

@@ -100,7 +100,7 @@ namespace PricingApi
                 messageText = messageText.Replace("&4", messageVar4);
             }
 
-            Message instance = new Message
+            return new Message
                                    {
                                        MessageType = messageType,
                                        MessageClass = messageClass,
@@ -111,8 +111,6 @@ namespace PricingApi
                                        MessageVar3 = messageVar3,
                                        MessageVar4 = messageVar4,
                                    };
-
-            return instance;
         }
 
         /// <summary>

@@ -14,8 +14,7 @@ namespace PricingApi
         public virtual Boolean Evaluate(PricingProcessStep pricingProcessStep, PricingItem pricingItem, PricingItemResult pricingItemResult) {
             // An unknown number makes GetMethod return null, and the Invoke then fails.
             MethodInfo method = this.GetType().GetMethod("BaseCalculation_" + pricingProcessStep.UserExitProcessStep.BaseCalculation, new [] { typeof(PricingProcessStep), typeof(PricingItem), typeof(PricingItemResult) });
-            Boolean result = (Boolean) method.Invoke(this, new object[] { pricingProcessStep, pricingItem, pricingItemResult });
-            return result;
+            return (Boolean) method.Invoke(this, new object[] { pricingProcessStep, pricingItem, pricingItemResult });
         }
 
         public Boolean BaseCalculation_000(PricingProcessStep pricingProcessStep, PricingItem pricingItem, PricingItemResult pricingItemResult) {

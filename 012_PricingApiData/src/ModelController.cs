@@ -451,7 +451,7 @@ namespace PricingApiData
                 {
                     PricingApi.ProductKeyValue keyValue = new PricingApi.ProductKeyValue();
                     keyValue.KeyId = reader.GetInt32(0);
-                    keyValue.KeyType = (PricingApi.KeyType)model.Configuration.ProductKeyTypes[reader.GetInt32(1)];
+                    keyValue.KeyType = model.Configuration.ProductKeyTypes[reader.GetInt32(1)];
                     keyValue.KeyValues = reader.GetString(2);
                     customerCache.ProductKeyValues.Add(keyValue.KeyId, keyValue);
                 }
@@ -564,7 +564,7 @@ namespace PricingApiData
                 {
                     PricingApi.CustomerKeyValue keyValue = new PricingApi.CustomerKeyValue();
                     keyValue.KeyId = reader.GetInt32(0);
-                    keyValue.KeyType = (PricingApi.KeyType)model.Configuration.CustomerKeyTypes[reader.GetInt32(1)];
+                    keyValue.KeyType = model.Configuration.CustomerKeyTypes[reader.GetInt32(1)];
                     keyValue.KeyValues = reader.GetString(2);
                     customer.CustomerKeyValues.Add(keyValue.KeyId, keyValue);
                     if (this.CustomerExtraFields != null && this.CustomerExtraFields.Contains(keyValue.KeyType.KeyFields) && !customer.ExtraFields.ContainsKey(keyValue.KeyType.KeyFields))

@@ -359,9 +359,8 @@ namespace PricingApiData
                     DataRow assortmentKeyUomRow = PricingDocAssortmentProductUomDataTable.NewRow();
                     assortmentKeyUomRow["AssortmentId"] = assortmentItem.Assortment.AssortmentId;
                     assortmentKeyUomRow["ProductKeyId"] = assortmentItem.ProductKeyId;
-                    // The cache entry is cast to KeyValue, and its KeyValues text is stored rather
-                    // than the object.
-                    assortmentKeyUomRow["ProductKeyValues"] = ((KeyValue)pricingDoc.Customer.CustomerCache.ProductKeyValues[assortmentItem.ProductKeyId]).KeyValues;
+                    // The cache entry's KeyValues text is stored rather than the object.
+                    assortmentKeyUomRow["ProductKeyValues"] = pricingDoc.Customer.CustomerCache.ProductKeyValues[assortmentItem.ProductKeyId].KeyValues;
                     assortmentKeyUomRow["Uom"] = assortmentItem.Uom;
                     assortmentKeyUomRow["Ratio"] = assortmentItem.Ratio;
                     assortmentKeyUomRow["Actual"] = assortmentItem.Actual;

@@ -48,12 +48,12 @@ namespace taldaLor.Pricing.DataSync.Utility
                     return;
                 }
 
-                var xzip = string.IsNullOrEmpty(url) ? GetServiceUrl() : url;
-                var currDownCode = string.IsNullOrEmpty(usercode) ? "pricingdb" : usercode + "pricingdb";
+                var serviceUrl = string.IsNullOrEmpty(url) ? GetServiceUrl() : url;
+                var userCodeFileName = string.IsNullOrEmpty(usercode) ? "pricingdb" : usercode + "pricingdb";
 
-                // xzip must end with "/" because the page name is appended directly.
-                var format = xzip + "uploadfile.aspx" + "?code={0}&filetype={1}";
-                var uri = new Uri(string.Format(format, currDownCode, ".zip"));
+                // serviceUrl must end with "/" because the page name is appended directly.
+                var format = serviceUrl + "uploadfile.aspx" + "?code={0}&filetype={1}";
+                var uri = new Uri(string.Format(format, userCodeFileName, ".zip"));
 
                 // Reset on every call; a value of false left from an earlier upload would stop
                 // this one from being aborted on timeout.

@@ -137,8 +137,7 @@ namespace taldaLor.Pricing.DataSync.Utility
         public static string ReadIsolatedFile(string strFileName)
         {
             // Always returns an empty string.
-            var resultStr = "";
-            return resultStr;
+            return "";
         }
         #endregion
     }

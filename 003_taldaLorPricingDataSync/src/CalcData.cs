@@ -25,11 +25,9 @@ namespace taldaLor.Pricing.DataSync
 
             try
             {
-                string insertSQL;
                 foreach (Customer customer in customers)
                 {
-                    insertSQL = @"INSERT INTO Customer(CustomerId,CustomerRef,CustomerDesc,Country,Company,SalesOrg,SalesOffice,SalesGroup,Rep,TradeChannel,SubTradeChannel,KeyAccount) VALUES (?,?,?,?,?,?,?,?,?,?,?,?)";
-                    sqlList.Add(insertSQL);
+                    sqlList.Add(@"INSERT INTO Customer(CustomerId,CustomerRef,CustomerDesc,Country,Company,SalesOrg,SalesOffice,SalesGroup,Rep,TradeChannel,SubTradeChannel,KeyAccount) VALUES (?,?,?,?,?,?,?,?,?,?,?,?)");
                     // Null fields are stored as empty strings, so the columns never receive NULL
                     // from here. The order must match the column list in the INSERT above.
                     paramList.Add(new object[]
@@ -66,11 +64,9 @@ namespace taldaLor.Pricing.DataSync
 
             try
             {
-                string insertSQL;
                 foreach (Product product in products)
                 {
-                    insertSQL = @"INSERT INTO Product(ProductId,ProductRef,ProductDesc,ProductGroup,Category,Type,Brand,Flavour,BaseUom) VALUES (?,?,?,?,?,?,?,?,?)";
-                    sqlList.Add(insertSQL);
+                    sqlList.Add(@"INSERT INTO Product(ProductId,ProductRef,ProductDesc,ProductGroup,Category,Type,Brand,Flavour,BaseUom) VALUES (?,?,?,?,?,?,?,?,?)");
                     paramList.Add(new object[]
                     {
                         product.ProductId ?? "", product.ProductRef ?? "", product.ProductDesc ?? "", product.ProductGroup ?? "",

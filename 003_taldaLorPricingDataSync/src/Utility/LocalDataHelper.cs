@@ -42,8 +42,8 @@ namespace taldaLor.Pricing.DataSync.Utility
             // Empties every table except APPCONF and APPLICATION_VERSION, keeping configuration
             // and version rows across a first sync.
             var delateList = new List<string>();
-            var dropTableSql = "SELECT NAME AS TABLENAME FROM SQLITE_MASTER WHERE TYPE = 'table'";
-            var result = SQLiteAdapter.Instance.Query(dropTableSql);
+            var tableNamesSql = "SELECT NAME AS TABLENAME FROM SQLITE_MASTER WHERE TYPE = 'table'";
+            var result = SQLiteAdapter.Instance.Query(tableNamesSql);
             if (result.Count > 0)
             {
                 string delate;
@@ -76,8 +76,8 @@ namespace taldaLor.Pricing.DataSync.Utility
         public static void CleanDatabaseForReset()
         {
             var delateList = new List<string>();
-            var dropTableSql = "SELECT NAME AS TABLENAME FROM SQLITE_MASTER WHERE TYPE = 'table'";
-            var result = SQLiteAdapter.Instance.Query(dropTableSql);
+            var tableNamesSql = "SELECT NAME AS TABLENAME FROM SQLITE_MASTER WHERE TYPE = 'table'";
+            var result = SQLiteAdapter.Instance.Query(tableNamesSql);
             if (result.Count > 0)
             {
                 string delate;

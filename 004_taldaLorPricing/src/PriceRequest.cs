@@ -44,16 +44,16 @@ namespace taldaLor.Pricing
 		public string toString () {
 			string curr = "Products:[{0}]";
 			string inner = "";
-			foreach (Product price in Products) {
+			foreach (Product product in Products) {
                 
                 // An empty inner marks the first product, so no leading comma is written.
                 if (inner == string.Empty)
                 {
-                    inner = "{productId:" + price.ProductId + ",qty:" + price.Quantity + ",Uom:" + price.Uom + "}";
+                    inner = "{productId:" + product.ProductId + ",qty:" + product.Quantity + ",Uom:" + product.Uom + "}";
 				}
 				else
 				{
-                    inner = inner + ",{productId:" + price.ProductId + ",qty:" + price.Quantity + ",Uom:" + price.Uom + "}";
+                    inner = inner + ",{productId:" + product.ProductId + ",qty:" + product.Quantity + ",Uom:" + product.Uom + "}";
 				}
 			}
 			curr = string.Format(curr, inner);

@@ -340,8 +340,8 @@ namespace taldaLor.Pricing
                 else
                     jsonItem.Put("IsFreeGoods", false);
 
-                Dictionary<string, string> freeProductRecords = new Dictionary<string, string>();
-                Dictionary<string, string> priceProductRecords = new Dictionary<string, string>();
+                Dictionary<string, string> normalItemRecords = new Dictionary<string, string>();
+                Dictionary<string, string> freeItemRecords = new Dictionary<string, string>();
 
                 // Puts item actived outputs
                 string af_Plno = string.Empty; string af_Sckz = string.Empty;
@@ -362,14 +362,14 @@ namespace taldaLor.Pricing
                 {
                     // For each market scope only the first record reference is kept. Normal lines
                     // and free lines collect into separate maps.
-                    if (item.ItemType == "NORM" && !string.IsNullOrEmpty(result.MarketScopeCode) && !freeProductRecords.ContainsKey(result.MarketScopeCode))
-                        freeProductRecords.Add(result.MarketScopeCode, result.RecordRef.ToString());
-                    if (item.ItemType == "FREE" && !string.IsNullOrEmpty(result.MarketScopeCode) && !priceProductRecords.ContainsKey(result.MarketScopeCode))
-                        priceProductRecords.Add(result.MarketScopeCode, result.RecordRef.ToString());
+                    if (item.ItemType == "NORM" && !string.IsNullOrEmpty(result.MarketScopeCode) && !normalItemRecords.ContainsKey(result.MarketScopeCode))
+                        normalItemRecords.Add(result.MarketScopeCode, result.RecordRef.ToString());
+                    if (item.ItemType == "FREE" && !string.IsNullOrEmpty(result.MarketScopeCode) && !freeItemRecords.ContainsKey(result.MarketScopeCode))
+                        freeItemRecords.Add(result.MarketScopeCode, result.RecordRef.ToString());
                 }
 
                 string marketScope = string.Empty;
-                Dictionary<string, string> productRecords = (item.ItemType == "NORM" ? freeProductRecords : priceProductRecords);
+                Dictionary<string, string> productRecords = (item.ItemType == "NORM" ? normalItemRecords : freeItemRecords);
                 // MSC:5 > MSC:1 > MSC:2 > MSC:3 > MSC:4   when (Normal Item) -or- MSC:4 > MSC:5 > MSC:1 > MSC:2 > MSC:3  when (FreeGoods Item)
                 if (productRecords.Keys.Contains("4") && !productRecords.Keys.Contains("5") && !productRecords.Keys.Contains("1") && !productRecords.Keys.Contains("2") && !productRecords.Keys.Contains("3"))
                 {

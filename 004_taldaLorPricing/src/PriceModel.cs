@@ -269,12 +269,11 @@ namespace taldaLor.Pricing
 
             // The document only points to the cached customer and holds the pricing date. Lines
             // are added by the caller.
-            PricingApi.PricingDoc doc = new PricingApi.PricingDoc
+            return new PricingApi.PricingDoc
             {
                 Customer = model.CustomerCache[customerCacheKeyId].Customers[customerId],
                 PricingDate = pricingDate
             };
-            return doc;
         }
 
         // 执行费用计算
@@ -352,8 +351,7 @@ namespace taldaLor.Pricing
                     // several match, the last one wins.
                     if (!string.IsNullOrEmpty(outKey.Value.MarketScopeCode) && outKey.Value.MarketScopeCode.Equals("21"))
                     {
-                        int recordRef = outKey.Value.RecordRef;
-                        af_Plno = recordRef.ToString();
+                        af_Plno = outKey.Value.RecordRef.ToString();
                     }
                 }
 

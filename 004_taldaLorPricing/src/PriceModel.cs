@@ -578,9 +578,9 @@ namespace taldaLor.Pricing
             process.ExecutePricingBefore(pricingDoc);
             string assortKey = string.Empty;
 
-            foreach (KeyValuePair<string, PricingApi.Assortment> temp in pricingDoc.Assortments)
+            foreach (KeyValuePair<string, PricingApi.Assortment> assortment in pricingDoc.Assortments)
             {
-                assortKey = temp.Key; break;
+                assortKey = assortment.Key; break;
             }
             if (assortKey == string.Empty || !IsSqlNumber(assortKey))
                 return null;

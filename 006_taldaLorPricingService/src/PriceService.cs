@@ -130,7 +130,7 @@ namespace taldaLor.Pricing.Service
                      {
                          responseBundle.PutInt("Result", 0);
                      }
-                     responseBundle.PutInt("Code", 1004); // Code = 1004 means "Load Customer Complete",result = 1 means success,result = 0 means failure
+                     responseBundle.PutInt("Code", (Int32)ResponseCode.LoadCustomerCode); // Code = 1004 means "Load Customer Complete",result = 1 means success,result = 0 means failure
                      Message resp = Message.Obtain();
                      resp.Data = responseBundle;
                      messenger.Send(resp);

@@ -477,9 +477,8 @@ namespace taldaLor.Pricing.Service
                         responseBundle.PutInt("Code", (Int32)ResponseCode.Error);
                         responseBundle.PutString("Msg", e.Message);
                     }
-                    catch (Exception e)
+                    catch (Exception)
                     {
-                        string msgd = e.Message;
                         responseBundle.PutInt("Code", (Int32)ResponseCode.Error);
                     }
                     try

@@ -190,20 +190,20 @@ namespace taldaLor.Pricing.Service
                 {
                     Bundle responseBundle = new Bundle();
                     responseBundle.PutInt("Code", (Int32)ResponseCode.SyncProgress);
-                    int index = result.IndexOf(':');
-                    int index1 = result.IndexOf('/');
+                    int colonIndex = result.IndexOf(':');
+                    int slashIndex = result.IndexOf('/');
                     string progress = result;
                     int tableIndex = 0;
                     int tableCount = 0;
                     int percentage = 0;
-                    if (index != -1 && index1 != -1)
+                    if (colonIndex != -1 && slashIndex != -1)
                     {
-                        progress = result.Substring(0, index);
+                        progress = result.Substring(0, colonIndex);
                         
                         try
                         {
-                            tableIndex = Convert.ToInt32(result.Substring(index + 1, index1 - (index + 1)));
-                            tableCount = Convert.ToInt32(result.Substring(index1 + 1, result.Length - (index1 + 1)));
+                            tableIndex = Convert.ToInt32(result.Substring(colonIndex + 1, slashIndex - (colonIndex + 1)));
+                            tableCount = Convert.ToInt32(result.Substring(slashIndex + 1, result.Length - (slashIndex + 1)));
                             percentage = ((tableIndex * 100)) / tableCount;
                         }
                         catch

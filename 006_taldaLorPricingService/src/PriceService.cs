@@ -573,12 +573,12 @@ namespace taldaLor.Pricing.Service
                     try
                     {
                         FileInputStream fis = new FileInputStream(SFAPlatform.Instance.PlatformStorage.GetLocalFilePath("Pricing.db"));
-                        Java.IO.File sdcardDir = new Java.IO.File("/mnt/sdcard/Pricing.db");
-                        if (!sdcardDir.Exists())
+                        Java.IO.File sdcardFile = new Java.IO.File("/mnt/sdcard/Pricing.db");
+                        if (!sdcardFile.Exists())
                         {
-                            sdcardDir.CreateNewFile();
+                            sdcardFile.CreateNewFile();
                         }
-                        FileOutputStream fos = new FileOutputStream(sdcardDir);
+                        FileOutputStream fos = new FileOutputStream(sdcardFile);
                         byte[] buffer = new byte[1024];
                         int count = -1;
                         while ((count = fis.Read(buffer)) != -1)

@@ -497,8 +497,7 @@ namespace taldaLor.Pricing.Service
                     try
                     {
                         responseBundle.PutInt("Code", (Int32)ResponseCode.CheckVersion);
-                        PackageManager pm = this.PackageManager;
-                        PackageInfo pInfo = pm.GetPackageInfo(this.PackageName, 0);
+                        PackageInfo pInfo = this.PackageManager.GetPackageInfo(this.PackageName, 0);
                         responseBundle.PutInt("VersionCode", pInfo.VersionCode);
                         responseBundle.PutString("VersionName", pInfo.VersionName);
                         resp.Data = responseBundle;

@@ -147,15 +147,15 @@ namespace taldaLor.Pricing.Service
             // Opening the stream truncates an existing target, so a shorter source leaves no stale
             // tail.
             FileOutputStream fos = new FileOutputStream(file);//将要复制的文件流
-            byte[] temp = new byte[1024];//设置缓冲区
+            byte[] buffer = new byte[1024];//设置缓冲区
             int i = -1;
             try
             {
                 // Read returns -1 only at end of stream. Only i bytes are written because the last
                 // chunk can be short: 2500 bytes are copied as 1024, 1024, then 452.
-                while ((i = fis.Read(temp)) != -1)
+                while ((i = fis.Read(buffer)) != -1)
                 { //循环从输入流读取 buffer字节
-                    fos.Write(temp, 0, i);     //将读取的输入流写入到输出流
+                    fos.Write(buffer, 0, i);     //将读取的输入流写入到输出流
                     fos.Flush();
                 }
             }
@@ -184,13 +184,13 @@ namespace taldaLor.Pricing.Service
                 file.CreateNewFile();
             }
             FileOutputStream fos = new FileOutputStream(file);
-            byte[] temp = new byte[1024];
+            byte[] buffer = new byte[1024];
             int i = -1;
             try
             {
-                while ((i = fis.Read(temp)) != -1)
+                while ((i = fis.Read(buffer)) != -1)
                 { //循环从输入流读取 buffer字节
-                    fos.Write(temp, 0, i);     //将读取的输入流写入到输出流
+                    fos.Write(buffer, 0, i);     //将读取的输入流写入到输出流
                     fos.Flush();
                 }
             }
@@ -219,13 +219,13 @@ namespace taldaLor.Pricing.Service
                 file.CreateNewFile();
             }
             FileOutputStream fos = new FileOutputStream(file);//将要复制的文件流
-            byte[] temp = new byte[1024];//设置缓冲区
+            byte[] buffer = new byte[1024];//设置缓冲区
             int i = -1;
             try
             {
-                while ((i = fis.Read(temp)) != -1)
+                while ((i = fis.Read(buffer)) != -1)
                 { //循环从输入流读取 buffer字节
-                    fos.Write(temp, 0, i);     //将读取的输入流写入到输出流
+                    fos.Write(buffer, 0, i);     //将读取的输入流写入到输出流
                     fos.Flush();
                 }
             }

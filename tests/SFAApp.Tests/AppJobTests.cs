@@ -12,7 +12,7 @@ using Xunit;
 
 namespace SFAApp.Tests
 {
-    /// <summary>The jobs of issue 7, run on the device as a user runs them: from the launcher, by typing and tapping.</summary>
+    /// <summary>Login, change of password and the pricing sync at login, run on the device as a user runs them: from the launcher, by typing and tapping.</summary>
     [Collection("app")]
     public class AppJobTests
     {
@@ -142,7 +142,7 @@ namespace SFAApp.Tests
 
         static string PriceSynced() { return Android.App.Application.Context.GetSharedPreferences(Android.App.Application.Context.PackageName, Android.Content.FileCreationMode.Private).GetString("PriceDataSynced", ""); }
 
-        // Issue 17: the first login after the settings screen saved the address resets the pricing data and syncs it again from
+        // The first login after the settings screen saved the address resets the pricing data and syncs it again from
         // the server (a synced customer prices); after a change of password the online login's pricing sync takes the new one.
         [Fact]
         public void Login_AfterSettingsSaved_SyncsPricing_AndAfterPasswordChange()

@@ -15,7 +15,7 @@ using SfaApp = taldaLor.SFA.Shared.Utility.App;
 
 namespace SFAApp.Tests
 {
-    /// <summary>Issue 10, jobs 2 and 3: the weather and customer documents entries of the home screen, and the GPS they rest on.</summary>
+    /// <summary>The weather and customer documents entries of the home screen, and the GPS they rest on.</summary>
     [Collection("app")]
     public class HomeEntryTests
     {

@@ -15,7 +15,7 @@ using Xunit;
 
 namespace SFAApp.Tests
 {
-    /// <summary>The home screens of issue 10 (messages, time tracking, objectives and KPIs), opened from the home screen.</summary>
+    /// <summary>The messages, time tracking, objectives and KPIs screens, opened from the home screen.</summary>
     [Collection("app")]
     public class HomeScreenJobTests
     {

@@ -18,7 +18,7 @@ using Xunit;
 
 namespace SFAApp.Tests
 {
-    /// <summary>Issue 11: printing over Bluetooth to the stand-in's printers, and the route summary screen.</summary>
+    /// <summary>Printing over Bluetooth to the stand-in's printers, and the route summary screen.</summary>
     [Collection("app")]
     public class PrintingTests
     {

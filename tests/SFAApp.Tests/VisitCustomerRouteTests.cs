@@ -14,7 +14,7 @@ using SfaApp = taldaLor.SFA.Shared.Utility.App;
 
 namespace SFAApp.Tests
 {
-    /// <summary>Issue 12: route selection and its map, check-in at a customer, customers, sync log and order status.</summary>
+    /// <summary>Route selection and its map, check-in at a customer, customers, sync log and order status.</summary>
     [Collection("app")]
     public class VisitCustomerRouteTests
     {

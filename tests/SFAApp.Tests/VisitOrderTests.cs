@@ -12,7 +12,7 @@ using Xunit;
 
 namespace SFAApp.Tests
 {
-    /// <summary>Issue 14: orders of a visit, priced by the pricing service, their receipt, and my orders from home.</summary>
+    /// <summary>Orders of a visit, priced by the pricing service, their receipt, and my orders from home.</summary>
     [Collection("app")]
     public class VisitOrderTests
     {
@@ -29,7 +29,7 @@ namespace SFAApp.Tests
         }
 
         // The customer opened from the route (its screen binds the pricing service and prepares the customer), then the
-        // visit state the check-in sets (issue 12: VisitCustomerInfoActivity.Store, in store) and its task list.
+        // visit state the check-in sets (VisitCustomerInfoActivity.Store, in store) and its task list.
         void CheckIn(int routeRow)
         {
             HomeEntryTests.OpenModule(device, "Route");

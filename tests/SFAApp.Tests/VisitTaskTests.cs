@@ -16,7 +16,7 @@ using SfaApp = taldaLor.SFA.Shared.Utility.App;
 
 namespace SFAApp.Tests
 {
-    /// <summary>Issue 13: the visit's tasks (coolers, red, stock count, photos, survey) and the end of the visit.</summary>
+    /// <summary>The visit's tasks (coolers, red, stock count, photos, survey) and the end of the visit.</summary>
     [Collection("app")]
     public class VisitTaskTests
     {

@@ -14,7 +14,7 @@ using SfaApp = taldaLor.SFA.Shared.Utility.App;
 
 namespace SFAApp.Tests
 {
-    /// <summary>Issue 15: workflow requests from My requests (the home screen's second page) and a visit's tasks: a new request, its status, processing.</summary>
+    /// <summary>Workflow requests from My requests (the home screen's second page) and a visit's tasks: a new request, its status, processing.</summary>
     [Collection("app")]
     public class WorkflowTests
     {

@@ -49,7 +49,7 @@ namespace SFAApp.Tests
             WaitForHome(device);
         }
 
-        // Job 1: a user the device never synced (no other test logs in as SR001) logs in online: the first sync fills SFA.db, the pricing service syncs, home opens.
+        // A user the device never synced (no other test logs in as SR001) logs in online: the first sync fills SFA.db, the pricing service syncs, home opens.
         [Fact]
         public void Login_Online_FirstSync_OpensHome()
         {
@@ -61,7 +61,7 @@ namespace SFAApp.Tests
             Assert.Equal("True", PriceSynced());
         }
 
-        // Job 1: refusals, each with its message on the login screen.
+        // Refusals, each with its message on the login screen.
         [Fact]
         public void Login_WrongPasswordAndEmptyUserCode_AreRefusedWithTheirMessages()
         {
@@ -76,7 +76,7 @@ namespace SFAApp.Tests
             Assert.IsType<LoginActivity>(device.CurrentActivity);
         }
 
-        // Job 1: the second login of the day is offline, against the stored password, and opens home without the server.
+        // The second login of the day is offline, against the stored password, and opens home without the server.
         [Fact]
         public void Login_SecondLoginOfTheDay_IsOffline()
         {
@@ -90,7 +90,7 @@ namespace SFAApp.Tests
             Assert.False(SfaApp.IsOnlineLogin);
         }
 
-        // Job 2: the initial password is refused with a request to change it, which opens the change-password screen for that user.
+        // The initial password is refused with a request to change it, which opens the change-password screen for that user.
         [Fact]
         public void ChangePassword_ForcedOnTheInitialPassword()
         {
@@ -116,7 +116,7 @@ namespace SFAApp.Tests
             Assert.True(device.WaitFor(() => device.DialogText() != null && !(device.View("dialog_right_button") == null), 30000), device.Screen());
         }
 
-        // Job 2: the last user changes the password from the login screen's link.
+        // The last user changes the password from the login screen's link.
         [Fact]
         public void ChangePassword_FromLogin()
         {

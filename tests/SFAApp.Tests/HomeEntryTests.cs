@@ -41,7 +41,7 @@ namespace SFAApp.Tests
             device.Click("img#" + n);
         }
 
-        // Job 2: the weather entry locates the device (the position the host set) and opens the 7-day forecast of the
+        // The weather entry locates the device (the position the host set) and opens the 7-day forecast of the
         // nearest city of the weather service (the server replacement, reached through the proxy), the city in the title.
         [Fact]
         public void Weather_SevenDayForecastForTheDevicePosition()
@@ -67,7 +67,7 @@ namespace SFAApp.Tests
             }
         }
 
-        // Job 3: the customer documents for the user's group, a page (tab) a document type, newest first; a tap on a tab
+        // The customer documents for the user's group, a page (tab) a document type, newest first; a tap on a tab
         // shows its page.
         [Fact]
         public void CustomerDocuments_ByTypeOnPages()
@@ -90,7 +90,7 @@ namespace SFAApp.Tests
             Assert.DoesNotContain("Withdrawn contract", second);  // not valid
         }
 
-        // Job 2 rests on: the forecast's kelvin become whole degrees Celsius (low ~ high), each day its weekday and icon by name.
+        // The forecast's kelvin become whole degrees Celsius (low ~ high), each day its weekday and icon by name.
         [Fact]
         public void WeatherForecast_KelvinToCelsius_WeekdayAndIcon()
         {

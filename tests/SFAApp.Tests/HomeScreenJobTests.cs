@@ -43,7 +43,7 @@ namespace SFAApp.Tests
             Assert.Fail("no module " + caption + " on the home screen");
         }
 
-        // Job 1: the inbox lists the server's message, which opens (and is marked read); on the outbox tab an empty message is
+        // The inbox lists the server's message, which opens (and is marked read); on the outbox tab an empty message is
         // refused, a new one is saved, sent to the server and listed, and opens.
         [Fact]
         public void Messages_InboxAndOutbox_NewMessageSent()
@@ -101,7 +101,7 @@ namespace SFAApp.Tests
         }
     
 
-        // Job 5: start of day, a break and its end, end of day, each stored and shown on the time line; the upload button
+        // Start of day, a break and its end, end of day, each stored and shown on the time line; the upload button
         // then syncs them to the server with the screen's message.
         [Fact]
         public void TimeTracking_StartBreakEnd_StoredAndSynced()
@@ -133,7 +133,7 @@ namespace SFAApp.Tests
         }
     
 
-        // Job 5 rests on: an event that does not follow the day so far is refused and not stored; a break not ended
+        // An event that does not follow the day so far is refused and not stored; a break not ended
         // yet holds the route screens (hasFinishedBreak).
         [Fact]
         public void Attendance_OutOfOrderEvents_AreRefused()
@@ -153,7 +153,7 @@ namespace SFAApp.Tests
 
         string Text(string id) { return ((Android.Widget.TextView)device.View(id)).Text; }
 
-        // Job 4: the objective screen's visit and order tabs from SFA.db, then the KPI charts: today's offline, and after
+        // The objective screen's visit and order tabs from SFA.db, then the KPI charts: today's offline, and after
         // the switch online (a sync) today's and this month's figures of the server.
         [Fact]
         public void Objectives_SummariesAndCharts()

@@ -47,7 +47,7 @@ namespace SFAApp.Tests
             device.Click("right_imgbtn");
         }
 
-        // Job 1: the day's route sales listed from SFA.db; print: the printer ticked in the list, its model's layout, the copies entered.
+        // The day's route sales listed from SFA.db; print: the printer ticked in the list, its model's layout, the copies entered.
         [Fact]
         public void RouteSummary_ListsTheDaysOrders_PrintsToTheChosenPrinter()
         {
@@ -71,7 +71,7 @@ namespace SFAApp.Tests
             Assert.Contains("|36.00|", job);
         }
 
-        // Job 1 rests on: a copies field takes digits only; a key that makes it no number is taken back.
+        // A copies field takes digits only; a key that makes it no number is taken back.
         [Fact]
         public void RouteSummary_CopiesThatAreNotANumber_AreRefused()
         {
@@ -82,7 +82,7 @@ namespace SFAApp.Tests
             Assert.Equal("", ((EditText)device.View("numberOfCopies")).Text);
         }
 
-        // Job 1: a copies box left empty prints the default number of copies (3).
+        // A copies box left empty prints the default number of copies (3).
         [Fact]
         public void RouteSummary_EmptyCopies_PrintsTheDefault()
         {
@@ -115,7 +115,7 @@ namespace SFAApp.Tests
             return service;
         }
 
-        // Job 1 rests on: the layout follows the printer's model in its name (any case); a name with none prints as PB21.
+        // The layout follows the printer's model in its name (any case); a name with none prints as PB21.
         [Theory]
         [InlineData("PB21 0001", ",0:PB107|")]
         [InlineData("pb31-77", ",120:PB107|")]
@@ -162,7 +162,7 @@ namespace SFAApp.Tests
             return Job(address);
         }
 
-        // Job 2: the daily sales through PrinterFactory: the products and totals of PrinterDataDailySales reach the printer.
+        // The daily sales through PrinterFactory: the products and totals of PrinterDataDailySales reach the printer.
         [Fact]
         public void DailySalesPrinter_PrintsTheData()
         {
@@ -180,7 +180,7 @@ namespace SFAApp.Tests
             Assert.EndsWith("{COMMIT}{LP}\n\n\n", job);
         }
 
-        // Job 2: a product with no short description keeps its row: the next product's rule goes below it, not over it.
+        // A product with no short description keeps its row: the next product's rule goes below it, not over it.
         [Fact]
         public void DailySalesPrinter_ProductWithoutShortDescription_KeepsItsRow()
         {
@@ -200,7 +200,7 @@ namespace SFAApp.Tests
             Assert.DoesNotMatch("@" + y + @",0:[^|]*\|---", job);
         }
 
-        // Job 2: the order receipt through PrinterFactory: the order, the customer from SFA.db and the priced lines reach the printer.
+        // The order receipt through PrinterFactory: the order, the customer from SFA.db and the priced lines reach the printer.
         [Fact]
         public void ReceiptPrinter_PrintsTheOrder()
         {

@@ -8,7 +8,7 @@ using Xunit;
 
 namespace SFAApp.Tests
 {
-    /// <summary>Jobs 3 and 4: the settings screen's menu, and the home screen.</summary>
+    /// <summary>The settings screen's menu, and the home screen.</summary>
     [Collection("app")]
     public class SettingsAndHomeTests
     {
@@ -29,7 +29,7 @@ namespace SFAApp.Tests
             device.Click(item);
         }
 
-        // Job 3: after a login (the database upload is offered to a known user), the settings menu tests the connection,
+        // After a login (the database upload is offered to a known user), the settings menu tests the connection,
         // uploads the log and the database to the server, and saves a new server address.
         [Fact]
         public void Settings_TestConnection_UploadLogAndDatabase_ChangeAddress()
@@ -68,7 +68,7 @@ namespace SFAApp.Tests
             device.Click("dialog_right_button");
         }
 
-        // Job 3 rests on: an empty address is refused with its message and nothing is saved.
+        // An empty address is refused with its message and nothing is saved.
         [Fact]
         public void Settings_EmptyAddress_IsRefused()
         {
@@ -79,7 +79,7 @@ namespace SFAApp.Tests
             Assert.Equal("127.0.0.1", new AppConfDAL().SelectByKey("SERVICE_HOST").VALUE);
         }
 
-        // Job 2 rests on: a confirmation that differs from the new password is refused before any request.
+        // A confirmation that differs from the new password is refused before any request.
         [Fact]
         public void ChangePassword_ConfirmationDiffers_IsRefused()
         {
@@ -91,7 +91,7 @@ namespace SFAApp.Tests
             Assert.Contains(app.Text(Resource.String.VerifyErrorConfirmNewPwd), device.DialogText());
         }
 
-        // Job 4: the home screen shows the valid modules whose screens are in the app, each opens its screen; its exit goes
+        // The home screen shows the valid modules whose screens are in the app, each opens its screen; its exit goes
         // back to login, which clears the password; back on login closes the app.
         [Fact]
         public void Home_EntriesOpenTheirScreens_Exit_BackToLogin_ThenBackClosesTheApp()

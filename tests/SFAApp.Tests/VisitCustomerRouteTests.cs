@@ -58,7 +58,7 @@ namespace SFAApp.Tests
             device.ClickRow("quickitem", 0);
         }
 
-        // Job 2: today's route (customers 1001, 1002) and the off-route list of all the user's customers, each searched; the
+        // Today's route (customers 1001, 1002) and the off-route list of all the user's customers, each searched; the
         // map shows one marker per route customer and the device; a scan of a customer's barcode (CT50 laser scanner) opens it,
         // an unknown barcode is refused with its message.
         [Fact]
@@ -106,7 +106,7 @@ namespace SFAApp.Tests
             }
         }
 
-        // Job 3: a route customer opens on its pages (details, coolers, open AR); the pricing service prepares it (its 1004
+        // A route customer opens on its pages (details, coolers, open AR); the pricing service prepares it (its 1004
         // reply); in store, with the reason for not scanning, starts the visit (with its next call date) and opens the visit's tasks.
         [Fact]
         public void CheckIn_CustomerPagesPricingPreparedAndVisitStarts()
@@ -137,7 +137,7 @@ namespace SFAApp.Tests
             Assert.Equal(today == 1 ? "" : System.DateTime.Today.AddDays(8 - today).ToString("yyyy-MM-dd"), SfaApp.VisitInfo.NextCallDate);
         }
     
-        // Job 3: a visit cancelled with its reason is written (a cancel visit of the off-route customer), queued and uploaded
+        // A visit cancelled with its reason is written (a cancel visit of the off-route customer), queued and uploaded
         // to the server at once, and the route opens again.
         [Fact]
         public void CancelVisit_WithReason_WrittenAndUploaded()
@@ -157,7 +157,7 @@ namespace SFAApp.Tests
             Assert.Contains("\"V02\"", app.ServerScalar("SELECT ROW_DATA FROM SYNC_UPLOADS WHERE KEY_VALUE = '" + visit + "' AND NAME = 'UPLOADVISIT'"));
         }
 
-        // Job 4: the sync log (second home page) lists the queued visit, its upload reaches the server and counts it, a
+        // The sync log (second home page) lists the queued visit, its upload reaches the server and counts it, a
         // download follows; a held visit's row opens its tasks again with the held visit and customer.
         [Fact]
         public void SyncLog_QueuedRowUploaded_DownloadAgain_HeldRowOpensItsVisit()
@@ -201,7 +201,7 @@ namespace SFAApp.Tests
             Assert.Equal("Kampala Corner Shop", SfaApp.VisitCustomerInfo.NAME);
         }
     
-        // Job 1: the customers (second home page), searched; a new customer is refused until its required fields are
+        // The customers (second home page), searched; a new customer is refused until its required fields are
         // filled, then stored and uploaded; a customer's contact is edited and uploaded.
         [Fact]
         public void Customers_ListSearchAddWithRequiredFieldsAndEdit()
@@ -261,7 +261,7 @@ namespace SFAApp.Tests
             Assert.Equal("1,2,3,4,5,6,7 1,2,3,4,5,6,7", app.ServerScalar("SELECT GROUP_CONCAT(json_extract(ROW_DATA, '$[4]'), ' ') FROM SYNC_UPLOADS WHERE KEY_VALUE = '1002' AND NAME = 'CUSTOMERS'"));
         }
     
-        // Job 5: the order status (second home page) lists today's orders, not yesterday's; an order opens on its header
+        // The order status (second home page) lists today's orders, not yesterday's; an order opens on its header
         // (type, delivery date, figures) and its lines (with their prices).
         [Fact]
         public void OrderStatus_TodaysOrdersAndTheirLines()

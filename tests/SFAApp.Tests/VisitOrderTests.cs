@@ -71,7 +71,7 @@ namespace SFAApp.Tests
             Assert.True(device.WaitFor(() => Text("order_summary_sales_text") != "", 30000), device.Screen());
         }
 
-        // Job 1: a new order of two products; the summary is priced by the pricing service (through the check-in screen's
+        // A new order of two products; the summary is priced by the pricing service (through the check-in screen's
         // prepared customer on the message bus) on the data the login synced; Next keeps the order for the visit, whose end saves
         // it, queued with the visit, and the sync uploads it.
         [Fact]
@@ -111,7 +111,7 @@ namespace SFAApp.Tests
                     taldaLor.SFA.Shared.SQLite.SQLiteAdapter.Instance.Execute("DELETE FROM " + table + " WHERE ORDER_NO = ?", new object[] { number });
         }
 
-        // Job 1: a promotion chosen on a line's icon (Cola 300's, grey while none is chosen) stays on the line into the order.
+        // A promotion chosen on a line's icon (Cola 300's, grey while none is chosen) stays on the line into the order.
         [Fact]
         public void Promotion_ChosenOnALinesIcon_KeptOnTheOrder()
         {
@@ -132,7 +132,7 @@ namespace SFAApp.Tests
             Assert.Equal("501 PR01", line.Product_ID + " " + line.Promotion_id);
         }
 
-        // Job 3: the priced order's receipt to a paired PB31 printer, in its layout, as many copies as entered.
+        // The priced order's receipt to a paired PB31 printer, in its layout, as many copies as entered.
         [Fact]
         public void Receipt_PrintedToThePairedPrinter()
         {
@@ -165,7 +165,7 @@ namespace SFAApp.Tests
                 return reader.ReadToEnd();
         }
 
-        // Job 2: from the order summary, Add offers the configured order types; a trade return lists the returnable products
+        // From the order summary, Add offers the configured order types; a trade return lists the returnable products
         // (units only), each with its reason, and joins the visit's orders as a second page; the visit's end stores and uploads it.
         [Fact]
         public void TradeReturn_FromTheOrderTypes()
@@ -204,7 +204,7 @@ namespace SFAApp.Tests
             TakeOff(numbers);
         }
 
-        // Job 2 rests on: with the first of two pages deleted, the page left calculates its own order.
+        // With the first of two pages deleted, the page left calculates its own order.
         [Fact]
         public void SummaryPage_FirstDeleted_PageLeftPricesItsOrder()
         {
@@ -226,7 +226,7 @@ namespace SFAApp.Tests
             Price();
         }
 
-        // Job 2 rests on: an order type the Add dialog names (code "Sample Order", shown "Sample order") opens its order.
+        // An order type the Add dialog names (code "Sample Order", shown "Sample order") opens its order.
         [Fact]
         public void SampleOrder_FromTheOrderTypes()
         {
@@ -258,7 +258,7 @@ namespace SFAApp.Tests
             Assert.IsType<OrdersActivity>(device.CurrentActivity);
         }
 
-        // Job 1 rests on: more cases than a product's maximum (Cola 300: 50), or the maximum and units, are refused, the
+        // More cases than a product's maximum (Cola 300: 50), or the maximum and units, are refused, the
         // product listed with its maximum and what remains of it today; the rep stays on the order.
         [Fact]
         public void Order_OverAProductsMaximum_IsRefused()
@@ -284,7 +284,7 @@ namespace SFAApp.Tests
             Assert.Empty(SfaApp.OrderViewList);
         }
 
-        // Job 1 rests on: two lines of one code (Cola 500 in 12s and 6s), each with its own pilot promotion of that code,
+        // Two lines of one code (Cola 500 in 12s and 6s), each with its own pilot promotion of that code,
         // are confirmed on the verify screen; both promotions then claim the first line, which loses its choice, and the
         // order is refused until a promotion is chosen for it.
         [Fact]
@@ -314,7 +314,7 @@ namespace SFAApp.Tests
             Assert.Empty(SfaApp.OrderViewList);
         }
 
-        // Job 2 rests on: a returned quantity needs its reason, and a reason its quantity.
+        // A returned quantity needs its reason, and a reason its quantity.
         [Fact]
         public void TradeReturn_QuantityAndReasonGoTogether()
         {

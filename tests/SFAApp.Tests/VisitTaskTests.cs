@@ -71,7 +71,7 @@ namespace SFAApp.Tests
 
         internal static string Local(string sql, params object[] args) { return Convert.ToString(SQLiteAdapter.Instance.ExecuteScalar(sql, args)); }
 
-        // Job 1: the task groups of the configuration, each opening its screen; on a held visit a task is refused with its message.
+        // The task groups of the configuration, each opening its screen; on a held visit a task is refused with its message.
         [Fact]
         public void Tasks_GroupsOpenTheirScreens_HeldVisitRefused()
         {
@@ -102,7 +102,7 @@ namespace SFAApp.Tests
             Assert.Contains(app.Text(taldaLor.SFA.Android.Resource.String.TaskList_PleaseContinueStockCountMessage), device.DialogText());
         }
 
-        // Job 2: a result for each of the customer's two coolers (a second answer replaces the first), saved at the end
+        // A result for each of the customer's two coolers (a second answer replaces the first), saved at the end
         // of the visit and uploaded.
         [Fact]
         public void Coolers_ResultForEachCooler_SavedAtEndOfVisit()
@@ -126,7 +126,7 @@ namespace SFAApp.Tests
             Assert.True(device.WaitFor(() => app.Uploaded("CTS_RESULT", visit) == "2", 30000));
         }
 
-        // Job 3: the red measures ticked (the new red's score as they are ticked), saved at the end of the visit and uploaded.
+        // The red measures ticked (the new red's score as they are ticked), saved at the end of the visit and uploaded.
         [Fact]
         public void Red_MeasuresSavedAtEndOfVisit()
         {
@@ -144,7 +144,7 @@ namespace SFAApp.Tests
             Assert.True(device.WaitFor(() => app.Uploaded("Red_Transaction", "0001002") == "1", 30000));
         }
 
-        // Job 4: counts of two products on the brand and pack pages (cases; units made into cases), saved at the end of the visit.
+        // Counts of two products on the brand and pack pages (cases; units made into cases), saved at the end of the visit.
         [Fact]
         public void StockCount_TwoProductsByPages_Saved()
         {
@@ -168,7 +168,7 @@ namespace SFAApp.Tests
             Assert.True(device.WaitFor(() => app.Uploaded("STORE_INVENTORY", visit) == "2", 30000));
         }
 
-        // Job 5: two photos taken with the camera (host images), one viewed large, stored with the visit and their files
+        // Two photos taken with the camera (host images), one viewed large, stored with the visit and their files
         // uploaded to the file service.
         [Fact]
         public void Photos_TwoTaken_ViewedLarge_StoredAndUploaded()
@@ -203,7 +203,7 @@ namespace SFAApp.Tests
             Assert.True(device.WaitFor(() => app.Uploaded("CUSTOMER_PHOTO", visit) == "2", 30000));
         }
 
-        // Job 6: a profile's questions of each kind answered (radio, check, text, number), the score as they are answered,
+        // A profile's questions of each kind answered (radio, check, text, number), the score as they are answered,
         // then the summary with the score and the chart of the groups.
         [Fact]
         public void Survey_EachKindOfQuestion_ScoreAndSummaryChart()
@@ -232,7 +232,7 @@ namespace SFAApp.Tests
             Assert.True(device.WaitFor(() => app.Uploaded("TRANS_MEASURETRANSACTIONSUMMARY", visit) == "1", 30000));
         }
 
-        // Job 7: the end of a visit with no task done: the no-cooler reason, then the no-order reason, the summary, upload;
+        // The end of a visit with no task done: the no-cooler reason, then the no-order reason, the summary, upload;
         // the visit is stored, queued and uploaded by the sync with its reasons.
         [Fact]
         public void EndOfVisit_ReasonsSummary_StoredQueuedAndUploaded()

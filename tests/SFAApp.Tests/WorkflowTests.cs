@@ -38,7 +38,7 @@ namespace SFAApp.Tests
             Assert.True(device.WaitFor(() => (device.DialogText() ?? "").Contains(app.Text(text)), 60000), device.Screen());
         }
 
-        // Job 1: a type chosen, the form refused while its required fields are empty, then filled (text, check boxes, radio, list,
+        // A type chosen, the form refused while its required fields are empty, then filled (text, check boxes, radio, list,
         // a photo, long text, a date and time, a signature) and sent: stored, queued, uploaded with its pictures; My requests shows it.
         [Fact]
         public void NewRequest_FilledAndSent_StoredQueuedUploaded_ShownInMyRequests()
@@ -83,7 +83,7 @@ namespace SFAApp.Tests
             Assert.Equal(2, Directory.GetFiles(Path.Combine(app.Uploads, "photos"), "*-SR002-WorkFolwCustomer-*").Length);   // the photo and the signature
         }
 
-        // Job 1 from a visit: the task list's Workflow group holds the request types about the customer; one filled is kept with
+        // A request from a visit: the task list's Workflow group holds the request types about the customer; one filled is kept with
         // the visit (its type marked done), and the end of the visit stores it with the visit and the sync uploads it.
         [Fact]
         public void NewRequest_FromAVisitTask_StoredAndUploadedWithTheVisit()
@@ -124,7 +124,7 @@ namespace SFAApp.Tests
             Assert.True(device.WaitFor(() => app.Uploaded("WF_TASKHEAD", id) == "1", 30000));
         }
 
-        // Job 2: a request's detail opens on its status, a row a step in order (who, when, the step's state and comment); its detail
+        // A request's detail opens on its status, a row a step in order (who, when, the step's state and comment); its detail
         // tab shows the last step's form with its values.
         [Fact]
         public void MyRequests_RequestDetail_StatusOfEachStep()
@@ -144,7 +144,7 @@ namespace SFAApp.Tests
             Assert.True(detail.IndexOf("\"Decision\"") < detail.IndexOf("\"Reject\"") && detail.IndexOf("\"Comment\"") < detail.IndexOf("\"No cooler left\""), detail);
         }
 
-        // Job 3: a request waiting for the user's group: one approved, one rejected, each refused while its decision is empty;
+        // A request waiting for the user's group: one approved, one rejected, each refused while its decision is empty;
         // each step stored as processed with its decision, the request queued and uploaded.
         [Fact]
         public void ProcessRequests_ApproveOneRejectAnother_StoredAndQueued()
@@ -174,7 +174,7 @@ namespace SFAApp.Tests
             }
         }
 
-        // Job 1 rests on the type's design: a design whose request step goes on to a step it does not hold is refused when sent,
+        // A request type's design whose request step goes on to a step it does not hold is refused when sent,
         // with the save error, and nothing is stored or queued.
         [Fact]
         public void NewRequest_BrokenDesign_RefusedNothingStored()

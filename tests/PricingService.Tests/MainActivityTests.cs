@@ -11,7 +11,7 @@ using Xunit;
 
 namespace PricingService.Tests
 {
-    /// <summary>Job 5: MainActivity, started by name (it is not the launcher), and its buttons.</summary>
+    /// <summary>MainActivity, started by name (it is not the launcher), and its buttons.</summary>
     [Collection("service")]
     public class MainActivityTests
     {

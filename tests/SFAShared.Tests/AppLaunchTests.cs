@@ -8,7 +8,7 @@ using Xunit;
 
 namespace SFAShared.Tests
 {
-    /// <summary>Job 1: AppLaunch.Run as the app's start calls it (the fixture runs it on an empty folder).</summary>
+    /// <summary>AppLaunch.Run as the app's start calls it (the fixture runs it on an empty folder).</summary>
     [Collection("SFA")]
     public class AppLaunchTests
     {

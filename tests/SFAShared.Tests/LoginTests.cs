@@ -10,7 +10,7 @@ using Xunit;
 
 namespace SFAShared.Tests
 {
-    /// <summary>Job 2: LoginBLL.Login as LoginActivity calls it, against the web service of the server replacement.</summary>
+    /// <summary>LoginBLL.Login as LoginActivity calls it, against the web service of the server replacement.</summary>
     [Collection("SFA")]
     public class LoginTests
     {

@@ -6,7 +6,7 @@ using Xunit;
 
 namespace SFAShared.Tests
 {
-    /// <summary>Job 3: ChangePasswordBLL as ChangePasswordActivity calls it; SettingsBLL and TestServiceBLL as SettingsActivity does.</summary>
+    /// <summary>ChangePasswordBLL as ChangePasswordActivity calls it; SettingsBLL and TestServiceBLL as SettingsActivity does.</summary>
     [Collection("SFA")]
     public class PasswordAndSettingsTests
     {

@@ -9,7 +9,7 @@ using Xunit;
 
 namespace SFAShared.Tests
 {
-    /// <summary>Job 4: SynclogBLL.SyncData uploads the queued rows and downloads the tables, against the server replacement.</summary>
+    /// <summary>SynclogBLL.SyncData uploads the queued rows and downloads the tables, against the server replacement.</summary>
     [Collection("SFA")]
     public class SyncTests
     {

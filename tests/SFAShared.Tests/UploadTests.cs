@@ -7,7 +7,7 @@ using Xunit;
 
 namespace SFAShared.Tests
 {
-    /// <summary>Job 5: LogUpload and DatabaseUpload send the log and SFA.db to uploadfile.aspx of the sync path.</summary>
+    /// <summary>LogUpload and DatabaseUpload send the log and SFA.db to uploadfile.aspx of the sync path.</summary>
     [Collection("SFA")]
     public class UploadTests
     {

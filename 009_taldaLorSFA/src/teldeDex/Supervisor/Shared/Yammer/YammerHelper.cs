@@ -725,12 +725,12 @@ namespace teldeDex.Supervisor.Shared.Yammer
             // This is deferred, so the query runs again for Count, for the join and for the loop.
             var replymsgs = messages.Messages.Where(n => n.RepliedToId == id);
             count += replymsgs.Count();
-            var ryls = replymsgs.Join(messages.References, a => a.SenderId, b => b.Id,
-                                      (a, b) => new { a, b })
-                                .Join(messages.References, x => x.a.GroupId, c => c.Id,
-                                      (x, c) => new ALLMessageModel { message = x.a, reference = x.b, relay = c })
-                                .ToList();
-            rms.AddRange(ryls);
+            var replies = replymsgs.Join(messages.References, a => a.SenderId, b => b.Id,
+                                         (a, b) => new { a, b })
+                                   .Join(messages.References, x => x.a.GroupId, c => c.Id,
+                                         (x, c) => new ALLMessageModel { message = x.a, reference = x.b, relay = c })
+                                   .ToList();
+            rms.AddRange(replies);
             foreach (var item in replymsgs)
             {
                 // The recursion has no depth limit, so a reply cycle in the data would never end.

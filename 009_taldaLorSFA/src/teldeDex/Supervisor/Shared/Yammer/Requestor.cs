@@ -379,9 +379,9 @@ namespace teldeDex.Supervisor.Shared.Yammer
 					// still receives dic.
 					if (!string.IsNullOrEmpty(str))
 					{
-						var users = JsonConvert.DeserializeObject<RootMessages>(str);
+						var item = JsonConvert.DeserializeObject<RootMessages>(str);
 
-						dic.Add(directToId.First().ToString(), users);
+						dic.Add(directToId.First().ToString(), item);
 						directToId.RemoveAt(0);
 						if (directToId.Count > 0)
 							SendPrivateMessageWithAttachment(body, directToId, fileName, postData, dic, null);

@@ -245,8 +245,7 @@ namespace teldeDex.Supervisor.Shared.Yammer
                          }
                          if (CallBack != null)
                          {
-                             var orders = ienum;
-                             CallBack(orders);
+                             CallBack(ienum);
                          }
                      }
                      else
@@ -380,8 +379,7 @@ namespace teldeDex.Supervisor.Shared.Yammer
                     .Join(result.References, x => x.a.GroupId, g => g.Id,
                           (x, g) => new ALLMessageModel { message = x.a, reference = x.b, relay = g })
                     .OrderBy(s => s.message.CreatedAt).OrderByDescending(c => c.message.LikesCount);
-                    var orders = allMessage.ToList();
-                    CallBack(orders);
+                    CallBack(allMessage.ToList());
                 }
                 else
                     CallBack(null);
@@ -404,8 +402,7 @@ namespace teldeDex.Supervisor.Shared.Yammer
                     .Join(result.References, x => x.a.GroupId, g => g.Id,
                           (x, g) => new ALLMessageModel { message = x.a, reference = x.b, relay = g })
                     .OrderBy(s => s.message.CreatedAt);
-                    var orders = allMessage.ToList();
-                    CallBack(orders);
+                    CallBack(allMessage.ToList());
                 }
                 else
                     CallBack(null);

@@ -116,13 +116,13 @@ namespace teldeDex.Supervisor.Shared.Yammer
 
             string targetURL = "https://www.yammer.com/oauth2/access_token.json?client_id=" + clientId
                              + "&client_secret=" + clientSecret + "&code=" + code + "&grant_type=authorization_code";
-            Helpers.Helper.MakeGetRequest((scode, accessResponse) =>
+            Helpers.Helper.MakeGetRequest((str, accessResponse) =>
             {
                 try
                 {
-                    if (!string.IsNullOrEmpty(scode))
+                    if (!string.IsNullOrEmpty(str))
                     {
-                        var tokenresponse = JsonConvert.DeserializeObject<Yammer.Token.TokenResponse>(scode);
+                        var tokenresponse = JsonConvert.DeserializeObject<Yammer.Token.TokenResponse>(str);
                         if (!string.IsNullOrEmpty(tokenresponse.AccessToken.Token))
                         {
                             // LoginAfter can run without Instance() having been called, so it

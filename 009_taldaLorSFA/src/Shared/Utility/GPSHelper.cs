@@ -14,17 +14,17 @@ namespace taldaLor.SFA.Shared.Utility
         {
             bool flag;
             double REARTH = 6.366707209161459E6;
-            double Arino = 0.0;
+            double distance = 0.0;
             if ((POPLongitude != longitude) || (POPLatitude != latitude))
             {
-                Arino = REARTH * Math.Acos(Math.Sin(POPLatitude * 0.017453292) * Math.Sin(latitude * 0.017453292) + Math.Cos(POPLatitude * 0.017453292) * Math.Cos(latitude * 0.017453292) * Math.Cos(longitude * 0.017453292 - POPLongitude * 0.017453292));
+                distance = REARTH * Math.Acos(Math.Sin(POPLatitude * 0.017453292) * Math.Sin(latitude * 0.017453292) + Math.Cos(POPLatitude * 0.017453292) * Math.Cos(latitude * 0.017453292) * Math.Cos(longitude * 0.017453292 - POPLongitude * 0.017453292));
             }
             else
             {
-                Arino = 0.0;
+                distance = 0.0;
             }
             int GpsDistance = new DAL_CFGMOBILE().GetGpsDistance();
-            if (Arino <= GpsDistance)
+            if (distance <= GpsDistance)
             {
                 flag = false;
             }

@@ -60,16 +60,16 @@ namespace taldaLor.SFA.Shared.Utility
             try
             {
                 System.Runtime.Serialization.DataContractSerializer ser = new System.Runtime.Serialization.DataContractSerializer(typeof(T));
-                string jsonString = string.Empty;
+                string xmlString = string.Empty;
                 using (MemoryStream stream = new MemoryStream())
                 {
                     ser.WriteObject(stream, t);
                     stream.Position = 0;
                     using (var sr = new StreamReader(stream))
                     {
-                        jsonString = sr.ReadToEnd();
+                        xmlString = sr.ReadToEnd();
                     }
-                    return jsonString;
+                    return xmlString;
                 }
             }
             catch (System.Exception)

@@ -89,7 +89,7 @@ namespace taldaLor.SFA.Shared.Utility
             try
             {
                 T temp = default(T);
-                System.Runtime.Serialization.DataContractSerializer ser1 = new System.Runtime.Serialization.DataContractSerializer(typeof(T));
+                System.Runtime.Serialization.DataContractSerializer serializer = new System.Runtime.Serialization.DataContractSerializer(typeof(T));
                 using (Stream s = new MemoryStream())
                 {
                     using (StreamWriter sw = new StreamWriter(s))
@@ -99,7 +99,7 @@ namespace taldaLor.SFA.Shared.Utility
                         // Flush before rewinding, otherwise buffered characters would not yet be
                         // in the stream when the serializer reads it.
                         s.Position = 0;
-                        temp = (T)ser1.ReadObject(s);
+                        temp = (T)serializer.ReadObject(s);
                     }
                 }
                 return temp;
@@ -118,7 +118,7 @@ namespace taldaLor.SFA.Shared.Utility
             try
             {
                 T temp = default(T);
-                DataContractJsonSerializer srr = new DataContractJsonSerializer(typeof(T));
+                DataContractJsonSerializer serializer = new DataContractJsonSerializer(typeof(T));
                 using (Stream s = new MemoryStream())
                 {
                     using (StreamWriter sw = new StreamWriter(s))
@@ -126,7 +126,7 @@ namespace taldaLor.SFA.Shared.Utility
                         sw.Write(ser);
                         sw.Flush();
                         s.Position = 0;
-                        temp = (T)srr.ReadObject(s);
+                        temp = (T)serializer.ReadObject(s);
                     }
                 }
                 return temp;

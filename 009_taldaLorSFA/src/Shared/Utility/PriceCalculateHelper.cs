@@ -121,9 +121,9 @@ namespace taldaLor.SFA.Shared.Utility
                 }
 
                 var responseStream = webRespron.GetResponseStream();
-                using (var streaWriter = new System.IO.StreamReader(responseStream))
+                using (var streamReader = new System.IO.StreamReader(responseStream))
                 {
-                    var str = streaWriter.ReadToEnd();
+                    var str = streamReader.ReadToEnd();
                     // Any response containing "Err999" counts as a failure from the service and is
                     // not retried.
                     if (!str.Contains("Err999"))

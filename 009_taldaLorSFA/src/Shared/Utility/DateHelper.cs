@@ -226,15 +226,15 @@ namespace taldaLor.SFA.Shared.Utility
 
         public static string ConvertDateFormat(int second)
         {
-            int s1 = second / 60;
-            int s2 = second % 60;
-            if (s1 > 0)
+            int minutes = second / 60;
+            int seconds = second % 60;
+            if (minutes > 0)
             {    
-                return string.Format("{0}m {1}sec",s1,s2);
+                return string.Format("{0}m {1}sec",minutes,seconds);
             }
-            else if (s1 == 0)
+            else if (minutes == 0)
             {
-                return string.Format("0 m {0}sec",s2);
+                return string.Format("0 m {0}sec",seconds);
             }
             else
             {

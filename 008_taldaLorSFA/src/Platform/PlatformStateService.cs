@@ -129,11 +129,11 @@ namespace taldaLor.SFA.Platform
                 string fileName = Path.Combine(folderPath, key);
                 fileInputStream = new FileInputStream(fileName);
                 dataAsByteArrayStream = new ByteArrayOutputStream();
-                int aChar = 0;
+                int bytesRead = 0;
                 byte[] arr = new byte[4];
-                while ((aChar = fileInputStream.Read(arr)) > 0)
+                while ((bytesRead = fileInputStream.Read(arr)) > 0)
                 {
-                    dataAsByteArrayStream.Write(arr, 0, aChar);
+                    dataAsByteArrayStream.Write(arr, 0, bytesRead);
                     dataAsByteArrayStream.Flush();
                 }
                 
@@ -190,11 +190,11 @@ namespace taldaLor.SFA.Platform
                     fileInputStream = new FileInputStream(fileName);
                     dataAsByteArrayStream = new ByteArrayOutputStream();
 
-                    int aChar = 0;
+                    int bytesRead = 0;
                     byte[] arr = new byte[4];
-                    while ((aChar = fileInputStream.Read(arr)) > 0)
+                    while ((bytesRead = fileInputStream.Read(arr)) > 0)
                     {
-                        dataAsByteArrayStream.Write(arr, 0, aChar);
+                        dataAsByteArrayStream.Write(arr, 0, bytesRead);
                         dataAsByteArrayStream.Flush();
                     }
 

@@ -134,11 +134,11 @@ namespace taldaLor.SFA.Shared.Platform
                 fileInputStream = new FileInputStream(fullFileName);
                 dataAsByteArrayStream = new ByteArrayOutputStream();
 
-                int aChar = 0;
+                int bytesRead = 0;
                 byte[] arr = new byte[4];
-                while ((aChar = fileInputStream.Read(arr)) > 0)
+                while ((bytesRead = fileInputStream.Read(arr)) > 0)
                 {
-                    dataAsByteArrayStream.Write(arr, 0, aChar);
+                    dataAsByteArrayStream.Write(arr, 0, bytesRead);
                     dataAsByteArrayStream.Flush();
                 }
 
@@ -231,11 +231,11 @@ namespace taldaLor.SFA.Shared.Platform
 
                 fileInputStream = new FileInputStream(fullFileName);
                 dataAsByteArrayStream = new ByteArrayOutputStream();
-                int aChar = 0;
+                int bytesRead = 0;
                 byte[] arr = new byte[1024];
-                while ((aChar = fileInputStream.Read(arr)) > 0)
+                while ((bytesRead = fileInputStream.Read(arr)) > 0)
                 {
-                    dataAsByteArrayStream.Write(arr, 0, aChar);
+                    dataAsByteArrayStream.Write(arr, 0, bytesRead);
                     dataAsByteArrayStream.Flush();
                 }
 
@@ -303,11 +303,11 @@ namespace taldaLor.SFA.Shared.Platform
                         }
                         fileInputStream = new FileInputStream(file);
                         dataAsByteArrayStream = new ByteArrayOutputStream();
-                        int aChar = 0;
+                        int bytesRead = 0;
                         byte[] arr = new byte[4];
-                        while ((aChar = fileInputStream.Read(arr)) > 0)
+                        while ((bytesRead = fileInputStream.Read(arr)) > 0)
                         {
-                            dataAsByteArrayStream.Write(arr, 0, aChar);
+                            dataAsByteArrayStream.Write(arr, 0, bytesRead);
                             dataAsByteArrayStream.Flush();
                         }
 

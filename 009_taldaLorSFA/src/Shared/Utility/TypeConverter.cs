@@ -41,11 +41,11 @@ namespace taldaLor.SFA.Shared.Utility
                 byte[] bytes = new byte[stream.Length];
                 using (MemoryStream memoryStream = new MemoryStream())
                 {
-                    int temp;
+                    int bytesRead;
                     // Loops because Read may return fewer bytes than requested.
-                    while ((temp = stream.Read(bytes, 0, bytes.Length)) > 0)
+                    while ((bytesRead = stream.Read(bytes, 0, bytes.Length)) > 0)
                     {
-                        memoryStream.Write(bytes, 0, temp);
+                        memoryStream.Write(bytes, 0, bytesRead);
                     }
                     return memoryStream.ToArray();
                 }

@@ -139,9 +139,7 @@ namespace taldaLor.SFA.Platform
                 
                 dataAsByteArrayStream.Close();
                 fileInputStream.Close();
-                string bufferedtext = dataAsByteArrayStream.ToString();
-
-                return bufferedtext;
+                return dataAsByteArrayStream.ToString();
             }
             catch (System.Exception)
             {

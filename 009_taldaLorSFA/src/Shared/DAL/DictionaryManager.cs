@@ -35,8 +35,7 @@ namespace taldaLor.SFA.Shared.DAL
         {
             DictionaryInfo x = (DictionaryInfo)obj1;
             DictionaryInfo y = (DictionaryInfo)obj2;
-            int result = x.NAME.CompareTo(y.NAME);
-            return result;
+            return x.NAME.CompareTo(y.NAME);
         }
 
         public static string GetTextByDictionaryItemID(string DictionaryItemID)

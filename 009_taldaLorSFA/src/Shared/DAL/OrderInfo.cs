@@ -97,8 +97,7 @@ namespace taldaLor.SFA.Shared.DAL
         {
             get
             {
-                decimal ret = new decimal(0);
-                return ret;
+                return new decimal(0);
             }
         }
 

@@ -196,9 +196,7 @@ namespace taldaLor.SFA.Shared.Utility
             strHost = appConfHost != null && !string.IsNullOrEmpty(appConfHost.VALUE) ? appConfHost.VALUE : "sfa-sync.example";
             strPort = appConfPort != null && !string.IsNullOrEmpty(appConfPort.VALUE) ? appConfPort.VALUE : "";
             strPath = appConfPath != null && !string.IsNullOrEmpty(appConfPath.VALUE) ? appConfPath.VALUE : "sfaservice";
-            string strUrl = string.Format(@"http{0}://{1}{2}/{3}/", ConfigParameter.SSLEnabled ? "s" : "", strHost, string.IsNullOrEmpty(strPort) ? string.Empty : ":" + strPort, strPath);
-
-            return strUrl;
+            return string.Format(@"http{0}://{1}{2}/{3}/", ConfigParameter.SSLEnabled ? "s" : "", strHost, string.IsNullOrEmpty(strPort) ? string.Empty : ":" + strPort, strPath);
         }
     }
 }

@@ -166,8 +166,7 @@ namespace taldaLor.SFA.Shared.Utility
             port = (portObj != null && !string.IsNullOrEmpty(portObj.VALUE)) ? (portObj.VALUE) : ("");
             path = (pathObj != null && !string.IsNullOrEmpty(pathObj.VALUE)) ? (pathObj.VALUE) : ("sfaservice");
 
-            var serverUrl = string.Format(@"https://{0}{1}/{2}/", host, string.IsNullOrEmpty(port) ? (string.Empty) : (":"+port), path);
-            return serverUrl;
+            return string.Format(@"https://{0}{1}/{2}/", host, string.IsNullOrEmpty(port) ? (string.Empty) : (":"+port), path);
         }
 
         private bool isTimeOut = true;

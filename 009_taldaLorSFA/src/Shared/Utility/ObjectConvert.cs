@@ -106,8 +106,7 @@ namespace taldaLor.SFA.Shared.Utility
         {
             // Zero-padded with "-" and ":" as written, e.g. 5 Mar 2024 09:07:03 gives
             // "2024-03-05 09:07:03", the text that SQLite date functions expect.
-            var str = time.ToString("yyyy-MM-dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture);
-            return str;
+            return time.ToString("yyyy-MM-dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string TryGetString(object value)

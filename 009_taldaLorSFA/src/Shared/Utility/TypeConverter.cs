@@ -21,8 +21,7 @@ namespace taldaLor.SFA.Shared.Utility
             // InvalidCastException("Convert Error").
             try
             {
-                Stream stream = new MemoryStream(bytes);
-                return stream;
+                return new MemoryStream(bytes);
             }
             catch { throw new InvalidCastException("Convert Error"); }
         }

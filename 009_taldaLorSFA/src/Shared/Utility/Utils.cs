@@ -79,8 +79,7 @@ namespace taldaLor.SFA.Shared.Utility
         {
             // All fields are zero-padded and the invariant culture keeps "-" and ":" as written,
             // giving the ISO-style text that SQLite date functions expect.
-            var timeStr = time.ToString("yyyy-MM-dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture);
-            return timeStr;
+            return time.ToString("yyyy-MM-dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static String TryGetString(object value)

@@ -145,9 +145,8 @@ namespace taldaLor.SFA.Shared.Utility
                     // Null when the platform read throws. In that case the photo is skipped below.
                     var imageBuffer =
                         await ReadBytesFromIsoStore(strFileName);
-                    byte[] buffTemp = imageBuffer;
                     //判断本地图片文件是否正常 
-                    if (buffTemp == null)
+                    if (imageBuffer == null)
                     {
                         CurrentUploadIndex++;
                         if (myHttpWebRequest != null)
@@ -164,7 +163,7 @@ namespace taldaLor.SFA.Shared.Utility
                     }
                     UploadHeader postData = new UploadHeader();
                     postData.FileName = UploadImagesFilePath[CurrentUploadIndex].PHOTO_NAME;
-                    postData.FileSize = buffTemp.Length;
+                    postData.FileSize = imageBuffer.Length;
                     string sHeader = JsonConvert.SerializeObject(postData);
 
                     // Wire format: [1 byte, character count of the JSON header][header
@@ -174,13 +173,13 @@ namespace taldaLor.SFA.Shared.Utility
                     byte[] lenBuff = new byte[1];
                     lenBuff[0] = byte.Parse(sHeader.Length.ToString());
                     byte[] textBuff = TypeConverter.StringToBytes(sHeader); //对文本进行编码    
-                    byte[] finalBuff = new byte[lenBuff.Length + textBuff.Length + buffTemp.Length];
+                    byte[] finalBuff = new byte[lenBuff.Length + textBuff.Length + imageBuffer.Length];
                     //拼接msg头数据    
                     lenBuff.CopyTo(finalBuff, 0);
                     // The header starts after the length byte, and the image follows it at offset
                     // 1 + header byte count.
                     textBuff.CopyTo(finalBuff, 1);
-                    buffTemp.CopyTo(finalBuff, textBuff.Length + 1);
+                    imageBuffer.CopyTo(finalBuff, textBuff.Length + 1);
 
                     reqStream.Write(finalBuff, 0, finalBuff.Length);
                     reqStream.Dispose();

@@ -81,7 +81,7 @@ namespace taldaLor.SFA.Shared.Utility
                                     //使用异步请求流 写入请求数据
                                     using (var stream = _request.EndGetRequestStream(request))
                                     {
-                                        stream.Write(postData, 0, (int)postData.Length);
+                                        stream.Write(postData, 0, postData.Length);
                                         stream.Dispose();
                                     }
                                 }

@@ -98,7 +98,7 @@ namespace taldaLor.SFA.Shared.Utility
                 request.BeginGetResponse(ResponseCallback, request);
 
                 //3分钟未结束那么超时
-                mre.WaitOne(180000);
+                mre.WaitOne(App.UploadDbTimeOut);
                 if (isTimeOut && request != null)
                 {
                     mre = null;

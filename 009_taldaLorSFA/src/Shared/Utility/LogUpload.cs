@@ -76,7 +76,7 @@ namespace taldaLor.SFA.Shared.Utility
 
                 // This blocks the request-stream callback thread for up to 15 seconds while the
                 // response arrives on another thread.
-                mre.WaitOne(15000);
+                mre.WaitOne(App.UploadTimeOut);
 
                 if (isTimeOut && webRequest != null)
                 {

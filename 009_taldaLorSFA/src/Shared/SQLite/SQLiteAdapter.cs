@@ -354,7 +354,7 @@ namespace taldaLor.SFA.Shared.SQLite
                             //5.Int
                             if (finfo.PropertyType == typeof(int) || finfo.PropertyType == typeof(int?))
                             {
-                                var oldValue = (int)-1;
+                                var oldValue = -1;
                                 var result = int.TryParse(statement[index] == null ? "" : statement[index].ToString(), out oldValue);
                                 if (result) finfo.SetValue(obj, oldValue);
                                 continue;

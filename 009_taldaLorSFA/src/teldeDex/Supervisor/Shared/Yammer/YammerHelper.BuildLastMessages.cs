@@ -22,7 +22,7 @@ namespace teldeDex.Supervisor.Shared.Yammer
                 {
                     // Inner joins drop any message whose sender or direct recipient is missing
                     // from References. The entry shows the recipient (c), not the sender.
-                    var first = from a in messages.Messages
+                    var privateMessages = from a in messages.Messages
                                 join b in messages.References on a.SenderId equals b.Id
                                 join c in messages.References on a.DirectToId equals c.Id
                                 join d in messages.ThreadedExtended on a.Id equals d.Key into defaultExtended
@@ -45,7 +45,7 @@ namespace teldeDex.Supervisor.Shared.Yammer
                     // Only the sender must be in References here. A message with GroupId 0 and a
                     // privacy value other than "private" or "public" lands in none of the three
                     // lists.
-                    var two = from a in messages.Messages
+                    var publicMessages = from a in messages.Messages
                               join b in messages.References on a.SenderId equals b.Id
                               join d in messages.ThreadedExtended on a.Id equals d.Key into defaultExtended
                               from d in defaultExtended.DefaultIfEmpty()
@@ -67,7 +67,7 @@ namespace teldeDex.Supervisor.Shared.Yammer
                     // Privacy is not filtered, so private and public group messages both land
                     // here. The message's group must be present in References, or the message is
                     // dropped.
-                    var third = from a in messages.Messages
+                    var groupMessages = from a in messages.Messages
                                 join b in messages.References on a.SenderId equals b.Id
                                 join c in messages.References on a.GroupId equals c.Id
                                 join d in messages.ThreadedExtended on a.Id equals d.Key into defaultExtended
@@ -88,9 +88,9 @@ namespace teldeDex.Supervisor.Shared.Yammer
                                 };
 
                     // The three queries are deferred and are evaluated here, in this order.
-                    var lastMessages = first.ToList();
-                    lastMessages.AddRange(two);
-                    lastMessages.AddRange(third);
+                    var lastMessages = privateMessages.ToList();
+                    lastMessages.AddRange(publicMessages);
+                    lastMessages.AddRange(groupMessages);
 
 
                     // The sort is stable, so messages with equal CreatedAt keep the private,

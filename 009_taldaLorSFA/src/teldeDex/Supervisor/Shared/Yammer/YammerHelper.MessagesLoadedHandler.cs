@@ -21,7 +21,7 @@ namespace teldeDex.Supervisor.Shared.Yammer
 						// left join, so a missing entry gives a default pair with a null Value.
 						// Activity time is then the message's own CreatedAt instead of the last
 						// thread item's.
-						var groups = (
+						var privateMessages = (
 							from a in
 								(
 									from ma in messages.Messages
@@ -53,7 +53,7 @@ namespace teldeDex.Supervisor.Shared.Yammer
 
 						// There is no recipient join, so direct fields are blank and groupId holds
 						// the message's own Id.
-						var otherGroups = (
+						var publicMessages = (
 							from a in
 								(
 									from ma in messages.Messages
@@ -84,7 +84,7 @@ namespace teldeDex.Supervisor.Shared.Yammer
 					
 						// Any privacy is taken here. The group must appear in References, or the
 						// message is dropped.
-						var otherPrivateGroups = (
+						var groupMessages = (
 							from a in
 								(
 									from ma in messages.Messages
@@ -114,9 +114,9 @@ namespace teldeDex.Supervisor.Shared.Yammer
 							});
 
 						// The three queries are deferred, and the joins run here inside the try.
-						var alls = groups.ToList();
-						alls.AddRange(otherGroups);
-						alls.AddRange(otherPrivateGroups);
+						var alls = privateMessages.ToList();
+						alls.AddRange(publicMessages);
+						alls.AddRange(groupMessages);
 
 						// The result is lazy, so sorting happens when the listener enumerates it,
 						// outside the try. Ties keep the order private, public, then group.

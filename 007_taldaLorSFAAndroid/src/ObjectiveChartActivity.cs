@@ -332,12 +332,12 @@ namespace taldaLor.SFA.Android
             bool isWifiConn = (wifiInfo == null ? false : wifiInfo.IsConnectedOrConnecting);
 
             NetworkInfo gprsInfo = cm.GetNetworkInfo(ConnectivityType.Mobile);
-            bool isDG3Connect = (gprsInfo == null ? false : gprsInfo.IsConnectedOrConnecting);
+            bool isMobileConn = (gprsInfo == null ? false : gprsInfo.IsConnectedOrConnecting);
             
-            NetworkInfo mobileInfo = cm.GetNetworkInfo(ConnectivityType.Ethernet);
-            bool isMobileConn = (mobileInfo == null ? false : mobileInfo.IsConnectedOrConnecting);
+            NetworkInfo ethernetInfo = cm.GetNetworkInfo(ConnectivityType.Ethernet);
+            bool isEthernetConn = (ethernetInfo == null ? false : ethernetInfo.IsConnectedOrConnecting);
 
-            if (isWifiConn || isDG3Connect || isMobileConn)
+            if (isWifiConn || isMobileConn || isEthernetConn)
                 return true; //网络开启
             return false;
             

@@ -80,12 +80,12 @@ namespace taldaLor.SFA.Android
         private bool IsShowNextButton()
         {
             DAL_CFGMOBILE dal = new DAL_CFGMOBILE();
-            var objterstate = dal.GetObjectiveShowMode("Objective_Show_Mode");
+            var objectiveShowMode = dal.GetObjectiveShowMode("Objective_Show_Mode");
 
 
             // The Next button leads to the chart screen, so it is offered only outside the sales
             // function and when the objective mode is not 彩虹图.
-            if ((objterstate != ObjectiveShowModeEnum.Data)&&(!App.IsFromSalesFunction))
+            if ((objectiveShowMode != ObjectiveShowModeEnum.Data)&&(!App.IsFromSalesFunction))
             {
                 return true;
             }

@@ -121,10 +121,10 @@ namespace taldaLor.SFA.Android
         private bool IsShowNextButton()
         {
             DAL_CFGMOBILE dal = new DAL_CFGMOBILE();
-            var objterstate = dal.GetObjectiveShowMode("Objective_Show_Mode");
+            var objectiveShowMode = dal.GetObjectiveShowMode("Objective_Show_Mode");
 
 
-            if (objterstate != ObjectiveShowModeEnum.Chart)
+            if (objectiveShowMode != ObjectiveShowModeEnum.Chart)
             {
                 return true;
             }

@@ -69,12 +69,12 @@ namespace taldaLor.SFA.Android
             float searchImageWidth = Resources.GetDimension(Resource.Dimension.SearchImageViewWidth);
             // The calendar icon is scaled to 2/5 of the search image width. For example, a width
             // of 50 gives a 20×20 icon.
-            int ret = ((int)searchImageWidth) * 2 / 5;
+            int iconSize = ((int)searchImageWidth) * 2 / 5;
 
             Drawable drawableDown = Resources.GetDrawable(Resource.Drawable.calend);
             // SetCompoundDrawables uses the bounds as they are, so the drawable must be sized
             // first. Both text views share this one drawable instance.
-            drawableDown.SetBounds(0, 0, ret, ret);
+            drawableDown.SetBounds(0, 0, iconSize, iconSize);
 
             txtStartDate.SetCompoundDrawables(null, null, drawableDown, null);
             txtEndDate.SetCompoundDrawables(null, null, drawableDown, null);
@@ -239,8 +239,7 @@ namespace taldaLor.SFA.Android
                 }
                 // The adapter is rebuilt on every load instead of updating the data of the
                 // existing one.
-                DataAdapter myAduComplex = new DataAdapter(this, DataList);
-                listView.Adapter = myAduComplex;
+                listView.Adapter = new DataAdapter(this, DataList);
                 listView.ItemClick -= listView_ItemClick; listView.ItemClick += listView_ItemClick;
 
                 var strOrder = GetString(Resource.String.order);

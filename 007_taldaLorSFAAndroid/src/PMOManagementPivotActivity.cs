@@ -86,7 +86,7 @@ namespace taldaLor.SFA.Android
             vAdp = new DocumentPageAdapter(pageViews);
 
 
-            viewPage = (ViewPager)FindViewById<ViewPager>(Resource.Id.viewPage);
+            viewPage = FindViewById<ViewPager>(Resource.Id.viewPage);
             // Set the ViewPagerAdapter into ViewPager
             viewPage.Adapter = vAdp;
 

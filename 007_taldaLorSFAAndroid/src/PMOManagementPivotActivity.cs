@@ -325,19 +325,19 @@ namespace taldaLor.SFA.Android
                 _progressDialog.Show();
 
                 // A new client per download; both handlers run on completion or failure alike.
-                WebClient objvideioClient = new WebClient();
+                WebClient webClient = new WebClient();
 
                 var webFilePath = new System.Uri(strWebFilePath);
 
                 //下载进度
-                objvideioClient.DownloadProgressChanged += objvideioClient_DownloadProgressChanged;
+                webClient.DownloadProgressChanged += webClient_DownloadProgressChanged;
 
                 //下载完成
-                objvideioClient.DownloadFileCompleted += objvideioClient_DownloadFileCompleted;
+                webClient.DownloadFileCompleted += webClient_DownloadFileCompleted;
 
 
 
-                objvideioClient.DownloadFileAsync(webFilePath, fileName);
+                webClient.DownloadFileAsync(webFilePath, fileName);
 
             }
             catch (Exception ex)
@@ -354,12 +354,12 @@ namespace taldaLor.SFA.Android
         /// Runs even when the download failed or was cancelled; LoadLocalFile only launches if the
         /// file exists.
         /// </summary>
-        void objvideioClient_DownloadFileCompleted(object sender, AsyncCompletedEventArgs e)
+        void webClient_DownloadFileCompleted(object sender, AsyncCompletedEventArgs e)
         {
             LoadLocalFile();
         }
 
-        void objvideioClient_DownloadProgressChanged(object sender, DownloadProgressChangedEventArgs e)
+        void webClient_DownloadProgressChanged(object sender, DownloadProgressChangedEventArgs e)
         {
             string downloadProgress = string.Format(GetString(Resource.String.DownloadFile_Progress),
                 e.ProgressPercentage, Math.Round((decimal)(e.TotalBytesToReceive / 1024)),0);

@@ -659,7 +659,7 @@ namespace taldaLor.SFA.Android
                     DocumentPathVIEW documentPathView = items[position] as DocumentPathVIEW;
 
                     // An unknown FileType yields -1, which leaves the row without an icon.
-                    int imageId = LoadImageURL(documentPathView);
+                    int imageId = GetFolderIconId(documentPathView);
                     viewHolder.img.SetImageDrawable(imageId == -1 ? null : activity.Resources.GetDrawable(imageId));
                     viewHolder.name.Text = documentPathView.DocumentDesc.ToString();
                     viewHolder.time.Text = documentPathView.Rec_Time_Stamp;
@@ -678,26 +678,26 @@ namespace taldaLor.SFA.Android
         /// <summary>
         /// Maps a file extension to its folder icon resource, or -1 when unknown.
         /// </summary>
-        private int LoadImageURL(DocumentPathVIEW documentPathView)
+        private int GetFolderIconId(DocumentPathVIEW documentPathView)
         {
-            int fileType = -1;
+            int iconId = -1;
 
             switch (documentPathView.FileType.ToUpper())
             {
                 case ".XLS":
                 case ".XLSX":
-                    fileType = Resource.Drawable.ic_mm_folder_xls;
+                    iconId = Resource.Drawable.ic_mm_folder_xls;
                     break;
                 case ".PDF":
-                    fileType = Resource.Drawable.ic_mm_folder_pdf;
+                    iconId = Resource.Drawable.ic_mm_folder_pdf;
                     break;
                 case ".PPT":
                 case ".PPTX":
-                    fileType = Resource.Drawable.ic_mm_folder_ppt;
+                    iconId = Resource.Drawable.ic_mm_folder_ppt;
                     break;
                 case ".DOC":
                 case ".DOCX":
-                    fileType = Resource.Drawable.ic_mm_folder_doc;
+                    iconId = Resource.Drawable.ic_mm_folder_doc;
                     break;
                 case ".AAC":
                 case ".AMR":
@@ -707,7 +707,7 @@ namespace taldaLor.SFA.Android
                 case ".MP3":
                 case ".WAV":
                 case ".WMA":
-                    fileType = Resource.Drawable.ic_mm_folder_audio;
+                    iconId = Resource.Drawable.ic_mm_folder_audio;
                     break;
                 case ".JPG":
                 case ".JPEG":
@@ -717,27 +717,27 @@ namespace taldaLor.SFA.Android
                 case ".BMP":
                 case ".EXIF":
                 case ".ICO":
-                    fileType = Resource.Drawable.ic_mm_folder_img;
+                    iconId = Resource.Drawable.ic_mm_folder_img;
                     break;
                 case ".TXT":
-                    fileType = Resource.Drawable.ic_mm_folder_txt;
+                    iconId = Resource.Drawable.ic_mm_folder_txt;
                     break;
                 case ".HTML":
                 case ".HTM":
-                    fileType = Resource.Drawable.ic_mm_folder_html;
+                    iconId = Resource.Drawable.ic_mm_folder_html;
                     break;
                 case ".3GP":
                 case ".3G2":
                 case ".MP4":
                 case ".WMV":
                 case ".AVI":
-                    fileType = Resource.Drawable.ic_mm_folder_video;
+                    iconId = Resource.Drawable.ic_mm_folder_video;
                     break;
                 default:
                     break;
             }
 
-            return fileType;
+            return iconId;
         }
 
 

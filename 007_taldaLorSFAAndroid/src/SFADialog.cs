@@ -465,8 +465,7 @@ namespace taldaLor.SFA.Android
         /// </summary>
         public new T FindViewById<T>(int id) where T : View
         {
-            T view = dialogView.FindViewById<T>(id);
-            return view;
+            return dialogView.FindViewById<T>(id);
         }
 
         /// <summary>

@@ -183,8 +183,8 @@ namespace taldaLor.SFA.Android
         {
             content.RemoveAllViews();
             View view = LayoutInflater.From(context).Inflate(res, null);
-            LinearLayout.LayoutParams padding = new LinearLayout.LayoutParams((int)content.Resources.GetDimension(Resource.Dimension.common_dialog_right_button_width), LinearLayout.LayoutParams.WrapContent);
-            content.AddView(view, padding);
+            LinearLayout.LayoutParams contentParams = new LinearLayout.LayoutParams((int)content.Resources.GetDimension(Resource.Dimension.common_dialog_right_button_width), LinearLayout.LayoutParams.WrapContent);
+            content.AddView(view, contentParams);
         }
 
         /// <summary>
@@ -195,8 +195,8 @@ namespace taldaLor.SFA.Android
             content.RemoveAllViews();
             if (view != null)
             {
-                LinearLayout.LayoutParams padding = new LinearLayout.LayoutParams((int)content.Resources.GetDimension(Resource.Dimension.common_dialog_right_button_width), LinearLayout.LayoutParams.WrapContent);
-                content.AddView(view, padding);
+                LinearLayout.LayoutParams contentParams = new LinearLayout.LayoutParams((int)content.Resources.GetDimension(Resource.Dimension.common_dialog_right_button_width), LinearLayout.LayoutParams.WrapContent);
+                content.AddView(view, contentParams);
             }
         }
 
@@ -400,8 +400,8 @@ namespace taldaLor.SFA.Android
                 ma.ItemChecks[e.Position] = !ma.ItemChecks[e.Position];
                 ma.NotifyDataSetChanged();
             };
-            LinearLayout.LayoutParams padding = new LinearLayout.LayoutParams((int)content.Resources.GetDimension(Resource.Dimension.common_dialog_right_button_width), LinearLayout.LayoutParams.WrapContent);
-            content.AddView(lv, padding);
+            LinearLayout.LayoutParams contentParams = new LinearLayout.LayoutParams((int)content.Resources.GetDimension(Resource.Dimension.common_dialog_right_button_width), LinearLayout.LayoutParams.WrapContent);
+            content.AddView(lv, contentParams);
         }
 
         public void SetSingleChoiceItems(string[] strs, int checkedPosition, EventHandler<DialogClickEventArgs> handler)

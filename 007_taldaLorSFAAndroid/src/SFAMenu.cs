@@ -77,9 +77,9 @@ namespace taldaLor.SFA.Android
                 return;
             }
             adapter.NotifyDataSetChanged();
-            // Width comes from MenuWidth or the default dimension; -2 is wrap content for the
-            // height, and true makes the window focusable.
-            pw = new PopupWindow(this, menuWidth, -2, true);
+            // Width comes from MenuWidth or the default dimension; the height wraps the content,
+            // and true makes the window focusable.
+            pw = new PopupWindow(this, menuWidth, ViewGroup.LayoutParams.WrapContent, true);
             pw.SetBackgroundDrawable(context.Resources.GetDrawable(Resource.Drawable.Transparent));
             pw.ShowAsDropDown(view);
         }

@@ -220,9 +220,9 @@ namespace taldaLor.SFA.Android
 				break_time_hours.Text = Math.Truncate (_break.TotalHours).ToString ().PadLeft (2, '0');
 				break_time_minites.Text = Math.Round (_break.TotalMinutes - Math.Truncate (_break.TotalHours) * 60).ToString ().PadLeft (2, '0');
 
-				var interstemp = _attendance.GetTimeInOutlet ();
-				time_in_outlet_hours.Text = interstemp.Item1;
-				time_in_outlet_minites.Text = interstemp.Item2;
+				var timeInOutlet = _attendance.GetTimeInOutlet ();
+				time_in_outlet_hours.Text = timeInOutlet.Item1;
+				time_in_outlet_minites.Text = timeInOutlet.Item2;
 
 				// Today's route is picked by matching ROUTE_NUMBER to the weekday index of the
 				// device date.

@@ -127,10 +127,10 @@ namespace taldaLor.SFA.Android
 				// therefore fall on whole minutes.
 				var time = Convert.ToDateTime (p.ATTENDANCE_VALUE);
 				var format = new Java.Text.SimpleDateFormat ("yyyy-MM-dd HH:mm");
-				var case_start_time = format.Parse (time.ToString ("yyyy-MM-dd HH:mm:ss"));
+				var attendanceDate = format.Parse (time.ToString ("yyyy-MM-dd HH:mm:ss"));
 
 				var ct = new TimeTrackingView.CheckTime ();
-				ct.time = case_start_time;
+				ct.time = attendanceDate;
 				// Types are replayed in stored order. Each case overwrites the button states, so
 				// the last record decides what the user can press next.
 				switch (p.ATTENDANCE_TYPE) {

@@ -689,19 +689,19 @@ namespace taldaLor.SFA.Android
 			var h = (int)_context.Resources.GetDimension (Resource.Dimension.time_text_heigt_desc);
 
 			Path p = new Path ();
-			var pa = timeLineWidth + 30;//开始位置
-			var pb = 27;
-			var pd = (int)paint.MeasureText (ct.getCheckStr ());
+			var markerLeft = timeLineWidth + 30;//开始位置
+			var arrowWidth = 27;
+			var textWidth = (int)paint.MeasureText (ct.getCheckStr ());
 			var length = Width;
 			// The marker extends to at least the text width, even if the view is narrower.
-			if (length < pd) {
-				length = pd;
+			if (length < textWidth) {
+				length = textWidth;
 			}
-			p.MoveTo (pa, y);
-			p.LineTo (pa + pb, y - h / 2);
+			p.MoveTo (markerLeft, y);
+			p.LineTo (markerLeft + arrowWidth, y - h / 2);
 			p.LineTo (length - 20, y - h / 2);
 			p.LineTo (length - 20, y + h / 2);
-			p.LineTo (pa + pb, y + h / 2);
+			p.LineTo (markerLeft + arrowWidth, y + h / 2);
 			p.Close ();
 			// Check-in and resume markers are red, and break and check-out markers are dark gray.
 			if (ct.type == CheckTime.CHECK_IN || ct.type == CheckTime.RESUME) {
@@ -713,7 +713,7 @@ namespace taldaLor.SFA.Android
 
 			//绘制打卡文本
 			paint.Color = Color.White;
-			var staffRect = new Rect (pa + pb, y - h / 2, pa + pb + pd, y + h / 2);
+			var staffRect = new Rect (markerLeft + arrowWidth, y - h / 2, markerLeft + arrowWidth + textWidth, y + h / 2);
 			paintTextWithRect (canvas, ct.getCheckStr (), paint, staffRect);
 			// The shared paint is reset to dark gray for the next tick or marker.
 			mPaint.Color = Color.DarkGray;

@@ -1412,7 +1412,7 @@ namespace taldaLor.SFA.Android
                     try
                     {
                         Intent intent = new Intent("android.settings.LOCATION_SOURCE_SETTINGS");
-                        StartActivityForResult(intent, 0);
+                        StartActivityForResult(intent, GpsSetting);
                         if (watcher != null)
                         {
                             watcher.RemoveUpdates(this);

@@ -392,9 +392,9 @@ namespace taldaLor.SFA.Android
                 coolerView.SetTag(Resource.Id.Title, GetString(Resource.String.Cooler));
                 pageViews.Add(coolerView);
 
-                ListView visitNoteList = coolerView.FindViewById<ListView>(Resource.Id.Lv_visitNote);
-                DataAdapter<CtsCustomerCoolerView> visitNoteAdp = new DataAdapter<CtsCustomerCoolerView>(this, CoolerDataList, (int)PlatformEnum.Android);
-                visitNoteList.Adapter = visitNoteAdp;
+                ListView coolerListView = coolerView.FindViewById<ListView>(Resource.Id.Lv_visitNote);
+                DataAdapter<CtsCustomerCoolerView> coolerAdapter = new DataAdapter<CtsCustomerCoolerView>(this, CoolerDataList, (int)PlatformEnum.Android);
+                coolerListView.Adapter = coolerAdapter;
                 #endregion
                 //visitHistory
                 #region
@@ -477,7 +477,7 @@ namespace taldaLor.SFA.Android
                                                             catQuestion.CoolerPhoto = SFAPlatform.Instance.PlatformStorage.GetLocalFilePath(result.Param);
                                                             // The adapter is refreshed on the UI thread because
                                                             // this callback runs from the HTTP client.
-                                                            RunOnUiThread(()=> visitNoteAdp.NotifyDataSetChanged());
+                                                            RunOnUiThread(()=> coolerAdapter.NotifyDataSetChanged());
                                                         }
                                                     }
                                                 }

@@ -432,26 +432,26 @@ namespace taldaLor.SFA.Android
                     string port = new AppConfDAL().SelectByKey("SERVICE_PORT").VALUE;
                     string strDownPicUrl = string.Empty;
 
-                    foreach (CtsCustomerCoolerView cQuestion in CoolerDataList)
+                    foreach (CtsCustomerCoolerView cooler in CoolerDataList)
                     {
-                        if (!string.IsNullOrEmpty(cQuestion.CoolerPhotoPath))
+                        if (!string.IsNullOrEmpty(cooler.CoolerPhotoPath))
                         {
-                            string photo = SFAPlatform.Instance.PlatformStorage.GetLocalFilePath(cQuestion.CoolerPhotoPath);
-                            if (SFAPlatform.Instance.PlatformStorage.ExistsFile(cQuestion.CoolerPhotoPath))
+                            string photo = SFAPlatform.Instance.PlatformStorage.GetLocalFilePath(cooler.CoolerPhotoPath);
+                            if (SFAPlatform.Instance.PlatformStorage.ExistsFile(cooler.CoolerPhotoPath))
                             {
-                                cQuestion.CoolerPhoto = photo;
+                                cooler.CoolerPhoto = photo;
                             }
                             else
                             {
-                                strDownPicUrl = string.Format("https://{0}:{1}/FileService/AndroidFileService.svc/GetFileByName/{2}", host, port, cQuestion.CoolerPhotoPath);
+                                strDownPicUrl = string.Format("https://{0}:{1}/FileService/AndroidFileService.svc/GetFileByName/{2}", host, port, cooler.CoolerPhotoPath);
                                 IRequestCommand commandSingle = new RequestCommand(strDownPicUrl, (result) =>
                                 {
                                     try
                                     {
                                         if (result.Result && result.Message != null)
                                         {
-                                            string sQuestion = result.Message.ToString();
-                                            if (sQuestion == string.Empty || sQuestion.Replace("\"", "") == string.Empty)
+                                            string body = result.Message.ToString();
+                                            if (body == string.Empty || body.Replace("\"", "") == string.Empty)
                                             {
                                                 return;
                                             }
@@ -459,7 +459,7 @@ namespace taldaLor.SFA.Android
                                             // The body is a base64 string that may come wrapped in
                                             // quotes and escape backslashes, so both are removed
                                             // before decoding.
-                                            var responseimage = new MemoryStream(Convert.FromBase64String(sQuestion.Replace("\"", "").Replace("\\", "")));
+                                            var responseimage = new MemoryStream(Convert.FromBase64String(body.Replace("\"", "").Replace("\\", "")));
                                             if (!string.IsNullOrEmpty(result.Param))
                                             {
                                                 // result.Param carries the remote photo path set
@@ -470,11 +470,11 @@ namespace taldaLor.SFA.Android
 
                                                 if (CoolerDataList != null)
                                                 {
-                                                    foreach (CtsCustomerCoolerView catQuestion in CoolerDataList)
+                                                    foreach (CtsCustomerCoolerView coolerRow in CoolerDataList)
                                                     {
-                                                        if (catQuestion.CoolerPhotoPath == result.Param)
+                                                        if (coolerRow.CoolerPhotoPath == result.Param)
                                                         {
-                                                            catQuestion.CoolerPhoto = SFAPlatform.Instance.PlatformStorage.GetLocalFilePath(result.Param);
+                                                            coolerRow.CoolerPhoto = SFAPlatform.Instance.PlatformStorage.GetLocalFilePath(result.Param);
                                                             // The adapter is refreshed on the UI thread because
                                                             // this callback runs from the HTTP client.
                                                             RunOnUiThread(()=> coolerAdapter.NotifyDataSetChanged());
@@ -489,7 +489,7 @@ namespace taldaLor.SFA.Android
                                         Log.Exception(Ex);
                                     }
                                 });
-                                commandSingle.Param = cQuestion.CoolerPhotoPath;
+                                commandSingle.Param = cooler.CoolerPhotoPath;
                                 ClrHttpClient requestSingle = new ClrHttpClient(commandSingle);
                                 requestSingle.RequestHttp("post", null, null);
                             }

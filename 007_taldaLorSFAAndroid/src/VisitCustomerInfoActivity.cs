@@ -2086,14 +2086,14 @@ namespace taldaLor.SFA.Android
             App.VisitInfo.END_TIME = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
 
             //TimeInOutlet
-            DateTime EndTime;
-            EndTime = new DateTime();
+            DateTime startTime;
+            startTime = new DateTime();
             // START_TIME uses "yyyy-MM-dd HH:mm:ss" from StartVisit. If it cannot be parsed,
             // TimeInOutlet is left unset.
-            bool success = DateTime.TryParse(App.VisitInfo.START_TIME, out EndTime);
+            bool success = DateTime.TryParse(App.VisitInfo.START_TIME, out startTime);
             if (success)
             {
-                TimeSpan iTimeInOutlet = DateTime.Now.Subtract(EndTime);
+                TimeSpan iTimeInOutlet = DateTime.Now.Subtract(startTime);
                 // Only the minutes and seconds parts are used, each padded to two digits. For
                 // example, 1 h 5 min 3 s is shown as "05Min 03Sec".
                 App.VisitInfo.TimeInOutlet = String.Format("{0}Min {1}Sec", iTimeInOutlet.Minutes < 10 ? "0" + iTimeInOutlet.Minutes : iTimeInOutlet.Minutes.ToString(), iTimeInOutlet.Seconds < 10 ? "0" + iTimeInOutlet.Seconds : iTimeInOutlet.Seconds.ToString());

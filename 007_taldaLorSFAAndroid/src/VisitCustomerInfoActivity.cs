@@ -2296,8 +2296,8 @@ namespace taldaLor.SFA.Android
                 // Any message with a What other than OUTTIME_WHAT is treated as a reply from the
                 // pricing service, carrying a "Code" in its Data.
                 Bundle bundle = msg.Data;
-                int failedCode = bundle.GetInt("Code");
-                switch (failedCode)
+                int code = bundle.GetInt("Code");
+                switch (code)
                 {
                     // Every reply other than SUCCESS_CHECK_CUSTOMER is ignored. customer_loaded
                     // stays false, and a pending request is answered only by the timeout.

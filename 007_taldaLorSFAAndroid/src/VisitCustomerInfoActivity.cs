@@ -2486,14 +2486,14 @@ namespace taldaLor.SFA.Android
 
                 if (holder != null)
                 {
-                    DateTime temp;
+                    DateTime invoiceDate;
                     // If the invoice date cannot be parsed, the date text is left unchanged. On a
                     // recycled row it can then still show an earlier row's date.
                     bool success = DateTime.TryParse(this._lists[position].Invoice_Date,
-                                            out temp);
+                                            out invoiceDate);
                     if (success)
                     {
-                        holder.InvoiceDate.Text = temp.ToString("yyyy-MM-dd");
+                        holder.InvoiceDate.Text = invoiceDate.ToString("yyyy-MM-dd");
                     }
                     
                     holder.InvoiceNumber.Text = this._lists[position].Invoice_No;

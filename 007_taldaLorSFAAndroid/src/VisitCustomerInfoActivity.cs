@@ -2538,20 +2538,20 @@ namespace taldaLor.SFA.Android
                         // per page, the third request (Page == 2) asks for rows starting at index
                         // 12.
                         int startIndex = adapter.Page * AROpenAdapter.PageItemCount;
-                        var detailList1 = this.activity.GetArOpenDetailsByCustomerBillToWithPage(App.VisitCustomerInfo.BILL_TO, startIndex, AROpenAdapter.PageItemCount);
-                        foreach (var item in detailList1)
+                        var pageDetails = this.activity.GetArOpenDetailsByCustomerBillToWithPage(App.VisitCustomerInfo.BILL_TO, startIndex, AROpenAdapter.PageItemCount);
+                        foreach (var item in pageDetails)
                         {
                             adapter.AROpenDetail.Add(item);
                         }
                         // A full page means more rows may exist. HasItems then adds the "load
                         // more" row and Page advances, so the next request continues after these
                         // rows. A short page ends paging, and Page is left as it is.
-                        if (detailList1.Count >= AROpenAdapter.PageItemCount)
+                        if (pageDetails.Count >= AROpenAdapter.PageItemCount)
                         {
                             adapter.HasItems = true;
                             adapter.Page++;
                         }
-                        else if (detailList1.Count < AROpenAdapter.PageItemCount)
+                        else if (pageDetails.Count < AROpenAdapter.PageItemCount)
                         {
                             adapter.HasItems = false;
                         }

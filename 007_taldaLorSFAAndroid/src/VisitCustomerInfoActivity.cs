@@ -2171,20 +2171,17 @@ namespace taldaLor.SFA.Android
         private AROpen GetArOpenByCustomerBillTo(string customerBillTo)
         {
             IList<AROpen> results = this._dalaropen.GetAROpen(customerBillTo);
-            AROpen AROpenData = results != null && results.Count > 0 ? results[0] : null;
-            return AROpenData;
+            return results != null && results.Count > 0 ? results[0] : null;
         }
 
         private IList<AROpen_Detail> GetArOpenDetailsByCustomerBillTo(string customerBillTo)
         {
-            IList<AROpen_Detail> results = this._dalaropen.GetAROpenDetail(customerBillTo);
-            return results;
+            return this._dalaropen.GetAROpenDetail(customerBillTo);
         }
 
         private IList<AROpen_Detail> GetArOpenDetailsByCustomerBillToWithPage(string customerBillTo, int start, int count)
         {
-            IList<AROpen_Detail> results = this._dalaropen.GetAROpenDetailWithIndex(customerBillTo, start, count);
-            return results;
+            return this._dalaropen.GetAROpenDetailWithIndex(customerBillTo, start, count);
         }
 
 

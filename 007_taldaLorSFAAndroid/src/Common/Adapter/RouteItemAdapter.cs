@@ -90,7 +90,7 @@ namespace taldaLor.SFA.Android.Src.Common.Adapter
 
 
 
-        public override View GetView(int position, View convertView1, ViewGroup parent)
+        public override View GetView(int position, View convertView, ViewGroup parent)
         {
             View view = null;
             try
@@ -98,7 +98,7 @@ namespace taldaLor.SFA.Android.Src.Common.Adapter
                 if (GetItemViewType(position) == 0) //SECTIONTITLE
                 {
 
-                    // The placeholder is inflated fresh each time and convertView1 is ignored.
+                    // The placeholder is inflated fresh each time and convertView is ignored.
                     view = LayoutInflater.From(context).Inflate(Resource.Layout.Centralized_NoItem, null);
                     view.FindViewById<TextView>(Resource.Id.txtMessage).Text = context.GetString(Resource.String.MESSAGE_NOITEM_FOUND);
                     view.FindViewById<ImageView>(Resource.Id.imgIcon).SetImageResource(Resource.Drawable.NoDataIcon_v2);
@@ -108,23 +108,23 @@ namespace taldaLor.SFA.Android.Src.Common.Adapter
                 {
                     ViewHolder itemData;
                     VHolder viewHolder = null;
-                    if (convertView1 == null)
+                    if (convertView == null)
                     {
-                        convertView1 = LayoutInflater.From(context).Inflate(Resource.Layout.CustomerMenagement_WarehouseItem, null);
+                        convertView = LayoutInflater.From(context).Inflate(Resource.Layout.CustomerMenagement_WarehouseItem, null);
 
                         viewHolder = new VHolder();
-                        viewHolder.nameView = convertView1.FindViewById<TextView>(Resource.Id.txtMT_CustomerName);
-                        viewHolder.addressView = convertView1.FindViewById<TextView>(Resource.Id.txtMT_CustomerCode);
+                        viewHolder.nameView = convertView.FindViewById<TextView>(Resource.Id.txtMT_CustomerName);
+                        viewHolder.addressView = convertView.FindViewById<TextView>(Resource.Id.txtMT_CustomerCode);
                         // The holder is stored under a keyed tag because the plain Tag is
                         // overwritten with the ViewHolder model below; the two must not share a
                         // slot.
-                        convertView1.SetTag(Resource.Drawable.ic_action_new, viewHolder);
+                        convertView.SetTag(Resource.Drawable.ic_action_new, viewHolder);
                     }
                     else
                     {
                         // A recycled view always carries this keyed tag, since only type-1 views
                         // reach here and each is tagged when inflated.
-                        viewHolder = (VHolder)convertView1.GetTag(Resource.Drawable.ic_action_new);
+                        viewHolder = (VHolder)convertView.GetTag(Resource.Drawable.ic_action_new);
                     }
 
                     CUSTOMERINFOVIEW item = customers[position];
@@ -161,14 +161,14 @@ namespace taldaLor.SFA.Android.Src.Common.Adapter
 
                     viewHolder.nameView.SetText(item.FORMATNAMECODE, TextView.BufferType.Normal);
                     viewHolder.addressView.SetText(item.ADDRESS_LINE, TextView.BufferType.Normal);
-                    convertView1.Tag = itemData;
+                    convertView.Tag = itemData;
 
-                    view= convertView1;
+                    view= convertView;
                 }
             }
-            catch (System.Exception ex2)
+            catch (System.Exception ex)
             {
-                Log.Exception(ex2);
+                Log.Exception(ex);
             }
 
             // Null when an exception occurs before view is assigned.

@@ -30,20 +30,20 @@ namespace taldaLor.SFA.Android.Src.Common.Adapter
             this.context = context;
             this.customers = customers;
         }
-        public override View GetView(int position, View convertView1, ViewGroup parent)
+        public override View GetView(int position, View convertView, ViewGroup parent)
         {
             ViewHolder<Cfg_MobileGroupActivityVIEW> vHolder;
             View view = null;
 
             try
             {
-                if (convertView1 == null)
+                if (convertView == null)
                 {
                     view = LayoutInflater.From(context).Inflate(Resource.Layout.CustomerMenagement_TaskListItem, null);
                 }
                 else
                 {
-                    view = convertView1;
+                    view = convertView;
                 }
 
                 Cfg_MobileGroupActivityVIEW item = customers[position];

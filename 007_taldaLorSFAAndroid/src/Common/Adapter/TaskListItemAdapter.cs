@@ -115,8 +115,7 @@ namespace taldaLor.SFA.Android.Src.Common.Adapter
 
                                         // OrderViewList is dereferenced without a null check; a
                                         // null list throws and the row falls to the catch.
-                                        var vConven = App.OrderViewList.Where(t => t.Orderheaderview.OrderType == "0").Count();
-                                        cnt += vConven;
+                                        cnt += App.OrderViewList.Where(t => t.Orderheaderview.OrderType == "0").Count();
 
                                         #endregion
                                         break;
@@ -125,8 +124,7 @@ namespace taldaLor.SFA.Android.Src.Common.Adapter
                                     case "TRADE RETURNS":
                                         #region [Count Trade Return Orders]
 
-                                        var vReturn = App.OrderViewList.Where(t => t.Orderheaderview.OrderType == "1").Count();
-                                        cnt += vReturn;
+                                        cnt += App.OrderViewList.Where(t => t.Orderheaderview.OrderType == "1").Count();
 
                                         #endregion
                                         break;
@@ -135,8 +133,7 @@ namespace taldaLor.SFA.Android.Src.Common.Adapter
                                     case "CONVENTIONAL ORDER":
                                         #region [Count Conventional Orders]
 
-                                        var vCon = App.OrderViewList.Where(t => t.Orderheaderview.OrderType == "2").Count();
-                                        cnt += vCon;
+                                        cnt += App.OrderViewList.Where(t => t.Orderheaderview.OrderType == "2").Count();
 
                                         #endregion
                                         break;
@@ -145,8 +142,7 @@ namespace taldaLor.SFA.Android.Src.Common.Adapter
                                     case "SAMPLING ORDER":
                                         #region [Count Sampling Order]
 
-                                        var vSample = App.OrderViewList.Where(t => t.Orderheaderview.OrderType == "3").Count();
-                                        cnt += vSample;
+                                        cnt += App.OrderViewList.Where(t => t.Orderheaderview.OrderType == "3").Count();
 
                                         #endregion
 
@@ -155,8 +151,7 @@ namespace taldaLor.SFA.Android.Src.Common.Adapter
                                     case "EMPTY RETURNS":
                                         #region [Count Empty Return Orders]
 
-                                        var vEmpty = App.OrderViewList.Where(t => t.Orderheaderview.OrderType == "4").Count();
-                                        cnt += vEmpty;
+                                        cnt += App.OrderViewList.Where(t => t.Orderheaderview.OrderType == "4").Count();
 
                                         #endregion
                                         break;

@@ -275,14 +275,14 @@ namespace taldaLor.SFA.Android.Src.Common.Adapter
                         var requestType = new DAL_WORKFLOW().SelectRequestType(1 + "");
                         // Only a count of workflow ids also present in MemoryTaskHead matters;
                         // item1 is built but never used.
-                        foreach (var itemz in requestType)
+                        foreach (var requestTypeItem in requestType)
                         {
                             var item1 = new Cfg_MobileChildActivityVIEW();
-                            item1.ChildFormatParameter = itemz.FORMATNAMECODE;
-                            item1.ChildID = itemz.ID;
+                            item1.ChildFormatParameter = requestTypeItem.FORMATNAMECODE;
+                            item1.ChildID = requestTypeItem.ID;
                             if (App.MemoryTaskHead != null)
                             {
-                                if (App.MemoryTaskHead.Exists(d => d.WorkFlowID + "" == itemz.ID))
+                                if (App.MemoryTaskHead.Exists(d => d.WorkFlowID + "" == requestTypeItem.ID))
                                     Summary++;
                             }
                         }

@@ -242,9 +242,9 @@ namespace taldaLor.SFA.Android.Src.Common.Adapter
                                     break;
                                 case "TRADERETURNS":
                                 case "TRADE RETURNS":
-                                    var beforeList = App.OrderViewList.Where(t=>t.Orderheaderview.OrderType=="1").ToList();
-                                    int totalBefore = beforeList.Count();
-                                    orderedItems += totalBefore;
+                                    var tradeReturnList = App.OrderViewList.Where(t=>t.Orderheaderview.OrderType=="1").ToList();
+                                    int totalTradeReturn = tradeReturnList.Count();
+                                    orderedItems += totalTradeReturn;
                                     break;
                                 case "CONVENTIONAL":
                                 case "CONVENTIONAL ORDER":
@@ -260,9 +260,9 @@ namespace taldaLor.SFA.Android.Src.Common.Adapter
                                     break;
                                 case "EMPTYRETURNS":
                                 case "EMPTY RETURNS":
-                                    var certificateList = App.OrderViewList.Where(t=>t.Orderheaderview.OrderType=="4").ToList();
-                                    int totalCertificate= certificateList.Count();
-                                    orderedItems += totalCertificate;
+                                    var emptyReturnList = App.OrderViewList.Where(t=>t.Orderheaderview.OrderType=="4").ToList();
+                                    int totalEmptyReturn= emptyReturnList.Count();
+                                    orderedItems += totalEmptyReturn;
                                     break;
                                 default:
                                     break;

@@ -282,9 +282,9 @@ namespace taldaLor.SFA.Android.Src.Common.Adapter
                     model.GroupFormatParameter = this.context.Resources.GetString(Resource.String.my_survey);
                     // Counts survey groups where at least one answer is set: a check, a radio or
                     // non-empty text.
-                    var lists =  App.MeasureViewList.Where(x=>x.Any(y=>y.CHECK_RESULT==true || !string.IsNullOrEmpty(y.TEXT_RESULT) || y.RADIO_RESULT==true)).Count();
+                    var answeredGroupCount =  App.MeasureViewList.Where(x=>x.Any(y=>y.CHECK_RESULT==true || !string.IsNullOrEmpty(y.TEXT_RESULT) || y.RADIO_RESULT==true)).Count();
 
-                    if (lists > 0)
+                    if (answeredGroupCount > 0)
                     {
                         hasData = true;
                     }
@@ -309,8 +309,8 @@ namespace taldaLor.SFA.Android.Src.Common.Adapter
                             
                             // IDs are compared in string form, so a profile counts only if the
                             // user, the profile and the customer all match its summary entry.
-                            var memoryList3 = App.SummaryInfo.Find( d => d.UserID == App.User.UserID.ToString() && d.MeasureProfileId == lists2[i].ID && d.CustomerID == customerid.ToString());
-                            if (memoryList3 != null)
+                            var surveySummary = App.SummaryInfo.Find( d => d.UserID == App.User.UserID.ToString() && d.MeasureProfileId == lists2[i].ID && d.CustomerID == customerid.ToString());
+                            if (surveySummary != null)
                             {
                                 markedSurveyCounter+=1;
                             }
@@ -369,7 +369,7 @@ namespace taldaLor.SFA.Android.Src.Common.Adapter
                 case "WORK FLOW":
 
                     model.GroupFormatParameter = this.context.Resources.GetString(Resource.String.WorkFlow);
-					var countX = 0;
+					var workflowCount = 0;
 					// A request type counts once if any task head refers to its ID, however many
 					// such heads there are.
 					var workflowList = new DAL_WORKFLOW().SelectRequestType(1 + "");
@@ -377,11 +377,11 @@ namespace taldaLor.SFA.Android.Src.Common.Adapter
 						if (App.MemoryTaskHead != null &&  App.MemoryTaskHead.Exists (delegate(WF_TaskHead d2) {
 							return d2.WorkFlowID + "" == d.ID;
 						})) {
-							countX++;
+							workflowCount++;
 
 						}
 					}
-                    hasData = countX > 0 ;
+                    hasData = workflowCount > 0 ;
                     break;
                 default:
                     break;

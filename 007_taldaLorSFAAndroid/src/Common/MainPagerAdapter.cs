@@ -49,7 +49,7 @@ namespace taldaLor.SFA.Android.Src.Common
         //Removes the page from its parent
         public override void DestroyItem(ViewGroup container, int position, Java.Lang.Object o)
         {
-            container.RemoveView((View)res[position]);
+            container.RemoveView(res[position]);
         }
 
     }

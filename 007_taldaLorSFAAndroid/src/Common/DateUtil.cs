@@ -37,8 +37,7 @@ namespace taldaLor.SFA.Android.Src.Common
         public static String getCurrentFormatTime()
         {
             Java.Util.TimeZone timeZone = Java.Util.TimeZone.Default;
-            String str = new SimpleDateFormat(FORMAT_DATE) { TimeZone = timeZone }.Format(new Java.Util.Date());
-            return str;
+            return new SimpleDateFormat(FORMAT_DATE) { TimeZone = timeZone }.Format(new Java.Util.Date());
         }
 
         public static String getCurrentFormatHourTime()
@@ -53,17 +52,14 @@ namespace taldaLor.SFA.Android.Src.Common
         public static String getCurrentFormatTime(String dateFormat)
         {
             Java.Util.TimeZone timeZone = Java.Util.TimeZone.Default;
-            string str = new Java.Text.SimpleDateFormat(dateFormat) { TimeZone = timeZone }.Format(new Java.Util.Date());
-            return str;
+            return new Java.Text.SimpleDateFormat(dateFormat) { TimeZone = timeZone }.Format(new Java.Util.Date());
         }
 
         public static String getFormatTime(String format)
         {
             // Fixed GMT+8 zone, independent of the device setting, unlike the other getters here.
             Java.Util.TimeZone timeZone = Java.Util.TimeZone.GetTimeZone("GMT+8");
-            String str;
-            str = new SimpleDateFormat(format) { TimeZone = timeZone }.Format(new Java.Util.Date());
-            return str;
+            return new SimpleDateFormat(format) { TimeZone = timeZone }.Format(new Java.Util.Date());
         }
 
         public static String getDefaultFormatTime(Date date)
@@ -71,12 +67,7 @@ namespace taldaLor.SFA.Android.Src.Common
             Java.Util.TimeZone timeZone = Java.Util.TimeZone.Default;
 
 
-            String str;
-
-            str = new SimpleDateFormat(FORMAT_DATETIME) { TimeZone = timeZone }.Format(date);
-
-
-            return str;
+            return new SimpleDateFormat(FORMAT_DATETIME) { TimeZone = timeZone }.Format(date);
         }
 
         public static String GetFormatTimeByDateStr(String date, String oldFormat, String newFormat)

@@ -173,21 +173,21 @@ namespace taldaLor.SFA.Android.Src.Common
                 String unitType = GetUnit(alterDesc);
                 // GetAmount always prefixes "-", so the time is moved backwards: "2 Hour" gives -2
                 // and "14:30" becomes "12:30".
-                int amountType = int.Parse(GetAmount(alterDesc));
+                int amount = int.Parse(GetAmount(alterDesc));
 
                 // GetUnit never returns "day", so only the hour and minute branches can run; an
                 // unrecognised description gives amount 0 and no shift.
                 if (unitType.Equals("day"))
                 {
-                    calendar.Add(CalendarField.DayOfYear, amountType);
+                    calendar.Add(CalendarField.DayOfYear, amount);
                 }
                 else if (unitType.Equals("hour"))
                 {
-                    calendar.Add(CalendarField.HourOfDay, amountType);
+                    calendar.Add(CalendarField.HourOfDay, amount);
                 }
                 else if (unitType.Equals("minute"))
                 {
-                    calendar.Add(CalendarField.Minute, amountType);
+                    calendar.Add(CalendarField.Minute, amount);
                 }
 
                 // The result is formatted with the same pattern as the input, so it takes the form

@@ -243,10 +243,10 @@ namespace taldaLor.SFA.Android.Src.Common
         {
             try
             {
-                var sourceSDF = new SimpleDateFormat("HH:mm");
-                var targetSdf = new SimpleDateFormat("hh:mm a", Java.Util.Locale.English);
-                Date d = targetSdf.Parse(hourStr);
-                return sourceSDF.Format(d);
+                var format24 = new SimpleDateFormat("HH:mm");
+                var format12 = new SimpleDateFormat("hh:mm a", Java.Util.Locale.English);
+                Date d = format12.Parse(hourStr);
+                return format24.Format(d);
             }
             catch (ParseException)
             {
@@ -261,10 +261,10 @@ namespace taldaLor.SFA.Android.Src.Common
         {
             try
             {
-                var sourceSDF = new SimpleDateFormat("HH:mm");
-                var targetSdf = new SimpleDateFormat("hh:mm a", Java.Util.Locale.English);
-                Date d = sourceSDF.Parse(hourStr);
-                return targetSdf.Format(d);
+                var format24 = new SimpleDateFormat("HH:mm");
+                var format12 = new SimpleDateFormat("hh:mm a", Java.Util.Locale.English);
+                Date d = format24.Parse(hourStr);
+                return format12.Format(d);
             }
             catch (ParseException)
             {

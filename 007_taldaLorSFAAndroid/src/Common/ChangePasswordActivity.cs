@@ -81,18 +81,18 @@ namespace taldaLor.SFA.Android.Src.Common
         {
             try
             {
-                var result = new ChangePasswordRequestInfo();
+                var request = new ChangePasswordRequestInfo();
 
-                result.UserCode = _userCode;
-                result.OldPwd = _txtOldPassword.Text;
-                result.NewPwd = _txtNewPassword.Text;
-                result.ConfirmNewPwd = _txtConfirmNewPassword.Text;
-                result.IsInitSimplePassword = _isInitSimplePassword;
+                request.UserCode = _userCode;
+                request.OldPwd = _txtOldPassword.Text;
+                request.NewPwd = _txtNewPassword.Text;
+                request.ConfirmNewPwd = _txtConfirmNewPassword.Text;
+                request.IsInitSimplePassword = _isInitSimplePassword;
 
                 _progressDialog.Show();
 
                 // The callback may arrive off the UI thread, so all dialog work is moved to it.
-                _changePasswordBll.ChangePassword(result, changePasswordResult =>
+                _changePasswordBll.ChangePassword(request, changePasswordResult =>
                 {
 
                     RunOnUiThread(() =>

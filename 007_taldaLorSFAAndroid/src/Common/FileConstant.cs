@@ -63,8 +63,7 @@ namespace taldaLor.SFA.Android.Src.Common
             {
                 // Camera photos are stored unrotated with an EXIF orientation tag, so the bitmap
                 // is turned to match the tag.
-                int temp = ReadPictureDegree(uri.Path);
-                bitmap = RotateBitmap(bitmap, temp);
+                bitmap = RotateBitmap(bitmap, ReadPictureDegree(uri.Path));
 
             }
            
@@ -189,9 +188,7 @@ namespace taldaLor.SFA.Android.Src.Common
                 "WorkFolwCustomer", "WorkFlow", fileName);
 
             String path = String.Format("{0}/{1}/{2}", rootPath, "TMP_VISIT_IMAGE", fileName);
-            Java.IO.File mediaFile = new Java.IO.File(path);
-
-            return mediaFile;
+            return new Java.IO.File(path);
 
         }
 
@@ -238,13 +235,11 @@ namespace taldaLor.SFA.Android.Src.Common
         public static Bitmap GetLocalBitmap(String imagePath)
         {
             Java.IO.File file = new Java.IO.File(imagePath);
-            Bitmap lBitmap = null;
             BitmapFactory.Options options = new BitmapFactory.Options();
             // Decodes at 1/8 of each side, e.g. a 4000x3000 image becomes 500x375, for thumbnails.
             options.InDensity = 100;
             options.InSampleSize = 8;
-            lBitmap = BitmapFactory.DecodeFile(file.AbsolutePath, options);
-            return lBitmap;
+            return BitmapFactory.DecodeFile(file.AbsolutePath, options);
         }
 
         public static Intent GetIntentFileOpener(System.String fileLocalPath)

@@ -456,19 +456,19 @@ namespace taldaLor.SFA.Android.Src.Common
             if (files.IsDirectory)
             {
                 //获取目录下子文件和子目录放在文件数组中   
-                Java.IO.File[] tmp = files.ListFiles();
+                Java.IO.File[] children = files.ListFiles();
                 //遍历子文件和子目录    
-                for (int i = 0; i < tmp.Length; i++)
+                for (int i = 0; i < children.Length; i++)
                 {
                     //递归调用，删除目录里的内容   
-                    if (tmp[i].IsDirectory)
+                    if (children[i].IsDirectory)
                     {
-                        deleteDirectory(tmp[i].AbsolutePath);
+                        deleteDirectory(children[i].AbsolutePath);
                     }
                     //删除文件
                     else
                     {
-                        tmp[i].Delete();
+                        children[i].Delete();
                     }
                 }
             }

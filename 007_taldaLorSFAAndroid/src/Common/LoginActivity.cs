@@ -113,7 +113,7 @@ namespace taldaLor.SFA.Android.Src.Common
                 base.OnCreate(bundle);
                 try
                 {
-                    Xamarin.Insights.Initialize("YOUR_INSIGHTS_API_KEY", this.ApplicationContext, false);
+                    Xamarin.Insights.Initialize(XamarinInsights.ApiKey, this.ApplicationContext, false);
                     bool Enabled = new DAL_CFGMOBILE().GetConfigEnabled("Insights_Enabled");//监测App启用情况
                     if (!Enabled)
                     {

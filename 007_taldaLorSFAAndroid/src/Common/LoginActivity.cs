@@ -268,13 +268,13 @@ namespace taldaLor.SFA.Android.Src.Common
                     if (msg.Data.ContainsKey("Code"))
                     {
                         int ResultCode = msg.Data.GetInt("Code");
-                        if (_progressDialog != null && _progressDialog.IsShowing && ResultCode != 1010)
+                        if (_progressDialog != null && _progressDialog.IsShowing && ResultCode != (int)taldaLor.Pricing.Service.PriceService.ResponseCode.SyncProgress)
                         {
                             _progressDialog.Dismiss();
                         }
                         switch (ResultCode)
                         {
-                            case 1002:
+                            case (int)taldaLor.Pricing.Service.PriceService.ResponseCode.LoadCacheCode:
                                 int result = msg.Data.GetInt("Result");
                                 ISharedPreferencesEditor editor = preferences.Edit();
                                 if (result == 1)
@@ -318,13 +318,13 @@ namespace taldaLor.SFA.Android.Src.Common
                                 }
                                 break;
 
-                            case 1009:
+                            case (int)taldaLor.Pricing.Service.PriceService.ResponseCode.CheckVersion:
                                 int VersionCode = msg.Data.GetInt("VersionCode");
                                 string VersionName = msg.Data.GetString("VersionName");
                                 checkPriceServiceVersion(VersionCode, VersionName);
                                 break;
 
-                            case 1010://更新同步进度
+                            case (int)taldaLor.Pricing.Service.PriceService.ResponseCode.SyncProgress://更新同步进度
                                 string progress = msg.Data.GetString("Progress");
                                 _progressDialog.SetMessage("Processing " + progress + "......");
                                 break;
@@ -1109,7 +1109,7 @@ namespace taldaLor.SFA.Android.Src.Common
             _progressDialog.Show();
             Message msg = Message.Obtain(null, 1, 0, 0);
             Bundle bundle = new Bundle();
-            bundle.PutInt("Action", 1002);
+            bundle.PutInt("Action", (int)taldaLor.Pricing.Service.PriceService.ResponseCode.LoadCacheCode);
             bundle.PutString("User", App.User.UserCode);
             bundle.PutString("Password", App.User.Password);
             string mgmtHost = new AppConfDAL().SelectByKey("SERVICE_HOST").VALUE;
@@ -1138,7 +1138,7 @@ namespace taldaLor.SFA.Android.Src.Common
 
                 Message msg = Message.Obtain(null, 1, 0, 0);
                 Bundle bundle = new Bundle();
-                bundle.PutInt("Action", 1009);
+                bundle.PutInt("Action", (int)taldaLor.Pricing.Service.PriceService.ResponseCode.CheckVersion);
                 msg.Data = bundle;
                 msg.ReplyTo = new Messenger(priceHandler);
                 remoteMessenter.Send(msg);

@@ -622,21 +622,21 @@ namespace taldaLor.SFA.Android.Src.Common
                 {
                     _progressDialog.Dismiss();
                 }
-                var syncMode1 = GetPreferenceValue("SyncMode", SaveType.P_Int);
-                int syncMode2 = 0;
-                if (syncMode1 != null)
+                var savedSyncMode = GetPreferenceValue("SyncMode", SaveType.P_Int);
+                int syncModeValue = 0;
+                if (savedSyncMode != null)
                 {
-                    syncMode2 = (int)syncMode1;
+                    syncModeValue = (int)savedSyncMode;
                 }
                 if (result.What == 1)
                 {
                     App.IsSFASyncStatus = true;
-                    loadCache(syncMode2);
+                    loadCache(syncModeValue);
                 }
                 else if (result.What == 0)
                 {
                     App.IsSFASyncStatus = false;
-                    if (syncMode2 == 0)
+                    if (syncModeValue == 0)
                     {
                         ShowDialog(DialogSyncFailed);
                     }
@@ -709,23 +709,23 @@ namespace taldaLor.SFA.Android.Src.Common
                     case LoginResultStatus.OffLineOk:
                         //offline login successful, try get pricesynced flag from ini
                         bool PriceDataSelected = false;
-                        var flag0 = GetPreferenceValue("PriceDataSynced", SaveType.P_Bool);
-                        int syncMode10 = 0;
-                        var syncMode20 = GetPreferenceValue("SyncMode", SaveType.P_Int);
-                        if (syncMode20 != null)
+                        var savedPriceDataSynced = GetPreferenceValue("PriceDataSynced", SaveType.P_Bool);
+                        int syncModeValue = 0;
+                        var savedSyncMode = GetPreferenceValue("SyncMode", SaveType.P_Int);
+                        if (savedSyncMode != null)
                         {
-                            syncMode10 = (int)syncMode20;
+                            syncModeValue = (int)savedSyncMode;
                         }
-                        if (flag0 != null)
+                        if (savedPriceDataSynced != null)
                         {
-                            PriceDataSelected = ((bool)flag0);
+                            PriceDataSelected = ((bool)savedPriceDataSynced);
                         }
 
                         if (PriceDataSelected == false)
                         {
                             if (BandPriceService)
                             {
-                                loadCache(syncMode10);
+                                loadCache(syncModeValue);
                             }
                             else
                             {

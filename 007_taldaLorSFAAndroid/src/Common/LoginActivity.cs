@@ -586,13 +586,13 @@ namespace taldaLor.SFA.Android.Src.Common
 
                     case 2://SyncComplete
                         Bundle completeDataBundle = message.Data;
-                        bool resultString = completeDataBundle.GetBoolean("SyncResult");
+                        bool syncResult = completeDataBundle.GetBoolean("SyncResult");
                         _progressDialog.SetMessage(GetString(Resource.String.param_init));
                         if (_progressDialog.IsShowing)
                         {
                             _progressDialog.Dismiss();
                         }
-                        if (resultString == false)
+                        if (syncResult == false)
                         {
                             ShowDialog(DialogSyncFailed);
                             break;

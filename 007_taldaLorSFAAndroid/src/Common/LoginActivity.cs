@@ -1024,9 +1024,9 @@ namespace taldaLor.SFA.Android.Src.Common
 
                     case DialogLocalServeTimeDifference:
                         adialog = new SFADialog(this);
-                        System.DateTime locatime = DateTime.Parse(DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
-                        System.DateTime getTime = DateTime.Parse(DateTime.Parse(_loginResult.ResponseInfo.ServerTime).ToString("yyyy-MM-dd HH:mm:ss"));
-                        string message = string.Format(GetString(Resource.String.system_time_difference), locatime, getTime);
+                        System.DateTime localTime = DateTime.Parse(DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
+                        System.DateTime serverTime = DateTime.Parse(DateTime.Parse(_loginResult.ResponseInfo.ServerTime).ToString("yyyy-MM-dd HH:mm:ss"));
+                        string message = string.Format(GetString(Resource.String.system_time_difference), localTime, serverTime);
                         adialog.SetTitle(Resource.String.dialog_info);
                         adialog.SetMessage(message);
                         adialog.SetCancelable(false);
@@ -1035,9 +1035,9 @@ namespace taldaLor.SFA.Android.Src.Common
 
                     case DialogHasNewVersionApp:
                         adialog = new SFADialog(this);
-                        string message4 = string.Format(GetString(Resource.String.new_version_app), _loginResult.ResponseInfo.Version, Settings.Default.VERSION_CODE);
+                        string newVersionMessage = string.Format(GetString(Resource.String.new_version_app), _loginResult.ResponseInfo.Version, Settings.Default.VERSION_CODE);
                         adialog.SetTitle(Resource.String.punch_update_title);
-                        adialog.SetMessage(message4);
+                        adialog.SetMessage(newVersionMessage);
                         adialog.SetCancelable(false);
                         adialog.SetPositiveButton(Resource.String.ok, delegate(object sender, EventArgs e) { this.StartActivity(new Intent(Intent.ActionView, global::Android.Net.Uri.Parse(_loginResult.ResponseInfo.CabFile))); });
                         return adialog.Create();

@@ -774,15 +774,15 @@ namespace taldaLor.SFA.Android.Src.Common
 
                 // What=1 is the request code the pricing service expects; replies come back to
                 // serviceHandler and are handled by HandleMessage.
-                var reply = Message.Obtain(null, 1, 0, 0);
+                var request = Message.Obtain(null, 1, 0, 0);
                 var b = new Bundle();
                 var service = new DatabaseUpload();
                 b.PutInt("Action", ActionUploadDbFile);
                 b.PutString("Url", service.GetServiceUrl());
                 b.PutString("UserCode", App.User.UserCode);
-                reply.Data = b;
-                reply.ReplyTo = new Messenger(serviceHandler);
-                remoteMessenter.Send(reply);
+                request.Data = b;
+                request.ReplyTo = new Messenger(serviceHandler);
+                remoteMessenter.Send(request);
                 // If the service does not reply within 3 × 60 × 1000 = 180000 ms (three minutes),
                 // the timeout marker closes the progress dialog without any message.
                 serviceHandler.SendEmptyMessageDelayed(UPLOAD_PRICE_DB_WHAT, 3*60*1000);
@@ -869,13 +869,13 @@ namespace taldaLor.SFA.Android.Src.Common
                     return;
                 }
 
-                var reply = Message.Obtain(null, 1, 0, 0);
+                var request = Message.Obtain(null, 1, 0, 0);
                 var b = new Bundle();
                 var service = new DatabaseUpload();
                 b.PutInt("Action", ActionCopyDbFile);
-                reply.Data = b;
-                reply.ReplyTo = new Messenger(serviceHandler);
-                remoteMessenter.Send(reply);
+                request.Data = b;
+                request.ReplyTo = new Messenger(serviceHandler);
+                remoteMessenter.Send(request);
                 // The copy timeout is 60 × 1000 = 60000 ms (one minute), shorter than the three
                 // minutes allowed for an upload.
                 serviceHandler.SendEmptyMessageDelayed(UPLOAD_PRICE_DB_WHAT, 60*1000);

@@ -1076,17 +1076,17 @@ namespace taldaLor.SFA.Android.Src.Common
             public override void HandleMessage(Message msg)
             {
                 Bundle data = msg.Data;
-                int result = data.GetInt("Code");
+                int code = data.GetInt("Code");
 
                 // Progress replies leave the progress dialog open so its text can be updated.
                 // Every other reply code closes the dialog first, and then a result dialog may be
                 // shown.
-                if (activity._progressDialog != null && activity._progressDialog.IsShowing && result != (int)PriceService.ResponseCode.SyncProgress && !activity.IsFinishing)
+                if (activity._progressDialog != null && activity._progressDialog.IsShowing && code != (int)PriceService.ResponseCode.SyncProgress && !activity.IsFinishing)
                 {
                     activity._progressDialog.Dismiss();
                 }
 
-                switch (result)
+                switch (code)
                 {
                     case (int)PriceService.ResponseCode.LoadCacheCode:
                         {

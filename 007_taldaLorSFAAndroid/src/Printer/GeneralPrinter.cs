@@ -63,7 +63,7 @@ namespace taldaLor.SFA.Android.Printer
                 string s = string.Empty;
                 // The price is found by a linear search that matches the product ID's string form
                 // against the product code; when nothing matches, 0 is printed.
-                foreach (taldaLor.SFA.Shared.Model.OrderPriceCalc orderPrice in (System.Collections.ObjectModel.Collection<taldaLor.SFA.Shared.Model.OrderPriceCalc>)PD.OrderPrices)
+                foreach (taldaLor.SFA.Shared.Model.OrderPriceCalc orderPrice in PD.OrderPrices)
                 {
                     if (orderPrice.PRODUCTID.ToString() == productview.CODE)
                     {

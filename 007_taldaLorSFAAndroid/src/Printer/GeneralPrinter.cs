@@ -60,18 +60,18 @@ namespace taldaLor.SFA.Android.Printer
                 // one-digit value.
                 escComment1.UTF8ToGBK(new Java.Lang.String("             " + (productview.CS == string.Empty ? " 0" : productview.CS)));
                 escComment1.UTF8ToGBK(new Java.Lang.String("     " + (productview.EA == string.Empty ? " 0" : productview.EA)));
-                string s = string.Empty;
+                string basePrice = string.Empty;
                 // The price is found by a linear search that matches the product ID's string form
                 // against the product code; when nothing matches, 0 is printed.
                 foreach (taldaLor.SFA.Shared.Model.OrderPriceCalc orderPrice in PD.OrderPrices)
                 {
                     if (orderPrice.PRODUCTID.ToString() == productview.CODE)
                     {
-                        s = orderPrice.BASE;
+                        basePrice = orderPrice.BASE;
                         break;
                     }
                 }
-                escComment1.UTF8ToGBK(new Java.Lang.String("    " + (s == string.Empty ? "0" : s) + "\r\n"));
+                escComment1.UTF8ToGBK(new Java.Lang.String("    " + (basePrice == string.Empty ? "0" : basePrice) + "\r\n"));
             }
             escComment1.UTF8ToGBK(new Java.Lang.String("\r\n"));
             escComment1.AddAlignMode(1);

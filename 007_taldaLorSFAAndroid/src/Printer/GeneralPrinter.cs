@@ -17,49 +17,49 @@ namespace taldaLor.SFA.Android.Printer
         {
             // Commands build up in a 20480-byte buffer, which is written to the printer in one
             // call at the end.
-            EscComment escComment1 = new EscComment(20480);
-            escComment1.AddInit();
+            EscComment escComment = new EscComment(20480);
+            escComment.AddInit();
             // Each label is printed left-aligned on its own line with its value right-aligned on
             // the next; the alignment mode must be set again before every line because it stays in
             // force.
-            escComment1.AddAlignMode(0);
-            escComment1.UTF8ToGBK(new Java.Lang.String("Delivery Note:\r\n"));
-            escComment1.AddAlignMode(2);
-            escComment1.UTF8ToGBK(new Java.Lang.String(PD.OrderHeaderView.Order_NO + "\r\n"));
-            escComment1.AddAlignMode(0);
-            escComment1.UTF8ToGBK(new Java.Lang.String("Distributors:\r\n"));
-            escComment1.AddAlignMode(2);
-            escComment1.UTF8ToGBK(new Java.Lang.String(PD.OrderHeaderView.Distributor + "\r\n"));
-            escComment1.AddAlignMode(0);
-            escComment1.UTF8ToGBK(new Java.Lang.String("Customer Name:\r\n"));
-            escComment1.AddAlignMode(2);
-            escComment1.UTF8ToGBK(new Java.Lang.String(PD.OrderHeaderView.CustomerName + "\r\n"));
-            escComment1.AddAlignMode(0);
-            escComment1.UTF8ToGBK(new Java.Lang.String("Customer Code:\r\n"));
-            escComment1.AddAlignMode(2);
-            escComment1.UTF8ToGBK(new Java.Lang.String(PD.OrderHeaderView.CustomerCode + "\r\n"));
-            escComment1.AddAlignMode(0);
-            escComment1.UTF8ToGBK(new Java.Lang.String("Sales Rep:\r\n"));
-            escComment1.AddAlignMode(2);
-            escComment1.UTF8ToGBK(new Java.Lang.String(App.User.UserCode + "\r\n"));
-            escComment1.AddAlignMode(0);
-            escComment1.UTF8ToGBK(new Java.Lang.String("Order Date:\r\n"));
-            escComment1.AddAlignMode(2);
-            escComment1.UTF8ToGBK(new Java.Lang.String(PD.OrderHeaderView.Order_Date + "\r\n"));
-            escComment1.AddAlignMode(1);
-            escComment1.UTF8ToGBK(new Java.Lang.String("------------------------------\r\n"));
-            escComment1.AddAlignMode(0);
+            escComment.AddAlignMode(0);
+            escComment.UTF8ToGBK(new Java.Lang.String("Delivery Note:\r\n"));
+            escComment.AddAlignMode(2);
+            escComment.UTF8ToGBK(new Java.Lang.String(PD.OrderHeaderView.Order_NO + "\r\n"));
+            escComment.AddAlignMode(0);
+            escComment.UTF8ToGBK(new Java.Lang.String("Distributors:\r\n"));
+            escComment.AddAlignMode(2);
+            escComment.UTF8ToGBK(new Java.Lang.String(PD.OrderHeaderView.Distributor + "\r\n"));
+            escComment.AddAlignMode(0);
+            escComment.UTF8ToGBK(new Java.Lang.String("Customer Name:\r\n"));
+            escComment.AddAlignMode(2);
+            escComment.UTF8ToGBK(new Java.Lang.String(PD.OrderHeaderView.CustomerName + "\r\n"));
+            escComment.AddAlignMode(0);
+            escComment.UTF8ToGBK(new Java.Lang.String("Customer Code:\r\n"));
+            escComment.AddAlignMode(2);
+            escComment.UTF8ToGBK(new Java.Lang.String(PD.OrderHeaderView.CustomerCode + "\r\n"));
+            escComment.AddAlignMode(0);
+            escComment.UTF8ToGBK(new Java.Lang.String("Sales Rep:\r\n"));
+            escComment.AddAlignMode(2);
+            escComment.UTF8ToGBK(new Java.Lang.String(App.User.UserCode + "\r\n"));
+            escComment.AddAlignMode(0);
+            escComment.UTF8ToGBK(new Java.Lang.String("Order Date:\r\n"));
+            escComment.AddAlignMode(2);
+            escComment.UTF8ToGBK(new Java.Lang.String(PD.OrderHeaderView.Order_Date + "\r\n"));
+            escComment.AddAlignMode(1);
+            escComment.UTF8ToGBK(new Java.Lang.String("------------------------------\r\n"));
+            escComment.AddAlignMode(0);
             // Column widths here must match the padding used for each product row below, or the
             // CS, EA and Price values drift out from under their headers.
-            escComment1.UTF8ToGBK(new Java.Lang.String("Name         CS     EA    Price\r\n"));
+            escComment.UTF8ToGBK(new Java.Lang.String("Name         CS     EA    Price\r\n"));
             for (int index = 0; index < PD.ProductList.Count; ++index)
             {
                 taldaLor.SFA.Shared.Model.PRODUCTVIEW productview = PD.ProductList[index];
-                escComment1.UTF8ToGBK(new Java.Lang.String(productview.FORMATDESCRIPTION + "\r\n"));
+                escComment.UTF8ToGBK(new Java.Lang.String(productview.FORMATDESCRIPTION + "\r\n"));
                 // An empty quantity prints as " 0" so the column keeps the same width as a
                 // one-digit value.
-                escComment1.UTF8ToGBK(new Java.Lang.String("             " + (productview.CS == string.Empty ? " 0" : productview.CS)));
-                escComment1.UTF8ToGBK(new Java.Lang.String("     " + (productview.EA == string.Empty ? " 0" : productview.EA)));
+                escComment.UTF8ToGBK(new Java.Lang.String("             " + (productview.CS == string.Empty ? " 0" : productview.CS)));
+                escComment.UTF8ToGBK(new Java.Lang.String("     " + (productview.EA == string.Empty ? " 0" : productview.EA)));
                 string basePrice = string.Empty;
                 // The price is found by a linear search that matches the product ID's string form
                 // against the product code; when nothing matches, 0 is printed.
@@ -71,50 +71,50 @@ namespace taldaLor.SFA.Android.Printer
                         break;
                     }
                 }
-                escComment1.UTF8ToGBK(new Java.Lang.String("    " + (basePrice == string.Empty ? "0" : basePrice) + "\r\n"));
+                escComment.UTF8ToGBK(new Java.Lang.String("    " + (basePrice == string.Empty ? "0" : basePrice) + "\r\n"));
             }
-            escComment1.UTF8ToGBK(new Java.Lang.String("\r\n"));
-            escComment1.AddAlignMode(1);
-            escComment1.UTF8ToGBK(new Java.Lang.String("------------------------------\r\n"));
-            escComment1.AddAlignMode(0);
-            escComment1.UTF8ToGBK(new Java.Lang.String("Order Price:"));
-            escComment1.AddAlignMode(2);
+            escComment.UTF8ToGBK(new Java.Lang.String("\r\n"));
+            escComment.AddAlignMode(1);
+            escComment.UTF8ToGBK(new Java.Lang.String("------------------------------\r\n"));
+            escComment.AddAlignMode(0);
+            escComment.UTF8ToGBK(new Java.Lang.String("Order Price:"));
+            escComment.AddAlignMode(2);
             // A missing price summary prints 0 for every total line instead of failing.
             if (PD.PriceSummary != null)
-                escComment1.UTF8ToGBK(new Java.Lang.String(PD.PriceSummary.OrderPrice + "\r\n"));
+                escComment.UTF8ToGBK(new Java.Lang.String(PD.PriceSummary.OrderPrice + "\r\n"));
             else
-                escComment1.UTF8ToGBK(new Java.Lang.String("0\r\n"));
-            escComment1.AddAlignMode(0);
-            escComment1.UTF8ToGBK(new Java.Lang.String("TAX:"));
-            escComment1.AddAlignMode(2);
+                escComment.UTF8ToGBK(new Java.Lang.String("0\r\n"));
+            escComment.AddAlignMode(0);
+            escComment.UTF8ToGBK(new Java.Lang.String("TAX:"));
+            escComment.AddAlignMode(2);
             if (PD.PriceSummary != null)
-                escComment1.UTF8ToGBK(new Java.Lang.String(PD.PriceSummary.TAX + "\r\n"));
+                escComment.UTF8ToGBK(new Java.Lang.String(PD.PriceSummary.TAX + "\r\n"));
             else
-                escComment1.UTF8ToGBK(new Java.Lang.String("0\r\n"));
-            escComment1.AddAlignMode(0);
-            escComment1.UTF8ToGBK(new Java.Lang.String("Discount:"));
-            escComment1.AddAlignMode(2);
+                escComment.UTF8ToGBK(new Java.Lang.String("0\r\n"));
+            escComment.AddAlignMode(0);
+            escComment.UTF8ToGBK(new Java.Lang.String("Discount:"));
+            escComment.AddAlignMode(2);
             if (PD.PriceSummary != null)
-                escComment1.UTF8ToGBK(new Java.Lang.String(PD.PriceSummary.DISCOUNT + "\r\n"));
+                escComment.UTF8ToGBK(new Java.Lang.String(PD.PriceSummary.DISCOUNT + "\r\n"));
             else
-                escComment1.UTF8ToGBK(new Java.Lang.String("0\r\n"));
-            escComment1.AddAlignMode(0);
-            escComment1.UTF8ToGBK(new Java.Lang.String("Free Goods:"));
-            escComment1.AddAlignMode(2);
+                escComment.UTF8ToGBK(new Java.Lang.String("0\r\n"));
+            escComment.AddAlignMode(0);
+            escComment.UTF8ToGBK(new Java.Lang.String("Free Goods:"));
+            escComment.AddAlignMode(2);
             if (PD.PriceSummary != null)
-                escComment1.UTF8ToGBK(new Java.Lang.String(PD.PriceSummary.FREEGOODS + "\r\n"));
+                escComment.UTF8ToGBK(new Java.Lang.String(PD.PriceSummary.FREEGOODS + "\r\n"));
             else
-                escComment1.UTF8ToGBK(new Java.Lang.String("0\r\n"));
-            escComment1.AddAlignMode(0);
-            escComment1.UTF8ToGBK(new Java.Lang.String("Net Price:"));
-            escComment1.AddAlignMode(2);
+                escComment.UTF8ToGBK(new Java.Lang.String("0\r\n"));
+            escComment.AddAlignMode(0);
+            escComment.UTF8ToGBK(new Java.Lang.String("Net Price:"));
+            escComment.AddAlignMode(2);
             if (PD.PriceSummary != null)
-                escComment1.UTF8ToGBK(new Java.Lang.String(PD.PriceSummary.NETPrice + "\r\n"));
+                escComment.UTF8ToGBK(new Java.Lang.String(PD.PriceSummary.NETPrice + "\r\n"));
             else
-                escComment1.UTF8ToGBK(new Java.Lang.String("0\r\n"));
+                escComment.UTF8ToGBK(new Java.Lang.String("0\r\n"));
             // Two blank lines are fed so the last line clears the tear bar.
-            escComment1.AddFeedLines(2);
-            service.write(escComment1.buf);
+            escComment.AddFeedLines(2);
+            service.write(escComment.buf);
         }
     }
 }

@@ -74,9 +74,9 @@ namespace taldaLor.SFA.Android.Printer
                     Units = p.CS,
 
                 };
-                int iTemp = 0;
-                Int32.TryParse(string.IsNullOrEmpty(p.CS) ? "0" : p.CS, out iTemp);
-                TotalNum += iTemp;
+                int quantity = 0;
+                Int32.TryParse(string.IsNullOrEmpty(p.CS) ? "0" : p.CS, out quantity);
+                TotalNum += quantity;
                 // Every price entry whose PRODUCTID equals the code without leading zeros is
                 // applied. If several match, the later one overwrites the row fields while the
                 // totals add all of them.

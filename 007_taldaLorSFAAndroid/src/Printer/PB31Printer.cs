@@ -84,25 +84,25 @@ namespace taldaLor.SFA.Android.Printer
                 {
                     if (op.PRODUCTID == p.CODE.TrimStart(new char[] { '0' }))
                     {
-                        double i = 0;
+                        double productPrice = 0;
                         try
                         {
                             // Sub amount is BASE plus Adjustment. If either value cannot be
                             // converted, the price becomes 0 and 0 is added to the total.
-                            i = Convert.ToDouble(op.BASE) + Convert.ToDouble(op.Adjustment);
+                            productPrice = Convert.ToDouble(op.BASE) + Convert.ToDouble(op.Adjustment);
                         }
                         catch
                         {
-                            i = 0;
+                            productPrice = 0;
                         }
-                        product.Price = i == 0 ? "0" : i.ToString("f2");
-                        TotalPrice += i;
+                        product.Price = productPrice == 0 ? "0" : productPrice.ToString("f2");
+                        TotalPrice += productPrice;
                         try
                         {
                             // Unit price is sub amount divided by CS, for example 120 / 12 gives
                             // "10.00". CS of "0" gives infinity and does not throw, so the catch
                             // covers only values that cannot be converted.
-                            product.UnitPrice = (i / Convert.ToDouble(p.CS)).ToString("f2");
+                            product.UnitPrice = (productPrice / Convert.ToDouble(p.CS)).ToString("f2");
                         }
                         catch
                         {

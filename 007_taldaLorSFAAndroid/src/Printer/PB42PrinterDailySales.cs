@@ -41,7 +41,7 @@ namespace taldaLor.SFA.Android.Src.Printer
             footer_height = App.Footer_Height;
             // Layout values are read from App on every print, so settings changed between prints
             // take effect on the next one.
-            service.write(new Byte[] { (byte)ESC, (byte)0x45, (byte)0x5a });
+            service.write(new Byte[] { ESC, (byte)0x45, (byte)0x5a });
             index = App.Header_Height;
             // The PRINT header opens the block that the lone "}" later closes; any write placed
             // after that brace falls outside the report.

@@ -39,7 +39,7 @@ namespace taldaLor.SFA.Android.Src.Printer
             offset_y = App.OffSet_Y;
             total_line_height = App.Total_NextLine_Height;
             footer_height = App.Footer_Height;
-            service.write(new Byte[] { (byte)ESC, (byte)0x45, (byte)0x5a });
+            service.write(new Byte[] { ESC, (byte)0x45, (byte)0x5a });
             index = App.Header_Height;
             // The PRINT header opens the block that the lone "}" later closes; any write placed
             // after that brace falls outside the report.

@@ -81,88 +81,75 @@ namespace taldaLor.SFA.Android.Printer
 
 		public static byte[] print_linefeed ()
 		{
-			byte[] intToWidth = {0x0A};
-			return intToWidth;
+			return new byte[] {0x0A};
 		}
 
 		public static byte[] underline_1dot_on ()
 		{
 
-			byte[] intToWidth = {0x1B , 0x2D , 0x01};
-			return intToWidth;
+			return new byte[] {0x1B , 0x2D , 0x01};
 		}
 
 		public static byte[] underline_2dot_on ()
 		{
 
-			byte[] intToWidth = {0x1B , 0x2D , 0x02};
-			return intToWidth;
+			return new byte[] {0x1B , 0x2D , 0x02};
 		}
 
 		public static byte[] underline_off ()
 		{
 
-			byte[] intToWidth = {0x1B , 0x2D , 0x00};
-			return intToWidth;
+			return new byte[] {0x1B , 0x2D , 0x00};
 		}
 
 		public static byte[] init_printer ()
 		{
-			byte[] intToWidth = {0x1B , 0x40};
-			return intToWidth;
+			return new byte[] {0x1B , 0x40};
 		}
 
 		public static byte[] emphasized_on ()
 		{
-			byte[] intToWidth = {0x1B , 0x45 , 0x0F};
-			return intToWidth;
+			return new byte[] {0x1B , 0x45 , 0x0F};
 		}
 
 		public static byte[] emphasized_off ()
 		{
-			byte[] intToWidth = {0x1B , 0x45 , 0x00};
-			return intToWidth;
+			return new byte[] {0x1B , 0x45 , 0x00};
 		}
 
 		public static byte[] double_strike_on ()
 		{
 
-			byte[] intToWidth = {0x1B , 0x47 , 0x0F};
-			return intToWidth;
+			return new byte[] {0x1B , 0x47 , 0x0F};
 		}
 
 		public static byte[] double_strike_off ()
 		{
-			byte[] intToWidth = {0x1B , 0x47 , 0x00};
-		   return intToWidth;
+			return new byte[] {0x1B , 0x47 , 0x00};
 		}
 
 		public static byte[] select_fontA ()
 		{
 
-			byte[] intToWidth = {0x1B , 0x4D , 0x00};
-			return intToWidth;
+			return new byte[] {0x1B , 0x4D , 0x00};
 		}
 		
 		public static byte[] select_fontB ()
 		{
 
-			byte[] intToWidth = {0x1B , 0x4D , 0x01};
-			return intToWidth;
+			return new byte[] {0x1B , 0x4D , 0x01};
 		}
 		
 		public static byte[] select_fontC ()
 		{
 
-			byte[] intToWidth = {0x1B , 0x4D , 0x02};
-			return intToWidth;
+			return new byte[] {0x1B , 0x4D , 0x02};
 		}
 		
 		public static byte[] double_height_width_on ()
 		{
 
-			byte[] intToWidth = {0x1B , 0x21 , 0x38};
-			return intToWidth;
+			return new byte[] {0x1B , 0x21 , 0x38};
 		}
 		
 		/// <summary>
@@ -172,43 +159,37 @@ namespace taldaLor.SFA.Android.Printer
 		public static byte[] double_height_width_off ()
 		{
 
-			byte[] intToWidth = {0x1B , 0x21 , 0x00};
-			return intToWidth;
+			return new byte[] {0x1B , 0x21 , 0x00};
 		}
 		
 		public static byte[] double_height_on ()
 		{
 
-			byte[] intToWidth = {0x1B , 0x21 , 0x10};
-			return intToWidth;
+			return new byte[] {0x1B , 0x21 , 0x10};
 		}
 		
 		public static byte[] double_height_off ()
 		{
 
-			byte[] intToWidth = {0x1B , 0x21 , 0x00};
-			return intToWidth;
+			return new byte[] {0x1B , 0x21 , 0x00};
 		}
 
 		public static byte[] justification_left()
 		{
 
-			byte[] intToWidth = {0x1B , 0x61 , 0x00};
-			return intToWidth;
+			return new byte[] {0x1B , 0x61 , 0x00};
 		}
 
 		public static byte[] justification_center ()
 		{
 
-			byte[] intToWidth = {0x1B , 0x61 , 0x01};
-			return intToWidth;
+			return new byte[] {0x1B , 0x61 , 0x01};
 		}
 
 		public static byte[] justification_right ()
 		{
 
-			byte[] intToWidth = {0x1B , 0x61 , 0x02};
-			return intToWidth;
+			return new byte[] {0x1B , 0x61 , 0x02};
 		}
 
 		/// <summary>
@@ -217,34 +198,29 @@ namespace taldaLor.SFA.Android.Printer
 		public static byte[] print_and_feed_lines (Byte n)
 		{
 
-			byte[] intToWidth = {0x1B , 0x64 , n};
-			return intToWidth;
+			return new byte[] {0x1B , 0x64 , n};
 		}
 
 		public static byte[] print_and_reverse_feed_lines (Byte n)
 		{
 
-			byte[] intToWidth = {0x1B , 0x65 , n};
-			return intToWidth;
+			return new byte[] {0x1B , 0x65 , n};
 		}
 
 		public static byte[] drawer_kick ()
 		{
-			byte[] intToWidth = {0x1B , 0x70 , 0x00, 0x3C , 0x78};
-			return intToWidth;
+			return new byte[] {0x1B , 0x70 , 0x00, 0x3C , 0x78};
 		}
 
 		public static byte[] select_color1 ()
 		{
 
-			byte[] intToWidth = {0x1B , 0x72 , 0X00};
-			return intToWidth;
+			return new byte[] {0x1B , 0x72 , 0X00};
 		}
 
 		public static byte[] select_color2 ()
 		{
-			byte[] intToWidth = {0x1B , 0x72 , 0x01};
-			return intToWidth;
+			return new byte[] {0x1B , 0x72 , 0x01};
 		}
 
 		/// <summary>
@@ -254,32 +230,27 @@ namespace taldaLor.SFA.Android.Printer
 		public static byte[] select_code_tab (Byte cp)
 		{
 
-			byte[] intToWidth = {0x1B , 0x74 , cp};
-			return intToWidth;
+			return new byte[] {0x1B , 0x74 , cp};
 		}
 
 		public static byte[] white_printing_on ()
 		{
-			byte[] intToWidth = {0x1D , 0x42 , 0x01};
-			return intToWidth;
+			return new byte[] {0x1D , 0x42 , 0x01};
 		}
 
 		public static byte[] white_printing_off ()
 		{
-			byte[] intToWidth = {0x1D , 0x42 , 0x00};
-			return intToWidth;
+			return new byte[] {0x1D , 0x42 , 0x00};
 		}
 
 		public static byte[] feedpapercut ()
 		{
-			byte[] intToWidth = {0x1D , 0x56 , 0x41 , 0x00};
-			return intToWidth;
+			return new byte[] {0x1D , 0x56 , 0x41 , 0x00};
 		}
 
 		public static byte[] feedpapercut_partial ()
 		{
-			byte[] intToWidth = {0x1D , 0x56 , 0x42 , 0x00};
-			return intToWidth;
+			return new byte[] {0x1D , 0x56 , 0x42 , 0x00};
 		}
 
 		/// <summary>
@@ -288,20 +259,17 @@ namespace taldaLor.SFA.Android.Printer
 		public static byte[] barcode_height (Byte dots)
 		{
 
-			byte[] intToWidth = {0x1D , 0x68 , dots};
-			return intToWidth;
+			return new byte[] {0x1D , 0x68 , dots};
 		}
 
 		public static byte[] select_font_hri (Byte n)
 		{
-			byte[] intToWidth = {0x1D , 0x66 , n};
-			return intToWidth;
+			return new byte[] {0x1D , 0x66 , n};
 		}
 
 		public static byte[] select_position_hri (Byte n)
 		{
-			byte[] intToWidth = {0x1D , 0x48 , n};
-			return intToWidth;
+			return new byte[] {0x1D , 0x48 , n};
 		}
 
 
@@ -341,8 +309,7 @@ namespace taldaLor.SFA.Android.Printer
 
 			// The tab stop list ends with 0x00, so this sets exactly one stop at column col. Any
 			// earlier stops are replaced.
-			byte[] intToWidth = {0x1B , (byte)0x44 , col , 0x00};
-			return intToWidth;
+			return new byte[] {0x1B , (byte)0x44 , col , 0x00};
 		}
 
 

@@ -444,7 +444,7 @@ namespace taldaLor.SFA.Android.Printer
 			justification_center();
 			select_position_hri ((byte)1);
 			
-			print_bar_code ((byte) 2, "9783125171541");
+			print_bar_code (BarCode.EAN13, "9783125171541");
 			print_linefeed();
 			feedpapercut();
 		  

@@ -321,7 +321,7 @@ namespace taldaLor.SFA.Android.Src.Messages
             {
                 // With an empty list the adapter still reports one placeholder row, so a tap on it
                 // indexes an empty collection; the exception is caught and logged.
-                OUTMESSAGEVIEW values = outmessageviews[Convert.ToInt32(e.Position)];
+                OUTMESSAGEVIEW values = outmessageviews[e.Position];
                 if (values != null)
                 {
                     // READED "0" means unread; any other value counts as read.
@@ -350,7 +350,7 @@ namespace taldaLor.SFA.Android.Src.Messages
         {
             try
             {
-                INMESSAGEVIEW values = inmessageviews[Convert.ToInt32(e.Position)];
+                INMESSAGEVIEW values = inmessageviews[e.Position];
                 if (values != null)
                 {
                     App.InMessageView = values;

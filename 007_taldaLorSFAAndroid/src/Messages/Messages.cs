@@ -25,7 +25,7 @@ namespace taldaLor.SFA.Android.Src.Messages
     public class Messages : SFABaseActivity
     {
         /// <summary>
-        /// Tab tags; selectIndex holds one of these and decides what the Next button and the sync
+        /// Tab tags; selectedTabKey holds one of these and decides what the Next button and the sync
         /// result dialogs do.
         /// </summary>
         private const string TabKeyFirst = "tab1";
@@ -54,7 +54,7 @@ namespace taldaLor.SFA.Android.Src.Messages
         DataAdapter<INMESSAGEVIEW> adp;
         DataAdapter<OUTMESSAGEVIEW> adapter;
 
-        private string selectIndex = TabKeyFirst;
+        private string selectedTabKey = TabKeyFirst;
 
         protected override void OnCreate(Bundle bundle)
         {
@@ -132,11 +132,11 @@ namespace taldaLor.SFA.Android.Src.Messages
                 {
                     // On the first tab Next starts a message download; on the second it opens a
                     // new message screen whose return reloads the lists.
-                    if (selectIndex.Equals(TabKeyFirst))
+                    if (selectedTabKey.Equals(TabKeyFirst))
                     {
                         UploadToService("Inbox", "");
                     }
-                    else if (selectIndex.Equals(TabKeySecond))
+                    else if (selectedTabKey.Equals(TabKeySecond))
                     {
                         
                         Intent intent = new Intent();
@@ -213,7 +213,7 @@ namespace taldaLor.SFA.Android.Src.Messages
         {
             try
             {
-                selectIndex = e.TabId;
+                selectedTabKey = e.TabId;
                 BuildLocalizedApplicationBar();
 
                 if (e.TabId.Equals(TabKeyFirst))
@@ -481,7 +481,7 @@ namespace taldaLor.SFA.Android.Src.Messages
 
                 if (!isSyncSuccess)
                 {
-                    if (selectIndex.Equals(TabKeyFirst))
+                    if (selectedTabKey.Equals(TabKeyFirst))
                     {
                         OnCreateDialog(Resource.String.sync_sync_fail_download).Show();
                     }
@@ -492,7 +492,7 @@ namespace taldaLor.SFA.Android.Src.Messages
                 }
                 else
                 {
-                    if (selectIndex.Equals(TabKeyFirst))
+                    if (selectedTabKey.Equals(TabKeyFirst))
                     {
                         OnCreateDialog(Resource.String.sync_sync_success_download).Show();
                     }

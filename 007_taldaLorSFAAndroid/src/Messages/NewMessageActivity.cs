@@ -301,8 +301,8 @@ namespace taldaLor.SFA.Android.Src.Messages
 
                 // UI work is posted to the main looper because this handler may run on a sync
                 // thread.
-                Handler mainLooper = new Handler(this.MainLooper);
-                mainLooper.Post(actSyncEnd);
+                Handler mainHandler = new Handler(this.MainLooper);
+                mainHandler.Post(actSyncEnd);
             }
             catch (Exception ex)
             {
@@ -329,8 +329,8 @@ namespace taldaLor.SFA.Android.Src.Messages
                     SFADialog dialog = (SFADialog) OnCreateDialog(DIALOG_SUBMIT_SUCCESS);
                     dialog.SetPositiveButton(Resource.String._YES, (sender, e) =>
                     {
-                        Handler mainLooper = new Handler(this.MainLooper);
-                        mainLooper.Post(() =>
+                        Handler mainHandler = new Handler(this.MainLooper);
+                        mainHandler.Post(() =>
                         {
                             try
                             {

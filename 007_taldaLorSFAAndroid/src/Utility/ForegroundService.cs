@@ -78,13 +78,13 @@ namespace taldaLor.SFA.Android.Utility
 				var activityManager = (ActivityManager)this.ApplicationContext.GetSystemService (Context.ActivityService);
 				// Finds the first running task whose base activity is in this package and brings
 				// its top activity forward, reusing it rather than stacking a copy.
-				var appProcesses = activityManager.GetRunningTasks (int.MaxValue).ToList();
+				var runningTasks = activityManager.GetRunningTasks (int.MaxValue).ToList();
 
-				ActivityManager.RunningTaskInfo appProcess = null;
-				for (int i = 0; i < appProcesses.Count; i++) {
-					appProcess = appProcesses [i];
-					if (appProcess.BaseActivity.PackageName.Equals (ApplicationContext.PackageName)) {
-						var topActivity = appProcess.TopActivity;
+				ActivityManager.RunningTaskInfo runningTask = null;
+				for (int i = 0; i < runningTasks.Count; i++) {
+					runningTask = runningTasks [i];
+					if (runningTask.BaseActivity.PackageName.Equals (ApplicationContext.PackageName)) {
+						var topActivity = runningTask.TopActivity;
 						var topIntent = new Intent ();
 						topIntent.SetComponent (topActivity);
 						topIntent.SetFlags (ActivityFlags.NewTask | ActivityFlags.SingleTop | ActivityFlags.ClearTop);

@@ -422,7 +422,7 @@ namespace taldaLor.SFA.Android.Utility
         //启动前台服务
         public void startForegroundService()
         {
-            Intent it = new Intent("teldeDex.mobile.android.FOREGROUND");
+            Intent it = new Intent(ForegroundService.ACTION_FOREGROUND);
             it.SetClass(this, typeof(ForegroundService));
 
             it.SetPackage("taldaLor.SFA.Android.Utility");

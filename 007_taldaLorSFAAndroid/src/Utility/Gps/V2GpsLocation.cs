@@ -33,7 +33,7 @@ namespace taldaLor.SFA.Android.Utility.Gps
         private global::Android.OS.Handler waitTimeHandler;
         private global::Android.OS.Handler timeOutHandler;
         /// <summary>
-        /// The receiver is registered in AsyncGpsLocation and only updates CurrentBatteryReceiver,
+        /// The receiver is registered in AsyncGpsLocation and only updates CurrentBatteryLevel,
         /// which is then written into each log line.
         /// </summary>
         private BatteryReceiver batteryReceiver;
@@ -44,7 +44,7 @@ namespace taldaLor.SFA.Android.Utility.Gps
         /// <summary>
         /// 电量
         /// </summary>
-        public string CurrentBatteryReceiver { get; set; }
+        public string CurrentBatteryLevel { get; set; }
 
 
         /// <summary>
@@ -159,7 +159,7 @@ namespace taldaLor.SFA.Android.Utility.Gps
                                                                                 string.Empty,
                                                                                 "超时",
                                                                                 timerOut,
-                                                                                CurrentBatteryReceiver));
+                                                                                CurrentBatteryLevel));
                         // Stops listening and cancels both timers before the pause timer is
                         // created, so only one phase timer ever runs.
                         StopGpsLocation();
@@ -189,7 +189,7 @@ namespace taldaLor.SFA.Android.Utility.Gps
             try
             {
                 string startGpsLogMsg = "开启GPS-->当前时间:{0}, 当前电量:{1}";
-                CrashHandler.SaveGpsLogToLocalFile(string.Format(startGpsLogMsg, DateTime.Now, CurrentBatteryReceiver));
+                CrashHandler.SaveGpsLogToLocalFile(string.Format(startGpsLogMsg, DateTime.Now, CurrentBatteryLevel));
                 if (locationManager == null)
                 {
                     locationManager = (LocationManager)context.GetSystemService(Context.LocationService);
@@ -246,7 +246,7 @@ namespace taldaLor.SFA.Android.Utility.Gps
         public void StopGpsLocation()
         {
             string endGpsLogMsg = "结束GPS-->当前时间:{0}, 当前电量:{1}";
-            CrashHandler.SaveGpsLogToLocalFile(string.Format(endGpsLogMsg, DateTime.Now, CurrentBatteryReceiver));
+            CrashHandler.SaveGpsLogToLocalFile(string.Format(endGpsLogMsg, DateTime.Now, CurrentBatteryLevel));
             timerOut = 0;
             waitTime = 0;
 
@@ -318,7 +318,7 @@ namespace taldaLor.SFA.Android.Utility.Gps
                                                                             latitude,
                                                                             "成功",
                                                                             timeOut,
-                                                                            CurrentBatteryReceiver));
+                                                                            CurrentBatteryLevel));
 
                     // Also stored app-wide as the last known position, as text.
                     taldaLor.SFA.Shared.Utility.App.Latitude = latitude.ToString();
@@ -336,7 +336,7 @@ namespace taldaLor.SFA.Android.Utility.Gps
                                                                             string.Empty,
                                                                             string.Empty,
                                                                             "失败",
-                                                                            CurrentBatteryReceiver));
+                                                                            CurrentBatteryLevel));
                     if (GpsLocationCallback != null)
                     {
                         GpsLocationCallback(new LocationInfo() { Latitude = string.Empty, Longitude = string.Empty, Status = LocationStatus.Failed, ErrorMessage = "" });
@@ -419,7 +419,7 @@ namespace taldaLor.SFA.Android.Utility.Gps
                 int level = intent.GetIntExtra("level", 0);
                 int scale = intent.GetIntExtra("scale", 100);
                 string electricity = (level * 100 / scale) + "%";
-                V2GpsLocation.Instance.CurrentBatteryReceiver = electricity;
+                V2GpsLocation.Instance.CurrentBatteryLevel = electricity;
             }
         }
     }

@@ -43,7 +43,7 @@ namespace taldaLor.SFA.Android.Utility.Gps
         /// <summary>
         /// 电池量
         /// </summary>
-        public string CurrentBatteryReceiver { get; set; }
+        public string CurrentBatteryLevel { get; set; }
 
 
         /// <summary>
@@ -131,7 +131,7 @@ namespace taldaLor.SFA.Android.Utility.Gps
             }
             batteryReceiver = new BatteryReceiverV3();
             // The previous receiver is unregistered and a new one registered on every call; it
-            // only updates CurrentBatteryReceiver for logging.
+            // only updates CurrentBatteryLevel for logging.
             context.ApplicationContext.RegisterReceiver(batteryReceiver, filter);
 
             cancelTokenSource = new System.Threading.CancellationTokenSource();
@@ -179,7 +179,7 @@ namespace taldaLor.SFA.Android.Utility.Gps
                                                                                 string.Empty,
                                                                                 "超时",
                                                                                 timerOut,
-                                                                                CurrentBatteryReceiver));
+                                                                                CurrentBatteryLevel));
                         StopGpsLocation();
                         IntervalCount++;
                         // Example: first timeout gives 1, so a pause is started; the second gives
@@ -215,7 +215,7 @@ namespace taldaLor.SFA.Android.Utility.Gps
         public void StopGpsLocation()
         {
             string endGpsLogMsg = "结束GPS-->当前时间:{0}, 当前电量:{1}";
-            CrashHandler.SaveGpsLogToLocalFile(string.Format(endGpsLogMsg, DateTime.Now, CurrentBatteryReceiver));
+            CrashHandler.SaveGpsLogToLocalFile(string.Format(endGpsLogMsg, DateTime.Now, CurrentBatteryLevel));
             timerOut = 0;
             waitTime = 0;
 
@@ -281,7 +281,7 @@ namespace taldaLor.SFA.Android.Utility.Gps
                 _locationRequest.SetInterval(1000);//位置检索的间隔时间最大值
                 _locationRequest.SetFastestInterval(1000);//位置检索的间隔时间，每隔1秒轮询自身位置
 
-                CrashHandler.SaveGpsLogToLocalFile(string.Format(startGpsLogMsg, DateTime.Now, CurrentBatteryReceiver));
+                CrashHandler.SaveGpsLogToLocalFile(string.Format(startGpsLogMsg, DateTime.Now, CurrentBatteryLevel));
                 // Updates are requested only after the connection succeeds, in OnConnected, which
                 // uses _locationRequest built here.
                 _locationClient = new LocationClient(context, this, this);
@@ -332,7 +332,7 @@ namespace taldaLor.SFA.Android.Utility.Gps
                                                                             latitude,
                                                                             "成功",
                                                                             timeOut,
-                                                                            CurrentBatteryReceiver,
+                                                                            CurrentBatteryLevel,
                                                                             location.Provider));
 
                     // Also stored app-wide as the last known position, as text.
@@ -352,7 +352,7 @@ namespace taldaLor.SFA.Android.Utility.Gps
                                                                             string.Empty,
                                                                             "失败",
                                                                             timeOut,
-                                                                            CurrentBatteryReceiver));
+                                                                            CurrentBatteryLevel));
                     // A null location is still reported, as Failed with empty coordinates.
                     if (GpsLocationCallback != null)
                     {
@@ -457,7 +457,7 @@ namespace taldaLor.SFA.Android.Utility.Gps
                 int level = intent.GetIntExtra("level", 0);
                 int scale = intent.GetIntExtra("scale", 100);
                 string electricity = (level * 100 / scale) + "%";
-                V3GpsLocation.Instance.CurrentBatteryReceiver = electricity;
+                V3GpsLocation.Instance.CurrentBatteryLevel = electricity;
             }
         }
     }

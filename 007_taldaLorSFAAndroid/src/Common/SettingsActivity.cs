@@ -319,8 +319,8 @@ namespace taldaLor.SFA.Android.Src.Common
             if (values != null && values.Length > 0)
             {
                 // Split runs twice on the same string; both calls return the same parts.
-                _etUserName.Text = values.Split('|')[1].ToString();
-                _etPwd.Text = values.Split('|')[2].ToString();
+                _etUserName.Text = values.Split('|')[1];
+                _etPwd.Text = values.Split('|')[2];
             }
         }
 

@@ -55,8 +55,8 @@ namespace taldaLor.SFA.Android.Src.Common.Model
             if (apps != null && apps.Count > 0)
             {
                 string value = apps[0].VALUE;
-                StrYammerAccount = value.Split('|')[1].ToString();
-                StrYammerPassword = value.Split('|')[2].ToString();
+                StrYammerAccount = value.Split('|')[1];
+                StrYammerPassword = value.Split('|')[2];
                 return value;
             }
             return null;

@@ -187,8 +187,8 @@ namespace taldaLor.SFA.Android.Bluetooch
                         return;
 				    }
 
-				    bool bl = this.IsNumeric(e.Text.ToString());
-				    if (!bl)
+				    bool isNumeric = this.IsNumeric(e.Text.ToString());
+				    if (!isNumeric)
 				    {
 					    // Removes only the last character, so one bad keystroke typed at the end
 					    // is undone. Setting Text here fires TextChanged again, and the new text

@@ -374,10 +374,10 @@ namespace taldaLor.SFA.Android
                             }
                             break;
                     }
-                    LinearLayout.LayoutParams lp0 = new
+                    LinearLayout.LayoutParams labelParams = new
                     LinearLayout.LayoutParams(LinearLayout.LayoutParams.WrapContent, LinearLayout.LayoutParams.WrapContent);
-                    lp0.TopMargin = (int)this.Resources.GetDimension(Resource.Dimension.activity_vertical_margin);
-                    linlay.AddView(tv, lp0); ;
+                    labelParams.TopMargin = (int)this.Resources.GetDimension(Resource.Dimension.activity_vertical_margin);
+                    linlay.AddView(tv, labelParams); ;
                     linlay.AddView(tvvalue);
                 }
 

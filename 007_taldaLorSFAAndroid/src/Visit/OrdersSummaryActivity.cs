@@ -24,6 +24,7 @@ using BluetoothConnectHandler = taldaLor.SFA.Android.BluetoothConnectHandler;
 using taldaLor.SFA.Android.Utility;
 using System.Threading.Tasks;
 using DSoft.Messaging;
+using taldaLor.Pricing.Service;
 
 namespace taldaLor.SFA.Android.Src.Visit {
     using Printer = taldaLor.SFA.Android.Printer;
@@ -1129,7 +1130,7 @@ namespace taldaLor.SFA.Android.Src.Visit {
             Message msg = Message.Obtain(null, 1, 0, 0);
             Bundle bundle = new Bundle();
             bundle.PutInt("index", pageIndex);
-            bundle.PutInt("Action", 1005);
+            bundle.PutInt("Action", (int)PriceService.ResponseCode.PricingCode);
             bundle.PutString("KeyFields", "*");
             bundle.PutBoolean("PrepareCustomer", true);
             bundle.PutString("KeyValues", "*");
@@ -1182,7 +1183,7 @@ namespace taldaLor.SFA.Android.Src.Visit {
             _progressDialog.Show();
             Message msg = Message.Obtain(null, 1, 0, 0);
             Bundle bundle = new Bundle();
-            bundle.PutInt("Action", 1004);
+            bundle.PutInt("Action", (int)PriceService.ResponseCode.LoadCustomerCode);
             bundle.PutString("KeyFields", "*");
             bundle.PutString("KeyValues", "*");
             bundle.PutString("CustomerRef", orderViewList[0].Orderheaderview.CustomerCode);
@@ -2030,18 +2031,18 @@ namespace taldaLor.SFA.Android.Src.Visit {
                     switch (Code) {
                         // 1004 answers prepareCustomer and needs no handling. 1005 carries price
                         // data for the page index sent in loadPrice.
-                        case 1004:
+                        case (int)PriceService.ResponseCode.LoadCustomerCode:
                             break;
-                        case 1005:
+                        case (int)PriceService.ResponseCode.PricingCode:
                             int index = bundle.GetInt("index");
                             string Data = bundle.GetString("Data");
                             JSONObject resultObject = new JSONObject(Data);
                             onPriceDataLoaded(index, resultObject);
                             break;
-                        case 1007:
+                        case (int)PriceService.ResponseCode.Error:
                             Toast.MakeText(this, GetString(Resource.String.errorprompt_order_pricecount), ToastLength.Long).Show();
                             break;
-                        case 1008:
+                        case (int)PriceService.ResponseCode.NotInit:
                             Toast.MakeText(this, "Price data haven't been initialized!", ToastLength.Long).Show();
                             break;
                     }

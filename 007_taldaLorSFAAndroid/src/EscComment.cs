@@ -1641,7 +1641,7 @@ namespace taldaLor.SFA.Android
 			// limit applies after this padding.
 			if ((length % 2) != 0)
 			{
-				data = new Java.Lang.String("0" + ((object)data).ToString());
+				data = new Java.Lang.String("0" + data.ToString());
 			}
 			length = data.Length();
 

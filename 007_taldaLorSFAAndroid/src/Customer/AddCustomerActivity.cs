@@ -674,7 +674,7 @@ namespace taldaLor.SFA.Android.Src.Customer
                 }
 
                 _pd = ProgressUtil.GetShowingProgressDialog(this, false,
-                    ((Context) this).Resources.GetString(Resource.String.saving_data));
+                    Resources.GetString(Resource.String.saving_data));
 
                 string customerid = string.Empty;
                 // Every successful save makes a new id and code. Any earlier record with that id

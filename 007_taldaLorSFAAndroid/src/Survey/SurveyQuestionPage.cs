@@ -561,7 +561,7 @@ namespace taldaLor.SFA.Android.Src.Survey
         private void ShowAvgGroupScore(int groupid)
         {
             _avgscore = new Trans_MeasureTransactionDetailDAL().GetTotalScore(_repID, _profileID, groupid);
-            _avgscore = _avgscore == string.Empty || _countnum == 0 ? "0" : (((decimal)decimal.Parse(_avgscore)) / _countnum).ToString(@"0.00");
+            _avgscore = _avgscore == string.Empty || _countnum == 0 ? "0" : (decimal.Parse(_avgscore) / _countnum).ToString(@"0.00");
             groupAvgScore[groupid] = _avgscore;
         }
 

@@ -45,7 +45,7 @@ namespace taldaLor.SFA.Android.Src.Survey
         {
             
             container.AddView(pages[position].ContentView);
-            return (Java.Lang.Object)pages[position];
+            return pages[position];
         }
 
         /// <summary>

@@ -2257,7 +2257,7 @@ namespace taldaLor.SFA.Android.Src.Visit {
 
                     if (_priceList != null) {
                         var opc = _priceList
-                            .Where(d => ((string)d.PRODUCTID) == product.CODE && d.IsFreeGoods == product.IsFreeGoods).FirstOrDefault();
+                            .Where(d => d.PRODUCTID == product.CODE && d.IsFreeGoods == product.IsFreeGoods).FirstOrDefault();
                         if (opc != null) {
                             try {
                                 double.Parse(opc.BASE);

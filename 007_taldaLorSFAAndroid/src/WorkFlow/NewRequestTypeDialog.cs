@@ -130,7 +130,7 @@ namespace taldaLor.SFA.Android.Src.WorkFlow
 
         private void SQLiteBackgroundWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            new Handler(((Context)base.Activity).MainLooper).Post(() =>
+            new Handler(base.Activity.MainLooper).Post(() =>
                 {
                     try
                     {

@@ -567,8 +567,7 @@ namespace taldaLor.SFA.Android
 		public void AddCodePrint(int CodeType, Java.Lang.String data)
 		{
 			// An unknown type matches no case, so nothing is written.
-			int type = CodeType;
-			switch (type)
+			switch (CodeType)
 			{
 
 				case CodeUPC_A:

@@ -559,8 +559,7 @@ namespace taldaLor.SFA.Android.Src.Visit
             routeN += " AND (NAME LIKE '%" + keyword + "%'";
             routeN += " OR T2.CODE LIKE '%" + keyword + "%'";
             routeN += " OR ADDRESS_LINE LIKE '%" + keyword + "%')";
-            List<CUSTOMERINFOVIEW> owners = new DAL_CUSTOMER().SearchOffRoute(routeN).ToList();
-            return owners;
+            return new DAL_CUSTOMER().SearchOffRoute(routeN).ToList();
         }
 
         /// <summary>Ons the route.

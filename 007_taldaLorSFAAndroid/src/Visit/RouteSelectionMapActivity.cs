@@ -365,8 +365,7 @@ namespace taldaLor.SFA.Android.Src.Visit
             double avgLat = (maxLat + minLat) / 2;
             double avgLng = (maxLng + minLng) / 2;
 
-            LatLng result = new LatLng(avgLat, avgLng);
-            return result;
+            return new LatLng(avgLat, avgLng);
         }
 
         public LatLngBounds GetLatLngBounds(IList<LatLng> latLngs)

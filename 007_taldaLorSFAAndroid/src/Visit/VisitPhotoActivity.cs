@@ -537,8 +537,7 @@ namespace taldaLor.SFA.Android.Src.Visit
             Java.Text.SimpleDateFormat simpleDateFormat = new Java.Text.SimpleDateFormat("yyyy-MM-dd_HH-mm-ss");
             string dtDname = simpleDateFormat.Format(dt);
 
-            string strPath = path + "/" + dtDname + ".PNG";
-            return strPath;
+            return path + "/" + dtDname + ".PNG";
         }
 
         protected override void OnActivityResult(int requestCode, Result resultCode, Intent data)

@@ -1424,8 +1424,7 @@ namespace taldaLor.SFA.Android.Src.WorkFlow
             Java.Text.SimpleDateFormat sdf = new Java.Text.SimpleDateFormat("yyyy-MM-dd_HH-mm-ss");
             // The camera file is named by the second. Two shots within the same second share a
             // path.
-            string photoPath = picturesPath + "/"+ sdf.Format(date) + ".PNG";   //暂时固定png格式
-            return photoPath;
+            return picturesPath + "/"+ sdf.Format(date) + ".PNG";   //暂时固定png格式
         }
 
         private static void CheckAndCreateDir(string sPath)

@@ -980,25 +980,25 @@ namespace taldaLor.SFA.Android.Src.WorkFlow
             // Single quotes are doubled so the value fits inside an SQL string literal.
             if (listcontrolitem != null && listcontrolitem != "")
             {//通过特定SQL语句用控件唯一标示取值
-                int mk = 0;
+                int placeholderCount = 0;
                 for (int i = 0; i < listcontrolitem.Length; i++)
                 {
                     if (listcontrolitem[i] == '{')
                     {
-                        mk++;
+                        placeholderCount++;
                     }
                 }
 
                 string idTag = "";
                 // The count of '{' decides how many replacements run. Each pass takes the first
                 // '{' and the first '}', so placeholders must not nest.
-                for (int jj = 0; jj < mk; jj++)
+                for (int jj = 0; jj < placeholderCount; jj++)
                 {
                     if (listcontrolitem.IndexOf("{") >= 0)
                     {
-                        int jy = listcontrolitem.IndexOf("{") + 1;
-                        int yL = listcontrolitem.IndexOf("}") - jy;
-                        idTag = listcontrolitem.Substring(jy, yL);
+                        int idStart = listcontrolitem.IndexOf("{") + 1;
+                        int idLength = listcontrolitem.IndexOf("}") - idStart;
+                        idTag = listcontrolitem.Substring(idStart, idLength);
 
                         // Replace swaps every copy of the same placeholder at once. The later
                         // passes then find no '{' and do nothing.
@@ -1133,11 +1133,11 @@ namespace taldaLor.SFA.Android.Src.WorkFlow
         {
             CreateTextView(titleText, isreq, false);
 
-            var start1Output = DateUtil.GetFormatTimeByDateStr(System.DateTime.Now.ToString(), "MM/dd/yyyy HH:mm:ss", "yyyy-MM-dd hh:mm a");
+            var nowText = DateUtil.GetFormatTimeByDateStr(System.DateTime.Now.ToString(), "MM/dd/yyyy HH:mm:ss", "yyyy-MM-dd hh:mm a");
             // An empty input defaults to now. Both paths turn the "MM/dd/yyyy HH:mm:ss" text into
             // "yyyy-MM-dd hh:mm a". This needs DateTime.Now.ToString() to follow that culture
             // format.
-            _dateTime = "".Equals(listcontrolitem) ? start1Output : DateUtil.GetFormatTimeByDateStr(listcontrolitem, "MM/dd/yyyy HH:mm:ss", "yyyy-MM-dd hh:mm a");
+            _dateTime = "".Equals(listcontrolitem) ? nowText : DateUtil.GetFormatTimeByDateStr(listcontrolitem, "MM/dd/yyyy HH:mm:ss", "yyyy-MM-dd hh:mm a");
 
             var dateWiget = new DateTimeWidget(this, true, _dateTime);
             dateWiget.SetItemClickListener(this);

@@ -549,11 +549,11 @@ namespace taldaLor.SFA.Android.Src.WorkFlow
                         // stripped before decoding, and an empty body leaves the view unchanged.
                         if (result.Result && result.Message != null)
                         {
-                            string ssss = result.Message.ToString();
-                            if (ssss == string.Empty || ssss.Replace("\"", "") == string.Empty)
+                            string body = result.Message.ToString();
+                            if (body == string.Empty || body.Replace("\"", "") == string.Empty)
                                 return;
 
-                            MemoryStream ms = new MemoryStream(System.Convert.FromBase64String(ssss.Replace("\"", "").Replace("\\", "")));
+                            MemoryStream ms = new MemoryStream(System.Convert.FromBase64String(body.Replace("\"", "").Replace("\\", "")));
                             if (!string.IsNullOrEmpty(result.Param)
                                 && ms != null)
                             {

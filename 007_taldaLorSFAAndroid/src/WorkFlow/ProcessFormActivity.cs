@@ -1327,14 +1327,14 @@ namespace taldaLor.SFA.Android.Src.WorkFlow
         
 
         /// <summary>
-        /// The bitmap is recycled after StoreInSD has written it to disk; the display later decodes
+        /// The bitmap is recycled after StoreSign has written it to disk; the display later decodes
         /// the saved file instead.
         /// </summary>
         public static void mSaveImage()
         {
             //获取生成的图片
             Bitmap bmp = handWritingView.getCachebBitmap();
-            StoreInSD(bmp);
+            StoreSign(bmp);
 
             bmp.Recycle();
             bmp = null;
@@ -1343,7 +1343,7 @@ namespace taldaLor.SFA.Android.Src.WorkFlow
         /// <summary>
         /// 保存签名图片
         /// </summary>
-        public static void StoreInSD(Bitmap bitmap)
+        public static void StoreSign(Bitmap bitmap)
         {
             string filename = string.Empty;
             filename = string.Format("{0}.{1}", Guid.NewGuid().ToString(), FILE_TYPE);

@@ -60,7 +60,7 @@ namespace taldaLor.SFA.Android.Src.WorkFlow
                     {
                         // Items in list are expected to be the hosted RequestStatusActivity
                         // instances in tab order; list[0] syncs the first tab, list[1] the second.
-                        if(TabId)
+                        if(isFirstTab)
                         {
                             ((RequestStatusActivity)list[0]).StartSync();
                         }
@@ -87,13 +87,13 @@ namespace taldaLor.SFA.Android.Src.WorkFlow
 
         }
 
-        private bool TabId = true;
+        private bool isFirstTab = true;
 
         void TabHost_TabChanged(object sender, TabHost.TabChangeEventArgs e)
         {
-            // TabId is a toggle, not a read of the current tab: it assumes exactly two tabs and
+            // isFirstTab is a toggle, not a read of the current tab: it assumes exactly two tabs and
             // that each change event means a switch, so true means the first tab is showing.
-            TabId = !TabId;
+            isFirstTab = !isFirstTab;
         }
 
         protected override void OnDestroy()

@@ -82,7 +82,7 @@ namespace taldaLor.SFA.Android.Src.WorkFlow
             {
                 try
                 {
-                    // The signature is only registered after the file is written. StoreInSD sends
+                    // The signature is only registered after the file is written. StoreSign sends
                     // this message with isSuccess true only after writing succeeds.
                     _isSignPanel = true;
                     var bitmap = BitmapFactory.DecodeFile(signPath);
@@ -1478,10 +1478,10 @@ namespace taldaLor.SFA.Android.Src.WorkFlow
             // is a fixed text.
             fileName = string.Format("{0}-{1}-{2}-{3}-{4}", System.DateTime.Today.ToString("yyyyMMdd"), App.User.UserCode,
                                      "WorkFolwCustomer", "WorkFlow", fileName);
-            string tsdCardPath = System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal);
-            string filePath = string.Format("{0}/{1}/{2}", tsdCardPath, "TMP_VISIT_IMAGE", fileName);
+            string personalPath = System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal);
+            string filePath = string.Format("{0}/{1}/{2}", personalPath, "TMP_VISIT_IMAGE", fileName);
 
-            string dirPath = string.Format("{0}/{1}", tsdCardPath, "TMP_VISIT_IMAGE");
+            string dirPath = string.Format("{0}/{1}", personalPath, "TMP_VISIT_IMAGE");
             CheckAndCreateDir(dirPath);
             if (RequestFormActivity.CompressFile(stream, filePath))
             {
@@ -1636,10 +1636,10 @@ namespace taldaLor.SFA.Android.Src.WorkFlow
 
         public static void mSaveImage()
         {
-            // The captured bitmap is recycled inside StoreInSD on success and again here. The
+            // The captured bitmap is recycled inside StoreSign on success and again here. The
             // handler reads the saved file, not this bitmap.
             var bitmap = handWritingView.getCachebBitmap();
-            RequestFormActivity.StoreInSD(bitmap);
+            RequestFormActivity.StoreSign(bitmap);
 
             if (bitmap != null)
             {
@@ -1648,7 +1648,7 @@ namespace taldaLor.SFA.Android.Src.WorkFlow
             }
         }
 
-        public static void StoreInSD(Bitmap bitmap)
+        public static void StoreSign(Bitmap bitmap)
         {
             // signPath is created once and reused, so a second signature overwrites the same file.
             // OnPause resets it to null.
@@ -1660,10 +1660,10 @@ namespace taldaLor.SFA.Android.Src.WorkFlow
                 string fileName = string.Format(tag, guid.ToString(), FILE_TYPE);
                 fileName = string.Format("{0}-{1}-{2}-{3}-{4}", System.DateTime.Today.ToString("yyyyMMdd"), App.User.UserCode, "WorkFolwCustomer", "Sign", fileName);
 
-                string tsdCardPath = System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal);
-                signPath = string.Format("{0}/{1}/{2}", tsdCardPath, "TMP_VISIT_IMAGE", fileName);
+                string personalPath = System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal);
+                signPath = string.Format("{0}/{1}/{2}", personalPath, "TMP_VISIT_IMAGE", fileName);
 
-                string dirPath = string.Format("{0}/{1}", tsdCardPath, "TMP_VISIT_IMAGE");
+                string dirPath = string.Format("{0}/{1}", personalPath, "TMP_VISIT_IMAGE");
                 CheckAndCreateDir(dirPath);
             }
 

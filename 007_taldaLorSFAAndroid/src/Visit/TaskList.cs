@@ -795,10 +795,10 @@ namespace taldaLor.SFA.Android.Src.Visit
             SFADialog dialog = new SFADialog(this);
             // With an empty reason list the dialog shows no choices. Confirm then stores empty
             // reason fields.
-            string[] nesting_listarr1 = new string[this.DataList_noorder.Count];
+            string[] noOrderReasonarr = new string[this.DataList_noorder.Count];
             for (int i = 0; i < this.DataList_noorder.Count; i++)
             {
-                nesting_listarr1[i] = this.DataList_noorder[i].CodeDesc;
+                noOrderReasonarr[i] = this.DataList_noorder[i].CodeDesc;
             }
 
             dialog.SetTitle(this.GetString(Resource.String.CommonCaption_NoOrderVisitReason));
@@ -808,11 +808,11 @@ namespace taldaLor.SFA.Android.Src.Visit
             if (string.IsNullOrEmpty(App.VisitInfo.NO_ORDER_REASON))
             {
                 // 第二个参数，用于默认对键的选定（通底是通过单选按钮出现一个小红点），
-                dialog.SetSingleChoiceItems(nesting_listarr1, 0, null);
+                dialog.SetSingleChoiceItems(noOrderReasonarr, 0, null);
             }
             else
             {
-                dialog.SetSingleChoiceItems(nesting_listarr1, singleCheckedPosition_noorder, null);
+                dialog.SetSingleChoiceItems(noOrderReasonarr, singleCheckedPosition_noorder, null);
             }
 
 

@@ -156,8 +156,8 @@ namespace taldaLor.SFA.Android
 		{
 			try
 			{
-				int paramData;
-				int paramReplace;
+				int lengthLow;
+				int lengthHigh;
 				// The text is encoded as big-endian UTF-16 with no byte-order mark, so the
 				// payload is 2 * length bytes and the count sent below is the character count.
 				byte[] bytes = data.GetBytes("UTF-16BE");
@@ -166,13 +166,13 @@ namespace taldaLor.SFA.Android
 
 				// The character count goes out as two bytes, low byte first. For example, 300
 				// chars gives 0x2C 0x01.
-				paramData = (byte)paramLength;
-				paramReplace = (byte)(paramLength >> 8);
+				lengthLow = (byte)paramLength;
+				lengthHigh = (byte)(paramLength >> 8);
 
 				buf[index++] = 0x1C;
 				buf[index++] = 0x55;
-				buf[index++] = (byte)paramData;
-				buf[index++] = (byte)paramReplace;
+				buf[index++] = (byte)lengthLow;
+				buf[index++] = (byte)lengthHigh;
 				for (int i = 0; i < n; i++)
 				{
 				    buf[index++] = bytes[i];
@@ -839,8 +839,8 @@ namespace taldaLor.SFA.Android
 		{
 			int printType;
 			int length;
-			int num1 = 0;
-			int num2 = 0;
+			int evenIndexSum = 0;
+			int oddIndexSum = 0;
 			int result = 0;
 
 			printType = CodeUPC_A;
@@ -860,16 +860,16 @@ namespace taldaLor.SFA.Android
 
 			for (int j = 0; j < length; j += 2)
 			{
-				num1 += data.CharAt(j) - 48;
+				evenIndexSum += data.CharAt(j) - 48;
 			}
 
 			for (int i1 = 1; i1 < length; i1 += 2)
 			{
-				num2 += data.CharAt(i1) - 48;
+				oddIndexSum += data.CharAt(i1) - 48;
 			}
 
 			// The outer % 10 turns a result of 10 into 0 when the sum is already a multiple of 10.
-			result = (10 - (num1 * 3 + num2) % 10) % 10;
+			result = (10 - (evenIndexSum * 3 + oddIndexSum) % 10) % 10;
 			buf[index++] = (byte)(result + 48);
 		}
 
@@ -882,7 +882,7 @@ namespace taldaLor.SFA.Android
 			// string throws. data[0] is sent but not used for the check.
 			int length = data.Length();
 			char[] array = new char[11];
-			int num1, num2, num3;
+			int evenIndexSum, oddIndexSum, checkDigit;
 
 			buf[index++] = 0x1D;
 			buf[index++] = 0x6B;
@@ -1021,18 +1021,18 @@ namespace taldaLor.SFA.Android
 					array[10] = data.CharAt(5);
 					break;
 			}
-			num1 = 0;
-			num2 = 0;
+			evenIndexSum = 0;
+			oddIndexSum = 0;
 			for (int j = 0; j < 11; j += 2)
 			{
-				num1 += array[j] - 48;
+				evenIndexSum += array[j] - 48;
 			}
 			for (int k = 1; k < 11; k += 2)
 			{
-				num2 += array[k] - 48;
+				oddIndexSum += array[k] - 48;
 			}
-			num3 = (10 - (num1 * 3 + num2) % 10) % 10;
-			buf[index++] = (byte)(num3 + 48);
+			checkDigit = (10 - (evenIndexSum * 3 + oddIndexSum) % 10) % 10;
+			buf[index++] = (byte)(checkDigit + 48);
 		}
 
 		/**
@@ -1041,9 +1041,9 @@ namespace taldaLor.SFA.Android
 		private void mCodeEAN8(Java.Lang.String data)
 		{
 			int length = data.Length();
-			int num1 = 0;
-			int num2 = 0;
-			int num3;
+			int evenIndexSum = 0;
+			int oddIndexSum = 0;
+			int checkDigit;
 
 			buf[index++] = 0x1D;
 			buf[index++] = 0x6B;
@@ -1056,18 +1056,18 @@ namespace taldaLor.SFA.Android
 				buf[index++] = (byte)data.CharAt(i);
 			}
 
-			num1 = 0;
-			num2 = 0;
+			evenIndexSum = 0;
+			oddIndexSum = 0;
 			for (int j = 0; j < length; j += 2)
 			{
-				num1 += data.CharAt(j) - 48;
+				evenIndexSum += data.CharAt(j) - 48;
 			}
 			for (int k = 1; k < length; k += 2)
 			{
-				num2 += data.CharAt(k) - 48;
+				oddIndexSum += data.CharAt(k) - 48;
 			}
-			num3 = (10 - (num1 * 3 + num2) % 10) % 10;
-			buf[index++] = (byte)(num3 + 48);
+			checkDigit = (10 - (evenIndexSum * 3 + oddIndexSum) % 10) % 10;
+			buf[index++] = (byte)(checkDigit + 48);
 		}
 
 		/**
@@ -1076,9 +1076,9 @@ namespace taldaLor.SFA.Android
 		private void mCodeEAN13(Java.Lang.String data)
 		{
 			int length;
-			int num1 = 0;
-			int num2 = 0;
-			int num3;
+			int evenIndexSum = 0;
+			int oddIndexSum = 0;
+			int checkDigit;
 
 			length = data.Length();
 			buf[index++] = 0x1D;
@@ -1090,21 +1090,21 @@ namespace taldaLor.SFA.Android
 				buf[index++] = (byte)data.CharAt(i);
 			}
 
-			num1 = 0;
-			num2 = 0;
+			evenIndexSum = 0;
+			oddIndexSum = 0;
 			for (int j = 0; j < length; j += 2)
 			{
-				num1 += (byte)data.CharAt(j) - 48;
+				evenIndexSum += (byte)data.CharAt(j) - 48;
 			}
 			for (int k = 1; k < length; k += 2)
 			{
-				num2 += (byte)data.CharAt(k) - 48;
+				oddIndexSum += (byte)data.CharAt(k) - 48;
 			}
 			// Here the odd indexes carry weight 3, the reverse of UPC-A, because the 12 data
 			// digits of EAN-13 shift the parity by one place. For example, "400638133393": 20 +
 			// 23*3 = 89, check 1.
-			num3 = (10 - (num1 + num2 * 3) % 10) % 10;
-			buf[index++] = (byte)(num3 + 48);
+			checkDigit = (10 - (evenIndexSum + oddIndexSum * 3) % 10) % 10;
+			buf[index++] = (byte)(checkDigit + 48);
 		}
 
 		/**
@@ -1181,12 +1181,12 @@ namespace taldaLor.SFA.Android
 		private void mCode93(Java.Lang.String data)
 		{
 			int length = data.Length();
-			int num1 = 0;
-			int num2;
-			int num3 = 0;
-			int num11;
-			int num12 = 0;
-			int num21;
+			int cSum = 0;
+			int cPos;
+			int cValue = 0;
+			int cChar;
+			int kSum = 0;
+			int kPos;
 
 			buf[index++] = 0x1D;
 			buf[index++] = 0x6B;
@@ -1199,186 +1199,186 @@ namespace taldaLor.SFA.Android
 				buf[index++] = (byte)data.CharAt(i);
 			}
 
-			num1 = 0;
-			int num13 = 1;
+			cSum = 0;
+			int cWeight = 1;
 			// The C check walks the data from the right with weights 1, 2, ..., 20, then starts
 			// again at 1. Characters map to values 0-9 for digits, 10-35 for A-Z, and 36-42 for -
 			// . space $ / + %. For example, "AB": 11*1 + 10*2 = 31, and 31 % 47 = 31 gives 'V'.
-			for (num2 = length - 1; num2 >= 0; num2--)
+			for (cPos = length - 1; cPos >= 0; cPos--)
 			{
-				if (data.CharAt(num2) >= '0' && data.CharAt(num2) <= ':')
+				if (data.CharAt(cPos) >= '0' && data.CharAt(cPos) <= ':')
 				{
-					num1 += (data.CharAt(num2) - 48) * num13;
+					cSum += (data.CharAt(cPos) - 48) * cWeight;
 				}
-				else if (data.CharAt(num2) >= 'A' && data.CharAt(num2) <= 'Z')
+				else if (data.CharAt(cPos) >= 'A' && data.CharAt(cPos) <= 'Z')
 				{
-					num1 += (data.CharAt(num2) - 55) * num13;
+					cSum += (data.CharAt(cPos) - 55) * cWeight;
 				}
-				else if (data.CharAt(num2) == '-')
+				else if (data.CharAt(cPos) == '-')
 				{
-					num1 += 36 * num13;
+					cSum += 36 * cWeight;
 				}
-				else if (data.CharAt(num2) == '.')
+				else if (data.CharAt(cPos) == '.')
 				{
-					num1 += 37 * num13;
+					cSum += 37 * cWeight;
 				}
-				else if (data.CharAt(num2) == ' ')
+				else if (data.CharAt(cPos) == ' ')
 				{
-					num1 += 38 * num13;
+					cSum += 38 * cWeight;
 				}
-				else if (data.CharAt(num2) == '$')
+				else if (data.CharAt(cPos) == '$')
 				{
-					num1 += 39 * num13;
+					cSum += 39 * cWeight;
 				}
-				else if (data.CharAt(num2) == '/')
+				else if (data.CharAt(cPos) == '/')
 				{
-					num1 += 40 * num13;
+					cSum += 40 * cWeight;
 				}
-				else if (data.CharAt(num2) == '+')
+				else if (data.CharAt(cPos) == '+')
 				{
-					num1 += 41 * num13;
+					cSum += 41 * cWeight;
 				}
-				else if (data.CharAt(num2) == '%')
+				else if (data.CharAt(cPos) == '%')
 				{
-					num1 += 42 * num13;
+					cSum += 42 * cWeight;
 				}
-				if (num13 == 20)
+				if (cWeight == 20)
 				{
-					num13 = 0;
+					cWeight = 0;
 				}
-				num13++;
+				cWeight++;
 			}
 			// The value is mapped back to its character with the same table. Values above 42
 			// cannot occur from this map, since 47 is the modulus.
-			num3 = num1 % 47;
-			num11 = 0;
-			if (num3 >= 0 && num3 <= 9)
+			cValue = cSum % 47;
+			cChar = 0;
+			if (cValue >= 0 && cValue <= 9)
 			{
-				num11 = num3 + 48;
+				cChar = cValue + 48;
 			}
-			else if (num3 >= 10 && num3 <= 35)
+			else if (cValue >= 10 && cValue <= 35)
 			{
-				num11 = num3 + 55;
+				cChar = cValue + 55;
 			}
-			else if (num3 == 36)
+			else if (cValue == 36)
 			{
-				num11 = 45;
+				cChar = 45;
 			}
-			else if (num3 == 37)
+			else if (cValue == 37)
 			{
-				num11 = 46;
+				cChar = 46;
 			}
-			else if (num3 == 38)
+			else if (cValue == 38)
 			{
-				num11 = 32;
+				cChar = 32;
 			}
-			else if (num3 == 39)
+			else if (cValue == 39)
 			{
-				num11 = 36;
+				cChar = 36;
 			}
-			else if (num3 == 40)
+			else if (cValue == 40)
 			{
-				num11 = 47;
+				cChar = 47;
 			}
-			else if (num3 == 41)
+			else if (cValue == 41)
 			{
-				num11 = 43;
+				cChar = 43;
 			}
-			else if (num3 == 42)
+			else if (cValue == 42)
 			{
-				num11 = 37;
+				cChar = 37;
 			}
-			buf[index++] = (byte)num11;
-			num12 = 0;
+			buf[index++] = (byte)cChar;
+			kSum = 0;
 			// The K check gives C weight 1 and the data weights from 2, cycling 1 to 15. For "AB"
 			// with C=31: 31 + 11*2 + 10*3 = 83, and 83 % 47 = 36 gives '-'.
-			int num23 = 1;
-			num12 = num23 * num3;
-			num23++;
-			for (num21 = length - 1; num21 >= 0; num21--)
+			int kWeight = 1;
+			kSum = kWeight * cValue;
+			kWeight++;
+			for (kPos = length - 1; kPos >= 0; kPos--)
 			{
-				if (data.CharAt(num21) >= '0' && data.CharAt(num21) <= ':')
+				if (data.CharAt(kPos) >= '0' && data.CharAt(kPos) <= ':')
 				{
-					num12 += (data.CharAt(num21) - 48) * num23;
+					kSum += (data.CharAt(kPos) - 48) * kWeight;
 				}
-				else if (data.CharAt(num21) >= 'A' && data.CharAt(num21) <= 'Z')
+				else if (data.CharAt(kPos) >= 'A' && data.CharAt(kPos) <= 'Z')
 				{
-					num12 += (data.CharAt(num21) - 55) * num23;
+					kSum += (data.CharAt(kPos) - 55) * kWeight;
 				}
-				else if (data.CharAt(num21) == '-')
+				else if (data.CharAt(kPos) == '-')
 				{
-					num12 += 36 * num23;
+					kSum += 36 * kWeight;
 				}
-				else if (data.CharAt(num21) == '.')
+				else if (data.CharAt(kPos) == '.')
 				{
-					num12 += 37 * num23;
+					kSum += 37 * kWeight;
 				}
-				else if (data.CharAt(num21) == ' ')
+				else if (data.CharAt(kPos) == ' ')
 				{
-					num12 += 38 * num23;
+					kSum += 38 * kWeight;
 				}
-				else if (data.CharAt(num21) == '$')
+				else if (data.CharAt(kPos) == '$')
 				{
-					num12 += 39 * num23;
+					kSum += 39 * kWeight;
 				}
-				else if (data.CharAt(num21) == '/')
+				else if (data.CharAt(kPos) == '/')
 				{
-					num12 += 40 * num23;
+					kSum += 40 * kWeight;
 				}
-				else if (data.CharAt(num21) == '+')
+				else if (data.CharAt(kPos) == '+')
 				{
-					num12 += 41 * num23;
+					kSum += 41 * kWeight;
 				}
-				else if (data.CharAt(num21) == '%')
+				else if (data.CharAt(kPos) == '%')
 				{
-					num12 += 42 * num23;
+					kSum += 42 * kWeight;
 				}
-				if (num23 == 15)
+				if (kWeight == 15)
 				{
-					num23 = 0;
+					kWeight = 0;
 				}
-				num23++;
+				kWeight++;
 			}
 
-			int num22 = num12 % 47;
-			int num24 = 0;
-			if (num22 >= 0 && num22 <= 9)
+			int kValue = kSum % 47;
+			int kChar = 0;
+			if (kValue >= 0 && kValue <= 9)
 			{
-				num24 = num22 + 48;
+				kChar = kValue + 48;
 			}
-			else if (num22 >= 10 && num22 <= 35)
+			else if (kValue >= 10 && kValue <= 35)
 			{
-				num24 = num22 + 55;
+				kChar = kValue + 55;
 			}
-			else if (num22 == 36)
+			else if (kValue == 36)
 			{
-				num24 = 45;
+				kChar = 45;
 			}
-			else if (num22 == 37)
+			else if (kValue == 37)
 			{
-				num24 = 46;
+				kChar = 46;
 			}
-			else if (num22 == 38)
+			else if (kValue == 38)
 			{
-				num24 = 32;
+				kChar = 32;
 			}
-			else if (num22 == 39)
+			else if (kValue == 39)
 			{
-				num24 = 36;
+				kChar = 36;
 			}
-			else if (num22 == 40)
+			else if (kValue == 40)
 			{
-				num24 = 47;
+				kChar = 47;
 			}
-			else if (num22 == 41)
+			else if (kValue == 41)
 			{
-				num24 = 43;
+				kChar = 43;
 			}
-			else if (num22 == 42)
+			else if (kValue == 42)
 			{
-				num24 = 37;
+				kChar = 37;
 			}
-			buf[index++] = (byte)num24;
+			buf[index++] = (byte)kChar;
 			buf[index++] = 0x2A;
 		}
 
@@ -1390,8 +1390,8 @@ namespace taldaLor.SFA.Android
 			int printType = 0x49;    //printType
 			int paramNum;
 			int length = data.Length();
-			int num31 = 0;
-			int num32 = 0;
+			int checkSum = 0;
+			int checkWeight = 0;
 			//바코드 출력 
 			buf[index++] = 0x1D;
 			buf[index++] = 0x6B;
@@ -1428,69 +1428,69 @@ namespace taldaLor.SFA.Android
 			// Start A has value 103, and the data positions are weighted from 1. Chars 32-95 take
 			// value c-32 and control chars take c+64. For example, "AB": 103 + 33 + 2*34 = 204,
 			// and 204 % 103 = 101.
-			num31 = 103;
-			num32 = 1;
+			checkSum = 103;
+			checkWeight = 1;
 			for (int i = 0; i < data.Length(); i++)
 			{
 				if ((data.CharAt(i) >= 32) && (data.CharAt(i) <= 95))
 				{
-					num31 += ((num32++) * (data.CharAt(i) - 32));
+					checkSum += ((checkWeight++) * (data.CharAt(i) - 32));
 				}
 				else if ((data.CharAt(i) <= 31) && (data.CharAt(i) >= 0))
 				{
-					num31 += ((num32++) * (data.CharAt(i) + 64));
+					checkSum += ((checkWeight++) * (data.CharAt(i) + 64));
 				}
 			}
-			num31 %= 103;
+			checkSum %= 103;
 			// Values 96 to 102 have no plain character in set A, so they are sent as "{" plus a
 			// code byte. The length then needs one more byte.
-			if ((num31 >= 0) && (num31 <= 63))
+			if ((checkSum >= 0) && (checkSum <= 63))
 			{
-				buf[index++] = (byte)(num31 + 32);
+				buf[index++] = (byte)(checkSum + 32);
 				buf[paramNum] = (byte)(length + 3);
 			}
-			else if ((num31 >= 64) && (num31 <= 95))
+			else if ((checkSum >= 64) && (checkSum <= 95))
 			{
-				buf[index++] = (byte)(num31 - 64);
+				buf[index++] = (byte)(checkSum - 64);
 				buf[paramNum] = (byte)(length + 3);
 			}
-			else if (num31 == 96)
+			else if (checkSum == 96)
 			{
 				buf[index++] = 0x7B;
 				buf[index++] = 0x33;
 				buf[paramNum] = (byte)(length + 4);
 			}
-			else if (num31 == 97)
+			else if (checkSum == 97)
 			{
 				buf[index++] = 0x7B;
 				buf[index++] = 0x32;
 				buf[paramNum] = (byte)(length + 4);
 			}
-			else if (num31 == 98)
+			else if (checkSum == 98)
 			{
 				buf[index++] = 0x7B;
 				buf[index++] = 0x53;
 				buf[paramNum] = (byte)(length + 4);
 			}
-			else if (num31 == 99)
+			else if (checkSum == 99)
 			{
 				buf[index++] = 0x7B;
 				buf[index++] = CodeEAN8;
 				buf[paramNum] = (byte)(length + 4);
 			}
-			else if (num31 == 100)
+			else if (checkSum == 100)
 			{
 				buf[index++] = 0x7B;
 				buf[index++] = CodeUPC_E;
 				buf[paramNum] = (byte)(length + 4);
 			}
-			else if (num31 == 101)
+			else if (checkSum == 101)
 			{
 				buf[index++] = 0x7B;
 				buf[index++] = 0x34;
 				buf[paramNum] = (byte)(length + 4);
 			}
-			else if (num31 == 102)
+			else if (checkSum == 102)
 			{
 				buf[index++] = 0x7B;
 				buf[index++] = 0x31;
@@ -1505,10 +1505,10 @@ namespace taldaLor.SFA.Android
 		{
 			int printType = 0x49;
 			int paramNum;
-			int num0 = 0;
+			int escapeCount = 0;
 			int length = data.Length();
-			int num31 = 0;
-			int num32 = 0;
+			int checkSum = 0;
+			int checkWeight = 0;
 			buf[index++] = 0x1D;
 			buf[index++] = 0x6B;
 			buf[index++] = (byte)printType;
@@ -1534,74 +1534,74 @@ namespace taldaLor.SFA.Android
 			{
 				buf[index++] = (byte)data.CharAt(i);
 				// A literal '{' is doubled so the printer does not read it as the start of an
-				// escape. num0 counts the extra bytes so that the length byte stays correct.
+				// escape. escapeCount counts the extra bytes so that the length byte stays correct.
 				if (data.CharAt(i) == '{')
 				{
 					buf[index++] = (byte)data.CharAt(i);
-					num0++;
+					escapeCount++;
 				}
 			}
 
 			// Start B has value 104, and each char takes value c-32. For example, "AB": 104 + 33 +
 			// 68 = 205, and 205 % 103 = 102, which is sent as "{1".
-			num31 = 104;
-			num32 = 1;
+			checkSum = 104;
+			checkWeight = 1;
 			for (int i = 0; i < length; i++)
 			{
-				num31 += ((num32++) * (data.CharAt(i) - 32));
+				checkSum += ((checkWeight++) * (data.CharAt(i) - 32));
 			}
-			num31 %= 103;
-			if ((num31 >= 0) && (num31 <= 95))
+			checkSum %= 103;
+			if ((checkSum >= 0) && (checkSum <= 95))
 			{
-				buf[index++] = (byte)(num31 + 32);
-				if (num31 == 91)
+				buf[index++] = (byte)(checkSum + 32);
+				if (checkSum == 91)
 				{
 					buf[index++] = 0x7B;
-					num0++;
+					escapeCount++;
 				}
-				buf[paramNum] = (byte)(length + 3 + num0);
+				buf[paramNum] = (byte)(length + 3 + escapeCount);
 			}
-			else if (num31 == 96)
+			else if (checkSum == 96)
 			{
 				buf[index++] = 0x7B;
 				buf[index++] = 0x33;
-				buf[paramNum] = (byte)(length + 4 + num0);
+				buf[paramNum] = (byte)(length + 4 + escapeCount);
 			}
-			else if (num31 == 97)
+			else if (checkSum == 97)
 			{
 				buf[index++] = 0x7B;
 				buf[index++] = 0x32;
-				buf[paramNum] = (byte)(length + 4 + num0);
+				buf[paramNum] = (byte)(length + 4 + escapeCount);
 			}
-			else if (num31 == 98)
+			else if (checkSum == 98)
 			{
 				buf[index++] = 0x7B;
 				buf[index++] = 0x53;
-				buf[paramNum] = (byte)(length + 4 + num0);
+				buf[paramNum] = (byte)(length + 4 + escapeCount);
 			}
-			else if (num31 == 99)
+			else if (checkSum == 99)
 			{
 				buf[index++] = 0x7B;
 				buf[index++] = CodeEAN8;
-				buf[paramNum] = (byte)(length + 4 + num0);
+				buf[paramNum] = (byte)(length + 4 + escapeCount);
 			}
-			else if (num31 == 100)
+			else if (checkSum == 100)
 			{
 				buf[index++] = 0x7B;
 				buf[index++] = 0x34;
-				buf[paramNum] = (byte)(length + 4 + num0);
+				buf[paramNum] = (byte)(length + 4 + escapeCount);
 			}
-			else if (num31 == 101)
+			else if (checkSum == 101)
 			{
 				buf[index++] = 0x7B;
 				buf[index++] = CodeUPC_A;
-				buf[paramNum] = (byte)(length + 4 + num0);
+				buf[paramNum] = (byte)(length + 4 + escapeCount);
 			}
-			else if (num31 == 102)
+			else if (checkSum == 102)
 			{
 				buf[index++] = 0x7B;
 				buf[index++] = 0x31;
-				buf[paramNum] = (byte)(length + 4 + num0);
+				buf[paramNum] = (byte)(length + 4 + escapeCount);
 			}
 		}
 
@@ -1614,11 +1614,11 @@ namespace taldaLor.SFA.Android
 			int printType = 0x49;
 			int paramNum;
 			int length = data.Length();
-			byte num11 = 0;
-			byte num21 = 0;
-			int num22 = 0;
-			int num31 = 0;
-			int num32 = 0;
+			byte checkTens = 0;
+			byte checkUnits = 0;
+			int pairValue = 0;
+			int checkSum = 0;
+			int checkWeight = 0;
 
 			buf[index++] = 0x1D;
 			buf[index++] = 0x6B;
@@ -1656,34 +1656,34 @@ namespace taldaLor.SFA.Android
 
 			// Start C has value 105, and each digit pair is one value. For example, "1234": 105 +
 			// 1*12 + 2*34 = 185, and 185 % 103 = 82, which is sent as "82".
-			num31 = 105;
-			num32 = 1;
+			checkSum = 105;
+			checkWeight = 1;
 			for (int i = 0; i < length; i += 2)
 			{
 
-				num22 = ((data.CharAt(i) - 48) * 10 + (data.CharAt(i + 1) - 48));
-				num31 += ((num32++) * num22);
+				pairValue = ((data.CharAt(i) - 48) * 10 + (data.CharAt(i + 1) - 48));
+				checkSum += ((checkWeight++) * pairValue);
 			}
 
-			num31 %= 103;
-			if ((num31 >= 0) && (num31 <= 99))
+			checkSum %= 103;
+			if ((checkSum >= 0) && (checkSum <= 99))
 			{
-				num11 = (byte)((num31 / 10) + 48);
-				num21 = (byte)((num31 % 10) + 48);
-				buf[index++] = (byte)num11;
-				buf[index++] = (byte)num21;
+				checkTens = (byte)((checkSum / 10) + 48);
+				checkUnits = (byte)((checkSum % 10) + 48);
+				buf[index++] = (byte)checkTens;
+				buf[index++] = (byte)checkUnits;
 			}
-			else if (num31 == 100)
+			else if (checkSum == 100)
 			{
 				buf[index++] = 0x7B;
 				buf[index++] = CodeUPC_E;
 			}
-			else if (num31 == 101)
+			else if (checkSum == 101)
 			{
 				buf[index++] = 0x7B;
 				buf[index++] = CodeUPC_A;
 			}
-			else if (num31 == 102)
+			else if (checkSum == 102)
 			{
 				buf[index++] = 0x7B;
 				buf[index++] = 0x31;
@@ -1702,11 +1702,11 @@ namespace taldaLor.SFA.Android
 			int printType = 0x49;
 			int paramNum;
 			int length = data.Length();
-			byte num11 = 0;
-			byte num21 = 0;
-			int num22 = 0;
-			int num31 = 0;
-			int num32 = 0;
+			byte checkTens = 0;
+			byte checkUnits = 0;
+			int pairValue = 0;
+			int checkSum = 0;
+			int checkWeight = 0;
 
 			buf[index++] = 0x1D;
 			buf[index++] = 0x6B;
@@ -1746,32 +1746,32 @@ namespace taldaLor.SFA.Android
 
 			// 207 is the start value 105 plus 102 at weight 1 for the leading prefix code, so the
 			// digit pairs start at weight 2.
-			num31 = 207;
-			num32 = 2;
+			checkSum = 207;
+			checkWeight = 2;
 			for (int i = 0; i < length; i += 2)
 			{
-				num22 = ((data.CharAt(i) - 48) * 10 + (data.CharAt(i + 1) - 48));
-				num31 += ((num32++) * num22);
+				pairValue = ((data.CharAt(i) - 48) * 10 + (data.CharAt(i + 1) - 48));
+				checkSum += ((checkWeight++) * pairValue);
 			}
-			num31 %= 103;
-			if ((num31 >= 0) && (num31 <= 99))
+			checkSum %= 103;
+			if ((checkSum >= 0) && (checkSum <= 99))
 			{
-				num11 = (byte)((num31 / 10) + 48);
-				num21 = (byte)((num31 % 10) + 48);
-				buf[index++] = (byte)num11;
-				buf[index++] = (byte)num21;
+				checkTens = (byte)((checkSum / 10) + 48);
+				checkUnits = (byte)((checkSum % 10) + 48);
+				buf[index++] = (byte)checkTens;
+				buf[index++] = (byte)checkUnits;
 			}
-			else if (num31 == 100)
+			else if (checkSum == 100)
 			{
 				buf[index++] = 0x7B;
 				buf[index++] = CodeUPC_E;
 			}
-			else if (num31 == 101)
+			else if (checkSum == 101)
 			{
 				buf[index++] = 0x7B;
 				buf[index++] = CodeUPC_A;
 			}
-			else if (num31 == 102)
+			else if (checkSum == 102)
 			{
 
 				buf[index++] = 0x7B;

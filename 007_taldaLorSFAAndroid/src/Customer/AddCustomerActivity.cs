@@ -857,10 +857,10 @@ namespace taldaLor.SFA.Android.Src.Customer
         {
             try
             {
-                var ddd = sender as View;
+                var clickedView = sender as View;
                 // Clicks only come from tvCallDate and the position image; any other sender is
                 // ignored.
-                switch (ddd.Id)
+                switch (clickedView.Id)
                 {
                     case Resource.Id.tvCallDate:
                         // 出访日期选择

@@ -859,7 +859,7 @@ namespace taldaLor.SFA.Android.Src.Visit
             }
         }
 
-        public void BarcodeRead(string p0)
+        public void BarcodeRead(string barcode)
         {
             if (barcodeFlag.Enabled)
             {
@@ -877,7 +877,6 @@ namespace taldaLor.SFA.Android.Src.Visit
                         {
                             App.BarcodeInfo = new BarcodeInfo();
                         }
-                        var barcode = p0;
                         if (string.IsNullOrEmpty(barcode))
                         {
                             return;

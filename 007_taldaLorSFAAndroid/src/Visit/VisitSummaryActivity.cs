@@ -1425,7 +1425,7 @@ namespace taldaLor.SFA.Android.Src.Visit
             SFASync.NotifyEvent -= new EventHandler(SFASync_NotifyEvent);
         }
 
-        public void BarcodeRead(string p0)
+        public void BarcodeRead(string barcode)
         {
             if (App.CallType == "PhoneOrder")
             {
@@ -1436,7 +1436,6 @@ namespace taldaLor.SFA.Android.Src.Visit
                 if (barcodeFlag.ScanTypeEnum == ScanTypeEnum.ManualThenScan ||
                     barcodeFlag.ScanTypeEnum == ScanTypeEnum.ManualThenScanBoth)
                 {
-                    string barcode = p0;
                     if (string.IsNullOrEmpty(barcode))
                     {
                         return;

@@ -174,9 +174,8 @@ namespace taldaLor.SFA.Android.Src.Visit
                     if(OOSCount>0)
                     {
                         string _strMessageOOS =string.Empty;
-                        foreach(var id in App.ListOOSProduct.Where(p=>p.IsOOS))
+                        foreach(var p in App.ListOOSProduct.Where(p=>p.IsOOS))
                         {
-                            var p = id;
                         // A product flagged IsOOS is only reported as lacking a reason when it is
                         // absent from prolist, which holds the ordered rows from the branch above.
                         // Ordered products are skipped.

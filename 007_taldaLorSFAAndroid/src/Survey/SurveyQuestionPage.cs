@@ -375,12 +375,10 @@ namespace taldaLor.SFA.Android.Src.Survey
                 itemQuestionLayout.AddView(titleTV);
                 if (item.ItemType == "0")
                 {
-                    IList<Biz_MeasureItemOption> options = optionList;
                     bool isHorType = optionList.Where(d => d.ItemId == item.ID).Count() <= 2;
                     RadioGroup layout_control = new RadioGroup(this);
                     layout_control.Orientation = isHorType ? Orientation.Horizontal : Orientation.Vertical;
-                    IList<Biz_MeasureItemOption> optionVar = options;
-                    foreach (Biz_MeasureItemOption option in optionVar.Where(d => d.ItemId == item.ID))
+                    foreach (Biz_MeasureItemOption option in optionList.Where(d => d.ItemId == item.ID))
                     {
                         RadioButton radiobtn = null;
                         //根据是否水平排版创建不同的控件
@@ -405,8 +403,7 @@ namespace taldaLor.SFA.Android.Src.Survey
 
                         if (saveGroup[groupID])
                         {
-                            List<Trans_MeasureTransactionDetail> DetailVar = DetailList;
-                            foreach (Trans_MeasureTransactionDetail tamp in DetailVar.Where(d => d.MeasureGroupId == groupID && d.ItemId == item.ID))
+                            foreach (Trans_MeasureTransactionDetail tamp in DetailList.Where(d => d.MeasureGroupId == groupID && d.ItemId == item.ID))
                             {
                                 if (tamp.ItemValue == option.ID.ToString())
                                 {
@@ -430,8 +427,7 @@ namespace taldaLor.SFA.Android.Src.Survey
                         chkbs.Tag = tagContent;
                         if (saveGroup[groupID])
                         {
-                            List<Trans_MeasureTransactionDetail> DetailVar = DetailList;
-                            foreach (Trans_MeasureTransactionDetail tamp in DetailVar.Where(d => d.MeasureGroupId == groupID && d.ItemId == item.ID))
+                            foreach (Trans_MeasureTransactionDetail tamp in DetailList.Where(d => d.MeasureGroupId == groupID && d.ItemId == item.ID))
                             {
                                 string[] itemValues = tamp.ItemValue.Split(';');
                                 foreach (string itemValue in itemValues)
@@ -480,8 +476,7 @@ namespace taldaLor.SFA.Android.Src.Survey
 
                     if (saveGroup[groupID])
                     {
-                        List<Trans_MeasureTransactionDetail> DetailVar = DetailList;
-                        Trans_MeasureTransactionDetail detailitem = DetailVar.FirstOrDefault(d => d.MeasureGroupId == groupID && d.ItemId == item.ID);
+                        Trans_MeasureTransactionDetail detailitem = DetailList.FirstOrDefault(d => d.MeasureGroupId == groupID && d.ItemId == item.ID);
                         if (detailitem != null)
                         {
                             edtxt.Text = detailitem.ItemValue;
@@ -656,8 +651,7 @@ namespace taldaLor.SFA.Android.Src.Survey
 
                         if (_resume)
                         {
-                            List<Trans_MeasureTransactionDetail> DetailVar = DetailList;
-                            decimal count = DetailVar.Where(d => d.MeasureGroupId == _lists[i].Id).Sum(x => x.Score);
+                            decimal count = DetailList.Where(d => d.MeasureGroupId == _lists[i].Id).Sum(x => x.Score);
                             saveGroup.Add(_lists[i].Id, true);
                             groupScore.Add(_lists[i].Id, count);
                             SurveySummaryInfo.Add(new SurveySummaryView(_lists[i].Id, _lists[i].Description, count, measureGroupDAL.GetTotalSocreByID(_lists[i].Id)));

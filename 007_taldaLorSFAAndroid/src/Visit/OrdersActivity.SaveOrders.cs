@@ -70,10 +70,9 @@ namespace taldaLor.SFA.Android.Src.Visit
                 orderheaderview.SUPPLY_ID = App.User.ChainCode;
             }
             ObservableCollection<ORDERLINEVIEW> orderLineviews = new ObservableCollection<ORDERLINEVIEW>();
-            var productListViewRecords = ProductList;
             // Products with neither quantity are dropped. This filtered list is also stored as
             // FormatOrderlineviews.
-            var productListView = productListViewRecords.Where(t => !string.IsNullOrEmpty(t.CS) || !string.IsNullOrEmpty(t.EA)).ToList();
+            var productListView = ProductList.Where(t => !string.IsNullOrEmpty(t.CS) || !string.IsNullOrEmpty(t.EA)).ToList();
 
             //在循环外定义，保存订单中所有订单行的总的CS,EA,CASE
             int orderLinesCS = 0, orderLinesEA = 0, orderLinesItemNo = 0;

@@ -302,10 +302,9 @@ namespace taldaLor.SFA.Android.Src.Visit
             if (ProductList == null) {
                 return;
             }
-            var AllOrderProductList = ProductList;
             // A reason code alone is enough to put the row in the list, so a reason with no
             // quantity is still reported below.
-            var prolist = (from t in AllOrderProductList where !string.IsNullOrEmpty(t.CS) || !string.IsNullOrEmpty(t.EA) || !string.IsNullOrEmpty(t.ReasonCode) select t).ToList();
+            var prolist = (from t in ProductList where !string.IsNullOrEmpty(t.CS) || !string.IsNullOrEmpty(t.EA) || !string.IsNullOrEmpty(t.ReasonCode) select t).ToList();
             if (prolist.Count == 0) {
                 SFADialog dlg = new SFADialog(this);
                 dlg.SetTitle(Resource.String.error_dialog_title);
@@ -377,8 +376,7 @@ namespace taldaLor.SFA.Android.Src.Visit
             if (ProductList == null) {
                 return;
             }
-            var AllOrderProductList = ProductList;
-            var prolist = (from t in AllOrderProductList where !string.IsNullOrEmpty(t.EA) || !string.IsNullOrEmpty(t.ReasonCode) select t).ToList();
+            var prolist = (from t in ProductList where !string.IsNullOrEmpty(t.EA) || !string.IsNullOrEmpty(t.ReasonCode) select t).ToList();
             if (prolist.Count == 0) {
                 SFADialog dlg = new SFADialog(this);
                 dlg.SetTitle(Resource.String.error_dialog_title);
@@ -441,8 +439,7 @@ namespace taldaLor.SFA.Android.Src.Visit
             if (ProductList == null) {
                 return;
             }
-            var AllOrderProductList = ProductList;
-            var prolist = (from t in AllOrderProductList where !string.IsNullOrEmpty(t.EA) || !string.IsNullOrEmpty(t.ReasonCode) select t).ToList();
+            var prolist = (from t in ProductList where !string.IsNullOrEmpty(t.EA) || !string.IsNullOrEmpty(t.ReasonCode) select t).ToList();
             if (prolist.Count == 0) {
                 SFADialog dlg = new SFADialog(this);
                 dlg.SetTitle(Resource.String.error_dialog_title);
@@ -481,8 +478,7 @@ namespace taldaLor.SFA.Android.Src.Visit
             if (ProductList == null) {
                 return;
             }
-            var AllOrderProductList = ProductList;
-            var prolist = (from t in AllOrderProductList where !string.IsNullOrEmpty(t.CS) || !string.IsNullOrEmpty(t.EA) || !string.IsNullOrEmpty(t.ReasonCode) select t).ToList();
+            var prolist = (from t in ProductList where !string.IsNullOrEmpty(t.CS) || !string.IsNullOrEmpty(t.EA) || !string.IsNullOrEmpty(t.ReasonCode) select t).ToList();
             if (prolist.Count == 0) {
                 SFADialog dlg = new SFADialog(this);
                 dlg.SetTitle(Resource.String.error_dialog_title);

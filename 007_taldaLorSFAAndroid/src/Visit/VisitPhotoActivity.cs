@@ -1032,8 +1032,7 @@ namespace taldaLor.SFA.Android.Src.Visit
                                 App.ListVisitPhotos = App.ListVisitPhotos;//应该要触发PropertyChanged
                             }
                         }
-                        var index = selectIndex;
-                        ListPhotos.RemoveAt(index);
+                        ListPhotos.RemoveAt(selectIndex);
                         // Renumbers the remaining photos so titles stay 1..n with no gaps.
                         for (int i = 0; i < ListPhotos.Count; ++i)
                         {

@@ -468,13 +468,13 @@ namespace taldaLor.SFA.Android.Src.Customer
                         CreateCustomerView.SelectedTradeChannel = TradeChannelList.ElementAt(0);
                         CreateCustomerView.TRADECHANNEL = TradeChannelList.ElementAt(0).CodeValue;
                         // Fallback uses CodeValue, not CodeDesc, as the text to select in the
-                        // spinner. When those differ, SetTradPosition gets a value that is not in
+                        // spinner. When those differ, GetTradePosition gets a value that is not in
                         // tradeList.
                         strSelect = TradeChannelList.ElementAt(0).CodeValue;
                     }
 
                     
-                    spTrade.SetSelection(_customerUtil.SetTradPosition(strSelect, tradeList));
+                    spTrade.SetSelection(_customerUtil.GetTradePosition(strSelect, tradeList));
 
                 }
             }

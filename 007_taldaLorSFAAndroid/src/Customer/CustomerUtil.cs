@@ -76,7 +76,7 @@ namespace taldaLor.SFA.Android.Src.Customer
         /// Returns the index of the first exact match. If nothing matches it returns 0, the same as
         /// a match on the first entry.
         /// </summary>
-        public int SetTradPosition(string codeDesc, List<string> tradeList)
+        public int GetTradePosition(string codeDesc, List<string> tradeList)
 
         {
 

@@ -164,7 +164,7 @@ namespace taldaLor.SFA.Android.Src.Customer
             {                
                 // The spinner holds descriptions, not codes, so the position is looked up by
                 // CodeDesc.
-                var ind = _customerUtil.SetTradPosition(Modificationcustomerview.SelectedSubTradeChannel.CodeDesc, subList);
+                var ind = _customerUtil.GetTradePosition(Modificationcustomerview.SelectedSubTradeChannel.CodeDesc, subList);
                 spSub.SetSelection(ind);
                 // This is called directly so the trade channel is set from the stored sub-channel
                 // before the user touches anything.
@@ -356,7 +356,7 @@ namespace taldaLor.SFA.Android.Src.Customer
                             Modificationcustomerview.TRADECHANNEL = TradeChannelList[0].CodeValue;
                             tempTradeChannel = TradeChannelList[0].CodeValue;
                         }
-                        spTrade.SetSelection(_customerUtil.SetTradPosition(tempTradeChannel, tradeList));
+                        spTrade.SetSelection(_customerUtil.GetTradePosition(tempTradeChannel, tradeList));
                     }
                 }
             }

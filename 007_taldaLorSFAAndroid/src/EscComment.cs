@@ -739,11 +739,11 @@ namespace taldaLor.SFA.Android
 			buf[index++] = 0x1B;
 			buf[index++] = 0x26;
 			buf[index++] = y;
-			buf[index++] = (byte)startchar;
-			buf[index++] = (byte)endchar;
+			buf[index++] = startchar;
+			buf[index++] = endchar;
 			for (int i = 0; i < msize; i++)
 			{
-				buf[index++] = (byte)data[i];
+				buf[index++] = data[i];
 			}
 		}
 
@@ -758,7 +758,7 @@ namespace taldaLor.SFA.Android
 		{
 			buf[index++] = 0x1B;
 			buf[index++] = 0x3F;
-			buf[index++] = (byte)n;
+			buf[index++] = n;
 		}
 
 		/// <summary>
@@ -794,7 +794,7 @@ namespace taldaLor.SFA.Android
 			buf[index++] = Code02;
 			for (int i = 0; i < msize; i++)
 			{
-				buf[index++] = (byte)data[i];
+				buf[index++] = data[i];
 			}
 		}
 
@@ -1670,8 +1670,8 @@ namespace taldaLor.SFA.Android
 			{
 				checkTens = (byte)((checkSum / 10) + 48);
 				checkUnits = (byte)((checkSum % 10) + 48);
-				buf[index++] = (byte)checkTens;
-				buf[index++] = (byte)checkUnits;
+				buf[index++] = checkTens;
+				buf[index++] = checkUnits;
 			}
 			else if (checkSum == 100)
 			{
@@ -1758,8 +1758,8 @@ namespace taldaLor.SFA.Android
 			{
 				checkTens = (byte)((checkSum / 10) + 48);
 				checkUnits = (byte)((checkSum % 10) + 48);
-				buf[index++] = (byte)checkTens;
-				buf[index++] = (byte)checkUnits;
+				buf[index++] = checkTens;
+				buf[index++] = checkUnits;
 			}
 			else if (checkSum == 100)
 			{

@@ -106,7 +106,7 @@ namespace taldaLor.SFA.Android.Src.Customer
 
                 // Only an Ok result from the add screen triggers a reload; a cancelled add leaves
                 // the list as it was.
-                if ((int)requestCode == 0 && (int)resultCode == ((int)global::Android.App.Result.Ok))
+                if (requestCode == 0 && (int)resultCode == ((int)global::Android.App.Result.Ok))
                 {
 
                     LoadData();

@@ -1832,7 +1832,7 @@ namespace taldaLor.SFA.Android
             dialog.Show();
         }
 
-        public void BarcodeRead(string p0)
+        public void BarcodeRead(string barcode)
         {
             // Tag "0" is the view/edit mode. Scanner reads do nothing there.
             if (tag.Equals("0"))
@@ -1845,7 +1845,6 @@ namespace taldaLor.SFA.Android
             {
                 if (this.barcodeFlag.ScanTypeEnum == ScanTypeEnum.Both || this.barcodeFlag.ScanTypeEnum == ScanTypeEnum.HandHeld)
                 {
-                    string barcode = p0;
                     if (string.IsNullOrEmpty(barcode))
                         return;
                     // isScan blocks reads arriving while one is being handled. Every exit path of

@@ -2192,14 +2192,7 @@ namespace taldaLor.SFA.Android
             {
                 MessageBus.Default.DeRegister(this.messageEventHandler);
 
-                try
-                {
-                    this.UnbindService(this);
-                }
-                catch (Java.Lang.IllegalArgumentException ex)
-                {
-                    Log.Exception(ex);
-                }
+                UnbindPriceService(this);
             }
             // BarcodeInfo is global. It is reset here so a scan from this customer does not carry
             // over into the next visit.

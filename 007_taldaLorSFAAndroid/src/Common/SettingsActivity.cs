@@ -278,14 +278,7 @@ namespace taldaLor.SFA.Android.Src.Common
             if (bindResult)
             {
                 bindResult = false;
-                try
-                {
-                    UnbindService(this);
-                }
-                catch (Java.Lang.IllegalArgumentException ex)
-                {
-                    Log.Exception(ex);
-                }
+                UnbindPriceService(this);
             }
             base.OnDestroy();
             // Called after base.OnDestroy; the service connection set up in BindPriceService is

@@ -902,14 +902,7 @@ namespace taldaLor.SFA.Android.Src.Common
             // unbound it after a null binder, the second unbind is rejected and only logged.
             if (priceServiceConnection != null)
             {
-                try
-                {
-                    UnbindService(priceServiceConnection);
-                }
-                catch (Java.Lang.IllegalArgumentException ex)
-                {
-                    Log.Exception(ex, "N/A");
-                }
+                UnbindPriceService(priceServiceConnection);
             }
             base.OnDestroy();
 

@@ -434,5 +434,21 @@ namespace taldaLor.SFA.Android.Utility
         {
             UnbindService(fsc);
         }
+
+        /// <summary>
+        /// Unbinds the price service at destroy. A connection whose callback already unbound it
+        /// (after a null binder) is rejected by a second unbind; that is only logged.
+        /// </summary>
+        protected void UnbindPriceService(IServiceConnection conn)
+        {
+            try
+            {
+                UnbindService(conn);
+            }
+            catch (Java.Lang.IllegalArgumentException ex)
+            {
+                Log.Exception(ex);
+            }
+        }
     }
 }

@@ -140,11 +140,7 @@ namespace taldaLor.SFA.Android.Src.Visit {
         }
 
         protected override void OnDestroy() {
-            try {
-                UnbindService(this);
-            } catch (Java.Lang.IllegalArgumentException ex) {
-                taldaLor.SFA.Shared.Utility.Log.Exception(ex);
-            }
+            UnbindPriceService(this);
             base.OnDestroy();
         }
         private void InitView() {

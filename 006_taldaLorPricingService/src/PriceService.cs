@@ -22,7 +22,7 @@ using System.Threading;
 namespace taldaLor.Pricing.Service
 {
     [IntentFilter(new string[]{"taldaLor.Pricing.Service"})]
-    [ServiceAttribute(Label = "PricingService", Exported = true, Enabled = true,Icon="@drawable/logo")]
+    [ServiceAttribute(Label = "PricingService", Exported = true, Enabled = true,Icon="@drawable/logo", Permission = "taldaLor.Pricing.Service.permission.BIND")]
     public partial class PriceService : Android.App.Service, Handler.ICallback
     {
         public const String serviceHost = "pricing-sync.example";

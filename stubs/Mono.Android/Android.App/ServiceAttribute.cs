@@ -13,5 +13,7 @@ namespace Android.App
         public bool Enabled { get; set; }
 
         public string Icon { get; set; }
+
+        public string Permission { get; set; }
     }
 }

@@ -150,6 +150,18 @@ namespace PricingLibrary.Tests
             Assert.Equal(0, TestHome.Count("Customer"));
             Assert.Equal(2, TestHome.Count("Product"));
             Assert.Equal("100", SQLiteAdapter.Instance.ExecuteScalar("SELECT TIMESTAMP FROM ML_PDADOWNLOADLOGIC WHERE TABLENAME = ?", new object[] { "Product" }));
+
+            // A request answered before its timeout is not timed out afterwards.
+            var request = (System.Net.HttpWebRequest)System.Net.WebRequest.Create("http://127.0.0.1:" + server.Port + "/sfasync/download.aspx");
+            request.Method = "POST";
+            bool timedOut = false;
+            taldaLor.Pricing.DataSync.Platform.SFAPlatform.Instance.PlatformWebRequest.SetTimeout(request, 300, () => timedOut = true);
+            request.ContentType = "application/x-www-form-urlencoded";
+            byte[] body = System.Text.Encoding.UTF8.GetBytes("user=demo_user&password=secret&version=&cv=&table=Uom&timestamp=0&gzip=0");
+            request.GetRequestStream().Write(body, 0, body.Length);
+            request.GetResponse().Dispose();
+            System.Threading.Thread.Sleep(1000);
+            Assert.False(timedOut);
         }
     }
 }

@@ -23,7 +23,8 @@ namespace taldaLor.Pricing.DataSync.Platform
         }
 
         /// <summary>
-        /// Wait callback that aborts the request and runs the callback on timeout.
+        /// Wait callback that aborts the request and runs the callback on timeout, unless the
+        /// request has had its response by then.
         /// </summary>
         private static void TimeoutCallback(object state, bool timedOut)
         {
@@ -35,6 +36,9 @@ namespace taldaLor.Pricing.DataSync.Platform
                 var reqState = state as Tuple<HttpWebRequest, Action>;
 
                 if (reqState == null)
+                    return;
+
+                if (reqState.Item1 != null && reqState.Item1.HaveResponse)
                     return;
 
                 if (reqState.Item1 != null)

@@ -61,9 +61,12 @@ namespace SFAApp.Tests
             File.WriteAllBytes(photo, new byte[] { 0x89, 0x50, 0x4E, 0x47, 1, 2, 3 });
             device.Photo(photo);
             device.Type("-#28", "Place it by the door");
-            device.Click("-#31");                                 // Wanted by: the date and time picker
+            var wanted = (taldaLor.SFA.Android.Src.Common.DateTimeWidget.DateTimeWidget)device.View("-#31");
+            device.WaitFor(() => { wanted.setDefineDate("2026-12-20"); return true; });
+            device.Click("-#31");                                 // Wanted by: the date and time picker, on the date alone
             var date = (Android.Widget.DatePicker)device.View("sfa_date_widget");
             var time = (Android.Widget.TimePicker)device.View("sfa_time_widget");
+            Assert.Equal(20, date.DayOfMonth);
             device.WaitFor(() => { date.UpdateDate(2026, 11, 24); time.CurrentHour = new Java.Lang.Integer(14); time.CurrentMinute = new Java.Lang.Integer(30); return true; });
             device.Click("dialog_right_button");
             device.Click("-#34");                                 // the signature pad

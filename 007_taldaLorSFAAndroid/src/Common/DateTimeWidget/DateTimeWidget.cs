@@ -71,11 +71,11 @@ namespace taldaLor.SFA.Android.Src.Common.DateTimeWidget
 			ImageView icon_date = new ImageView(mContext);
 			this.AddView(icon_date);
 
-			// The default is taken in GMT+8. For 9:05 on March 7 this gives "YYYY-03-07 09:05 AM";
-			// the suffix is always AM, even in the afternoon.
+			// The default is taken in GMT+8. For 9:05 on March 7 this gives "YYYY-03-07 09:05 AM",
+			// for 14:05 "YYYY-03-07 02:05 PM".
 			calender = Calendar.GetInstance(Java.Util.TimeZone.GetTimeZone("GMT+8"),Java.Util.Locale.China);
 			dateStr = calender.Get(CalendarField.Year) + "-" + pad(calender.Get(CalendarField.Month) + 1) + "-" + pad(calender.Get(CalendarField.Date));
-			timeStr=pad(calender.Get(CalendarField.HourOfDay))+":"+pad(calender.Get(CalendarField.Minute))+" "+"AM";
+			timeStr=DateUtil.HourTo12(pad(calender.Get(CalendarField.HourOfDay))+":"+pad(calender.Get(CalendarField.Minute)));
 			dateTime = dateStr + " " + timeStr;
 			contentView.Text=textStr;
 
@@ -124,16 +124,18 @@ namespace taldaLor.SFA.Android.Src.Common.DateTimeWidget
 			datePicker = (DatePicker) view.FindViewById(Resource.Id.sfa_date_widget);
 			timePicker = (TimePicker) view.FindViewById(Resource.Id.sfa_time_widget);
 				
-			// The shown text must look like "yyyy-MM-dd hh:mm ..." with the time starting at index
-			// 11; other text throws when parsed.
+			// The shown text must look like "yyyy-MM-dd" or "yyyy-MM-dd hh:mm ..." with the time
+			// starting at index 11; other text throws when parsed.
 			if(contentView.Text!= null && contentView.Text.Trim().Length>0){
 		        string[] dates=contentView.Text.Split(new Char[]{'-'});
 				dates[2]=dates[2].Substring(0,2);
 		        datePicker.Init(int.Parse(dates[0].Trim()), int.Parse(dates[1].Trim())-1, int.Parse(dates[2].Trim()),null);
 				
+		       if(contentView.Text.Length>11){
 		       string[] times=DateUtil.HourTo24(contentView.Text.Substring(11)).Split(new Char[]{':'});
 		        timePicker.CurrentHour=new Java.Lang.Integer(times[0]);
 		        timePicker.CurrentMinute=new Java.Lang.Integer(times[1]);
+		       }
 		   }
 
 		}

@@ -185,8 +185,8 @@ namespace taldaLor.SFA.Android.Src.Messages
             try
             {
                 // Resending after an earlier send removes the earlier outbox row and queue entry,
-                // so the same content is not uploaded twice.
-                if (inmessageview != null && !string.IsNullOrEmpty(inmessageview.UUID))
+                // so the same content is not uploaded twice; an empty text keeps them.
+                if (inmessageview != null && !string.IsNullOrEmpty(inmessageview.UUID) && !String.IsNullOrEmpty(txbMessageContent.Text))
                 {
                     new DAL_MESSAGES().DeleteOutboxByUUID(inmessageview.UUID);
                     SyncDataQueue.Delete(inmessageview.UUID);

@@ -281,6 +281,19 @@ namespace SFAApp.Tests
             Assert.Contains("dialog_content_title TextView \"Out Of Max Count\"", device.Screen());
             device.Click("dialog_left_button");
             Assert.IsType<OrdersActivity>(device.CurrentActivity);
+            // 30 units ordered earlier today count as a case and 6 units: with 49 cases they are over the maximum
+            var db = taldaLor.SFA.Shared.SQLite.SQLiteAdapter.Instance;
+            db.Execute("INSERT INTO ORDERHEADER (ORDER_NO, CUSTOMER_ID, ORDER_DATE, VISIT_ID) VALUES (?, ?, ?, ?)",
+                new object[] { "SO-EA", SfaApp.VisitCustomerInfo.CUSTOMER_ID, System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), "V-EARLIER" });
+            db.Execute("INSERT INTO ORDERLINE (ORDER_NO, PRODUCT_ID, UOM_CODE, QUANTITY_ORDERED) VALUES ('SO-EA', '501', 'EA', '30')");
+            device.Type("et_cs", "49");
+            device.Type("et_ea", "");
+            device.Click("right_imgbtn");
+            db.Execute("DELETE FROM ORDERLINE WHERE ORDER_NO = 'SO-EA'");
+            db.Execute("DELETE FROM ORDERHEADER WHERE ORDER_NO = 'SO-EA'");
+            Assert.Contains("dialog_content_title TextView \"Out Of Max Count\"", device.Screen());
+            device.Click("dialog_left_button");
+            Assert.IsType<OrdersActivity>(device.CurrentActivity);
             Assert.Empty(SfaApp.OrderViewList);
         }
 

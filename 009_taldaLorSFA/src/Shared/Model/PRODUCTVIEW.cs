@@ -225,17 +225,16 @@ namespace taldaLor.SFA.Shared.Model
             // CS and EA are updated only when at least one case results.
             int cs = 0;
             int ea = 0;
-            // Convert.ToInt32 throws on a non-numeric EA and returns 0 for null, so an empty EA
-            // string ends the call with a FormatException before any update.
-            UOMSCalculateHelper.ProductUOMS(this.PRODUCT_ID, Convert.ToInt32(this.EA), ref cs, ref ea);
+            // An empty EA or CS counts as 0; other non-numeric text throws.
+            UOMSCalculateHelper.ProductUOMS(this.PRODUCT_ID, this.EA == string.Empty ? 0 : Convert.ToInt32(this.EA), ref cs, ref ea);
             if (cs > 0)
             {
                 try
                 {
-                    // Adds the case count to the old EA value, not to the existing CS; with EA
-                    // "30" and a helper result of cs 2, ea 6, CS becomes "32". A failed conversion
-                    // leaves CS unchanged and still overwrites EA.
-                    this.CS = ((Convert.ToInt32(this.EA) + cs)).ToString();
+                    // Adds the case count to the existing CS; with CS "3", EA "30" and a helper
+                    // result of cs 2, ea 6, CS becomes "5". A failed conversion leaves CS
+                    // unchanged and still overwrites EA.
+                    this.CS = (((this.CS == string.Empty ? 0 : Convert.ToInt32(this.CS)) + cs)).ToString();
                 }
                 catch
                 {

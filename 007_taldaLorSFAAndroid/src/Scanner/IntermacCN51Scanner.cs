@@ -21,12 +21,13 @@ namespace taldaLor.SFA.Android.Scanner
         }
 
         /// <summary>
-        /// On the first call only the service connection starts, and the state is not kept;
-        /// OnConnect can notify only a state already set through claim.
+        /// On the first call the service connection starts, and the state is kept for OnConnect
+        /// to notify.
         /// </summary>
         public override void create (BarcodeConnectState state)
         {
             if (!isOpen) {
+                sfa_state = state;
                 try {
                     AidcManager.ConnectService (context, this);
                 } catch (System.Exception e) {

@@ -27,8 +27,8 @@ namespace taldaLor.SFA.Android.Src.Visit
     {
         /// <summary>
         /// Shows the progress dialog, loads the product list for the current order type and user
-        /// role, then binds it to the order list. Errors are reported, logged and rethrown; the
-        /// dialog is dismissed on every path.
+        /// role, then binds it to the order list. Errors are reported and logged; the dialog is
+        /// dismissed on every path.
         /// </summary>
         async void ShowMainContent()
         {
@@ -159,14 +159,13 @@ namespace taldaLor.SFA.Android.Src.Visit
             }
             catch (System.Exception ex)
             {
-                // Dismissed here as well as in finally because the exception is rethrown; the
-                // finally check then sees the dialog already closed.
+                // Dismissed here as well as in finally; the finally check then sees the dialog
+                // already closed.
                 if (_progressDialog.IsShowing)
                     _progressDialog.Dismiss();
 
                 Insights.Report(ex);
                 Log.Exception(ex);
-                throw;
             }
             finally
             {

@@ -165,10 +165,14 @@ namespace taldaLor.SFA.Android
 
                         // If the customer is already loaded, the request is answered at once.
                         // Otherwise it stays pending in remoteEventId and remoteIndex until
-                        // HandleMessage sees SUCCESS_CHECK_CUSTOMER.
+                        // HandleMessage sees SUCCESS_CHECK_CUSTOMER or the 10 s timeout.
                         if (customer_loaded)
                         {
                             sendCustomerPraparedMessage(true, remoteIndex);
+                        }
+                        else
+                        {
+                            serviceHandler.SendEmptyMessageDelayed(OUTTIME_WHAT, WAIT_OUTTIME);
                         }
                     }
                 };

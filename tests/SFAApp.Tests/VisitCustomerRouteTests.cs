@@ -124,6 +124,16 @@ namespace SFAApp.Tests
             Assert.Equal(2, Rows("ARInvoices"));
             FieldInfo loaded = typeof(VisitCustomerInfoActivity).GetField("customer_loaded", BindingFlags.NonPublic | BindingFlags.Instance);
             Assert.True(device.WaitFor(() => (bool)loaded.GetValue(info), 20000));
+            // a prepare request while the customer is not loaded is answered "not prepared" after 10 s
+            loaded.SetValue(info, false);
+            object[] reply = null;
+            var answer = new DSoft.Messaging.MessageBusEventHandler { EventId = "prepare-test", EventAction = (s, e) => reply = e.Data };
+            DSoft.Messaging.MessageBus.Default.Register(answer);
+            DSoft.Messaging.MessageBus.Default.Post(VisitCustomerInfoActivity.REQUEST_PREPARE_CUSTOMER_STATE_EVENT_ID, this, "prepare-test", 3);
+            Assert.True(device.WaitFor(() => reply != null, 15000));
+            DSoft.Messaging.MessageBus.Default.DeRegister(answer);
+            Assert.Equal(new object[] { false, 3 }, reply);
+            loaded.SetValue(info, true);
 
             device.Click("btInStore");
             Assert.Contains("Barcode missing", device.DialogText());

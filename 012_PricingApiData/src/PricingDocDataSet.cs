@@ -349,7 +349,7 @@ namespace PricingApiData
                 {
                     if (!String.IsNullOrEmpty(s))
                     {
-                        assortmentRow["AuditInfo"] = (String.IsNullOrEmpty(assortmentRow["AuditInfo"].ToString())?"":";") + s;
+                        assortmentRow["AuditInfo"] = assortmentRow["AuditInfo"].ToString() + (String.IsNullOrEmpty(assortmentRow["AuditInfo"].ToString())?"":";") + s;
                     }
                 }
                 PricingDocAssortmentDataTable.Rows.Add(assortmentRow);
@@ -372,7 +372,7 @@ namespace PricingApiData
                     {
                         if (!String.IsNullOrEmpty(s))
                         {
-                            assortmentKeyUomRow["AuditInfo"] = (String.IsNullOrEmpty(assortmentKeyUomRow["AuditInfo"].ToString()) ? "" : ";") + s;
+                            assortmentKeyUomRow["AuditInfo"] = assortmentKeyUomRow["AuditInfo"].ToString() + (String.IsNullOrEmpty(assortmentKeyUomRow["AuditInfo"].ToString()) ? "" : ";") + s;
                         }
                     }
                     PricingDocAssortmentProductUomDataTable.Rows.Add(assortmentKeyUomRow);

@@ -31,6 +31,12 @@ namespace PricingEngine.Tests
                 Assert.Equal(36.50m, (decimal)net["Amount"]);
                 Assert.Equal(-1.5m, (decimal)dataSet.PricingDocVariableDataTable.Rows.Find("DISC")["Amount"]);
                 Assert.Equal(2, dataSet.PricingItemDataTable.Rows.Count);
+
+                // an assortment's audit entries are all kept, in order
+                var assortment = new Assortment { AssortmentId = "900" };
+                assortment.AuditInfo.AddRange(new[] { "Item=10", "", "Item=20" });
+                doc.Assortments["900"] = assortment;
+                Assert.Equal("Item=10;Item=20", PricingDocDataSet.GetInstance(doc).PricingDocAssortmentDataTable.Rows[0]["AuditInfo"]);
             }
         }
     }

@@ -198,11 +198,11 @@ namespace taldaLor.SFA.Android
         {
             ObservableCollection<ObjectiveManagementInfo> objectiveInfos = objectiveManager.Search();
 
-            // Product rows are copied only when the objective search also returns rows. Otherwise
-            // the screen stays empty even if this query found products.
+            // Product rows are copied when today's orders hold products; otherwise the screen
+            // shows its empty prompt.
             ObservableCollection<DAILYORDERSUMMARYVIEW> dayItems = objectiveManager.QueryDailyOrderSummary();
 
-            if (objectiveInfos != null && objectiveInfos.Count > 0)
+            if (dayItems != null && dayItems.Count > 0)
             {
                 data = new List<DAILYORDERSUMMARYVIEW>(dayItems);
                 TextView textTitle = FindViewById<TextView>(Resource.Id.DS_Summary);

@@ -162,7 +162,12 @@ namespace SFAApp.Tests
             Assert.IsType<ObjectiveActivity>(device.CurrentActivity);
             Assert.Equal("12", Text("txDS_PlannedCalls"));
             Assert.Equal("4", Text("txDS_TotalOrders"));
+            // the order tab lists today's products whether or not objectives are stored
+            SQLiteAdapter.Instance.Execute("CREATE TABLE OBJECTIVE_KEPT AS SELECT * FROM OBJECTIVEMANAGEMENT");
+            SQLiteAdapter.Instance.Execute("DELETE FROM OBJECTIVEMANAGEMENT");
             device.Click(app.Text(Resource.String.DailyOrderSummaryActivity_Report_OrderInfo));
+            SQLiteAdapter.Instance.Execute("INSERT INTO OBJECTIVEMANAGEMENT SELECT * FROM OBJECTIVE_KEPT");
+            SQLiteAdapter.Instance.Execute("DROP TABLE OBJECTIVE_KEPT");
             Assert.Equal("CC300 - Cola 300ml RGB 24", Text("DS_Name"));
             Assert.Equal("9", Text("DS_CS"));   // 5 CS and 30 EA of SO-0101, 3 CS of SO-0001 (sfa-orders.sql)
             Assert.Equal("6", Text("DS_EA"));

@@ -196,8 +196,6 @@ namespace taldaLor.SFA.Android
 
         private void LoadData()
         {
-            ObservableCollection<ObjectiveManagementInfo> objectiveInfos = objectiveManager.Search();
-
             // Product rows are copied when today's orders hold products; otherwise the screen
             // shows its empty prompt.
             ObservableCollection<DAILYORDERSUMMARYVIEW> dayItems = objectiveManager.QueryDailyOrderSummary();

@@ -394,7 +394,7 @@ namespace PricingApiData
                         pricingdocAssortmentResultsRow["Quantity"] = pricingItemResult.AssortmentQuantity;
                         pricingdocAssortmentResultsRow["Factor"] = pricingItemResult.AssortmentFactor;
                         pricingdocAssortmentResultsRow["Consumed"] = pricingItemResult.AssortmentConsumed;
-                        pricingdocAssortmentResultsRow["Amount"] = pricingItemResult.AssortmentLinkRatio;
+                        pricingdocAssortmentResultsRow["Amount"] = pricingItemResult.AssortmentAmount;
                         pricingdocAssortmentResultsRow["AuditInfo"] = pricingItemResult.AuditInfo;
 
                         PricingDocAssortmentResultDataTable.Rows.Add(pricingdocAssortmentResultsRow);

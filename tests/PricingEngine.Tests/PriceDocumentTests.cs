@@ -37,6 +37,15 @@ namespace PricingEngine.Tests
                 assortment.AuditInfo.AddRange(new[] { "Item=10", "", "Item=20" });
                 doc.Assortments["900"] = assortment;
                 Assert.Equal("Item=10;Item=20", PricingDocDataSet.GetInstance(doc).PricingDocAssortmentDataTable.Rows[0]["AuditInfo"]);
+
+                // an assortment result row gives its amount, apart from its link ratio
+                PricingItemResult linked = first.Results[0];
+                linked.Assortment = assortment;
+                linked.AssortmentLinkRatio = 2m;
+                linked.AssortmentAmount = 30m;
+                assortment.PricingItemResults.Add(linked);
+                DataRow result = PricingDocDataSet.GetInstance(doc).PricingDocAssortmentResultDataTable.Rows[0];
+                Assert.Equal(new object[] { 2m, 30m }, new[] { result["LinkRatio"], result["Amount"] });
             }
         }
     }

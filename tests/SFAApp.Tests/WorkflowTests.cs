@@ -78,7 +78,8 @@ namespace SFAApp.Tests
             Assert.True(device.WaitFor(() => device.CurrentActivity is MyRequestActivity && ((Android.Widget.ListView)device.View("request_view_lsv")).Count == before + 1), device.Screen());
             string id = SQLiteAdapter.Instance.ExecuteScalar("SELECT ID FROM WF_TASKHEAD ORDER BY rowid DESC LIMIT 1");
             string content = SQLiteAdapter.Instance.ExecuteScalar("SELECT CONTENTJSON FROM WF_TASKDETAIL WHERE TASKHEADID = ? AND DETAILNO = '1'", new object[] { id });
-            foreach (string value in new[] { "Second cooler for the new shelf", "\"501;503\"", "\"D\"", "\"1002\"", "Place it by the door", "\"2026-12-24 02:30 PM\"", "-WorkFlow-", "-Sign-" })
+            foreach (string value in new[] { "Second cooler for the new shelf", "\"501;503\"", "\"D\"", "\"1002\"", "Place it by the door", "\"Wanted by\",\"ControlValue\":\"2026-12-24 02:30 PM\"",
+                                              "\"Fitted by\",\"ControlValue\":\"" + DateTime.Now.ToString("yyyy-MM-dd "), "-WorkFlow-", "-Sign-" })
                 Assert.Contains(value, content);
             Assert.Equal("0", SQLiteAdapter.Instance.ExecuteScalar("SELECT STATUS FROM WF_TASKDETAIL WHERE TASKHEADID = ? AND DETAILNO = '2'", new object[] { id }));
             Assert.Equal("12", SQLiteAdapter.Instance.ExecuteScalar("SELECT TYPE FROM SYNC_DATA_QUEUE WHERE KEY_VALUE = ?", new object[] { id }));
@@ -166,12 +167,25 @@ namespace SFAApp.Tests
                 }
                 device.Click(request[3]);
                 device.Type("-#6", request[3] + " by SR002");
+                if (request[3] == "Approve")
+                {
+                    device.Click("-#8");                          // the first of the form's two dates set, the second left as it is
+                    var date = (Android.Widget.DatePicker)device.View("sfa_date_widget");
+                    var time = (Android.Widget.TimePicker)device.View("sfa_time_widget");
+                    device.WaitFor(() => { date.UpdateDate(2026, 11, 28); time.CurrentHour = new Java.Lang.Integer(9); time.CurrentMinute = new Java.Lang.Integer(15); return true; });
+                    device.Click("dialog_right_button");
+                }
                 device.Click("right_imgbtn");
                 Assert.True(device.WaitFor(() => device.CurrentActivity is MyRequestActivity), device.Screen());
 
                 string content = SQLiteAdapter.Instance.ExecuteScalar("SELECT CONTENTJSON FROM WF_TASKDETAIL WHERE TASKHEADID = ? AND DETAILNO = ? AND STATUS = '1'", new object[] { request[1], request[2] });
                 Assert.Contains("{\"ControlName\":\"Decision\",\"ControlValue\":\"" + request[4] + "\"}", content);
                 Assert.Contains(request[3] + " by SR002", content);
+                if (request[3] == "Approve")
+                {
+                    Assert.Contains("{\"ControlName\":\"Collect on\",\"ControlValue\":\"2026-12-28 09:15 AM\"}", content);
+                    Assert.DoesNotContain("{\"ControlName\":\"Return on\",\"ControlValue\":\"2026-12-28", content);
+                }
                 Assert.Equal("12", SQLiteAdapter.Instance.ExecuteScalar("SELECT TYPE FROM SYNC_DATA_QUEUE WHERE KEY_VALUE = ?", new object[] { request[1] }));
                 Assert.Contains(request[3] + " by SR002", app.ServerScalar("SELECT GROUP_CONCAT(ROW_DATA) FROM SYNC_UPLOADS WHERE NAME = 'WF_TASKDETAIL'"));
             }

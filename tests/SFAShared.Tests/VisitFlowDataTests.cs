@@ -136,7 +136,7 @@ namespace SFAShared.Tests
         {
             var dal = new DAL_WORKFLOW();
             var fields = dal.GetFormDetailList(dal.GetDesignModel("1", 1).FormID);
-            Assert.Equal(Enumerable.Range(1, 9).Select(n => n.ToString()), fields.Select(f => f.FieldType));
+            Assert.Equal(Enumerable.Range(1, 9).Select(n => n.ToString()).Append("8"), fields.Select(f => f.FieldType));
             // the read-only text's SQL, with the customer code put in as the form does
             Assert.Equal("Kampala Corner Shop", dal.GetValueBySQL(fields[1].Script.Replace("{CUSTOMER_CODE}", "0001001")));
             Assert.Equal(new[] { "S", "D" }, dal.GetKeyValueBySQL(fields[3].Script).Keys);

@@ -600,10 +600,12 @@ namespace taldaLor.SFA.Android.Src.WorkFlow
             // The default is "now"; both paths reformat into "yyyy-MM-dd hh:mm a", which is the
             // string saved for type 8.
             var tmpValue = DateUtil.GetFormatTimeByDateStr(DateTime.Now.ToString(), "yyyy/MM/dd HH:mm:ss", "yyyy-MM-dd hh:mm a");
-            // _dateTime is a single field, so with more than one date control the last one
-            // created, or the last one changed, supplies the value for every date control on save.
+            // Each date control keeps its own value and is tagged like the text boxes, so save
+            // reads each one back from its widget.
             _dateTime = "".Equals(listcontrolitem) ? tmpValue : DateUtil.GetFormatTimeByDateStr(listcontrolitem, "yyyy/MM/dd HH:mm:ss", "yyyy-MM-dd hh:mm a");
             var dateView = new DateTimeWidget(this, true, _dateTime);
+            dateView.setDefineDateTime(_dateTime);
+            dateView.Tag = titleText + detailNo;
             dateView.SetItemClickListener(this);
             _layoutContent.AddView(dateView);
 
@@ -652,8 +654,8 @@ namespace taldaLor.SFA.Android.Src.WorkFlow
         }
 
         /// <summary>
-        /// Called by DateTimeWidget; the isStart flag is ignored because there is one date value
-        /// per form.
+        /// Called by DateTimeWidget with the date chosen in one of the form's date controls; the
+        /// isStart flag is ignored. Save reads each control's own value.
         /// </summary>
         public void OnDateChoiseClick(string dateTime, bool isStart)
         {
@@ -811,7 +813,8 @@ namespace taldaLor.SFA.Android.Src.WorkFlow
                                     isvaild = false;
                             break;
                         case 8:
-                            wf.ControlValue = _dateTime ?? "";
+                            var dateView = _layoutContent.FindViewWithTag(item1.ControlName + item1.ID) as DateTimeWidget;
+                            wf.ControlValue = (dateView != null ? dateView.getText() : _dateTime) ?? "";
                             if (wf.ControlValue == "")
                                 if ((item1.MandetoryFlag ?? "") == "1")
                                     isvaild = false;

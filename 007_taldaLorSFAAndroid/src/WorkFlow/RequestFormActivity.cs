@@ -414,9 +414,10 @@ namespace taldaLor.SFA.Android.Src.WorkFlow
                                 }
                                 break;
                             case 8:  //date
-                                // Every date field shares the single _dateTime value. It holds the
-                                // last value set by CreateDateTime or by the picker callback.
-                                model.ControlValue = _dateTime ?? "";
+                                // Date tags are the field name + DetailNo, matching CreateDateTime;
+                                // each date field gives its own value.
+                                var dateWiget = _layoutContent.FindViewWithTag(item.FieldName + item.DetailNo) as DateTimeWidget;
+                                model.ControlValue = (dateWiget != null ? dateWiget.getText() : _dateTime) ?? "";
                                 if (model.ControlValue == "")
                                 {
                                     if ((item.MandetoryFlag ?? "") == "1")
@@ -1140,6 +1141,8 @@ namespace taldaLor.SFA.Android.Src.WorkFlow
             _dateTime = "".Equals(listcontrolitem) ? nowText : DateUtil.GetFormatTimeByDateStr(listcontrolitem, "MM/dd/yyyy HH:mm:ss", "yyyy-MM-dd hh:mm a");
 
             var dateWiget = new DateTimeWidget(this, true, _dateTime);
+            dateWiget.setDefineDateTime(_dateTime);
+            dateWiget.Tag = titleText + detailNo;
             dateWiget.SetItemClickListener(this);
             _layoutContent.AddView(dateWiget);
         }
@@ -1696,7 +1699,8 @@ namespace taldaLor.SFA.Android.Src.WorkFlow
         }
 
         /// <summary>
-        /// The picker callback updates the shared date used by all date fields. isStart is ignored.
+        /// The picker callback keeps the last date chosen in any date field; save reads each field's
+        /// own widget. isStart is ignored.
         /// </summary>
         public void OnDateChoiseClick(string dateTime, bool isStart)
         {

@@ -66,7 +66,13 @@ namespace PricingLibrary.Tests
             SQLiteAdapter.Instance.ExecuteBatch(rows, new string[0]);
             Assert.Equal(2, TestHome.Count("ProductUom"));
             Assert.Equal("24", SQLiteAdapter.Instance.ExecuteScalar("SELECT Multiple FROM ProductUom WHERE TargetUOM = ?", new object[] { "EA" }));
+
+            // a row read into nullable fields of each kind
+            var row = SQLiteAdapter.Instance.Query<NullableRow>("SELECT ProductId, Multiple, 'True' AS Done, 'OnlyDownload' AS Mode FROM ProductUom WHERE TargetUOM = ?", new object[] { "EA" }).Single();
+            Assert.Equal(new object[] { 1L, 24.0, true, SyncMode.OnlyDownload }, new object[] { row.ProductId, row.Multiple, row.Done, row.Mode });
         }
+
+        public class NullableRow { public long? ProductId { get; set; } public double? Multiple { get; set; } public bool? Done { get; set; } public SyncMode? Mode { get; set; } }
 
         [Fact]
         public void ExecuteBatch_RollsBackAFailedBatch_SoTheNextBatchDoesNotCommitIt()

@@ -187,6 +187,19 @@ namespace SFAShared.Tests
             Assert.Equal(2, status);
             Assert.Equal(image, File.ReadAllBytes(Path.Combine(fixture.Uploads, "photos", name)));
             Assert.Empty(dal.GetPhotoNeedUpload(App.VisitInfo.VISIT_ID));
+            // a row read into nullable fields of each kind
+            var row = SQLiteAdapter.Instance.Query<NullableRow>("SELECT COUNT(*) AS Count, 2.5 AS Ratio, 'True' AS Done, 'Fail' AS Status FROM CUSTOMER_PHOTO WHERE ID = ?", new object[] { photo.ID }).Single();
+            Assert.Equal(new object[] { 1L, 2.5, true, SyncStatus.Fail }, new object[] { row.Count, row.Ratio, row.Done, row.Status });
+
+
+            // a photo the file service refuses (no name) is tried again and reported as itself, then the next one goes
+            var calls = new System.Collections.Concurrent.ConcurrentQueue<(int, int)>();
+            var photos = new List<VisitPhotoView> { new VisitPhotoView { ID = Guid.NewGuid().ToString(), ImageUrl = photo.ImageUrl, PHOTO_NAME = "" },
+                                                    new VisitPhotoView { ID = Guid.NewGuid().ToString(), ImageUrl = photo.ImageUrl, PHOTO_NAME = "second-" + name } };
+            SfaFixture.Wait<int>(done => dal.UploadPhotos(true, photos, (index, result) => { calls.Enqueue((index, result)); if (result > 0) done(result); }));
+            Assert.Equal(new[] { (0, 0), (0, 0), (0, 0), (0, 0), (1, 2) }, calls);
         }
+
+        public class NullableRow { public long? Count { get; set; } public double? Ratio { get; set; } public bool? Done { get; set; } public SyncStatus? Status { get; set; } }
     }
 }

@@ -332,7 +332,7 @@ namespace taldaLor.Pricing.DataSync.SQLite
                             }
 
                             //3.Bool
-                            if (finfo.PropertyType == typeof(bool))
+                            if (finfo.PropertyType == typeof(bool) || finfo.PropertyType == typeof(bool?))
                             {
                                 var oldValue = false;
                                 var result = bool.TryParse(statement[index] == null ? "" : statement[index].ToString(), out oldValue);
@@ -341,7 +341,7 @@ namespace taldaLor.Pricing.DataSync.SQLite
                             }
 
                             //4.Short
-                            if (finfo.PropertyType == typeof(short))
+                            if (finfo.PropertyType == typeof(short) || finfo.PropertyType == typeof(short?))
                             {
                                 var oldValue = (short)-1;
                                 var result = short.TryParse(statement[index] == null ? "" : statement[index].ToString(), out oldValue);
@@ -359,7 +359,7 @@ namespace taldaLor.Pricing.DataSync.SQLite
                             }
 
                             //6.Long
-                            if (finfo.PropertyType == typeof(long))
+                            if (finfo.PropertyType == typeof(long) || finfo.PropertyType == typeof(long?))
                             {
                                 var oldValue = (long)-1;
                                 var result = long.TryParse(statement[index] == null ? "" : statement[index].ToString(), out oldValue);
@@ -368,7 +368,7 @@ namespace taldaLor.Pricing.DataSync.SQLite
                             }
 
                             //8.Double
-                            if (finfo.PropertyType == typeof(double))
+                            if (finfo.PropertyType == typeof(double) || finfo.PropertyType == typeof(double?))
                             {
                                 var oldValue = (double)-1;
                                 var result = double.TryParse(statement[index] == null ? "" : statement[index].ToString(), out oldValue);
@@ -386,14 +386,14 @@ namespace taldaLor.Pricing.DataSync.SQLite
                             }
 
                             //10.Enum
-                            if (finfo.PropertyType == typeof(Enum) || finfo.PropertyType.GetTypeInfo().BaseType == typeof(Enum))
+                            if (finfo.PropertyType == typeof(Enum) || (Nullable.GetUnderlyingType(finfo.PropertyType) ?? finfo.PropertyType).GetTypeInfo().BaseType == typeof(Enum))
                             {
                                 try
                                 {
                                     // A NULL column throws here, and the catch assigns null. For a
                                     // non-nullable enum that SetValue also throws and exits the
                                     // whole query.
-                                    var oldValue = Enum.Parse(finfo.PropertyType, statement[index].ToString());
+                                    var oldValue = Enum.Parse(Nullable.GetUnderlyingType(finfo.PropertyType) ?? finfo.PropertyType, statement[index].ToString());
                                     if (oldValue != null) finfo.SetValue(obj, oldValue);
                                 }
                                 catch

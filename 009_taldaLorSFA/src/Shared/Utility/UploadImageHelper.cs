@@ -201,7 +201,6 @@ namespace taldaLor.SFA.Shared.Utility
             }
             catch (Exception)
             {
-                CurrentUploadIndex++;
                 if (myHttpWebRequest != null)
                 {
                     myHttpWebRequest.Abort();
@@ -266,7 +265,6 @@ namespace taldaLor.SFA.Shared.Utility
             }
             catch (Exception)
             {
-                CurrentUploadIndex++;
                 if (Completed != null)
                 {
                     Completed(CurrentUploadIndex, 0);//上传图片失败

@@ -191,7 +191,6 @@ namespace SFAShared.Tests
             var row = SQLiteAdapter.Instance.Query<NullableRow>("SELECT COUNT(*) AS Count, 2.5 AS Ratio, 'True' AS Done, 'Fail' AS Status FROM CUSTOMER_PHOTO WHERE ID = ?", new object[] { photo.ID }).Single();
             Assert.Equal(new object[] { 1L, 2.5, true, SyncStatus.Fail }, new object[] { row.Count, row.Ratio, row.Done, row.Status });
 
-
             // a photo the file service refuses (no name) is tried again and reported as itself, then the next one goes
             var calls = new System.Collections.Concurrent.ConcurrentQueue<(int, int)>();
             var photos = new List<VisitPhotoView> { new VisitPhotoView { ID = Guid.NewGuid().ToString(), ImageUrl = photo.ImageUrl, PHOTO_NAME = "" },
